@@ -1,0 +1,28 @@
+using System;
+using Newtonsoft.Json;
+
+namespace POSV.Card
+{
+    /// <summary>
+    /// 关闭门店 请求实体类
+    /// </summary>
+    [Serializable]
+    [JsonObject(MemberSerialization.OptIn)]
+    public class BaiDuShopCloseRequest
+    {
+        /// <summary>
+        /// 门店ID
+        /// </summary>
+        [JsonProperty(PropertyName = "storeId")]
+        public string StoreId { get; set; }
+    }
+
+    /// <summary>
+    /// 关闭门店 返回数据 实体类
+    /// </summary>
+    [Serializable]
+    [JsonObject(MemberSerialization.OptIn)]
+    public class BaiDuShopCloseResponse
+    {
+    }
+}

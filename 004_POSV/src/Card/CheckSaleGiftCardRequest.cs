@@ -1,0 +1,46 @@
+using System;
+
+namespace POSV.Card
+{
+    /// <summary>
+    /// Checks a gift card before sale. CardNo may carry either the card password or the card
+    /// number. SourceSign defaults to "pos".
+    /// </summary>
+    [Newtonsoft.Json.JsonObject(Newtonsoft.Json.MemberSerialization.OptIn)]
+    [Serializable]
+	public class CheckSaleGiftCardRequest
+    {
+		/// <summary>
+		/// 卡密/卡号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "cardNo")]
+        public string CardNo { get; set; }
+
+		/// <summary>
+		/// 门店编号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "shopNo")]
+        public string ShopNo { get; set; }
+
+		/// <summary>
+		/// POS机号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "posNo")]
+        public string PosNo { get; set; }
+
+		/// <summary>
+		/// 员工工号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "workerNo")]
+        public string WorkerNo { get; set; }
+
+		/// <summary>
+		/// 来源标记
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "sourceSign")]
+        public string SourceSign { get; set; } = "pos";
+
+
+    }
+
+}

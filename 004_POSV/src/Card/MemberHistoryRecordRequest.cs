@@ -1,0 +1,79 @@
+using System;
+
+namespace POSV.Card
+{
+	/// <summary>
+	/// 会员操作日志 请求对象
+	/// </summary>
+    [Newtonsoft.Json.JsonObject(Newtonsoft.Json.MemberSerialization.OptIn)]
+    [Serializable]
+	public class MemberHistoryRecordRequest
+    {
+		/// <summary>
+		/// 开始时间
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "startTime")]
+        public string StartTime { get; set; }
+
+		/// <summary>
+		/// 截止时间
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "endTime")]
+        public string EndTime { get; set; }
+
+		/// <summary>
+		/// 页码
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "pageNum")]
+        public int PageNum { get; set; }
+
+		/// <summary>
+		/// 每页展示数目，默认10
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "pageSize")]
+        public int PageSize { get; set; }
+
+		/// <summary>
+		/// 查找字段
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "property")]
+        public string Property { get; set; }
+
+		/// <summary>
+		/// 查找关键字
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "keyword")]
+        public string Keyword { get; set; }
+
+		/// <summary>
+		/// 日志类型
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "type")]
+        public int Type { get; set; }
+
+		/// <summary>
+		/// 门店编号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "shopNo")]
+        public string ShopNo { get; set; }
+
+		/// <summary>
+		/// POS机号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "posNo")]
+        public string PosNo { get; set; }
+
+		/// <summary>
+		/// 员工工号
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "workerNo")]
+        public string WorkerNo { get; set; }
+
+		/// <summary>
+		/// 来源标记
+		/// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "sourceSign")]
+        public string SourceSign { get; set; }
+    }
+
+}

@@ -1,0 +1,18 @@
+using System.ComponentModel;
+namespace POSV
+{
+    /// <summary>
+    /// System-wide font size; it uses the same values as ModuleFont.
+    /// </summary>
+    public enum SystemFont
+    {
+        [Description("使用默认字体")]
+        默认 = 0,
+        [Description("使用小字体")]
+        小字 = 1,
+        [Description("使用正常字体")]
+        正常 = 2,
+        [Description("使用大字体")]
+        大字 = 3
+    }
+}

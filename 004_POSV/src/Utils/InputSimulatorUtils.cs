@@ -1,0 +1,120 @@
+using POSV.POS.UI.Sale;
+using POSV.POS.UI.System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace POSV.Utils
+{
+    /// <summary>
+    /// 模拟键盘输入
+    /// </summary>
+    public class InputSimulatorUtils
+    {
+        /// <summary>
+        /// Win32 keyboard functions. GetKeyState reports key state as seen by the calling thread's
+        /// message queue.
+        /// </summary>
+        [DllImport("user32.dll")]
+        private static extern short GetKeyState(int nVirtKey);
+
+        [DllImport("user32.dll")]
+        private static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
+
+        /// <summary>
+        /// 扩展键
+        /// </summary>
+        private const uint KEYEVENTF_EXTENDEDKEY = 0x0001;
+
+        /// <summary>
+        /// 松开按键
+        /// </summary>
+        private const uint KEYEVENTF_KEYUP = 0x0002;
+
+        /// <summary>
+        /// Ctrl
+        /// </summary>
+        public const byte vbKeyControl = 0x11;//vbKeyControl
+
+        /// <summary>
+        /// Shift
+        /// </summary>
+        public const byte vbKeyShift = 0x10;//vbKeyShift
+
+        public enum VirtualKeys : byte
+        {
+            /// <summary>
+            /// NumLock键
+            /// </summary>
+            VK_NUMLOCK = 0x90,
+            /// <summary>
+            /// ScrLk键
+            /// </summary>
+            VK_SCROLL = 0x91,
+            /// <summary>
+            /// A
+            /// </summary>
+            VK_A = 0x3e,
+            /// <summary>
+            /// 大写字母锁定键
+            /// </summary>
+            VK_CAPITAL = 0x14
+        };
+
+
+        /// <summary>
+        /// 判断按键的状态
+        /// </summary>
+        /// <param name="Key"></param>
+        /// <returns></returns>
+        public static bool GetState(VirtualKeys Key)
+        {
+            // This compares the whole returned short with 1. The low bit carries the toggle state
+            // of keys such as NumLock and CapsLock.
+            return GetKeyState((byte)Key) == 1;
+        }
+
+        /// <summary>
+        /// 设置按键的状态
+        /// </summary>
+        /// <param name="Key"></param>
+        /// <param name="State"></param>
+        public static void SetState(VirtualKeys Key, bool State)
+        {
+            // Toggle keys flip on every press. A press and release pair is sent only when the
+            // current state differs; sending it otherwise would flip the state away from the one
+            // asked for.
+            if (State != GetState(Key))
+            {
+                // Press, then release. Without the key-up event, the system sees the key held
+                // down.
+                keybd_event((byte)Key, 0x45, KEYEVENTF_EXTENDEDKEY, 0);
+                keybd_event((byte)Key, 0x45, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+            }
+        }
+
+        /// <summary>
+        /// 模拟键盘输入
+        /// </summary>
+        /// <param name="key"></param>
+        public static void SendKey(VirtualKeyCode key)
+        {
+            // Every key is sent with the extended-key flag, both on press and on release.
+            keybd_event((byte)key, 0, KEYEVENTF_EXTENDEDKEY, 0);
+            keybd_event((byte)key, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+        }
+
+        /// <summary>
+        /// 同时按下CTRL和SHIFT键
+        /// </summary>
+        public static void SendCtrlShift()
+        {
+            // Both keys go down before either comes up, so the system sees Ctrl and Shift held
+            // together as one chord.
+            keybd_event(vbKeyControl, 0, 0, 0);
+            keybd_event(vbKeyShift, 0, 0, 0);
+
+            keybd_event(vbKeyControl, 0, KEYEVENTF_KEYUP, 0);
+            keybd_event(vbKeyShift, 0, KEYEVENTF_KEYUP, 0);
+        }
+    }
+}

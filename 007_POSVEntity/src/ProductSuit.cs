@@ -1,0 +1,38 @@
+using Newtonsoft.Json;
+using NPoco;
+using System;
+
+namespace POSV.Entity
+{
+    /// <summary>
+    /// Maps to pos_product_suit. Each row links to one product through ProductId.
+    /// </summary>
+    [Serializable]
+    [JsonObject(MemberSerialization.OptIn)]
+    [TableName("pos_product_suit")]
+    [PrimaryKey("id", AutoIncrement = false)]
+    public class ProductSuit : BaseEntity
+    {
+        [JsonProperty(PropertyName = "tenantId")]
+        [Column(Name = "tenantId")]
+        public string TenantId { get; set; }
+        [JsonProperty(PropertyName = "productId")]
+        [Column(Name = "productId")]
+        public string ProductId { get; set; }
+        [JsonProperty(PropertyName = "no")]
+        [Column(Name = "no")]
+        public string No { get; set; }
+        [JsonProperty(PropertyName = "name")]
+        [Column(Name = "name")]
+        public string Name { get; set; }
+        [JsonProperty(PropertyName = "ext1")]
+        [Column(Name = "ext1")]
+        public string Ext1 { get; set; }
+        [JsonProperty(PropertyName = "ext2")]
+        [Column(Name = "ext2")]
+        public string Ext2 { get; set; }
+        [JsonProperty(PropertyName = "ext3")]
+        [Column(Name = "ext3")]
+        public string Ext3 { get; set; }
+    }
+}

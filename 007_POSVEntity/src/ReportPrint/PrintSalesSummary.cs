@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace POSV.Entity.ReportPrint
+{
+    /// <summary>
+    /// Print model for the handover sales summary. Header values are preformatted strings.
+    /// </summary>
+    [Serializable]
+    public class PrintSalesSummary
+    {
+        /// <summary>
+        /// 门店名称
+        /// </summary>
+        public string StoreName { get; set; }
+        /// <summary>
+        /// 门店编码
+        /// </summary>
+        public string StoreNo { get; set; }
+        /// <summary>
+        /// 工号
+        /// </summary>
+        public string WorkerNo { get; set; }
+        /// <summary>
+        /// 用户名
+        /// </summary>
+        public string WorkerName { get; set; }
+        /// <summary>
+        /// 打印时间
+        /// </summary>
+        public string PrintTime { get; set; }
+        /// <summary>
+        /// 开始时间
+        /// </summary>
+        public string StartTime { get; set; }
+        /// <summary>
+        /// 结束时间
+        /// </summary>
+        public string EndTime { get; set; }
+        /// <summary>
+        /// Product lines to print. It may be null, so printing code must check it.
+        /// </summary>
+        public List<HandOverProduct> Items { get; set; }
+    }
+}

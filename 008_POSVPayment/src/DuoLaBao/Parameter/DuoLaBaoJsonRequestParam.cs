@@ -1,0 +1,7 @@
+namespace POSV.Payment.DuoLaBao.Parameter
+{
+    public abstract class DuoLaBaoJsonRequestParam : DuoLaBaoBaseModel
+    {
+
+    }
+}

@@ -1,0 +1,419 @@
+using DevComponents.DotNetBar.Controls;
+using ELTATIX.MessageEvent;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace ELTATIX.Component
+{
+    public partial class CashierSettings : AbstractSettings
+    {
+        /// <summary>
+        /// Builds the cashier config entries that differ from the last loaded or saved values. The
+        /// results are kept in _newValue until a save succeeds.
+        /// </summary>
+        public override List<ELTATIX.Entity.Config> NewChanged()
+        {
+            List<ELTATIX.Entity.Config> configLst = new List<ELTATIX.Entity.Config>();
+
+            // Before the page is initialised, an empty list is returned, so OK saves nothing and
+            // shows no dialog.
+            if (!_inited)
+            {
+                return configLst;
+            }
+
+            // The checkbox checks run in a fixed order and the last checked one wins, so
+            // checkBoxX6 overrides all the others. Its Tag text becomes the stored value, and "0"
+            // is stored when none is checked. Reordering these lines changes which option is saved
+            // when several are checked.
+            String strValue = "0";
+            if (checkBoxX60.Checked) strValue = checkBoxX60.Tag.ToString();
+            if (checkBoxX18.Checked) strValue = checkBoxX18.Tag.ToString();
+            if (checkBoxX19.Checked) strValue = checkBoxX19.Tag.ToString();
+            if (checkBoxX3.Checked) strValue = checkBoxX3.Tag.ToString();
+            if (checkBoxX6.Checked) strValue = checkBoxX6.Tag.ToString();
+
+            // A key missing from _oldValue also counts as changed, so a setting never saved before
+            // is always written.
+            if (!_oldValue.ContainsKey("CashierMantissa") ||
+                !_oldValue["CashierMantissa"].Equals(strValue))
+            {
+                _newValue["CashierMantissa"] = strValue;
+            }
+
+            strValue = "2";
+            // An item must be selected in each of these combo boxes; a null SelectedItem throws
+            // here.
+            strValue = comboBoxEx1.SelectedItem.ToString();
+            if (!_oldValue.ContainsKey("CashierPriceDigit") ||
+                !_oldValue["CashierPriceDigit"].Equals(strValue))
+            {
+                _newValue["CashierPriceDigit"] = strValue;
+            }
+
+            strValue = comboBoxEx2.SelectedItem.ToString();
+            if (!_oldValue.ContainsKey("CashierQuantityDigit") ||
+                !_oldValue["CashierQuantityDigit"].Equals(strValue))
+            {
+                _newValue["CashierQuantityDigit"] = strValue;
+            }
+
+            strValue = comboBoxEx3.SelectedItem.ToString();
+            if (!_oldValue.ContainsKey("CashierSubTotalDigit") ||
+                !_oldValue["CashierSubTotalDigit"].Equals(strValue))
+            {
+                _newValue["CashierSubTotalDigit"] = strValue;
+            }
+
+            foreach (Control c in tabPanel.Controls)
+            {
+                if (c is CheckBoxX)
+                {
+                    CheckBoxX checkBox = c as CheckBoxX;
+                    // Each checkbox's Tag is its config key, so every CheckBoxX on this panel
+                    // needs a non-null Tag. Checked is stored as "1" and unchecked as "0".
+                    string key = checkBox.Tag.ToString();
+                    if (!String.IsNullOrEmpty(key))
+                    {
+                        string value = checkBox.Checked ? "1" : "0";
+                        if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                        {
+                            _newValue[key] = value;
+                        }
+                    }
+                }
+            }
+
+            foreach (Control c in tabPanelEx.Controls)
+            {
+                if (c is CheckBoxX)
+                {
+                    CheckBoxX checkBox = c as CheckBoxX;
+                    string key = checkBox.Tag.ToString();
+                    if (!String.IsNullOrEmpty(key))
+                    {
+                        string value = checkBox.Checked ? "1" : "0";
+                        if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                        {
+                            _newValue[key] = value;
+                        }
+                    }
+                }
+            }
+
+            foreach (Control c in tabPanelMember.Controls)
+            {
+                if (c is CheckBoxX)
+                {
+                    CheckBoxX checkBox = c as CheckBoxX;
+                    string key = checkBox.Tag.ToString();
+                    if (!String.IsNullOrEmpty(key))
+                    {
+                        string value = checkBox.Checked ? "1" : "0";
+                        if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                        {
+                            _newValue[key] = value;
+                        }
+                    }
+                }
+            }
+
+            foreach (Control c in tabPanelHand.Controls)
+            {
+                if (c is CheckBoxX)
+                {
+                    CheckBoxX checkBox = c as CheckBoxX;
+                    string key = checkBox.Tag.ToString();
+                    if (!String.IsNullOrEmpty(key))
+                    {
+                        string value = checkBox.Checked ? "1" : "0";
+                        if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                        {
+                            _newValue[key] = value;
+                        }
+                    }
+                }
+                else if (c is GroupPanel)
+                {
+                    // Every child of a GroupPanel is treated as a CheckBoxX. Any other control
+                    // there becomes null and throws at Tag, so these panels must hold only
+                    // checkboxes.
+                    foreach (object o in c.Controls)
+                    {
+                        CheckBoxX checkBox = o as CheckBoxX;
+                        string key = checkBox.Tag.ToString();
+                        if (!String.IsNullOrEmpty(key))
+                        {
+                            string value = checkBox.Checked ? "1" : "0";
+                            if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                            {
+                                _newValue[key] = value;
+                            }
+                        }
+                    }
+                }
+            }
+
+            foreach (Control c in tabPanelStock.Controls)
+            {
+                if (c is CheckBoxX)
+                {
+                    CheckBoxX checkBox = c as CheckBoxX;
+                    string key = checkBox.Tag.ToString();
+                    if (!String.IsNullOrEmpty(key))
+                    {
+                        string value = checkBox.Checked ? "1" : "0";
+                        if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                        {
+                            _newValue[key] = value;
+                        }
+                    }
+                }
+                else if (c is GroupPanel)
+                {
+                    foreach (object o in c.Controls)
+                    {
+                        CheckBoxX checkBox = o as CheckBoxX;
+                        string key = checkBox.Tag.ToString();
+                        if (!String.IsNullOrEmpty(key))
+                        {
+                            string value = checkBox.Checked ? "1" : "0";
+                            if (!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
+                            {
+                                _newValue[key] = value;
+                            }
+                        }
+                    }
+                }
+            }
+
+            // ==================================会员操作=====================================================
+            ELTATIX.Bean.MemberCardItem memberCard = new ELTATIX.Bean.MemberCardItem();
+            // Enable is always true; only the reader types, card types, functions and payment type
+            // vary.
+            memberCard.Enable = true;
+            //开启插卡会员
+            List<ELTATIX.Bean.MemberCardReadType> readerList = new List<ELTATIX.Bean.MemberCardReadType>();
+            if (checkBoxX13.Checked)
+                readerList.Add(ELTATIX.Bean.MemberCardReadType.INSERT_CARD);
+            if (checkBoxX14.Checked)
+                readerList.Add(ELTATIX.Bean.MemberCardReadType.SWIPE_CARD);
+            if (checkBoxX15.Checked)
+                readerList.Add(ELTATIX.Bean.MemberCardReadType.INPUT_CARD);
+            memberCard.ListReader = readerList;
+
+            strValue = "";
+            strValue = cardNoPrefixTextBox.Text;
+            if (!_oldValue.ContainsKey("CashierCardNoPrefix") ||
+                !_oldValue["CashierCardNoPrefix"].Equals(strValue))
+            {
+                _newValue["CashierCardNoPrefix"] = strValue;
+            }
+
+            List<ELTATIX.Bean.MemberCardType> listType = new List<ELTATIX.Bean.MemberCardType>();
+            if (checkBoxX38.Checked)
+                listType.Add(ELTATIX.Bean.MemberCardType.CASH);
+            if (checkBoxX39.Checked)
+                listType.Add(ELTATIX.Bean.MemberCardType.TICKET);
+            memberCard.ListType = listType;
+
+            List<ELTATIX.Bean.MemberCardFunctions> listMemberCardFunctions = new List<ELTATIX.Bean.MemberCardFunctions>();
+            if (checkBoxX27.Checked)
+                listMemberCardFunctions.Add(ELTATIX.Bean.MemberCardFunctions.APP_POINT);
+            if (checkBoxX30.Checked)
+                listMemberCardFunctions.Add(ELTATIX.Bean.MemberCardFunctions.PRODUCT_DISCOUNT);
+            if (checkBoxX34.Checked)
+                listMemberCardFunctions.Add(ELTATIX.Bean.MemberCardFunctions.POINT_EXCHANGE);
+            memberCard.Function = listMemberCardFunctions;
+
+            if (checkBoxX28.Checked)
+                memberCard.PaymentType = 1;
+            else
+                memberCard.PaymentType = 0;
+
+            // The whole member card is compared as JSON text. A change to any field, or to how it
+            // is serialized, marks CashierMemberCard as changed.
+            strValue = Utils.JsonUtils.Serialize(memberCard);
+            if (!_oldValue.ContainsKey("CashierMemberCard") ||
+                !_oldValue["CashierMemberCard"].Equals(strValue))
+            {
+                _newValue["CashierMemberCard"] = strValue;
+            }
+
+            ELTATIX.AdditionalType additionalType = ELTATIX.AdditionalType.NONE;
+            // If parsing fails, TryParse sets the out value to the enum's zero value, not to the
+            // NONE it was initialised with.
+            Enum.TryParse(cmbAdditional.SelectedItem.ToString(), out additionalType);
+            strValue = additionalType.ToString();
+            if (!_oldValue.ContainsKey("CashierAdditional") ||
+                !_oldValue["CashierAdditional"].Equals(strValue))
+            {
+                _newValue["CashierAdditional"] = strValue;
+            }
+
+            ELTATIX.ProductOrderType productOrderType = ELTATIX.ProductOrderType.MatrixInput;
+            // As above, a failed parse yields the enum's zero value rather than MatrixInput.
+            Enum.TryParse(cmbProductOrder.SelectedItem.ToString(), out productOrderType);
+            strValue = productOrderType.ToString();
+            if (!_oldValue.ContainsKey("CashierProductOrder") || !_oldValue["CashierProductOrder"].Equals(strValue))
+            {
+                _newValue["CashierProductOrder"] = strValue;
+            }
+
+            // 构造 保存实体
+            foreach (KeyValuePair<string, string> entry in _newValue)
+            {
+                ELTATIX.Entity.Config vConfig = new ELTATIX.Entity.Config();
+                // Each entry gets a new id from IdWorkerUtils on every call, together with the
+                // cashier group and the current tenant.
+                vConfig.Id = ELTATIX.Utils.IdWorkerUtils.Instance.NextId();
+                vConfig.Group = "cashier";
+                vConfig.TenantId = ELTATIX.Global.Instance.Authc.TenantId;
+                vConfig.Keys = entry.Key;
+                vConfig.Values = entry.Value;
+                configLst.Add(vConfig);
+            }
+
+            return configLst;
+        }
+
+        /// <summary>
+        /// Writes all entries in one transaction. It returns success with a message and logs the
+        /// exception on failure.
+        /// </summary>
+        public override Tuple<bool, string> SaveChanged(List<ELTATIX.Entity.Config> data)
+        {
+            bool success = true;
+            string msg = "参数更新成功";
+
+            try
+            {
+                // The global SyncLock serialises this write with other users of the shared
+                // database.
+                lock (ELTATIX.Global.Instance.SyncLock)
+                {
+                    using (var db = ELTATIX.Global.Instance.OpenDataBase)
+                    {
+                        using (var tran = db.GetTransaction())
+                        {
+                            foreach (var m in data)
+                            {
+                                db.Save(m);
+                            }
+                            // Without Complete, disposing the transaction rolls back every Save in
+                            // the batch. The list is therefore stored entirely or not at all.
+                            tran.Complete();
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                success = false;
+                msg = "参数更新异常";
+                LOGGER.Error(e, msg);
+            }
+            finally
+            {
+                // Old values are updated only after a commit. Otherwise the next comparison would
+                // treat unsaved values as stored and drop them.
+                if (success)
+                {
+                    // 更新旧值
+                    foreach (ELTATIX.Entity.Config vConfig in data)
+                    {
+                        string key = vConfig.Keys;
+                        string value = vConfig.Values;
+                        _oldValue[key] = value;
+                    }
+                    _newValue.Clear();
+
+                    // Reloading the cashier group lets the rest of the application see the values
+                    // just written.
+                    UpdateCashierUi();
+                }
+            }
+            return new Tuple<bool, string>(success, msg);
+        }
+
+        private void UpdateCashierUi()
+        {
+            ELTATIX.Global.Instance.ReloadConfig("cashier");
+        }
+
+        private void OnSelectedTabChanged(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs e)
+        {
+
+        }
+
+        private void OnSelectedTabChanging(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangingEventArgs e)
+        {
+            DevComponents.DotNetBar.BaseItem oldTabItem = e.OldValue;
+        }
+
+        private void OnButtonOKClick(object sender, EventArgs e)
+        {
+            List<ELTATIX.Entity.Config> data = NewChanged();
+            // With no changes, no save happens, no dialog is shown and no message is sent.
+            if (data != null && data.Count > 0)
+            {
+                var m = SaveChanged(data);
+                if (m.Item1)
+                {
+                    // The control's Tag names the page in the dialog, so it must be set.
+                    string message = "[" + this.Tag.ToString() + "]的参数修改成功";
+                    ELTATIX.DialogForm form = new ELTATIX.DialogForm("参数更新成功", message, MessageBoxIcon.Information, MessageBoxButtons.OK);
+                    form.ShowDialog();
+                }
+                else
+                {
+                    string message = "[" + this.Tag.ToString() + "]的参数修改失败";
+                    ELTATIX.DialogForm form = new ELTATIX.DialogForm("参数更新失败", message, MessageBoxIcon.Error, MessageBoxButtons.OK);
+                    form.ShowDialog();
+                }
+
+                // 发送消息变更
+                if (data.Exists(x => x.Keys == "EnableStudyMode"))
+                {
+                    // This message is sent whether or not the save succeeded, as long as
+                    // EnableStudyMode was among the submitted changes.
+                    MsgEvent.Send("studyMode:changed", null, null);
+                }
+            }
+        }
+
+        private void OnCardEnableChecked(object sender, EventArgs e)
+        {
+
+        }
+
+        private void OnButtonCloseClick(object sender, EventArgs e)
+        {
+            Form form = this.FindForm();
+            // The close request goes only to a hosting SettingsForm; in any other host the button
+            // does nothing.
+            if (form != null && form is ELTATIX.SettingsForm)
+            {
+                (form as ELTATIX.SettingsForm).FormClose();
+            }
+        }
+
+        private void OnBtnCustomClick(object sender, EventArgs e) 
+        {
+            // The sender must be a NumericTextBox; any other sender passes null to the keyboard.
+            NumericTextBox element = sender as NumericTextBox;
+            ELTATIX.NumericKeyboard.ShowKeyboard(this, element);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using ELTATIX.Entity;
+
+namespace ELTATIX.Component
+{
+    [ToolboxItem(true)]
+    public partial class LayoutSettings : AbstractSettings
+    {
+        private bool _inited;
+
+        public LayoutSettings()
+        {
+            InitializeComponent();
+        }
+
+        #region 事件
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            // The designer keeps its opaque background.
+            if (DesignMode)
+                return;
+
+            this.BackColor = Color.Transparent;
+        }
+
+        public override List<Config> NewChanged()
+        {
+            List<Config> list = new List<Config>();
+
+            list.AddRange(layoutParameter1.NewChanged());
+
+            return list;
+        }
+
+        public override Tuple<bool, string> SaveChanged(List<Config> data)
+        {
+            var sucess = true;
+            var msg = "参数更新成功";
+
+            // The layout config is reloaded only when no exception occurred.
+            try
+            {
+                // Shares the global lock so other database work cannot interleave with this batch.
+                lock (Global.Instance.SyncLock)
+                {
+
+                    using (var db = Global.Instance.OpenDataBase)
+                    {
+                        using (var tran = db.GetTransaction())
+                        {
+                            // If any Save throws, Complete is skipped and the transaction rolls
+                            // back, so the batch is saved all or nothing.
+                            foreach (var item in data)
+                                db.Save(item);
+
+                            tran.Complete();
+                        }
+                    }
+                }
+            }
+            catch (Exception err)
+            {
+                sucess = false;
+                msg = "参数更新异常";
+
+                LOGGER.Error(err, msg);
+            }
+            finally
+            {
+                //重载配置
+                if (sucess)
+                    Global.Instance.ReloadConfig("layout");
+            }
+
+            return new Tuple<bool, string>(sucess, msg);
+        }
+
+        private void OnButtonOKClick(object sender, EventArgs e)
+        {
+            List<Config> data = NewChanged();
+
+            // With no changes, the database is untouched and success is still reported.
+            if (data != null && data.Count > 0)
+            {
+                if (SaveChanged(data).Item1)
+                {
+                    // Tag must be set; its text names the page in the dialog.
+                    string msg = "[" + Tag.ToString() + "]的参数修改成功";
+
+                    new DialogForm("参数更新成功", msg, MessageBoxIcon.Asterisk, MessageBoxButtons.OK).ShowDialog();
+                }
+                else
+                {
+                    string msg = "[" + Tag.ToString() + "]的参数修改失败";
+
+                    new DialogForm("参数更新失败", msg, MessageBoxIcon.Hand, MessageBoxButtons.OK).ShowDialog();
+                }
+            }
+            else
+            {
+                string msg = "[" + Tag.ToString() + "]的参数修改成功"; 
+                
+                new DialogForm("参数更新成功", msg, MessageBoxIcon.Asterisk, MessageBoxButtons.OK).ShowDialog();
+            }
+        }
+
+        private void OnButtonCloseClick(object sender, EventArgs e)
+        {
+            Form parent = FindForm();
+
+            // Outside a SettingsForm this button does nothing.
+            if (parent != null && parent is SettingsForm)
+                (parent as SettingsForm).FormClose();
+        }
+
+        #endregion
+    }
+}

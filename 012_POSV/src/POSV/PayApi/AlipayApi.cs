@@ -1,0 +1,190 @@
+using Aop.Api;
+using Aop.Api.Request;
+using Aop.Api.Response;
+using NLog;
+using POSV.ShoppingCart;
+using POSV.Utils;
+using System;
+using System.Collections.Generic;
+using System.Threading;
+
+namespace POSV.PayApi
+{
+	public class AlipayApi
+	{
+		private static Logger logger = LogManager.GetCurrentClassLogger();
+		private static Dictionary<AccountTypeEnum, DefaultAopClient> clientDic = new Dictionary<AccountTypeEnum, DefaultAopClient>();
+		private static Dictionary<AccountTypeEnum, string> appAuthTokenDic = new Dictionary<AccountTypeEnum, string>();
+		public static Tuple<string, DefaultAopClient> GetAlipayInfo(AccountTypeEnum accountType)
+		{
+			Tuple<string, DefaultAopClient> result = null;
+			if (accountType == AccountTypeEnum.SELF)
+			{
+				if (AlipayApi.clientDic.ContainsKey(AccountTypeEnum.SELF) && AlipayApi.appAuthTokenDic.ContainsKey(AccountTypeEnum.SELF))
+				{
+					result = new Tuple<string, DefaultAopClient>(appAuthTokenDic[AccountTypeEnum.SELF], clientDic[AccountTypeEnum.SELF]);
+				}
+				else
+				{
+					Dictionary<string, object> body = OrderUtils.GetPayMode("04").Body;
+					string text = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
+					string text2 = (body.ContainsKey("privatekey")) ? body["privatekey"].ToString() : "";
+					string text3 = (body.ContainsKey("appAuthToken")) ? body["appAuthToken"].ToString() : "";
+					string text4 = (body.ContainsKey("storeNo")) ? body["storeNo"].ToString() : "";
+					string text5 = (body.ContainsKey("signType")) ? body["signType"].ToString() : "RSA";
+					DefaultAopClient DefaultAopClient = null;
+					if ("RSA2".Equals(text5))
+					{
+						DefaultAopClient = new DefaultAopClient(Global.Instance.AliPayServerUrl, text, text2, "json", "utf-8", "RSA2");
+					}
+					else
+					{
+						DefaultAopClient = new DefaultAopClient(Global.Instance.AliPayServerUrl, text, text2, false);
+					}
+					AlipayApi.clientDic.Add(AccountTypeEnum.SELF, DefaultAopClient);
+					AlipayApi.appAuthTokenDic.Add(AccountTypeEnum.SELF, text3);
+					result = new Tuple<string, DefaultAopClient>(text3, DefaultAopClient);
+				}
+			}
+			return result;
+		}
+
+		public static Tuple<bool, string, AlipayTradeRefundResponse> RefundByAlipay(AccountTypeEnum accountType, string tradeNo, decimal totalAmount, string refundNo, string reason)
+		{
+			Tuple<bool, string, AlipayTradeRefundResponse> result;
+			lock (Global.Instance.SyncLock)
+			{
+				try
+				{
+					AlipayApi.logger.Info("订单[{0}]开始发起支付宝退款......", new object[]{tradeNo});
+					AlipayTradeRefundRequest alipayTradeRefundRequest = new AlipayTradeRefundRequest();
+					Dictionary<string, object> dictionary = new Dictionary<string, object>();
+					dictionary.Add("out_trade_no", tradeNo);
+					dictionary.Add("refund_amount", totalAmount);
+					dictionary.Add("refund_reason", (reason == null) ? "正常退款" : reason);
+					dictionary.Add("out_request_no", refundNo);
+					dictionary.Add("operator_id", Global.Instance.Worker.No);
+					dictionary.Add("store_id", Global.Instance.Worker.StoreInfo.No);
+					dictionary.Add("terminal_id", Global.Instance.Authc.PosNo);
+					alipayTradeRefundRequest.BizContent = JsonUtils.Serialize(dictionary);
+					Tuple<string, DefaultAopClient> alipayInfo = AlipayApi.GetAlipayInfo(accountType);
+					if (alipayInfo != null)
+					{
+						string item = alipayInfo.Item1;
+						DefaultAopClient item2 = alipayInfo.Item2;
+						AlipayTradeRefundResponse alipayTradeRefundResponse = item2.Execute(alipayTradeRefundRequest, null, item);
+						AlipayApi.logger.Info("订单[{0}]支付宝退款请求结果:{1}", tradeNo, JsonUtils.Serialize(alipayTradeRefundResponse));
+						result = new Tuple<bool, string, AlipayTradeRefundResponse>(true, null, alipayTradeRefundResponse);
+					}
+					else
+					{
+						result = new Tuple<bool, string, AlipayTradeRefundResponse>(false, "未配置支付宝支付参数", null);
+					}
+				}
+				catch (Exception ex)
+				{
+					AlipayApi.logger.Error(ex, "订单[{0}]调用支付宝退款接口异常", new object[]
+					{
+						tradeNo
+					});
+					result = new Tuple<bool, string, AlipayTradeRefundResponse>(false, "调用支付宝退款接口异常", null);
+				}
+			}
+			return result;
+		}
+
+		public static Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse> QueryAlipayRefundResult(AccountTypeEnum accountType, string tradeNo, string refundNo)
+		{
+			Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse> result;
+			lock (Global.Instance.SyncLock)
+			{
+				try
+				{
+					AlipayApi.logger.Info("订单[{0}]开始发起支付宝退款查询请求......", new object[]{tradeNo});
+					AlipayTradeFastpayRefundQueryRequest alipayTradeFastpayRefundQueryRequest = new AlipayTradeFastpayRefundQueryRequest();
+					Dictionary<string, object> dictionary = new Dictionary<string, object>();
+					dictionary.Add("out_request_no", refundNo);
+					dictionary.Add("out_trade_no", tradeNo);
+					alipayTradeFastpayRefundQueryRequest.BizContent = JsonUtils.Serialize(dictionary);
+					Tuple<string, DefaultAopClient> alipayInfo = AlipayApi.GetAlipayInfo(accountType);
+					if (alipayInfo != null)
+					{
+						string item = alipayInfo.Item1;
+						DefaultAopClient item2 = alipayInfo.Item2;
+						AlipayTradeFastpayRefundQueryResponse alipayTradeFastpayRefundQueryResponse = item2.Execute(alipayTradeFastpayRefundQueryRequest, null, item);
+						AlipayApi.logger.Info("订单[{0}]支付宝退款查询结果:{1}", tradeNo, JsonUtils.Serialize(alipayTradeFastpayRefundQueryResponse));
+						result = new Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse>(true, null, alipayTradeFastpayRefundQueryResponse);
+					}
+					else
+					{
+						result = new Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse>(false, "未配置支付宝支付参数", null);
+					}
+				}
+				catch (Exception ex)
+				{
+					AlipayApi.logger.Error(ex, "订单[{0}]调用支付宝退款查询接口异常", new object[]
+					{
+						tradeNo
+					});
+					result = new Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse>(false, "调用支付宝退款查询接口异常", null);
+				}
+			}
+			return result;
+		}
+
+		public static Tuple<bool, string> RefundAndQuery(AccountTypeEnum accountType, string tradeNo, decimal refundAmount, string reTradeNo, string reason, int timeout = 60)
+		{
+			try
+			{
+				Tuple<bool, string, AlipayTradeRefundResponse> refund = AlipayApi.RefundByAlipay(accountType, tradeNo, refundAmount, reTradeNo, reason);
+				if (refund.Item1)
+				{
+					AlipayTradeRefundResponse item = refund.Item3;
+					if (item.Code == "10000" || item.Code == "10003")
+					{
+						int num = 0;
+						int num2 = 3000;
+						if (timeout < 60)
+						{
+							timeout = 60;
+						}
+						num = 60000 / num2;
+						int attempt = 0;
+						while (attempt < num)
+						{
+							Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse> tuple =
+								QueryAlipayRefundResult(accountType, tradeNo, reTradeNo);
+							if (tuple.Item1 && tuple.Item3.Code == "10000")
+							{
+								return new Tuple<bool, string>(true, "退款成功!");
+							}
+							else
+							{
+								attempt++;
+								Thread.Sleep(num2);
+							}
+						}
+						if (attempt == num)
+						{
+							return new Tuple<bool, string>(false, "查询退款结果超时，退单失败！");
+						}
+					}
+					else
+					{
+						return new Tuple<bool, string>(false, item.Msg);
+					}
+				}
+				else
+				{
+					return new Tuple<bool, string>(false, refund.Item2);
+				}
+			}
+			catch (Exception ex)
+			{
+				AlipayApi.logger.Error(ex, "支付宝退款发生异常");
+				return new Tuple<bool, string>(false, "退款发生异常！");
+			}
+			return new Tuple<bool, string>(false, "退款失败!");
+		}
+	}
+}

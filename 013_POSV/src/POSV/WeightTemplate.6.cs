@@ -1,0 +1,1848 @@
+namespace POSV 
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Security.Cryptography;
+    using System.Windows.Forms;
+    using POSV.Bean;
+    using POSV.Bill;
+    using POSV.Card;
+    using POSV.Component;
+    using POSV.Business;
+    using POSV.Entity;
+    using POSV.Helper;
+    using POSV.Member;
+    using POSV.Report;
+    using POSV.Shift;
+    using POSV.ShoppingCart;
+    using POSV.Stock;
+    using POSV.Utils;
+
+    public partial class WeightTemplate : BaseForm
+    {       
+        /// <summary>
+        /// 一级菜单按钮点击事件处理
+        /// </summary>
+        /// <param name="sender">事件发送者,一般是具体的菜单项，具体子类可以自行扩展，转型成想要的菜单项即可</param>
+        /// <param name="e">事件参数</param>
+        private void OnMenuMouseDown(object sender, MenuEventArgs e)
+        {
+            // The licence check runs before the double-hit flag is set, so this early return
+            // leaves no flag to clear. The dialog's result is only logged, and the method returns
+            // whichever button closes it.
+            if (false == Global.Instance.AuthLogin)
+            {
+                LOGGER.Info("客户端到期禁止使用");
+                DialogForm df = new DialogForm("特别提示", "您的POS使用权限已过期,请联系代理商续费!", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+                if (DialogResult.OK != df.ShowDialog())
+                {
+                    LOGGER.Info("到期自动退出系统");
+                }
+
+                return;
+            }
+            // This is a re-entrancy guard for the synchronous part of the handler. Forms opened
+            // with Show return at once, so their callbacks run after the flag has already been
+            // cleared in the finally block.
+            if (this.isDoubleHit)
+            {
+                LOGGER.Info("<{0}>连击事件,忽略本次点击", e.KeyCode);
+                return;
+            }
+            // From here on, every exit, including the early returns inside the try, passes through
+            // the finally block that resets this flag.
+            this.isDoubleHit = true;
+
+            // This is read once for the whole click. The X51 and O4 branches continue only when
+            // the CashierAutoLockDisable setting is true.
+            var isCloseCashier = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            try
+            {
+                // Every key is validated against the current order and item before any dispatch.
+                // On failure a toast is shown, and the return still clears the double-hit flag.
+                Tuple<bool, string> result = BusinessUtils.Instance.MenuOperateValidate(_orderObject, _orderItem, e.KeyCode);
+                if (!result.Item1)
+                {
+                    ShowToastNotify(this, result.Item2);
+                    return;
+                }
+
+                        
+                // The result of TryParse is ignored. An unparsable key code leaves keyCode at the
+                // enum's zero value, so dispatch goes to whichever case holds that value, or to
+                // default.
+                ModuleKeyCode keyCode;
+                Enum.TryParse(e.KeyCode, out keyCode);                
+                switch (keyCode)
+                {
+                    #region 数字键操作
+                    case ModuleKeyCode.NUMBER0:
+                    case ModuleKeyCode.NUMBER1:
+                    case ModuleKeyCode.NUMBER2:
+                    case ModuleKeyCode.NUMBER3:
+                    case ModuleKeyCode.NUMBER4:
+                    case ModuleKeyCode.NUMBER5:
+                    case ModuleKeyCode.NUMBER6:
+                    case ModuleKeyCode.NUMBER7:
+                    case ModuleKeyCode.NUMBER8:
+                    case ModuleKeyCode.NUMBER9:
+                    case ModuleKeyCode.NUMBER_DOT:
+                        {
+                            // Focus has to move to txtCash first so the simulated keystroke lands
+                            // there and not in the control that raised the click.
+                            txtCash.Focus();
+                            // The KeyData string must be a key of KeyCodes.Map. A missing key
+                            // makes the indexer throw, and the outer catch only logs the
+                            // exception.
+                            InputSimulatorUtils.SendKey(KeyCodes.Map[e.KeyData.ToString()]);
+                            break;
+                        }
+                    #endregion
+
+                    #region 快捷支付操作
+                    case ModuleKeyCode.Q1:
+                        {
+                            // The box is cleared first so the simulated keys make up the whole
+                            // amount. Here they type "10", not append to earlier input.
+                            txtCash.Text = string.Empty;
+                            txtCash.Focus();
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["1"]);
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["0"]);
+                            // The typed amount is selected so that the next digit the cashier
+                            // enters replaces it.
+                            txtCash.SelectAll();
+                            break;
+                        }
+                    case ModuleKeyCode.Q2:
+                        {
+                            txtCash.Text = string.Empty;
+                            txtCash.Focus();
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["2"]);
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["0"]);
+                            txtCash.SelectAll();
+                            break;
+                        }
+                    case ModuleKeyCode.Q5:
+                        {
+                            txtCash.Text = string.Empty;
+                            txtCash.Focus();
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["5"]);
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["0"]);
+                            txtCash.SelectAll();
+                            break;
+                        }
+                    case ModuleKeyCode.Q10:
+                        {
+                            txtCash.Text = string.Empty;
+                            txtCash.Focus();
+                            // Three keystrokes, "1", "0", "0", enter the amount 100.
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["1"]);
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["0"]);
+                            InputSimulatorUtils.SendKey(KeyCodes.Map["0"]);
+                            txtCash.SelectAll();
+                            break;
+                        }
+                    case ModuleKeyCode.QINPUT:
+                        {
+                            // QINPUT only empties and focuses the cash box, ready for manual
+                            // entry.
+                            txtCash.Text = string.Empty;
+                            txtCash.Focus();
+                            txtCash.SelectAll();
+                            break;
+                        }
+                    #endregion
+                    #region 头部菜单操作
+                    case ModuleKeyCode.X1:
+                        // This is the pattern used by the direct-permission keys. The action runs
+                        // at once when the worker holds the code. Otherwise an AuthDialogForm asks
+                        // for authorisation, and the action runs later, only when the dialog
+                        // returns the expected tuple.
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            SetDeskNo();
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += delegate(object o, TransparentEventArgs args)
+                            {
+                                // Accept data of any other type is ignored, so the action does not
+                                // run.
+                                if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                {
+                                    var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                    SetDeskNo();
+                                }
+                            };
+                            // The empty cancel handler means cancelling only closes the dialog,
+                            // with no effect on the order.
+                            adf.CancelButtonClick += delegate(object o, TransparentEventArgs args) { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+                    case ModuleKeyCode.X2:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> quickPayAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                QuickPay();
+                            };
+                            // CheckAuthz gets the action itself and decides whether and when to
+                            // run it. This handler reacts only to a false result, by showing its
+                            // message.
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, quickPayAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.X4:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                // If ProcessAutoDeskNo returns false, the bill form is not
+                                // refreshed or shown.
+                                if (!ProcessAutoDeskNo())
+                                {
+                                    return;
+                                }
+                                // The bill form is refreshed with this mode code and the current
+                                // order before it is shown, so a reused window shows fresh data.
+                                _billForm.RefreshUi("04", _orderObject);
+                                // The overlay is looked up by the name "TransparentFormExt" so an
+                                // open instance is reused rather than stacked. A new one is
+                                // created only when none is found.
+                                var f = Application.OpenForms["TransparentFormExt"];
+                                if (f == null)
+                                {
+                                    f = new TransparentFormExt(this, _billForm);        
+                                }
+                                // The form is hidden before Show(this), so a reused overlay is
+                                // shown again with this form as its owner.
+                                f.Visible = false;
+                                f.Show(this);
+                            };
+                             
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, distcountAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.X3:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                if (!ProcessAutoDeskNo())
+                                {
+                                    return;
+                                }
+                                _billForm.RefreshUi("05", _orderObject);
+                                var f = Application.OpenForms["TransparentFormExt"];
+                                if (f == null)
+                                {
+                                    f = new TransparentFormExt(this, _billForm);
+                                }
+                                f.Visible = false;
+                                f.Show(this);
+                            };
+
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, distcountAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                        
+                    case ModuleKeyCode.X5:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                if (!ProcessAutoDeskNo())
+                                {
+                                    return;
+                                }
+                                bool flag = false;
+                                // Direct card payment is considered only when something is
+                                // receivable and the member has a current card.
+                                if (_orderObject.ReceivableAmount > 0 && _orderObject.Member != null && _orderObject.Member.CurrentCard != null)
+                                {
+                                    MemberCard mc = _orderObject.Member.CurrentCard;
+                                    // The cashier card settings are stored as JSON under
+                                    // CashierMemberCard and are parsed on every click.
+                                    MemberCardItem mci = JsonUtils.Deserialize<MemberCardItem>(Global.Instance.GlobalConfigStringValue("CashierMemberCard"));
+                                    // All conditions must hold: payment type 1, a card without a
+                                    // password, a password-free limit covering the paid amount, a
+                                    // read method other than NP00, and enough balance. For
+                                    // example, PaidAmount 50 with NpAmount 100 and AvailableAmount
+                                    // 80 goes straight to CardPayForm. PaidAmount 90 with the same
+                                    // card falls back to the bill form.
+                                    if (mci.PaymentType == 1 && mc.IsNoPwd == 1
+                                        && (mc.NpAmount >= _orderObject.PaidAmount)
+                                        && _orderObject.Member.GetWay != MemberCardNoType.NP00
+                                        && _orderObject.PaidAmount <= mc.AvailableAmount)
+                                    {
+                                        flag = true;
+                                    }
+                                }
+                                if (flag)
+                                {
+                                    TransparentForm tf = new TransparentForm(this, 0.01, new POSV.Bill.CardPayForm(this._orderObject));
+                                    tf.Show(this);
+                                }
+                                else
+                                {
+                                    // If direct card payment does not apply, the normal bill form
+                                    // opens in mode "02".
+                                    _billForm.RefreshUi("02", _orderObject);
+                                    var f = Application.OpenForms["TransparentFormExt"];
+                                    if (f == null)
+                                    {
+                                        f = new TransparentFormExt(this, _billForm);
+                                    }
+                                    f.Visible = false;
+                                    f.Show(this);
+                                }
+                            };
+
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, distcountAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.F2:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                if (!ProcessAutoDeskNo())
+                                {
+                                    return;
+                                }
+                                _billForm.RefreshUi("01", _orderObject);
+                                var f = Application.OpenForms["TransparentFormExt"];
+                                if (f == null)
+                                {
+                                    f = new TransparentFormExt(this, _billForm);
+                                }
+                                f.Visible = false;
+                                f.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTableAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.F1:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                if (!ProcessAutoDeskNo())
+                                {
+                                    return;
+                                }
+                                _billForm.RefreshUi("00", _orderObject);
+                                var f = Application.OpenForms["TransparentFormExt"];
+                                if (f == null)
+                                {
+                                    f = new TransparentFormExt(this, _billForm);
+                                }
+                                f.Visible = false;
+                                f.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTableAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.REF1:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> ref1Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                if (!ProcessAutoDeskNo())
+                                {
+                                    return;
+                                }
+                                // REF1 passes the menu's KeyData string as the mode code instead
+                                // of a fixed one.
+                                _billForm.RefreshUi(e.KeyData.ToString(), _orderObject);
+                                var f = Application.OpenForms["TransparentFormExt"];
+                                if (f == null)
+                                {
+                                    f = new TransparentFormExt(this, _billForm);
+                                }
+                                f.Visible = false;
+                                f.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, ref1Action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    #region 订单属性操作
+                    case ModuleKeyCode.GD:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            ProcessGd(true, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        ProcessGd(true, null);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                    case ModuleKeyCode.QD:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            ProcessQd();
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        ProcessQd();
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                    case ModuleKeyCode.X11:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> orderTypeAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                // This is a two-state toggle. Retail becomes Waimai, and any other
+                                // order type becomes Retail.
+                                if (_orderObject.OrderType == OrderType.Retail)
+                                {
+                                    _orderObject.OrderType = OrderType.Waimai;
+                                    // The message carries the new order type so the X11 menu tile
+                                    // can update its label to match the order.
+                                    MessageEvent.MsgEvent.Send("msgCenter", new MsgCenter.MsgEntity()
+                                    {
+                                        Subject = "menutitle:notify",
+                                        SubSubject = ModuleKeyCode.X11.ToString(),
+                                        Operate = MsgCenter.MsgEntityOperate.PUSH,
+                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.X11, MenuTileNotifyType.Order, OrderType.Waimai.ToString())
+                                    }, null);
+                                }
+                                else
+                                {
+                                    _orderObject.OrderType = OrderType.Retail;
+                                    MessageEvent.MsgEvent.Send("msgCenter", new MsgCenter.MsgEntity()
+                                    {
+                                        Subject = "menutitle:notify",
+                                        SubSubject = ModuleKeyCode.X11.ToString(),
+                                        Operate = MsgCenter.MsgEntityOperate.PUSH,
+                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.X11, MenuTileNotifyType.Order, OrderType.Retail.ToString())
+                                    }, null);
+                                }
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, orderTypeAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    #region 外卖操作
+                    case ModuleKeyCode.X19:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openDeliveryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                // The phone number shown in the history control seeds the delivery
+                                // form. It may be empty when no call is listed.
+                                string phone = historyControl.GetPhoneNo();
+                                POSV.Bean.TelephoneNotifyObject tnotify = new POSV.Bean.TelephoneNotifyObject();
+                                tnotify.Telephone = phone;
+                                // A MessageId of -1 marks this object as built from the button
+                                // rather than from an incoming phone notification.
+                                tnotify.MessageId = -1;
+                                OpenDeliveryForm(tnotify);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openDeliveryAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.X20:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> eleArgsAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                // Application.OpenForms is searched by form Name. A match is
+                                // reused and brought forward, so at most one instance with that
+                                // name is opened from here.
+                                Form f = System.Windows.Forms.Application.OpenForms["EleMeForm"];
+                                if (f == null)
+                                {
+                                    f = new POSV.WaiMai.EleMeForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, eleArgsAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.X21:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> meiTaunNAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["MeituanForm"];
+                                if (f == null)
+                                {
+                                    f = new POSV.WaiMai.MeituanForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, meiTaunNAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.X22:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> baiduBModeAction=delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f =System.Windows.Forms.Application.OpenForms["BaiduForm"];
+                                if (f == null)
+                                {
+                                    f = new POSV.WaiMai.BaiduForm();                               
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();                            
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, baiduBModeAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;                        
+                    case ModuleKeyCode.X23:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> baiduBModeAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["WeiXinForm"];
+                                if (f == null)
+                                {
+                                    f = new POSV.WeiXin.WeiXinForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();                             
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, baiduBModeAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    #region 会员操作
+                    case ModuleKeyCode.V1:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTable = delegate(Tuple<decimal, decimal, List<string>, Worker> arg)
+                            {
+                                CardOpenForm c = new CardOpenForm();
+
+                                // The recharge click on the open-card form is routed to the same
+                                // handler that the telephone history control uses.
+                                c.OnRechargeClick += OnTelephoneHistoryControlNotifyChanged;
+
+                                c.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    // A registration slip is printed only when the form returns a
+                                    // member query response. Any other accept data prints nothing.
+                                    if (args.Data is MemberInfoQueryResponse)
+                                    {
+                                        MemberInfoQueryResponse response = args.Data as MemberInfoQueryResponse;
+
+                                        // Printing runs on a worker task so that a slow printer
+                                        // does not block the till screen. Its outcome is only
+                                        // logged.
+                                        System.Threading.Tasks.Task<Tuple<bool, string>>.Factory.StartNew(
+                                             () =>
+                                             {
+                                                 // Store, POS and worker details are read from Global
+                                                 // inside the task, so they reflect the state at
+                                                 // print time.
+                                                 String storeNo = Global.Instance.Authc.StoreNo; //门店号
+                                                 string storeName = Global.Instance.Worker.StoreInfo.PrintName; //门店名称
+                                                 string posNo = Global.Instance.Authc.PosNo; //posNo
+                                                 string workerNo = Global.Instance.Worker.No;
+                                                 string workerName = Global.Instance.Worker.Name;
+
+                                                 List<POSV.Printer.VariableValue> variables = PrintHelper.BuilderMemberRegisterVariable(storeNo, storeName, workerNo, workerName, posNo, response);
+
+                                                 // The CashierTicketAllowCutPager setting decides
+                                                 // whether the printer cuts the paper after the slip.
+                                                 // It defaults to false.
+                                                 bool isCutPager = Global.Instance.GlobalConfigBoolValue("CashierTicketAllowCutPager", false);
+                                                 LOGGER.Info("开始打印会员登记小票");
+                                                 return PrintHelper.PrinterMemberRegister("会员登记单", variables, isCutPager);
+                                             }).ContinueWith(task =>
+                                             {
+                                                 // The continuation reads the task's exception, so a
+                                                 // failed print is logged and never left unobserved.
+                                                 if (task.IsFaulted)
+                                                 {
+                                                     LOGGER.Error(task.Exception.GetBaseException());
+                                                 }
+                                                 else
+                                                 {
+                                                     // Item1 and Item2 are the printer's success flag and
+                                                     // message, written to the log.
+                                                     LOGGER.Info("会员登记小票打印结果<{0},{1}>", task.Result.Item1, task.Result.Item2);
+                                                 }
+                                             });
+                                    }
+                                };
+
+                                c.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                                TransparentForm tf = new TransparentForm(this, c);
+                                tf.Show(this);
+                            };
+
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTable);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.V2:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v2Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                // If there is no KeyData, the recharge form opens with its default
+                                // constructor. Otherwise the KeyData string is passed to it.
+                                if (e.KeyData == null)
+                                {
+                                    TransparentForm tf = new TransparentForm(this, new CardRechargeForm());
+                                    tf.Show(this);
+                                }
+                                else
+                                {
+                                    TransparentForm tf = new TransparentForm(this, new CardRechargeForm(e.KeyData.ToString()));
+                                    tf.Show(this);
+                                }
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v2Action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V3:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v3Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new GiftCardForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v3Action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V16:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v16action = delegate (Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new GiftCardFormTicket());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v16action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V4:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v4Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new CardMessageForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v4Action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V5:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v5Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new CardEditPwdForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v5Action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V6:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v6action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new CardAccountDestroyForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v6action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V7:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v7action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new PointExchangeForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v7action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V8:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v8action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Console.WriteLine("这里开始替换");
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v8action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.V9:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v9action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this,  new CardConsumeHistoryForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v9action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.V10:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v10action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this,  new CardAmountChangeForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v10action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.V11:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v11action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new CardPointChangeForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v11action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V13:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v13action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this ,  new CardExchangeForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v13action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.V14:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v14action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this,  new MemberInfoListForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v14action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V15:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v15action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this,  new MemberHistoryForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v15action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V17:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v17action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new CardPwdResetForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v17action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V18:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v18action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new CouponConsumeRecordForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v18action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.V12:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> v12action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                // Coupon clicks from the form are routed back to this screen's
+                                // OnMemberCouponClick, which applies them to the current order.
+                                var f = new CouponForm(this._orderObject);
+                                f.CouponClick += this.OnMemberCouponClick;
+                                TransparentForm tf = new TransparentForm(this, f);
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v12action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    #region 折扣促销
+                    case ModuleKeyCode.X52:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> useMemberPriceAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                bool flag = true;
+                                // Member price is refused when the order already has any
+                                // order-level promotion. In that case the action ends silently,
+                                // with no toast.
+                                if (flag && _orderObject.Promotions != null && _orderObject.Promotions.Count > 0)
+                                {
+                                    flag = false;
+                                }
+                                if (flag)
+                                {
+                                    // The flag is set before recalculating, so the promotion
+                                    // engines price items with it.
+                                    this._orderObject.IsUserMemberPrice = true;
+                                    // Each item's promotions and suit share are recalculated
+                                    // first, then the order-level engine runs, then the UI
+                                    // refreshes. The order-level pass depends on the item results.
+                                    foreach (OrderItem oki in this._orderObject.Items)
+                                    {
+                                        CalItemPromEngine(oki);
+                                        PromotionUtils.CalculateSuitShare(this._orderObject, oki);
+                                    }
+                                    CalOrderPromEngine();
+                                    RefreshUiEx();
+                                    ShowToastNotify(this, "使用会员价");
+                                }
+                            };
+
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, useMemberPriceAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                            break;
+                        }
+                    case ModuleKeyCode.X54:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> posSetAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new PosSetForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, posSetAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;      
+                    #endregion
+
+                    #region 采购配送
+                    case ModuleKeyCode.S1:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new AskGoodsListForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTableAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S2:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["StoreStorageInListForm"];
+                                if (f == null)
+                                {
+                                    f = new StoreStorageInListForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S3:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s3action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new DispatchTicketListForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s3action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S4:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s4action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this,  new StoreStockCheckForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s4action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S5:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s5action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this,  new ProductStockForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s5action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S12:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s12action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new ProductStockOutSummaryForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s12action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S6:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s6action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["StoreStorageLossListForm"];
+                                if (f == null)
+                                {
+                                    f = new StoreStorageLossListForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s6action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S7:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s7action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["StoreStorageConsumeListForm"];
+                                if (f == null)
+                                {
+                                    f = new StoreStorageConsumeListForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s7action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S8:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s8action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                {
+                                    Console.WriteLine("这里开始替换");
+                                };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s8action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S9:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s9action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                {
+                                    Console.WriteLine("这里开始替换");
+                                };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s9action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S10:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s10action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                {
+                                    Console.WriteLine("这里开始替换");
+                                };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s10action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.S11:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> s11action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                {
+                                    Console.WriteLine("这里开始替换");
+                                };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s11action);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    #region 收银操作
+                    case ModuleKeyCode.X53:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            // Only the direct-permission path clears IsUserMemberPrice before
+                            // promotions are removed.
+                            this._orderObject.IsUserMemberPrice = false;
+                            // The clicked menu item is passed on as the sender.
+                            OrderRemovePromotion(sender);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        OrderRemovePromotion(sender);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+                    case ModuleKeyCode.X51:
+                        {
+                            bool flag = true;
+                            // Gifting is refused first when CashierNotAllowGive is set. It is then
+                            // refused with a permission message unless CashierAutoLockDisable is
+                            // true. Only after both checks does the permission or authorisation
+                            // step run.
+                            bool flag1 = Global.Instance.GlobalConfigBoolValue("CashierNotAllowGive", false);
+                            if (flag && flag1)
+                            {
+                                ShowToastNotify(this, "禁止收银前台赠送!");
+                                flag = false;
+                            }
+                            if (flag && !isCloseCashier)
+                            {
+                                ShowToastNotify(this, "您目前没有操作该功能的权限!");
+                                flag = false;
+                            }
+                            if (flag)
+                            {
+                                if (Global.Instance.HasPermission(e.PermissionCode))
+                                {
+                                    OrderItemGive(sender);
+                                }
+                                else
+                                {
+                                    AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                                    adf.ExpectValidate(e.PermissionCode);
+                                    adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                        {
+                                            if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                            {
+                                                var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                                OrderItemGive(sender);
+                                            }
+                                        };
+                                    adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                                    TransparentForm tf = new TransparentForm(this, adf);
+                                    tf.Show(this);
+                                }
+                            }
+                        }
+                        break;    
+                //折让
+                case ModuleKeyCode.X6:    case ModuleKeyCode.X7: 
+                        // X6 and X7 share one handler. ProcessDiscount receives keyCode to tell
+                        // them apart.
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            // A null data argument marks the direct-permission path. On the
+                            // authorised path, the dialog's tuple is passed instead.
+                            ProcessDiscount(keyCode, this._orderObject, this._orderItem, e.PermissionCode, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessDiscount(keyCode, this._orderObject, this._orderItem, e.PermissionCode, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                case ModuleKeyCode.X8: case ModuleKeyCode.X9:
+                    // X8 and X9 share one handler, told apart by keyCode inside ProcessBargain.
+                    if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            ProcessBargain(keyCode, this._orderObject, this._orderItem, e.PermissionCode, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessBargain(keyCode, this._orderObject, this._orderItem, e.PermissionCode, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                case ModuleKeyCode.X31:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            // X31 and XP32 use the same ProcessErect call and are told apart by
+                            // keyCode and the menu.
+                            ProcessErect(keyCode, e.ModuleMenu, this._orderObject, this._orderItem, e.PermissionCode, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessErect(keyCode, e.ModuleMenu,  this._orderObject, this._orderItem, e.PermissionCode, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+                    case ModuleKeyCode.XP32:
+                        {
+                            if (Global.Instance.HasPermission(e.PermissionCode))
+                            {
+                                ProcessErect(keyCode, e.ModuleMenu, this._orderObject, this._orderItem, e.PermissionCode, null);
+                            }
+                            else
+                            {
+                                AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                                adf.ExpectValidate(e.PermissionCode);
+                                adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessErect(keyCode, e.ModuleMenu, this._orderObject, this._orderItem, e.PermissionCode, data);
+                                    }
+                                };
+                                adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                                TransparentForm tf = new TransparentForm(this, adf);
+                                tf.Show(this);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.XP44:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            // XP44 works on the selected item, while XP45 works on the whole
+                            // order.
+                            ProcessLj(e.ModuleMenu, this._orderObject, this._orderItem, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessLj(e.ModuleMenu, this._orderObject, this._orderItem, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                    case ModuleKeyCode.XP45:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            ProcessOrderLj(e.ModuleMenu, this._orderObject, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessOrderLj(e.ModuleMenu, this._orderObject, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                // XP34 and XP35 are handled alike, and the menu item carries whatever tells them
+                // apart.
+                case ModuleKeyCode.XP34: case ModuleKeyCode.XP35:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            ProcessQuickDiscount(e.ModuleMenu, this._orderObject, null);
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessQuickDiscount(e.ModuleMenu, this._orderObject, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                case ModuleKeyCode.X32:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            ProcessMd(e.ModuleMenu, this._orderObject, null);
+
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        ProcessMd(e.ModuleMenu, this._orderObject, data);
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+
+                    case ModuleKeyCode.VOUC:
+                        if (Global.Instance.HasPermission(e.PermissionCode))
+                        {
+                            this.SelectProductCouponDialog();
+                        }
+                        else
+                        {
+                            AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                            adf.ExpectValidate(e.PermissionCode);
+                            adf.AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                {
+                                    if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                    {
+                                        var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                            this.SelectProductCouponDialog();
+                                    }
+                                };
+                            adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
+                            TransparentForm tf = new TransparentForm(this, adf);
+                            tf.Show(this);
+                        }
+                        break;
+                    #endregion
+
+                    #region 系统操作
+                    case ModuleKeyCode.P6:
+                        {
+                            bool flag = true;
+                            // The online check runs before authorisation, so no authorisation is
+                            // asked for while offline.
+                            if (!Global.Instance.Online)
+                            {
+                                ShowToastNotify(this, "登录密码只支持联网状态修改！");
+                                flag = false;
+                            }
+                            if (flag)
+                            {
+                                Action<Tuple<decimal, decimal, List<string>, Worker>> changePasswdAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                    {
+                                        TransparentForm tf = new TransparentForm(this,  new EditUserPasswdForm());
+                                        tf.Show(this);
+                                    };
+                                Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, changePasswdAction);
+                                if (!checkResult.Item1)
+                                {
+                                    ShowToastNotify(this, checkResult.Item2);
+                                }
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.O1:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> shiftAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                {
+                                    // When CashierShiftMode is true, the blind shift form opens.
+                                    // Otherwise the normal shift form opens.
+                                    bool flag = Global.Instance.GlobalConfigBoolValue("CashierShiftMode", false);
+                                    if (flag)
+                                    {
+                                        TransparentForm tf = new TransparentForm(this,  new ShiftBlindForm());
+                                        tf.Show(this);
+                                    }
+                                    else
+                                    {
+                                        TransparentForm tf = new TransparentForm(this, new ShiftForm());
+                                        tf.Show(this);
+                                    }
+                                };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, shiftAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.P4:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> cashCollectAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                                {
+                                    TransparentForm tf = new TransparentForm(this,  new StoreCostForm());
+                                    tf.Show(this);
+                                };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, cashCollectAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.P3:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> storeReveneAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new StoreRevenueForm());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, storeReveneAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    // P5 opens the imprest form without any permission or authorisation check.
+                    case ModuleKeyCode.P5:
+                        TransparentForm workerImprestScheduling = new TransparentForm(this,  new WorkerImprestForm());
+                        workerImprestScheduling.Show(this);
+                        break;
+                    #endregion
+
+                    #region 报表查询操作
+                    case ModuleKeyCode.Q13:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> saleDatailAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["SaleDetail"];
+                                if (f == null)
+                                {
+                                    f = new SaleDetail();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, saleDatailAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        } break;
+
+                    case ModuleKeyCode.Q14:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> saleSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["SaleSummary"];
+                                if (f == null)
+                                {
+                                    f = new SaleSummary();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, saleSummaryAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        } break;
+
+                    case ModuleKeyCode.Q16:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> paySummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["PaySummary"];
+                                if (f == null)
+                                {
+                                    f = new PaySummary();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, paySummaryAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.Q18:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> timeSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["TimeSummary"];
+                                if (f == null)
+                                {
+                                    f = new TimeSummary();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, timeSummaryAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.Q17:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> dayDaleReportAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["DaySaleReport"];
+                                if (f == null)
+                                {
+                                    f = new DaySaleReport();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, dayDaleReportAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.Q19:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> shiftDetailAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["ShiftDetail"];
+                                if (f == null)
+                                {
+                                    f = new ShiftDetail();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, shiftDetailAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.Q20:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> otherWaiMaiSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["OtherWaiMaiSummaryForm"];
+                                if (f == null)
+                                {
+                                    f = new OtherWaiMaiSummaryForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, otherWaiMaiSummaryAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.Q21:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> deliveryManagerAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["DeliveryManager"];
+                                if (f == null)
+                                {
+                                    f = new POSV.WaiMai.DeliveryManager();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, deliveryManagerAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    #region 功能操作
+
+                    case ModuleKeyCode.O2:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> openCashBoxAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                PrintHelper.OpenCashBox();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openCashBoxAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.O4:
+                        {
+                            bool flag = true;
+                            // Clearing sales is refused unless CashierAutoLockDisable is true,
+                            // before any permission check.
+                            if (flag && !isCloseCashier)
+                            {
+                                ShowToastNotify(this, "您目前没有操作该功能的权限!");
+                                flag = false;
+                            }
+                            if (flag)
+                            {
+                                // The clear form is created up front and shared by both paths, so
+                                // the authorised path shows the same instance.
+                                SaleClearForm scf = new SaleClearForm();
+                                scf.WindowState = FormWindowState.Maximized;
+                                if (Global.Instance.HasPermission(e.PermissionCode))
+                                {
+                                    TransparentForm tf = new TransparentForm(this, scf);
+                                    // This overlay is shown without an owner, unlike most others
+                                    // in this handler.
+                                    tf.Show();
+                                }
+                                else
+                                {
+                                    AuthDialogForm adf = new AuthDialogForm(keyCode.ToString(), e.PermissionCode, this._orderObject);
+                                    adf.ExpectValidate(e.PermissionCode);
+                                    adf.AcceptButtonClick += (object o, TransparentEventArgs args1) =>
+                                        {
+                                            if (args1.Data is Tuple<decimal, decimal, List<string>, Worker>)
+                                            {
+                                                // The accept callback marshals onto the UI thread
+                                                // through Invoke before it builds the overlay.
+                                                this.Invoke(new Action(() =>
+                                                {
+                                                    TransparentForm clearForm = new TransparentForm(this, scf);
+                                                    clearForm.Show();
+                                                }));
+                                            }
+                                        };
+                                    adf.CancelButtonClick += (object o, TransparentEventArgs args2) => { };
+                                    TransparentForm tf = new TransparentForm(this, adf);
+                                    tf.Show(this);
+                                }
+                            }
+                        }
+                        break;
+                    #endregion
+
+                    case ModuleKeyCode.X78:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> b2cOrderAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["WeiXinProductForm"];
+                                if (f == null)
+                                {
+                                    f = new POSV.WeiXin.WeiXinProductForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, b2cOrderAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+
+                    case ModuleKeyCode.X87:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> cardConsumeSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                Form f = System.Windows.Forms.Application.OpenForms["CardConsumeSummaryForm"];
+                                if (f == null)
+                                {
+                                    f = new Member.CardConsumeSummaryForm();
+                                }
+                                f.WindowState = FormWindowState.Maximized;
+                                f.BringToFront();
+                                f.Show();
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, cardConsumeSummaryAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    case ModuleKeyCode.X88:
+                        {
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> cardUpdateFromAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            {
+                                TransparentForm tf = new TransparentForm(this, new Member.CardUpdateFrom());
+                                tf.Show(this);
+                            };
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, cardUpdateFromAction);
+                            if (!checkResult.Item1)
+                            {
+                                ShowToastNotify(this, checkResult.Item2);
+                            }
+                        }
+                        break;
+                    // Any key without a case, including an unparsed one that does not match the
+                    // zero value, ends up here.
+                    default:
+                        ShowToastNotify(this, "暂不可用,敬请期待!");
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Exceptions from validation, dispatch or synchronous actions are only logged. The
+                // cashier sees no message.
+                LOGGER.Error(ex, "OnMenuMouseDown异常");
+            }
+            finally
+            {
+                // Resetting the flag here re-enables clicks after every path, including exceptions
+                // and early returns.
+                this.isDoubleHit = false;
+
+            }
+        }
+    }
+}
