@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// Only members marked with JsonProperty are written or read, because serialization is opt-in.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     public enum DataType
     {

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     [JsonObject(MemberSerialization.OptIn)]
     [Serializable]

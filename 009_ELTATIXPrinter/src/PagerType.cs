@@ -1,4 +1,4 @@
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// 打印纸宽度模式

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// 打印机配置信息

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Drawing;
-using ELTATIX.QRCoder;
+using POSV.QRCoder;
 using NLog;
 using System.Threading;
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     public class PrinterUtils
     {

@@ -1,8 +1,8 @@
 using Newtonsoft.Json;
-using ELTATIX.QRCoder;
+using POSV.QRCoder;
 using System;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// Settings for one QR code row. The single-item tuple holds the template, and the font,

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Drawing;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// Settings for a single-text row. The single-item tuple holds the template, and the background

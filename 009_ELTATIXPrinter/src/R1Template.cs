@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     [Serializable]
     [JsonObject(MemberSerialization.OptIn)]

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using Newtonsoft.Json;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// One template per column. This class carries no alignment of its own; each R2Template has its

@@ -1,4 +1,4 @@
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// Numbers follow declaration order from zero, so reordering members changes the number each

@@ -1,4 +1,4 @@
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// Byte values of Telnet negotiation commands. IAC (255) comes before each of the others.

@@ -1,4 +1,4 @@
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     public class VariableItem
     {

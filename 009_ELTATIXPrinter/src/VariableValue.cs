@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System;
 
-namespace ELTATIX.Printer
+namespace POSV.Printer
 {
     /// <summary>
     /// Value is typed object, so after reading JSON a list arrives as a Json.NET token, not as a

@@ -17,7 +17,7 @@ namespace POSV.OtherWaiMai
     /// Converts platform orders into local POS orders. Has no state; the one method reads and
     /// writes shared settings through Global.Instance.
     /// </summary>
-    public class OtherWaiMaiApi
+    public partial class OtherWaiMaiApi
     {
         /// <summary>
         /// 外卖百度单转换POSV单

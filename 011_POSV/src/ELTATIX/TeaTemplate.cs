@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace ELTATIX
+namespace POSV
 {
     partial class TeaTemplate
     {
@@ -51,7 +51,7 @@ namespace ELTATIX
             this._orderItem.SpecName = this._orderItem.ProductExt.SpecName;
 
             // 改规格时，有些优惠会失效，
-            var list = ELTATIX.ShoppingCart.BusinessUtils.Instance.RemoveOrderItemPromotion(this._orderObject, this._orderItem);
+            var list = POSV.ShoppingCart.BusinessUtils.Instance.RemoveOrderItemPromotion(this._orderObject, this._orderItem);
             foreach (var item in list)
             {
                 UpdateGridRow(item);
@@ -72,14 +72,14 @@ namespace ELTATIX
             var spec = e.ProductMakeDetail;
             
             // 做法类型
-            var type = ELTATIX.ShoppingCart.BusinessUtils.Instance.GetMakeTypeById(spec.TypeId);
+            var type = POSV.ShoppingCart.BusinessUtils.Instance.GetMakeTypeById(spec.TypeId);
             if (type == null)
             {
                 ShowToastNotify(this, "系统设置错误，做法没有归属分类，操作失败！");
                 return;
             }
 
-            var flavor = new ELTATIX.ShoppingCart.FlavorItem();
+            var flavor = new POSV.ShoppingCart.FlavorItem();
             flavor.Id = Utils.IdWorkerUtils.Instance.NextId();
             if (type.IsRadio == 1)
             {
@@ -228,7 +228,7 @@ namespace ELTATIX
                     try
                     {
                         var products = Global.Product._productList;
-                        List<ELTATIX.Entity.ProductExt> searchProductList = new List<ELTATIX.Entity.ProductExt>();
+                        List<POSV.Entity.ProductExt> searchProductList = new List<POSV.Entity.ProductExt>();
                         searchProductList = products.FindAll(x =>
                                 (!string.IsNullOrEmpty(x.Spell) && x.Spell.Contains(search))
                              || (!string.IsNullOrEmpty(x.BarCode) && x.BarCode.Contains(search))
@@ -268,7 +268,7 @@ namespace ELTATIX
         }
         #endregion
 
-        private void OnOrderPromotionTouchClick(object sender, ELTATIX.Component.TouchEventArgs e)
+        private void OnOrderPromotionTouchClick(object sender, POSV.Component.TouchEventArgs e)
         {
             // Closes any open flyout before its content and bounds are set again.
             btnOrderProm.CloseFlyout();

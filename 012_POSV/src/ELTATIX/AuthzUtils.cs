@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using ELTATIX.Entity;
+using POSV.Entity;
 using System.Windows.Forms;
-using ELTATIX.ShoppingCart;
+using POSV.ShoppingCart;
 using NLog;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// 权限校验工具类

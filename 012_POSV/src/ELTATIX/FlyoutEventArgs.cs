@@ -1,6 +1,6 @@
 using System;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// 弹出框的事件

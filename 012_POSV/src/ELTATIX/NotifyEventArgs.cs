@@ -1,6 +1,6 @@
 using System;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// 提示事件

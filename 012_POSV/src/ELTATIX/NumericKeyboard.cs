@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Keyboard;
 using System.Timers;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// 数字键盘窗体

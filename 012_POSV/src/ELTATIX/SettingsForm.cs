@@ -7,10 +7,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ELTATIX.Component;
-using ELTATIX.Entity;
+using POSV.Component;
+using POSV.Entity;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// There is one tab per SettingContent value. Each page control is created on the first visit
@@ -19,7 +19,7 @@ namespace ELTATIX
     public class SettingsForm : BusinessForm
     {
         private DevComponents.DotNetBar.SuperTabControl superTabControl;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX2;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
         private ControlBox controlBox;
 
         private Dictionary<SettingContent, SuperTabItem> tabs;
@@ -246,9 +246,9 @@ namespace ELTATIX
 
         private void InitializeComponent()
         {
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.controlBox = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
+            this.controlBox = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.superTabControl = new DevComponents.DotNetBar.SuperTabControl();
             this.doubleBufferPanelX2.SuspendLayout();
             this.doubleBufferPanelX1.SuspendLayout();
@@ -307,9 +307,9 @@ namespace ELTATIX
             this.controlBox.ShowQrCode = false;
             this.controlBox.Size = new System.Drawing.Size(804, 36);
             this.controlBox.TabIndex = 0;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
-            this.controlBox.WindowMoveClick += new ELTATIX.Component.ControlBox.WindowMoveEventHandler(this.OnControlBoxWindowMoveClick);
-            this.controlBox.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
+            this.controlBox.WindowMoveClick += new POSV.Component.ControlBox.WindowMoveEventHandler(this.OnControlBoxWindowMoveClick);
+            this.controlBox.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // 
             // doubleBufferPanelX1
             // 

@@ -1,11 +1,11 @@
-using ELTATIX.Entity;
+using POSV.Entity;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELTATIX.Printer;
+using POSV.Printer;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// A dimmed borderless window covers the given control's screen area and shows the hosted form

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// Dimmed, borderless overlay laid over a control's screen area. It hosts a business form and

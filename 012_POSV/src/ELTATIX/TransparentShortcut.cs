@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using ELTATIX.Component;
+using POSV.Component;
 
-namespace ELTATIX
+namespace POSV
 {
     /// <summary>
     /// Overlay that opens a flyout beside pointerBounds and closes itself once that flyout closes.
@@ -174,7 +174,7 @@ namespace ELTATIX
         /// </summary>
         private void InitializeComponent()
         {
-            this.flyout = new ELTATIX.Component.FlyoutX();
+            this.flyout = new POSV.Component.FlyoutX();
             this.SuspendLayout();
             // 
             // flyout

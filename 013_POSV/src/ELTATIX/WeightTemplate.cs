@@ -1,15 +1,15 @@
-using ELTATIX.Bean;
-using ELTATIX.Card;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.Helper;
-using ELTATIX.HttpApi;
-using ELTATIX.Language;
-using ELTATIX.MessageEvent;
-using ELTATIX.Printer;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
-using ELTATIX.WaiMai;
+using POSV.Bean;
+using POSV.Card;
+using POSV.Component;
+using POSV.Entity;
+using POSV.Helper;
+using POSV.HttpApi;
+using POSV.Language;
+using POSV.MessageEvent;
+using POSV.Printer;
+using POSV.ShoppingCart;
+using POSV.Utils;
+using POSV.WaiMai;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -23,7 +23,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 
-namespace ELTATIX
+namespace POSV
 {
     public partial class WeightTemplate : BaseForm
     {
@@ -51,7 +51,7 @@ namespace ELTATIX
 
         private System.ComponentModel.IContainer components;
         private DoubleBufferPanelX topPanel;
-        private ELTATIX.Component.ControlBox controlBox;
+        private POSV.Component.ControlBox controlBox;
         private DoubleBufferPanelX bottomPanel;
         private DoubleBufferPanelX leftContainer;
         private DoubleBufferPanelX orderPanel;
@@ -207,7 +207,7 @@ namespace ELTATIX
             {
                 // Only the Instance property is read, which creates the singleton before the MQTT
                 // startup. The timer also uses this singleton.
-                var clearUtils = ELTATIX.Utils.SaleClearUtils.Instance;
+                var clearUtils = POSV.Utils.SaleClearUtils.Instance;
 
             }).ContinueWith(task =>
             {
@@ -753,7 +753,7 @@ namespace ELTATIX
                         HttpClientUtils.PosMonitor();
                     }
                     monitor++;
-                    ELTATIX.Utils.SaleClearUtils.Instance.Expired();
+                    POSV.Utils.SaleClearUtils.Instance.Expired();
                 }));
             });
 

@@ -1,4 +1,4 @@
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     partial class CategoryPage
     {
@@ -27,10 +27,10 @@ namespace ELTATIX.Component
         /// </summary>
         private void InitializeComponent()
         {
-            this.categoryContainer = new ELTATIX.Component.DoubleBufferPanelX();
+            this.categoryContainer = new POSV.Component.DoubleBufferPanelX();
             this.itemPanel = new DevComponents.DotNetBar.ItemPanel();
-            this.nextPage = new ELTATIX.Component.TouchLabelX();
-            this.previousPage = new ELTATIX.Component.TouchLabelX();
+            this.nextPage = new POSV.Component.TouchLabelX();
+            this.previousPage = new POSV.Component.TouchLabelX();
             this.categoryContainer.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -95,7 +95,7 @@ namespace ELTATIX.Component
             this.nextPage.Symbol = "\uF04E";
             this.nextPage.SymbolColor = System.Drawing.Color.White;
             this.nextPage.TabIndex = 1;
-            this.nextPage.TouchClick += new ELTATIX.Component.TouchLabelX.EventHandler(this.OnNextPageTouchClick);
+            this.nextPage.TouchClick += new POSV.Component.TouchLabelX.EventHandler(this.OnNextPageTouchClick);
             // 
             // previousPage
             // 
@@ -115,7 +115,7 @@ namespace ELTATIX.Component
             this.previousPage.Symbol = "\uF04A";
             this.previousPage.SymbolColor = System.Drawing.Color.White;
             this.previousPage.TabIndex = 0;
-            this.previousPage.TouchClick += new ELTATIX.Component.TouchLabelX.EventHandler(this.OnPreviousPageTouchClick);
+            this.previousPage.TouchClick += new POSV.Component.TouchLabelX.EventHandler(this.OnPreviousPageTouchClick);
             // 
             // CategoryPage
             // 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     public partial class CategoryPage : UserControl
     {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
 	/// <summary>
 	/// Every property setter, click and resize rebuilds all child links from scratch. Only link

@@ -1,6 +1,6 @@
 using System;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     /// <summary>
     /// Event data carrying one pressed key's code as a string.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-namespace ELTATIX.Card
+namespace POSV.Card
 {
     /// <summary>
     /// 卡端支付请求对象

@@ -1,9 +1,9 @@
-namespace ELTATIX.Card
+namespace POSV.Card
 {
-    using ELTATIX.Common;
-    using ELTATIX.Core;
-    using ELTATIX.Stock;
-    using ELTATIX.Utils;
+    using POSV.Common;
+    using POSV.Core;
+    using POSV.Stock;
+    using POSV.Utils;
     using System;
     using System.Collections.Generic;
     using System.Web;
@@ -1250,9 +1250,9 @@ namespace ELTATIX.Card
         /// <param name="startTime">入库单生成时间查询开始时间</param>
         /// <param name="endTime">入库单生成时间间查询结束时间</param>
         /// <returns></returns>
-        public static Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>> QueryStoreStorageInTicketList( string type , string property , string keyword , int pageNumber , int pageSize , string status , string startTime , string endTime )
+        public static Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>> QueryStoreStorageInTicketList( string type , string property , string keyword , int pageNumber , int pageSize , string status , string startTime , string endTime )
         {
-            Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>> response = null;
+            Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>> response = null;
 
             try
             {
@@ -1284,23 +1284,23 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( body );
+                    POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket> result = JsonUtils.Deserialize<POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( body );
                     if ( result.Status == 1 )
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( true , result.Message , result );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( true , result.Message , result );
                     else
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( false , result.ErrMessage , null );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( false , result.ErrMessage , null );
                 }
                 else
                 {
                     var ErrMessage = PaserErrors(body);
-                    response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( false , ErrMessage , null );
+                    response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( false , ErrMessage , null );
                 }
 
             }
             catch ( Exception ex )
             {
                 logger.Error( ex , "门店入库单列表查询异常" );
-                response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( false , "门店入库单列表查询异常,本次操作无效" , null );
+                response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( false , "门店入库单列表查询异常,本次操作无效" , null );
             }
 
             return response;
@@ -1313,9 +1313,9 @@ namespace ELTATIX.Card
         /// <param name="pageNumber"></param>
         /// <param name="pageSize"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>> QueryStoreStorageInTicketDetailList( string ticketId , int pageNumber , int pageSize )
+        public static Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>> QueryStoreStorageInTicketDetailList( string ticketId , int pageNumber , int pageSize )
         {
-            Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>> response = null;
+            Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>> response = null;
 
             try
             {
@@ -1336,24 +1336,24 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( body );
+                    POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail> result = JsonUtils.Deserialize<POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( body );
 
                     if ( result.Status == 1 )
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( true , result.Message , result );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( true , result.Message , result );
                     else
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( false , result.ErrMessage , null );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( false , result.ErrMessage , null );
                 }
                 else
                 {
                     var ErrMessage = PaserErrors(body);
-                    response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( false , ErrMessage , null );
+                    response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( false , ErrMessage , null );
                 }
 
             }
             catch ( Exception ex )
             {
                 logger.Error( ex , "门店入库单明细列表查询异常" );
-                response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( false , "门店入库单明细列表查询异常,本次操作无效" , null );
+                response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( false , "门店入库单明细列表查询异常,本次操作无效" , null );
             }
 
             return response;
@@ -1364,7 +1364,7 @@ namespace ELTATIX.Card
         /// </summary>
         /// <param name="ticket"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , string> AddStoreStorageTicket( ELTATIX.Stock.StoreStorageInTicketAndDetail ticket )
+        public static Tuple<bool , string , string> AddStoreStorageTicket( POSV.Stock.StoreStorageInTicketAndDetail ticket )
         {
             Tuple<bool , string , string> response = null;
 
@@ -1384,7 +1384,7 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
+                    POSV.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<POSV.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
 
                     if ( result.Status == 1 )
                     {
@@ -1422,7 +1422,7 @@ namespace ELTATIX.Card
         /// </summary>
         /// <param name="ticket"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , string> ModifyStoreStorageTicket( ELTATIX.Stock.StoreStorageInTicketAndDetail ticket )
+        public static Tuple<bool , string , string> ModifyStoreStorageTicket( POSV.Stock.StoreStorageInTicketAndDetail ticket )
         {
             Tuple<bool , string , string> response = null;
 
@@ -1440,7 +1440,7 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
+                    POSV.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<POSV.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
 
                     if ( result.Status == 1 )
                     {
@@ -1501,7 +1501,7 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
+                    POSV.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<POSV.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
 
                     if ( result.Status == 1 )
                     {
@@ -1537,9 +1537,9 @@ namespace ELTATIX.Card
         /// </summary>
         /// <param name="type">入库/出库类型</param>
         /// <returns></returns>
-        public static Tuple<bool , string , List<ELTATIX.Stock.StoreStorageTicketType>> QueryStoreStorageTicketType( string type )
+        public static Tuple<bool , string , List<POSV.Stock.StoreStorageTicketType>> QueryStoreStorageTicketType( string type )
         {
-            Tuple<bool , string , List<ELTATIX.Stock.StoreStorageTicketType>> response = null;
+            Tuple<bool , string , List<POSV.Stock.StoreStorageTicketType>> response = null;
 
             try
             {
@@ -1555,24 +1555,24 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.ListResponse<ELTATIX.Stock.StoreStorageTicketType> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.ListResponse<ELTATIX.Stock.StoreStorageTicketType>>( body );
+                    POSV.HttpResponse.ListResponse<POSV.Stock.StoreStorageTicketType> result = JsonUtils.Deserialize<POSV.HttpResponse.ListResponse<POSV.Stock.StoreStorageTicketType>>( body );
 
                     if ( result.Status == 1 )
-                        response = new Tuple<bool , string , List<ELTATIX.Stock.StoreStorageTicketType>>( true , result.Message , result.List );
+                        response = new Tuple<bool , string , List<POSV.Stock.StoreStorageTicketType>>( true , result.Message , result.List );
                     else
-                        response = new Tuple<bool , string , List<ELTATIX.Stock.StoreStorageTicketType>>( false , result.ErrMessage , null );
+                        response = new Tuple<bool , string , List<POSV.Stock.StoreStorageTicketType>>( false , result.ErrMessage , null );
                 }
                 else
                 {
                     var ErrMessage = PaserErrors(body);
-                    response = new Tuple<bool , string , List<ELTATIX.Stock.StoreStorageTicketType>>( false , ErrMessage , null ); 
+                    response = new Tuple<bool , string , List<POSV.Stock.StoreStorageTicketType>>( false , ErrMessage , null ); 
                 }
 
             }
             catch ( Exception ex )
             {
                 logger.Error( ex , "获取入库/出库类型状态异常" );
-                response = new Tuple<bool , string , List<ELTATIX.Stock.StoreStorageTicketType>>( false , "获取入库/出库类型异常,本次操作无效" , null );
+                response = new Tuple<bool , string , List<POSV.Stock.StoreStorageTicketType>>( false , "获取入库/出库类型异常,本次操作无效" , null );
             }
 
             return response;
@@ -1594,11 +1594,11 @@ namespace ELTATIX.Card
         /// <param name="startTime"></param>
         /// <param name="endTime"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>> QueryStoreStorageOutTicketList( string type , string property , string keyword , int pageNumber , int pageSize , string status , string startTime , string endTime )
+        public static Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>> QueryStoreStorageOutTicketList( string type , string property , string keyword , int pageNumber , int pageSize , string status , string startTime , string endTime )
         {
             // The out-ticket list reuses the in-ticket types for both its parameters and its
             // result. Only the method name differs from QueryStoreStorageInTicketList.
-            Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>> response = null;
+            Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>> response = null;
 
             try
             {
@@ -1628,24 +1628,24 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( body );
+                    POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket> result = JsonUtils.Deserialize<POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( body );
 
                     if ( result.Status == 1 )
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( true , result.Message , result );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( true , result.Message , result );
                     else
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( false , result.ErrMessage , null );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( false , result.ErrMessage , null );
                 }
                 else
                 {
                     var ErrMessage = PaserErrors(body);
-                    response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( false , ErrMessage , null );
+                    response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( false , ErrMessage , null );
                 }
 
             }
             catch ( Exception ex )
             {
                 logger.Error( ex , "门店出库单列表查询异常" );
-                response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInTicket>>( false , "门店出库单列表查询异常,本次操作无效" , null );
+                response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInTicket>>( false , "门店出库单列表查询异常,本次操作无效" , null );
             }
 
             return response;
@@ -1658,9 +1658,9 @@ namespace ELTATIX.Card
         /// <param name="pageNumber"></param>
         /// <param name="pageSize"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>> QueryStoreStorageOutTicketDetailList( string ticketId , int pageNumber , int pageSize )
+        public static Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>> QueryStoreStorageOutTicketDetailList( string ticketId , int pageNumber , int pageSize )
         {
-            Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>> response = null;
+            Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>> response = null;
 
             try
             {
@@ -1679,24 +1679,24 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( body );
+                    POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail> result = JsonUtils.Deserialize<POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( body );
 
                     if ( result.Status == 1 )
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( true , result.Message , result );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( true , result.Message , result );
                     else
-                        response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( false , result.ErrMessage , null );
+                        response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( false , result.ErrMessage , null );
                 }
                 else
                 {
                     var ErrMessage = PaserErrors(body);
-                    response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( false , ErrMessage , null );
+                    response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( false , ErrMessage , null );
                 }
 
             }
             catch ( Exception ex )
             {
                 logger.Error( ex , "门店出库单明细列表查询异常" );
-                response = new Tuple<bool , string , ELTATIX.HttpResponse.ListPagerResponse<ELTATIX.Stock.StoreStorageInDetail>>( false , "门店出库单明细列表查询异常,本次操作无效" , null );
+                response = new Tuple<bool , string , POSV.HttpResponse.ListPagerResponse<POSV.Stock.StoreStorageInDetail>>( false , "门店出库单明细列表查询异常,本次操作无效" , null );
             }
 
             return response;
@@ -1707,7 +1707,7 @@ namespace ELTATIX.Card
         /// </summary>
         /// <param name="ticket"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , string> AddStoreStorageOutTicket( ELTATIX.Stock.StoreStorageInTicketAndDetail ticket )
+        public static Tuple<bool , string , string> AddStoreStorageOutTicket( POSV.Stock.StoreStorageInTicketAndDetail ticket )
         {
             Tuple<bool , string , string> response = null;
 
@@ -1725,7 +1725,7 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
+                    POSV.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<POSV.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
 
                     if ( result.Status == 1 )
                     {
@@ -1760,7 +1760,7 @@ namespace ELTATIX.Card
         /// </summary>
         /// <param name="ticket"></param>
         /// <returns></returns>
-        public static Tuple<bool , string , string> ModifyStoreStorageOutTicket( ELTATIX.Stock.StoreStorageInTicketAndDetail ticket )
+        public static Tuple<bool , string , string> ModifyStoreStorageOutTicket( POSV.Stock.StoreStorageInTicketAndDetail ticket )
         {
             Tuple<bool , string , string> response = null;
 
@@ -1778,7 +1778,7 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
+                    POSV.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<POSV.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
 
                     if ( result.Status == 1 )
                     {
@@ -1838,7 +1838,7 @@ namespace ELTATIX.Card
                 string body = HttpClientUtils.PostAsync(openApi,openApi.Url,parameters);
                 if ( Constant.IsSuccessful( body ) )
                 {
-                    ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<ELTATIX.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
+                    POSV.HttpResponse.EntityResponse<Dictionary<string , string>> result = JsonUtils.Deserialize<POSV.HttpResponse.EntityResponse<Dictionary<string , string>>>( body );
 
                     if ( result.Status == 1 )
                     {
@@ -1886,7 +1886,7 @@ namespace ELTATIX.Card
             {
                 // The raw body is logged before parsing, so a malformed reply is still recorded.
                 logger.Error(response);
-                ELTATIX.HttpApi.Errors response1 = ELTATIX.Utils.JsonUtils.Deserialize<ELTATIX.HttpApi.Errors>(response);
+                POSV.HttpApi.Errors response1 = POSV.Utils.JsonUtils.Deserialize<POSV.HttpApi.Errors>(response);
                 if(_errorDesc.ContainsKey(response1.Code))
                 {
                     ErrMessage = _errorDesc[response1.Code];
@@ -1896,11 +1896,11 @@ namespace ELTATIX.Card
                     ErrMessage = response1.Message;
                 }
                 
-                List<ELTATIX.HttpApi.SubErrors> subErrorsList = response1.SubErrors;
+                List<POSV.HttpApi.SubErrors> subErrorsList = response1.SubErrors;
                 if ( subErrorsList != null && subErrorsList.Count > 0 )
                 {
                     // Only the first sub-error is used, and any later ones are ignored.
-                    ELTATIX.HttpApi.SubErrors subError = subErrorsList[ 0 ];
+                    POSV.HttpApi.SubErrors subError = subErrorsList[ 0 ];
                     if(_errorDesc.ContainsKey(subError.Code))
                     {
                         ErrMessage = _errorDesc[subError.Code];

@@ -1,21 +1,21 @@
 using Newtonsoft.Json;
 using NPoco;
-using ELTATIX.Card;
-using ELTATIX.Entity;
-using ELTATIX.Helper;
-using ELTATIX.MessageEvent;
-using ELTATIX.MsgCenter;
-using ELTATIX.Printer;
-using ELTATIX.ServiceCenter;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Card;
+using POSV.Entity;
+using POSV.Helper;
+using POSV.MessageEvent;
+using POSV.MsgCenter;
+using POSV.Printer;
+using POSV.ServiceCenter;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 
-namespace ELTATIX.OtherWaiMai
+namespace POSV.OtherWaiMai
 {
     /// <summary>
     /// api类

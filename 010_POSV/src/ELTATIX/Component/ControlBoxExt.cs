@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     /// <summary>
     /// Title bar with a title, an optional network indicator and minimize and close buttons.
@@ -137,10 +137,10 @@ namespace ELTATIX.Component
 
         private void InitializeComponent()
         {
-            this.lblNetworkStatus = new ELTATIX.Component.TouchLabelX();
-            this.lblTitle = new ELTATIX.Component.TouchLabelX();
-            this.lblMin = new ELTATIX.Component.TouchLabelX();
-            this.lblClose = new ELTATIX.Component.TouchLabelX();
+            this.lblNetworkStatus = new POSV.Component.TouchLabelX();
+            this.lblTitle = new POSV.Component.TouchLabelX();
+            this.lblMin = new POSV.Component.TouchLabelX();
+            this.lblClose = new POSV.Component.TouchLabelX();
             this.SuspendLayout();
             // 
             // lblNetworkStatus
@@ -212,7 +212,7 @@ namespace ELTATIX.Component
             this.lblMin.TabIndex = 68;
             this.lblMin.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
             this.lblMin.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
-            this.lblMin.TouchClick += new ELTATIX.Component.TouchLabelX.EventHandler(this.OnMinTouchClick);
+            this.lblMin.TouchClick += new POSV.Component.TouchLabelX.EventHandler(this.OnMinTouchClick);
             this.lblMin.Visible = false;
             // 
             // lblClose
@@ -235,7 +235,7 @@ namespace ELTATIX.Component
             this.lblClose.TabIndex = 67;
             this.lblClose.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
             this.lblClose.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
-            this.lblClose.TouchClick += new ELTATIX.Component.TouchLabelX.EventHandler(this.OnCloseTouchClick);
+            this.lblClose.TouchClick += new POSV.Component.TouchLabelX.EventHandler(this.OnCloseTouchClick);
             // 
             // ControlBoxExt
             // 
@@ -252,10 +252,10 @@ namespace ELTATIX.Component
 
         }
 
-        private ELTATIX.Component.TouchLabelX lblNetworkStatus;
+        private POSV.Component.TouchLabelX lblNetworkStatus;
         private System.ComponentModel.IContainer components;
-        private ELTATIX.Component.TouchLabelX lblTitle;
-        private ELTATIX.Component.TouchLabelX lblMin;
-        private ELTATIX.Component.TouchLabelX lblClose;
+        private POSV.Component.TouchLabelX lblTitle;
+        private POSV.Component.TouchLabelX lblMin;
+        private POSV.Component.TouchLabelX lblClose;
     }
 }

@@ -4,13 +4,13 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing;
 using System.ComponentModel;
-using ELTATIX.Entity;
-using ELTATIX.Printer;
-using ELTATIX.MessageEvent;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Entity;
+using POSV.Printer;
+using POSV.MessageEvent;
+using POSV.ShoppingCart;
+using POSV.Utils;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
 	[ToolboxItem(true)]
 	public class TeaHistoryControl : AbstractFlyoutPanelEx
@@ -363,7 +363,7 @@ namespace ELTATIX.Component
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.mainPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.mainPanel = new POSV.Component.DoubleBufferPanelX();
             this.ButtonClose = new DevComponents.DotNetBar.ButtonX();
             this.flyoutPanelEx.SuspendLayout();
             this.SuspendLayout();

@@ -1,14 +1,14 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using Entity = ELTATIX.Entity;
-using ELTATIX.ATD.Home;
-using ELTATIX.Cashier;
-using ELTATIX.Communication;
-using ELTATIX.Component;
-using ELTATIX.Printer;
-using ELTATIX.QRCode;
-using ELTATIX.Utils;
+using Entity = POSV.Entity;
+using POSV.ATD.Home;
+using POSV.Cashier;
+using POSV.Communication;
+using POSV.Component;
+using POSV.Printer;
+using POSV.QRCode;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,7 +17,7 @@ using System.Security.AccessControl;
 using System.Text;
 using System.Windows.Forms;
 
-namespace ELTATIX.Bill
+namespace POSV.Bill
 {
     [System.ComponentModel.ToolboxItem(true)]
     public class BillGrid : BaseUserControl
@@ -67,7 +67,7 @@ namespace ELTATIX.Bill
 
         public event PaymentRowDeleteClickEventHandler PaymentRowDeleteClick;
 
-        public void RefreshGrid(List<ELTATIX.ShoppingCart.PayItem> receivedPayment)
+        public void RefreshGrid(List<POSV.ShoppingCart.PayItem> receivedPayment)
         {
             superGridControl.PrimaryGrid.MultiSelect = false;
             // Reads back the table bound in InitializePaymentGrid, so the constructor must have
@@ -78,7 +78,7 @@ namespace ELTATIX.Bill
             paymentTable.BeginLoadData();
 
             int order = 1;
-            foreach (ELTATIX.ShoppingCart.PayItem rpi in receivedPayment)
+            foreach (POSV.ShoppingCart.PayItem rpi in receivedPayment)
             {
                 // Renumbers the caller's PayItem objects from 1 in list order, so the shown number
                 // and Order stay in step after any removal.

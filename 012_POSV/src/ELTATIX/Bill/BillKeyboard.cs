@@ -1,12 +1,12 @@
-using ELTATIX.Component;
-using ELTATIX1.Component;
+using POSV.Component;
+using POSV1.Component;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-namespace ELTATIX.Bill
+namespace POSV.Bill
 {
     /// <summary>
     /// Numeric keypad that reports every key press to the host through KeyboardBefore and then

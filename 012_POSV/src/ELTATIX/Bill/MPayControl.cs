@@ -2,30 +2,30 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ELTATIX.ShoppingCart;
+using POSV.ShoppingCart;
 using LOGGER = NLog.LogManager;
-using ELTATIX.Component;
-using ELTATIX.Utils;
-using ELTATIX.MessageEvent;
+using POSV.Component;
+using POSV.Utils;
+using POSV.MessageEvent;
 using System.ComponentModel;
-using ELTATIX.Model;
+using POSV.Model;
 using System.Threading;
-using ELTATIX.PayApi;
+using POSV.PayApi;
 using WxPayAPI;
-using ELTATIX.PayApi.WxPay;
-using ELTATIX.Payment.CCB;
-using ELTATIX.Komoxo.Alipay.Response;
-using ELTATIX.Komoxo.Alipay;
-using ELTATIX.Payment.FuYou.Result;
-using ELTATIX.Payment.DuoLaBao;
-using ELTATIX.Payment.UPay;
-using ELTATIX.Converts;
-using ELTATIX.Payment.Saobei;
-using ELTATIX.Payment.Saobei.Parameter;
-using ELTATIX.Payment.Saobei.Result;
-using ELTATIX.Chinaums;
+using POSV.PayApi.WxPay;
+using POSV.Payment.CCB;
+using POSV.Komoxo.Alipay.Response;
+using POSV.Komoxo.Alipay;
+using POSV.Payment.FuYou.Result;
+using POSV.Payment.DuoLaBao;
+using POSV.Payment.UPay;
+using POSV.Converts;
+using POSV.Payment.Saobei;
+using POSV.Payment.Saobei.Parameter;
+using POSV.Payment.Saobei.Result;
+using POSV.Chinaums;
 
-namespace ELTATIX.Bill
+namespace POSV.Bill
 {
     /// <summary>
     /// 多方式支付
@@ -79,16 +79,16 @@ namespace ELTATIX.Bill
         private PayMode CurrentPayMode=null;
 
         private System.ComponentModel.IContainer components;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
         private DevComponents.DotNetBar.ProgressSteps progressSteps1;
         private DevComponents.DotNetBar.StepItem PayStep1;
         private DevComponents.DotNetBar.StepItem PayStep2;
         private DevComponents.DotNetBar.StepItem PayStep3;
         private BillSummary billSummary1;
-        private ELTATIX.Component.NumericTextBox txtPayCode;
+        private POSV.Component.NumericTextBox txtPayCode;
         private BillKeyboard billKeyboard1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX3;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX2;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX3;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
 
         // 建行二维码相关
         private string CCB_QRCodeType="";
@@ -2101,7 +2101,7 @@ namespace ELTATIX.Bill
                 string appKey = body.ContainsKey("secretkey") ? body["secretkey"].ToString() : "";
                 string storeId = body.ContainsKey("storeId") ? body["storeId"].ToString() : "";
                 string url = body.ContainsKey("gatewayUrl") ? body["gatewayUrl"].ToString() : "";
-                Tuple<bool, string, ELTATIX.Fubei.Models.Result.FubeiApiCommonResult<ELTATIX.Fubei.Models.Result.FubeiPaymentResult>> result = 
+                Tuple<bool, string, POSV.Fubei.Models.Result.FubeiApiCommonResult<POSV.Fubei.Models.Result.FubeiPaymentResult>> result = 
                     FubeiApi.Payment(url, appId, appKey, storeId, outTradeNoFormat, fubeiChannelCode, txtPayCode.Text.Trim(), total_amount);
                 if (result.Item1 && "200".Equals(result.Item3.ResultCode))
                 {
@@ -2178,8 +2178,8 @@ namespace ELTATIX.Bill
                 string storeId = body.ContainsKey("storeId") ? body["storeId"].ToString() : "";
                 string url = body.ContainsKey("gatewayUrl") ? body["gatewayUrl"].ToString() : "";
                 string outTradeNoFormat = string.Format("{0}_{1}", _orderObject.StoreNo, _orderObject.TradeNo);
-                Tuple<bool, string, ELTATIX.Fubei.Models.Result.FubeiApiCommonResult<ELTATIX.Fubei.Models.Result.FubeiOrderQueryResult>> queryResult =
-                    ELTATIX.PayApi.FubeiApi.OrderQuery(url,appId, appKey, outTradeNoFormat);
+                Tuple<bool, string, POSV.Fubei.Models.Result.FubeiApiCommonResult<POSV.Fubei.Models.Result.FubeiOrderQueryResult>> queryResult =
+                    POSV.PayApi.FubeiApi.OrderQuery(url,appId, appKey, outTradeNoFormat);
                 if (queryResult.Item1 && "200".Equals(queryResult.Item3.ResultCode))
                 {
                     string responseCode = queryResult.Item3.Data.Trade_state;
@@ -2244,7 +2244,7 @@ namespace ELTATIX.Bill
             }
         }
 
-        private void AddFubeiPayType(ELTATIX.Fubei.Models.Result.FubeiOrderQueryResult result)
+        private void AddFubeiPayType(POSV.Fubei.Models.Result.FubeiOrderQueryResult result)
         {
             if (result != null && "SUCCESS".Equals(result.Trade_state))
             {
@@ -2316,7 +2316,7 @@ namespace ELTATIX.Bill
                 string appId = body.ContainsKey("appid") ? body["appid"].ToString() : "";
                 string appKey = body.ContainsKey("secretkey") ? body["secretkey"].ToString() : "";
                 string url = body.ContainsKey("gatewayUrl") ? body["gatewayUrl"].ToString() : "";
-                Tuple<bool, string, ELTATIX.Entity.SSPay.SSPayResponse> result = ELTATIX.PayApi.SSPayApi.Payment(url,appId, appKey, outTradeNoFormat,
+                Tuple<bool, string, POSV.Entity.SSPay.SSPayResponse> result = POSV.PayApi.SSPayApi.Payment(url,appId, appKey, outTradeNoFormat,
                     ssChannelCode, txtPayCode.Text.Trim(), total_amount);
                 if (result.Item1 && "SUCCESS".Equals(result.Item3.ResponseObject.Result.Code))
                 {
@@ -2392,7 +2392,7 @@ namespace ELTATIX.Bill
                 string appKey = body.ContainsKey("secretkey") ? body["secretkey"].ToString() : "";
                 string url = body.ContainsKey("gatewayUrl") ? body["gatewayUrl"].ToString() : "";
                 string outTradeNoFormat = string.Format("{0}_{1}", _orderObject.StoreNo, _orderObject.TradeNo);
-                Tuple<bool, string, ELTATIX.Entity.SSPay.SSPayQueryResponse> queryResult = ELTATIX.PayApi.SSPayApi.QueryPayResult(url, appId, appKey, outTradeNoFormat);
+                Tuple<bool, string, POSV.Entity.SSPay.SSPayQueryResponse> queryResult = POSV.PayApi.SSPayApi.QueryPayResult(url, appId, appKey, outTradeNoFormat);
                 if (queryResult.Item1 && "SUCCESS".Equals(queryResult.Item3.ResponseObject.Result.Code))
                 {
                     int responseCode = queryResult.Item3.ResponseObject.State;
@@ -2478,7 +2478,7 @@ namespace ELTATIX.Bill
             }
         }
 
-        private void AddSSPayType(ELTATIX.Entity.SSPay.SSPayQueryObject result)
+        private void AddSSPayType(POSV.Entity.SSPay.SSPayQueryObject result)
         {
             if (result != null && "SUCCESS".Equals(result.Result.Code))
             {
@@ -2560,7 +2560,7 @@ namespace ELTATIX.Bill
                 string machineNum = body.ContainsKey("machineNum") ? body["machineNum"].ToString() : "";
                 string shopNum = body.ContainsKey("shopNum") ? body["shopNum"].ToString() : "";
 
-                Tuple<bool, string, ELTATIX.Payment.DuoLaBao.Result.DuoLaBaoPaymentResult> result = ELTATIX.PayApi.DuoLaBaoApi.Payment(accessKey, secretKey, agentNum, customerNum, 
+                Tuple<bool, string, POSV.Payment.DuoLaBao.Result.DuoLaBaoPaymentResult> result = POSV.PayApi.DuoLaBaoApi.Payment(accessKey, secretKey, agentNum, customerNum, 
                     txtPayCode.Text.Trim(), machineNum,shopNum ,outTradeNoFormat.Replace("_",""), string.Format("{0}", total_amount), "");
                 if (result.Item1)
                 {
@@ -2648,7 +2648,7 @@ namespace ELTATIX.Bill
                 string outTradeNoFormat = string.Format("{0}_{1}", _orderObject.StoreNo, _orderObject.TradeNo);
                 // Uses the same underscore-free order number as the charge. machineNum is not sent
                 // here.
-                Tuple<bool, string, ELTATIX.Payment.DuoLaBao.Result.DuoLaBaoOrderQueryParam> result = ELTATIX.PayApi.DuoLaBaoApi.PayResult(accessKey, secretkey, agentNum,
+                Tuple<bool, string, POSV.Payment.DuoLaBao.Result.DuoLaBaoOrderQueryParam> result = POSV.PayApi.DuoLaBaoApi.PayResult(accessKey, secretkey, agentNum,
                         customerNum, shopNum, outTradeNoFormat.Replace("_", ""));
                 if (result.Item1)
                 {
@@ -2714,7 +2714,7 @@ namespace ELTATIX.Bill
         /// 添加哆啦宝支付方式
         /// </summary>
         /// <param name="queryParam"></param>
-        private void AddDLBPayType(ELTATIX.Payment.DuoLaBao.Result.DuoLaBaoOrderQueryParam queryParam)
+        private void AddDLBPayType(POSV.Payment.DuoLaBao.Result.DuoLaBaoOrderQueryParam queryParam)
         {
             if (queryParam != null && "SUCCESS".Equals(queryParam.Data.Status))
             {
@@ -2790,7 +2790,7 @@ namespace ELTATIX.Bill
                 string privateKey = body.ContainsKey("privateKey") ? body["privateKey"].ToString() : "";
                 string ins_cd = body.ContainsKey("ins_cd") ? body["ins_cd"].ToString() : "";
                 string mchnt_cd = body.ContainsKey("mchnt_cd") ? body["mchnt_cd"].ToString() : "";
-                Tuple<bool, string, ELTATIX.Payment.FuYou.Result.FuyouPaymentResult> result = ELTATIX.PayApi.FuYouApi.Payment(publicKey, privateKey, 
+                Tuple<bool, string, POSV.Payment.FuYou.Result.FuyouPaymentResult> result = POSV.PayApi.FuYouApi.Payment(publicKey, privateKey, 
                     ins_cd,mchnt_cd,Global.Instance.Authc.StoreNo,Global.Instance.Authc.StoreName,Global.Instance.Authc.PosNo, 
                     outTradeNoFormat.Replace("_", ""), payTypeCode, txtPayCode.Text.Trim(), total_amount);
                 if (result.Item1)
@@ -2874,7 +2874,7 @@ namespace ELTATIX.Bill
                 string ins_cd = body.ContainsKey("ins_cd") ? body["ins_cd"].ToString() : "";
                 string mchnt_cd = body.ContainsKey("mchnt_cd") ? body["mchnt_cd"].ToString() : "";
                 string outTradeNoFormat = string.Format("{0}_{1}", _orderObject.StoreNo, _orderObject.TradeNo);
-                Tuple<bool, string, ELTATIX.Payment.FuYou.Result.FuyouQueryResult> result = ELTATIX.PayApi.FuYouApi.Query(publicKey, privateKey, ins_cd,
+                Tuple<bool, string, POSV.Payment.FuYou.Result.FuyouQueryResult> result = POSV.PayApi.FuYouApi.Query(publicKey, privateKey, ins_cd,
                     mchnt_cd, Global.Instance.Authc.StoreNo, Global.Instance.Authc.PosNo, outTradeNoFormat.Replace("_", ""), payTypeCode);
                 if (result.Item1)
                 {
@@ -2939,7 +2939,7 @@ namespace ELTATIX.Bill
         /// 添加富有支付方式
         /// </summary>
         /// <param name="queryParam"></param>
-        private void AddFUYOUPayType(ELTATIX.Payment.FuYou.Result.FuyouQueryResult queryParam)
+        private void AddFUYOUPayType(POSV.Payment.FuYou.Result.FuyouQueryResult queryParam)
         {
             if (queryParam != null && "SUCCESS".Equals(queryParam.Trans_stat))
             {
@@ -3024,7 +3024,7 @@ namespace ELTATIX.Bill
                 {
                     service = "umszj.channel.wxpay";
                 }
-                Tuple<bool, string, UmszjTradePayResponse> result = ELTATIX.Payment.UPay.UpayUtils.UmszjTradePay(merchant_id, terminal_id,
+                Tuple<bool, string, UmszjTradePayResponse> result = POSV.Payment.UPay.UpayUtils.UmszjTradePay(merchant_id, terminal_id,
                     signKey, gatewayUrl, service, payRequest);
                 if (result.Item1)
                 {
@@ -3105,7 +3105,7 @@ namespace ELTATIX.Bill
                 UmszjTradeQueryRequest payRequest = new UmszjTradeQueryRequest();
                 payRequest.Type = "common";
                 payRequest.Ext_no = outTradeNoFormat.Replace("_", "");
-                Tuple<bool, string, UmszjTradeQueryResponse> result = ELTATIX.Payment.UPay.UpayUtils.UmszjTradeQuery(merchant_id, terminal_id,
+                Tuple<bool, string, UmszjTradeQueryResponse> result = POSV.Payment.UPay.UpayUtils.UmszjTradeQuery(merchant_id, terminal_id,
                     signKey, gatewayUrl, payRequest);
                 if (result.Item1)
                 {
@@ -3166,7 +3166,7 @@ namespace ELTATIX.Bill
         /// 添加银联商务支付方式
         /// </summary>
         /// <param name="queryParam"></param>
-        private void AddUPAYPayType(ELTATIX.Payment.UPay.UmszjTradeQueryResponse queryParam)
+        private void AddUPAYPayType(POSV.Payment.UPay.UmszjTradeQueryResponse queryParam)
         {
             if (queryParam != null && "TRADE_SUCCESS".Equals(queryParam.Trade_status))
             {
@@ -3412,7 +3412,7 @@ namespace ELTATIX.Bill
         /// 添加扫呗支付方式
         /// </summary>
         /// <param name="queryParam"></param>
-        private void AddSAOBEIPayType(ELTATIX.Payment.Saobei.Result.SaobeiQueryResult queryParam)
+        private void AddSAOBEIPayType(POSV.Payment.Saobei.Result.SaobeiQueryResult queryParam)
         {
             if (queryParam != null && "SUCCESS".Equals(queryParam.Trade_state))
             {
@@ -3517,16 +3517,16 @@ namespace ELTATIX.Bill
 
         private void InitializeComponent()
         {
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX3 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX3 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.progressSteps1 = new DevComponents.DotNetBar.ProgressSteps();
             this.PayStep1 = new DevComponents.DotNetBar.StepItem();
             this.PayStep2 = new DevComponents.DotNetBar.StepItem();
             this.PayStep3 = new DevComponents.DotNetBar.StepItem();
-            this.billSummary1 = new ELTATIX.Bill.BillSummary();
-            this.txtPayCode = new ELTATIX.Component.NumericTextBox();
-            this.billKeyboard1 = new ELTATIX.Bill.BillKeyboard();
+            this.billSummary1 = new POSV.Bill.BillSummary();
+            this.txtPayCode = new POSV.Component.NumericTextBox();
+            this.billKeyboard1 = new POSV.Bill.BillKeyboard();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -3561,7 +3561,7 @@ namespace ELTATIX.Bill
             this.doubleBufferPanelX3.Size = new System.Drawing.Size(166, 86);
             this.doubleBufferPanelX3.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.doubleBufferPanelX3.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.doubleBufferPanelX3.Style.BackgroundImage = global::ELTATIX.Properties.Resources.alipay;
+            this.doubleBufferPanelX3.Style.BackgroundImage = global::POSV.Properties.Resources.alipay;
             this.doubleBufferPanelX3.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
             this.doubleBufferPanelX3.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.doubleBufferPanelX3.Style.GradientAngle = 90;
@@ -3578,7 +3578,7 @@ namespace ELTATIX.Bill
             this.doubleBufferPanelX2.Size = new System.Drawing.Size(158, 86);
             this.doubleBufferPanelX2.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.doubleBufferPanelX2.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.doubleBufferPanelX2.Style.BackgroundImage = global::ELTATIX.Properties.Resources.wxpay;
+            this.doubleBufferPanelX2.Style.BackgroundImage = global::POSV.Properties.Resources.wxpay;
             this.doubleBufferPanelX2.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
             this.doubleBufferPanelX2.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.doubleBufferPanelX2.Style.GradientAngle = 90;
@@ -3692,8 +3692,8 @@ namespace ELTATIX.Bill
             this.txtPayCode.TabIndex = 0;
             this.txtPayCode.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.txtPayCode.WatermarkText = "请扫描付款码";
-            this.txtPayCode.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnPayCodeEnterClick);
-            this.txtPayCode.OnValueChanged += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnPayCodeValueChanged);
+            this.txtPayCode.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnPayCodeEnterClick);
+            this.txtPayCode.OnValueChanged += new POSV.Component.NumericTextBox.EventHandler(this.OnPayCodeValueChanged);
             this.txtPayCode.ButtonCustomClick += new System.EventHandler(this.OnPayCodeCheckClick);
             // 
             // billKeyboard1
@@ -3704,8 +3704,8 @@ namespace ELTATIX.Bill
             this.billKeyboard1.Name = "billKeyboard1";
             this.billKeyboard1.Size = new System.Drawing.Size(341, 222);
             this.billKeyboard1.TabIndex = 9;
-            this.billKeyboard1.KeyboardBefore += new ELTATIX.Bill.BillKeyboardEventHandler(this.OnKeyboardBefore);
-            this.billKeyboard1.KeyboardAfter += new ELTATIX.Bill.BillKeyboardEventHandler(this.OnKeyboardAfter);
+            this.billKeyboard1.KeyboardBefore += new POSV.Bill.BillKeyboardEventHandler(this.OnKeyboardBefore);
+            this.billKeyboard1.KeyboardAfter += new POSV.Bill.BillKeyboardEventHandler(this.OnKeyboardAfter);
             // 
             // MPayControl
             // 

@@ -1,18 +1,18 @@
-using ELTATIX.Component.Dialog;
-using ELTATIX.Entity;
-using ELTATIX.ShoppingCart;
+using POSV.Component.Dialog;
+using POSV.Entity;
+using POSV.ShoppingCart;
 using System;
 using System.Windows.Forms;
 
-namespace ELTATIX.Business {
+namespace POSV.Business {
   /// <summary>
   /// 商品明细整单式折扣窗体
   /// </summary>
   public class DiscountDialogForm : BusinessForm {
     private DiscountPanelEx discountPanelEx;
 
-    private readonly ELTATIX.ShoppingCart.OrderItem _orderItem;
-    private readonly ELTATIX.ShoppingCart.OrderObject _orderObject;
+    private readonly POSV.ShoppingCart.OrderItem _orderItem;
+    private readonly POSV.ShoppingCart.OrderObject _orderObject;
     private Tuple<decimal, decimal, System.Collections.Generic.List<string>, Worker> _authz;
 
     private System.ComponentModel.IContainer components;
@@ -25,8 +25,8 @@ namespace ELTATIX.Business {
 
     public DiscountDialogForm(
       ModuleKeyCode keyCode,
-      ELTATIX.ShoppingCart.OrderItem orderItem,
-      ELTATIX.ShoppingCart.OrderObject orderObject,
+      POSV.ShoppingCart.OrderItem orderItem,
+      POSV.ShoppingCart.OrderObject orderObject,
       string permissionCode,
       Tuple<decimal, decimal, System.Collections.Generic.List<string>, Worker> authz = null) {
       this.InitializeComponent();

@@ -5,12 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using NLog;
-using ELTATIX.Entity;
-using ELTATIX.ShoppingCart;
-using ELTATIX.MessageEvent;
+using POSV.Entity;
+using POSV.ShoppingCart;
+using POSV.MessageEvent;
 using NPoco;
 
-namespace ELTATIX.Business
+namespace POSV.Business
 {
     /// <summary>
     /// Shows the coupons on offer for the cart line's product and spec as tiles. Up, Down and Enter
@@ -19,7 +19,7 @@ namespace ELTATIX.Business
     /// </summary>
     public class ProductCouponPanelEx : AbstractFlyoutPanelEx
     {
-        private readonly ELTATIX.ShoppingCart.OrderItem _orderItem;
+        private readonly POSV.ShoppingCart.OrderItem _orderItem;
 
 		private List<StoreProductCoupon> _storeProductCouponsList;
 
@@ -30,18 +30,18 @@ namespace ELTATIX.Business
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.ItemPanel itemPanel;
 
-        public ProductCouponPanelEx(ELTATIX.ShoppingCart.OrderItem item)
+        public ProductCouponPanelEx(POSV.ShoppingCart.OrderItem item)
         {
             InitializeComponent();
             _orderItem = item;
 
             // The handler is removed before it is added so that this instance is not subscribed
             // twice.
-            ELTATIX.MessageEvent.MsgEvent.RemoveListener("spec:keyboard", SpecKeyboardEventNotify);
+            POSV.MessageEvent.MsgEvent.RemoveListener("spec:keyboard", SpecKeyboardEventNotify);
             MsgEvent.Receive("spec:keyboard", SpecKeyboardEventNotify);
         }
 
-        protected void SpecKeyboardEventNotify(object sender, ELTATIX.MessageEvent.MsgEventArgs args)
+        protected void SpecKeyboardEventNotify(object sender, POSV.MessageEvent.MsgEventArgs args)
         {
             if (args != null && args.Data != null)
             {

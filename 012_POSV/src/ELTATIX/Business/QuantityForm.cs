@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELTATIX.ShoppingCart;
+using POSV.ShoppingCart;
 using System.Drawing;
-using ELTATIX.Entity;
+using POSV.Entity;
 using DevComponents.DotNetBar;
 
-namespace ELTATIX.Business
+namespace POSV.Business
 {
     /// <summary>
     /// Dialog that hosts a QuantityPanelEx for one cart line. It re-raises what the cashier
@@ -21,9 +21,9 @@ namespace ELTATIX.Business
         private QuantityPanelEx quantityPanelEx;
 
         private System.ComponentModel.IContainer components;
-        private ELTATIX.Component.DoubleBufferPanelX bottomPanel;
+        private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.ButtonX ButtonClose;
-        private ELTATIX.Component.DoubleBufferPanelX mainPanel;
+        private POSV.Component.DoubleBufferPanelX mainPanel;
 
         public QuantityForm(OrderItem orderItem, string permissionCode, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
@@ -103,9 +103,9 @@ namespace ELTATIX.Business
 
         private void InitializeComponent()
         {
-            this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.ButtonClose = new DevComponents.DotNetBar.ButtonX();
-            this.mainPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.mainPanel = new POSV.Component.DoubleBufferPanelX();
             this.bottomPanel.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -4,12 +4,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using DevComponents.DotNetBar;
-using ELTATIX.Utils;
-using ELTATIX.Entity;
-using ELTATIX.Component;
-using ELTATIX.ShoppingCart;
+using POSV.Utils;
+using POSV.Entity;
+using POSV.Component;
+using POSV.ShoppingCart;
 
-namespace ELTATIX.Business
+namespace POSV.Business
 {
     /// <summary>
     /// Flyout keypad that edits an order line's quantity against sale-clear stock limits, with a
@@ -29,7 +29,7 @@ namespace ELTATIX.Business
         private NumericTextBox txtQuantity;
         private SuperTabControl tabControl;
         private SuperTabControlPanel superTabControlPanel1;
-        private ELTATIX1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private SuperTabItem tabInput;
         private SuperTabControlPanel superTabControlPanel3;
         private TouchButtonX touchButtonX2;
@@ -293,28 +293,28 @@ namespace ELTATIX.Business
 
         private void InitializeComponent()
         {
-            this.lblInfo = new ELTATIX.Component.TouchLabelX();
-            this.txtQuantity = new ELTATIX.Component.NumericTextBox();
+            this.lblInfo = new POSV.Component.TouchLabelX();
+            this.txtQuantity = new POSV.Component.NumericTextBox();
             this.tabControl = new DevComponents.DotNetBar.SuperTabControl();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.tableLayoutPanel = new ELTATIX1.Component.DoubleBufferTableLayoutPanel();
-            this.touchButtonX15 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX14 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX12 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX10 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX1 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX2 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX6 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX5 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX3 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX11 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX4 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX8 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX9 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX7 = new ELTATIX.Component.TouchButtonX();
+            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.touchButtonX15 = new POSV.Component.TouchButtonX();
+            this.touchButtonX14 = new POSV.Component.TouchButtonX();
+            this.touchButtonX12 = new POSV.Component.TouchButtonX();
+            this.touchButtonX10 = new POSV.Component.TouchButtonX();
+            this.touchButtonX1 = new POSV.Component.TouchButtonX();
+            this.touchButtonX2 = new POSV.Component.TouchButtonX();
+            this.touchButtonX6 = new POSV.Component.TouchButtonX();
+            this.touchButtonX5 = new POSV.Component.TouchButtonX();
+            this.touchButtonX3 = new POSV.Component.TouchButtonX();
+            this.touchButtonX11 = new POSV.Component.TouchButtonX();
+            this.touchButtonX4 = new POSV.Component.TouchButtonX();
+            this.touchButtonX8 = new POSV.Component.TouchButtonX();
+            this.touchButtonX9 = new POSV.Component.TouchButtonX();
+            this.touchButtonX7 = new POSV.Component.TouchButtonX();
             this.tabInput = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabControlPanel3 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.authPanel = new ELTATIX.Component.AuthPanelEx();
+            this.authPanel = new POSV.Component.AuthPanelEx();
             this.tabAuthc = new DevComponents.DotNetBar.SuperTabItem();
             this.flyoutPanelEx.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
@@ -381,8 +381,8 @@ namespace ELTATIX.Business
             this.txtQuantity.Size = new System.Drawing.Size(398, 37);
             this.txtQuantity.TabIndex = 1;
             this.txtQuantity.WatermarkText = "请输入数量";
-            this.txtQuantity.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnQuantityEnterClick);
-            this.txtQuantity.OnValueChanged += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnInputValueChanged);
+            this.txtQuantity.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnQuantityEnterClick);
+            this.txtQuantity.OnValueChanged += new POSV.Component.NumericTextBox.EventHandler(this.OnInputValueChanged);
             // 
             // tabControl
             // 
@@ -496,7 +496,7 @@ namespace ELTATIX.Business
             this.touchButtonX15.SymbolSize = 0F;
             this.touchButtonX15.TabIndex = 15;
             this.touchButtonX15.Text = "0";
-            this.touchButtonX15.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX15.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX14
             // 
@@ -534,7 +534,7 @@ namespace ELTATIX.Business
             this.touchButtonX14.SymbolSize = 0F;
             this.touchButtonX14.TabIndex = 14;
             this.touchButtonX14.Text = "2";
-            this.touchButtonX14.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX14.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX12
             // 
@@ -572,7 +572,7 @@ namespace ELTATIX.Business
             this.touchButtonX12.SymbolSize = 0F;
             this.touchButtonX12.TabIndex = 12;
             this.touchButtonX12.Text = "1";
-            this.touchButtonX12.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX12.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX10
             // 
@@ -610,7 +610,7 @@ namespace ELTATIX.Business
             this.touchButtonX10.SymbolSize = 0F;
             this.touchButtonX10.TabIndex = 10;
             this.touchButtonX10.Text = "3";
-            this.touchButtonX10.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX10.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX1
             // 
@@ -649,7 +649,7 @@ namespace ELTATIX.Business
             this.touchButtonX1.SymbolSize = 0F;
             this.touchButtonX1.TabIndex = 1;
             this.touchButtonX1.Text = "-";
-            this.touchButtonX1.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX1.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX2
             // 
@@ -687,7 +687,7 @@ namespace ELTATIX.Business
             this.touchButtonX2.SymbolSize = 0F;
             this.touchButtonX2.TabIndex = 2;
             this.touchButtonX2.Text = "7";
-            this.touchButtonX2.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX2.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX6
             // 
@@ -725,7 +725,7 @@ namespace ELTATIX.Business
             this.touchButtonX6.SymbolSize = 0F;
             this.touchButtonX6.TabIndex = 6;
             this.touchButtonX6.Text = "8";
-            this.touchButtonX6.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX6.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX5
             // 
@@ -763,7 +763,7 @@ namespace ELTATIX.Business
             this.touchButtonX5.SymbolSize = 0F;
             this.touchButtonX5.TabIndex = 5;
             this.touchButtonX5.Text = "清空";
-            this.touchButtonX5.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX5.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX3
             // 
@@ -801,7 +801,7 @@ namespace ELTATIX.Business
             this.touchButtonX3.SymbolSize = 0F;
             this.touchButtonX3.TabIndex = 3;
             this.touchButtonX3.Text = "9";
-            this.touchButtonX3.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX3.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX11
             // 
@@ -839,7 +839,7 @@ namespace ELTATIX.Business
             this.touchButtonX11.SymbolSize = 0F;
             this.touchButtonX11.TabIndex = 11;
             this.touchButtonX11.Text = ".";
-            this.touchButtonX11.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX11.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX4
             // 
@@ -878,7 +878,7 @@ namespace ELTATIX.Business
             this.touchButtonX4.SymbolSize = 0F;
             this.touchButtonX4.TabIndex = 4;
             this.touchButtonX4.Text = "确认";
-            this.touchButtonX4.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX4.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX8
             // 
@@ -916,7 +916,7 @@ namespace ELTATIX.Business
             this.touchButtonX8.SymbolSize = 0F;
             this.touchButtonX8.TabIndex = 8;
             this.touchButtonX8.Text = "6";
-            this.touchButtonX8.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX8.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX9
             // 
@@ -954,7 +954,7 @@ namespace ELTATIX.Business
             this.touchButtonX9.SymbolSize = 0F;
             this.touchButtonX9.TabIndex = 9;
             this.touchButtonX9.Text = "5";
-            this.touchButtonX9.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX9.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX7
             // 
@@ -992,7 +992,7 @@ namespace ELTATIX.Business
             this.touchButtonX7.SymbolSize = 0F;
             this.touchButtonX7.TabIndex = 7;
             this.touchButtonX7.Text = "4";
-            this.touchButtonX7.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX7.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // tabInput
             // 

@@ -1,12 +1,12 @@
-namespace ELTATIX.Business
+namespace POSV.Business
 {
-   using ELTATIX.Common;
-   using ELTATIX.Component;
-   using ELTATIX.Entity;
-   using ELTATIX.Language;
-   using ELTATIX.MessageEvent;
-   using ELTATIX.Printer;
-   using ELTATIX.ShoppingCart;
+   using POSV.Common;
+   using POSV.Component;
+   using POSV.Entity;
+   using POSV.Language;
+   using POSV.MessageEvent;
+   using POSV.Printer;
+   using POSV.ShoppingCart;
    using System;
    using System.Collections.Generic;
    using System.ComponentModel;
@@ -117,9 +117,9 @@ namespace ELTATIX.Business
 
       private void InitializeComponent()
       {
-         this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+         this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
          this.ButtonClose = new DevComponents.DotNetBar.ButtonX();
-         this.mainPanel = new ELTATIX.Component.DoubleBufferPanelX();
+         this.mainPanel = new POSV.Component.DoubleBufferPanelX();
          this.bottomPanel.SuspendLayout();
          this.SuspendLayout();
          // 

@@ -1,11 +1,11 @@
-namespace ELTATIX.Business
+namespace POSV.Business
 {
    using DevComponents.DotNetBar;
    using DevComponents.DotNetBar.Metro;
-   using ELTATIX.Common;
-   using ELTATIX.Entity;
-   using ELTATIX.MessageEvent;
-   using ELTATIX.ShoppingCart;
+   using POSV.Common;
+   using POSV.Entity;
+   using POSV.MessageEvent;
+   using POSV.ShoppingCart;
    using System;
    using System.Collections.Generic;
    using System.ComponentModel;

@@ -1,4 +1,4 @@
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     partial class AddPaymentForm
     {
@@ -317,7 +317,7 @@ namespace ELTATIX.Component
         private DevComponents.DotNetBar.ButtonX ButtonClose;
         private DevComponents.DotNetBar.ButtonX ButtonOK;
         private DoubleBufferPanelX buttonPanel;
-        private ELTATIX.ControlBox controlBox;
+        private POSV.ControlBox controlBox;
         private DoubleBufferPanelX bottomPanel;
         private DoubleBufferPanelX mainPanel;
     }

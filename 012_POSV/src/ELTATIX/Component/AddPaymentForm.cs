@@ -1,18 +1,18 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ELTATIX.Entity;
-using ELTATIX.Utils;
+using POSV.Entity;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     /// <summary>
     /// 添加自定义支付表单
     /// </summary>
-    public partial class AddPaymentForm : ELTATIX.BaseForm
+    public partial class AddPaymentForm : POSV.BaseForm
     {
         private List<PayType> _paytypes = new List<PayType>();
 

@@ -1,11 +1,11 @@
 using DevComponents.DotNetBar.Controls;
-using ELTATIX.MessageEvent;
+using POSV.MessageEvent;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     public partial class CashierSettings : AbstractSettings
     {
@@ -13,9 +13,9 @@ namespace ELTATIX.Component
         /// Builds the cashier config entries that differ from the last loaded or saved values. The
         /// results are kept in _newValue until a save succeeds.
         /// </summary>
-        public override List<ELTATIX.Entity.Config> NewChanged()
+        public override List<POSV.Entity.Config> NewChanged()
         {
-            List<ELTATIX.Entity.Config> configLst = new List<ELTATIX.Entity.Config>();
+            List<POSV.Entity.Config> configLst = new List<POSV.Entity.Config>();
 
             // Before the page is initialised, an empty list is returned, so OK saves nothing and
             // shows no dialog.
@@ -190,18 +190,18 @@ namespace ELTATIX.Component
             }
 
             // ==================================会员操作=====================================================
-            ELTATIX.Bean.MemberCardItem memberCard = new ELTATIX.Bean.MemberCardItem();
+            POSV.Bean.MemberCardItem memberCard = new POSV.Bean.MemberCardItem();
             // Enable is always true; only the reader types, card types, functions and payment type
             // vary.
             memberCard.Enable = true;
             //开启插卡会员
-            List<ELTATIX.Bean.MemberCardReadType> readerList = new List<ELTATIX.Bean.MemberCardReadType>();
+            List<POSV.Bean.MemberCardReadType> readerList = new List<POSV.Bean.MemberCardReadType>();
             if (checkBoxX13.Checked)
-                readerList.Add(ELTATIX.Bean.MemberCardReadType.INSERT_CARD);
+                readerList.Add(POSV.Bean.MemberCardReadType.INSERT_CARD);
             if (checkBoxX14.Checked)
-                readerList.Add(ELTATIX.Bean.MemberCardReadType.SWIPE_CARD);
+                readerList.Add(POSV.Bean.MemberCardReadType.SWIPE_CARD);
             if (checkBoxX15.Checked)
-                readerList.Add(ELTATIX.Bean.MemberCardReadType.INPUT_CARD);
+                readerList.Add(POSV.Bean.MemberCardReadType.INPUT_CARD);
             memberCard.ListReader = readerList;
 
             strValue = "";
@@ -212,20 +212,20 @@ namespace ELTATIX.Component
                 _newValue["CashierCardNoPrefix"] = strValue;
             }
 
-            List<ELTATIX.Bean.MemberCardType> listType = new List<ELTATIX.Bean.MemberCardType>();
+            List<POSV.Bean.MemberCardType> listType = new List<POSV.Bean.MemberCardType>();
             if (checkBoxX38.Checked)
-                listType.Add(ELTATIX.Bean.MemberCardType.CASH);
+                listType.Add(POSV.Bean.MemberCardType.CASH);
             if (checkBoxX39.Checked)
-                listType.Add(ELTATIX.Bean.MemberCardType.TICKET);
+                listType.Add(POSV.Bean.MemberCardType.TICKET);
             memberCard.ListType = listType;
 
-            List<ELTATIX.Bean.MemberCardFunctions> listMemberCardFunctions = new List<ELTATIX.Bean.MemberCardFunctions>();
+            List<POSV.Bean.MemberCardFunctions> listMemberCardFunctions = new List<POSV.Bean.MemberCardFunctions>();
             if (checkBoxX27.Checked)
-                listMemberCardFunctions.Add(ELTATIX.Bean.MemberCardFunctions.APP_POINT);
+                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.APP_POINT);
             if (checkBoxX30.Checked)
-                listMemberCardFunctions.Add(ELTATIX.Bean.MemberCardFunctions.PRODUCT_DISCOUNT);
+                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.PRODUCT_DISCOUNT);
             if (checkBoxX34.Checked)
-                listMemberCardFunctions.Add(ELTATIX.Bean.MemberCardFunctions.POINT_EXCHANGE);
+                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.POINT_EXCHANGE);
             memberCard.Function = listMemberCardFunctions;
 
             if (checkBoxX28.Checked)
@@ -242,7 +242,7 @@ namespace ELTATIX.Component
                 _newValue["CashierMemberCard"] = strValue;
             }
 
-            ELTATIX.AdditionalType additionalType = ELTATIX.AdditionalType.NONE;
+            POSV.AdditionalType additionalType = POSV.AdditionalType.NONE;
             // If parsing fails, TryParse sets the out value to the enum's zero value, not to the
             // NONE it was initialised with.
             Enum.TryParse(cmbAdditional.SelectedItem.ToString(), out additionalType);
@@ -253,7 +253,7 @@ namespace ELTATIX.Component
                 _newValue["CashierAdditional"] = strValue;
             }
 
-            ELTATIX.ProductOrderType productOrderType = ELTATIX.ProductOrderType.MatrixInput;
+            POSV.ProductOrderType productOrderType = POSV.ProductOrderType.MatrixInput;
             // As above, a failed parse yields the enum's zero value rather than MatrixInput.
             Enum.TryParse(cmbProductOrder.SelectedItem.ToString(), out productOrderType);
             strValue = productOrderType.ToString();
@@ -265,12 +265,12 @@ namespace ELTATIX.Component
             // 构造 保存实体
             foreach (KeyValuePair<string, string> entry in _newValue)
             {
-                ELTATIX.Entity.Config vConfig = new ELTATIX.Entity.Config();
+                POSV.Entity.Config vConfig = new POSV.Entity.Config();
                 // Each entry gets a new id from IdWorkerUtils on every call, together with the
                 // cashier group and the current tenant.
-                vConfig.Id = ELTATIX.Utils.IdWorkerUtils.Instance.NextId();
+                vConfig.Id = POSV.Utils.IdWorkerUtils.Instance.NextId();
                 vConfig.Group = "cashier";
-                vConfig.TenantId = ELTATIX.Global.Instance.Authc.TenantId;
+                vConfig.TenantId = POSV.Global.Instance.Authc.TenantId;
                 vConfig.Keys = entry.Key;
                 vConfig.Values = entry.Value;
                 configLst.Add(vConfig);
@@ -283,7 +283,7 @@ namespace ELTATIX.Component
         /// Writes all entries in one transaction. It returns success with a message and logs the
         /// exception on failure.
         /// </summary>
-        public override Tuple<bool, string> SaveChanged(List<ELTATIX.Entity.Config> data)
+        public override Tuple<bool, string> SaveChanged(List<POSV.Entity.Config> data)
         {
             bool success = true;
             string msg = "参数更新成功";
@@ -292,9 +292,9 @@ namespace ELTATIX.Component
             {
                 // The global SyncLock serialises this write with other users of the shared
                 // database.
-                lock (ELTATIX.Global.Instance.SyncLock)
+                lock (POSV.Global.Instance.SyncLock)
                 {
-                    using (var db = ELTATIX.Global.Instance.OpenDataBase)
+                    using (var db = POSV.Global.Instance.OpenDataBase)
                     {
                         using (var tran = db.GetTransaction())
                         {
@@ -322,7 +322,7 @@ namespace ELTATIX.Component
                 if (success)
                 {
                     // 更新旧值
-                    foreach (ELTATIX.Entity.Config vConfig in data)
+                    foreach (POSV.Entity.Config vConfig in data)
                     {
                         string key = vConfig.Keys;
                         string value = vConfig.Values;
@@ -340,7 +340,7 @@ namespace ELTATIX.Component
 
         private void UpdateCashierUi()
         {
-            ELTATIX.Global.Instance.ReloadConfig("cashier");
+            POSV.Global.Instance.ReloadConfig("cashier");
         }
 
         private void OnSelectedTabChanged(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs e)
@@ -355,7 +355,7 @@ namespace ELTATIX.Component
 
         private void OnButtonOKClick(object sender, EventArgs e)
         {
-            List<ELTATIX.Entity.Config> data = NewChanged();
+            List<POSV.Entity.Config> data = NewChanged();
             // With no changes, no save happens, no dialog is shown and no message is sent.
             if (data != null && data.Count > 0)
             {
@@ -364,13 +364,13 @@ namespace ELTATIX.Component
                 {
                     // The control's Tag names the page in the dialog, so it must be set.
                     string message = "[" + this.Tag.ToString() + "]的参数修改成功";
-                    ELTATIX.DialogForm form = new ELTATIX.DialogForm("参数更新成功", message, MessageBoxIcon.Information, MessageBoxButtons.OK);
+                    POSV.DialogForm form = new POSV.DialogForm("参数更新成功", message, MessageBoxIcon.Information, MessageBoxButtons.OK);
                     form.ShowDialog();
                 }
                 else
                 {
                     string message = "[" + this.Tag.ToString() + "]的参数修改失败";
-                    ELTATIX.DialogForm form = new ELTATIX.DialogForm("参数更新失败", message, MessageBoxIcon.Error, MessageBoxButtons.OK);
+                    POSV.DialogForm form = new POSV.DialogForm("参数更新失败", message, MessageBoxIcon.Error, MessageBoxButtons.OK);
                     form.ShowDialog();
                 }
 
@@ -394,9 +394,9 @@ namespace ELTATIX.Component
             Form form = this.FindForm();
             // The close request goes only to a hosting SettingsForm; in any other host the button
             // does nothing.
-            if (form != null && form is ELTATIX.SettingsForm)
+            if (form != null && form is POSV.SettingsForm)
             {
-                (form as ELTATIX.SettingsForm).FormClose();
+                (form as POSV.SettingsForm).FormClose();
             }
         }
 
@@ -404,7 +404,7 @@ namespace ELTATIX.Component
         {
             // The sender must be a NumericTextBox; any other sender passes null to the keyboard.
             NumericTextBox element = sender as NumericTextBox;
-            ELTATIX.NumericKeyboard.ShowKeyboard(this, element);
+            POSV.NumericKeyboard.ShowKeyboard(this, element);
         }
 
         protected override void Dispose(bool disposing)

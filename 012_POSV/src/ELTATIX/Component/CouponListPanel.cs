@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using ELTATIX;
-using ELTATIX.Entity.Pormotion;
-using ELTATIX.MessageEvent;
+using POSV;
+using POSV.Entity.Pormotion;
+using POSV.MessageEvent;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     [ToolboxItem(true)]
     public class CouponListPanel : AbstractNotifyPanelEx

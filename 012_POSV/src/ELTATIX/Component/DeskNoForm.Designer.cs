@@ -1,4 +1,4 @@
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     partial class DeskNoForm
     {
@@ -28,20 +28,20 @@ namespace ELTATIX.Component
         /// </summary>
         private void InitializeComponent()
         {
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.superTabControl1 = new DevComponents.DotNetBar.SuperTabControl();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
             this.txtDeskNo = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
-            this.keyboardX1 = new ELTATIX.Component.KeyboardX();
+            this.keyboardX1 = new POSV.Component.KeyboardX();
             this.superTabItem1 = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabControlPanel2 = new DevComponents.DotNetBar.SuperTabControlPanel();
             this.deskNoPanel = new DevComponents.DotNetBar.ItemPanel();
             this.typePanel = new DevComponents.DotNetBar.ItemPanel();
             this.superTabItem2 = new DevComponents.DotNetBar.SuperTabItem();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.touchButtonX1 = new ELTATIX.Component.TouchButtonX();
+            this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.doubleBufferPanelX1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.superTabControl1)).BeginInit();
             this.superTabControl1.SuspendLayout();
@@ -134,7 +134,7 @@ namespace ELTATIX.Component
             this.keyboardX1.Name = "keyboardX1";
             this.keyboardX1.Size = new System.Drawing.Size(417, 333);
             this.keyboardX1.TabIndex = 2;
-            this.keyboardX1.TouchAfter += new ELTATIX.Component.KeyboardEventHandler(this.OnKeyBoardTouchAfter);
+            this.keyboardX1.TouchAfter += new POSV.Component.KeyboardEventHandler(this.OnKeyBoardTouchAfter);
             // superTabItem1
             this.superTabItem1.AttachedControl = this.superTabControlPanel1;
             this.superTabItem1.GlobalItem = false;
@@ -249,7 +249,7 @@ namespace ELTATIX.Component
             this.touchButtonX1.SymbolSize = 0F;
             this.touchButtonX1.TabIndex = 8;
             this.touchButtonX1.Text = "关闭";
-            this.touchButtonX1.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnCloseTouchClick);
+            this.touchButtonX1.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnCloseTouchClick);
             // DeskNoForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

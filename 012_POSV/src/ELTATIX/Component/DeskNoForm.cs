@@ -3,11 +3,11 @@ using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Tree;
 using NPoco;
-using ELTATIX.Entity;
-using ELTATIX.Payment;
-using ELTATIX.Properties;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Entity;
+using POSV.Payment;
+using POSV.Properties;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,7 +16,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     public partial class DeskNoForm : BusinessForm
     {
@@ -157,7 +157,7 @@ namespace ELTATIX.Component
                     OnCloseTouchClick(this, null);
                     break;
                 default:
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(KeyCodes.Map[e.KeyCode]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(KeyCodes.Map[e.KeyCode]);
                     break;
             }
         }

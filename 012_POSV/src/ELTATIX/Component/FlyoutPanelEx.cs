@@ -1,6 +1,6 @@
 using DevComponents.DotNetBar;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     public class FlyoutPanelEx : DoubleBufferPanelX
     {

@@ -7,15 +7,15 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using ELTATIX.MessageEvent;
-using ELTATIX.Entity;
-using ELTATIX.Core;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Common;
-using ELTATIX.Utils;
-using ELTATIX.WaiMai;
+using POSV.MessageEvent;
+using POSV.Entity;
+using POSV.Core;
+using POSV.ShoppingCart;
+using POSV.Common;
+using POSV.Utils;
+using POSV.WaiMai;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     /// <summary>
     /// 历史记录栏

@@ -5,11 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using NLog;
 using NPoco;
-using ELTATIX.Bean;
-using ELTATIX.Entity;
-using ELTATIX.Utils;
+using POSV.Bean;
+using POSV.Entity;
+using POSV.Utils;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     /// <summary>
     /// Settings panel for kitchen ticket printing. It loads the peripheral config group in the
@@ -99,11 +99,11 @@ namespace ELTATIX.Component
 
                     if(notExistData != null && notExistData.Keys.Count > 0)
                     {
-                        var newConfigs = new List<ELTATIX.Entity.Config>();
+                        var newConfigs = new List<POSV.Entity.Config>();
 
                         foreach(var az in notExistData)
                         {
-                            newConfigs.Add(new ELTATIX.Entity.Config()
+                            newConfigs.Add(new POSV.Entity.Config()
                             {
                                 Id = IdWorkerUtils.Instance.NextId(),
                                 Group = "peripheral",
@@ -125,11 +125,11 @@ namespace ELTATIX.Component
                     // With no rows read, every default is used and written at once.
                     data = defaultData;
 
-                    var newConfigs = new List<ELTATIX.Entity.Config>();
+                    var newConfigs = new List<POSV.Entity.Config>();
 
                     foreach(var az in defaultData)
                     {
-                        newConfigs.Add(new ELTATIX.Entity.Config()
+                        newConfigs.Add(new POSV.Entity.Config()
                         {
                             Id = IdWorkerUtils.Instance.NextId(),
                             Group = "peripheral",
@@ -178,14 +178,14 @@ namespace ELTATIX.Component
             printerList.Add(defaultPrinter);
             cmbPrinter.Tag = defaultPrinter;
 
-            List<ELTATIX.Entity.Printer> dbPrinteList = null;
+            List<POSV.Entity.Printer> dbPrinteList = null;
 
 
             lock(Global.Instance.SyncLock)
             {
                 using(var db = Global.Instance.OpenDataBase)
                 {
-                    dbPrinteList = db.Query<ELTATIX.Entity.Printer>().ToList();
+                    dbPrinteList = db.Query<POSV.Entity.Printer>().ToList();
                 }
             }
 
@@ -221,13 +221,13 @@ namespace ELTATIX.Component
             cmbPrinter.Items.AddRange(printerList.ToArray());
 
             cmbSerialPort.Items.Clear();
-            cmbSerialPort.Items.AddRange(ELTATIX.Constant.COM_PORT_NAME_VALUE);
+            cmbSerialPort.Items.AddRange(POSV.Constant.COM_PORT_NAME_VALUE);
 
             cmbSerialPortBaud.Items.Clear();
-            cmbSerialPortBaud.Items.AddRange(ELTATIX.Constant.COM_PORT_BAUD_VALUE);
+            cmbSerialPortBaud.Items.AddRange(POSV.Constant.COM_PORT_BAUD_VALUE);
 
             cmbParallelPort.Items.Clear();
-            cmbParallelPort.Items.AddRange(ELTATIX.Constant.LPT_NAME_VALUE);
+            cmbParallelPort.Items.AddRange(POSV.Constant.LPT_NAME_VALUE);
 
             cmbDriverPrinter.Items.Clear();
             cmbDriverPrinter.Items.AddRange(Global.Instance.AvailablePrinters.ToArray());
@@ -287,7 +287,7 @@ namespace ELTATIX.Component
 
             var sp = cmbPrinter.SelectedItem as PrinterItem;
 
-            var pi = new ELTATIX.Bean.PrinterItem();
+            var pi = new POSV.Bean.PrinterItem();
             pi.Id = sp.Id;
             // The name comes from the combo text. The commands and page width come from the
             // selected list entry.
@@ -362,7 +362,7 @@ namespace ELTATIX.Component
                 // So the list's entries change before anything is saved.
                 xx[kv.Key] = kitp;
 
-                ELTATIX.Entity.Config config = new ELTATIX.Entity.Config();
+                POSV.Entity.Config config = new POSV.Entity.Config();
                 config.Id = IdWorkerUtils.Instance.NextId();
                 config.Group = "peripheral";
                 config.TenantId = Global.Instance.Authc.TenantId;
@@ -394,7 +394,7 @@ namespace ELTATIX.Component
 
             foreach(var kvp in _newValue)
             {
-                ELTATIX.Entity.Config config = new ELTATIX.Entity.Config();
+                POSV.Entity.Config config = new POSV.Entity.Config();
                 config.Id = IdWorkerUtils.Instance.NextId();
                 config.Group = "peripheral";
                 config.TenantId = Global.Instance.Authc.TenantId;
@@ -497,7 +497,7 @@ namespace ELTATIX.Component
         private void UpdatePrinterUi()
         {
             // Reloads the whole peripheral group so the rest of the program sees the saved values.
-            ELTATIX.Global.Instance.ReloadConfig("peripheral");
+            POSV.Global.Instance.ReloadConfig("peripheral");
         }
 
         private void OnPrinterChanged(object sender, EventArgs e)
@@ -555,13 +555,13 @@ namespace ELTATIX.Component
             int index = Array.IndexOf(Global.Instance.AvailablePrinters.ToArray(), selected.Data["driver"]);
             cmbDriverPrinter.SelectedIndex = index < 0 ? 0 : index;
 
-            index = Array.IndexOf(ELTATIX.Constant.COM_PORT_NAME_VALUE, selected.Data["port"]);
+            index = Array.IndexOf(POSV.Constant.COM_PORT_NAME_VALUE, selected.Data["port"]);
             cmbSerialPort.SelectedIndex = index < 0 ? 0 : index;
 
-            index = Array.IndexOf(ELTATIX.Constant.COM_PORT_BAUD_VALUE, selected.Data["baud"]);
+            index = Array.IndexOf(POSV.Constant.COM_PORT_BAUD_VALUE, selected.Data["baud"]);
             cmbSerialPortBaud.SelectedIndex = index < 0 ? 0 : index;
 
-            index = Array.IndexOf(ELTATIX.Constant.LPT_NAME_VALUE, selected.Data["lpt"]);
+            index = Array.IndexOf(POSV.Constant.LPT_NAME_VALUE, selected.Data["lpt"]);
             cmbParallelPort.SelectedIndex = index < 0 ? 0 : index;
 
             txtIpAddressInput.Value = (selected.Data["ip"]);
@@ -627,7 +627,7 @@ namespace ELTATIX.Component
                 bt.Text = "更新中...";
                 bt.Enabled = false;
 
-                var kitPlans = new List<ELTATIX.Entity.KitPlan>();
+                var kitPlans = new List<POSV.Entity.KitPlan>();
 
                 lock(Global.Instance.SyncLock)
                 {
@@ -729,7 +729,7 @@ namespace ELTATIX.Component
                         {
                             // The userDefined filter keeps built-in printers even if this handler
                             // is reached for one.
-                            db.Delete<ELTATIX.Entity.Printer>("where id = @0 and userDefined = 1;", new object[] { selectedPrinter.Id });
+                            db.Delete<POSV.Entity.Printer>("where id = @0 and userDefined = 1;", new object[] { selectedPrinter.Id });
 
                             transaction.Complete();
                         }

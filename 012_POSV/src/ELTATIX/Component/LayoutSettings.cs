@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ELTATIX.Entity;
+using POSV.Entity;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     [ToolboxItem(true)]
     public partial class LayoutSettings : AbstractSettings

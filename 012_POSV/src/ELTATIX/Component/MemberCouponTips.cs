@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ELTATIX;
+using POSV;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     [ToolboxItem(false)]
     public class MemberCouponTips :AbstractNotifyPanelEx

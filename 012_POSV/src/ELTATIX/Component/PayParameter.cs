@@ -1,8 +1,8 @@
 using DevComponents.DotNetBar.Controls;
 using NLog;
 using NPoco;
-using ELTATIX.Entity;
-using ELTATIX.Utils;
+using POSV.Entity;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     /// <summary>
     /// 移动支付功能设置

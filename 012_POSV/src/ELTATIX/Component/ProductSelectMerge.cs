@@ -1,9 +1,9 @@
-using ELTATIX.Entity.Stock;
-using ELTATIX.Entity.WeiXinDc;
+using POSV.Entity.Stock;
+using POSV.Entity.WeiXinDc;
 using System;
 using System.Collections.Generic;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     public class ProductSelectMerge
     {

@@ -9,10 +9,10 @@ using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors ;
 using NPoco;
-using ELTATIX.Entity;
-using ELTATIX.Utils;
+using POSV.Entity;
+using POSV.Utils;
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     [ToolboxItem(true)]
     public class ShortcutControlDesigner : BaseUserControl

@@ -1,5 +1,5 @@
-using ELTATIX.Component;
-namespace ELTATIX.Member {
+using POSV.Component;
+namespace POSV.Member {
     partial class CardEditPwdForm {
         /// <summary>
         /// 必需的设计器变量。
@@ -24,9 +24,9 @@ namespace ELTATIX.Member {
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
         private void InitializeComponent() {
-            this.controlBox = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.txtInput = new ELTATIX.Component.NumericTextBox();
+            this.controlBox = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.txtInput = new POSV.Component.NumericTextBox();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.cardListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn18 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -35,20 +35,20 @@ namespace ELTATIX.Member {
             this.gridColumn21 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn22 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn23 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.ButtonCancel = new DevComponents.DotNetBar.ButtonX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
-            this.numericTextBox1 = new ELTATIX.Component.NumericTextBox();
-            this.numericTextBox2 = new ELTATIX.Component.NumericTextBox();
-            this.numericTextBox3 = new ELTATIX.Component.NumericTextBox();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.numericTextBox1 = new POSV.Component.NumericTextBox();
+            this.numericTextBox2 = new POSV.Component.NumericTextBox();
+            this.numericTextBox3 = new POSV.Component.NumericTextBox();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX3 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX3 = new POSV.Component.DoubleBufferPanelX();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX4 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX4 = new POSV.Component.DoubleBufferPanelX();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
             this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
-            this.doubleBufferPanelX5 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX5 = new POSV.Component.DoubleBufferPanelX();
             this.doubleBufferPanelX1.SuspendLayout();
             this.bottomPanel.SuspendLayout();
             this.doubleBufferPanelX2.SuspendLayout();
@@ -79,8 +79,8 @@ namespace ELTATIX.Member {
             this.controlBox.ShowQrCode = false;
             this.controlBox.Size = new System.Drawing.Size(587, 36);
             this.controlBox.TabIndex = 12;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
-            this.controlBox.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // 
             // doubleBufferPanelX1
             // 
@@ -124,7 +124,7 @@ namespace ELTATIX.Member {
             this.txtInput.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideOnFocus;
             this.txtInput.WatermarkFont = new System.Drawing.Font("宋体", 18F);
             this.txtInput.WatermarkText = "手机号\\扫码\\卡号";
-            this.txtInput.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnFinishedClick);
+            this.txtInput.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnFinishedClick);
             this.txtInput.ButtonCustomClick += new System.EventHandler(this.OnReadCardClick);
             // 
             // buttonX1
@@ -283,7 +283,7 @@ namespace ELTATIX.Member {
             this.numericTextBox1.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideOnFocus;
             this.numericTextBox1.WatermarkFont = new System.Drawing.Font("宋体", 18F);
             this.numericTextBox1.WatermarkText = "输入旧密码";
-            this.numericTextBox1.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.in_oldPwd_Enter);
+            this.numericTextBox1.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.in_oldPwd_Enter);
             // 
             // numericTextBox2
             // 
@@ -307,7 +307,7 @@ namespace ELTATIX.Member {
             this.numericTextBox2.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideOnFocus;
             this.numericTextBox2.WatermarkFont = new System.Drawing.Font("宋体", 18F);
             this.numericTextBox2.WatermarkText = "输入新密码";
-            this.numericTextBox2.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.in_newPwd_Enter);
+            this.numericTextBox2.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.in_newPwd_Enter);
             // 
             // numericTextBox3
             // 
@@ -331,7 +331,7 @@ namespace ELTATIX.Member {
             this.numericTextBox3.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideOnFocus;
             this.numericTextBox3.WatermarkFont = new System.Drawing.Font("宋体", 18F);
             this.numericTextBox3.WatermarkText = "确认新密码";
-            this.numericTextBox3.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.in_rNewPwd_Enter);
+            this.numericTextBox3.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.in_rNewPwd_Enter);
             // 
             // doubleBufferPanelX2
             // 

@@ -4,12 +4,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using static ELTATIX.Bean.MemberCardNoType;
-using static ELTATIX.Card.CardUtils;
-using ELTATIX.Utils;
-using ELTATIX.Card;
+using static POSV.Bean.MemberCardNoType;
+using static POSV.Card.CardUtils;
+using POSV.Utils;
+using POSV.Card;
 
-namespace ELTATIX.Member {
+namespace POSV.Member {
     public partial class CardEditPwdForm : BusinessForm {
         public String cardNo;
         public CardEditPwdForm() {

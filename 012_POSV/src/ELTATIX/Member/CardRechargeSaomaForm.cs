@@ -1,26 +1,26 @@
 using DevComponents.DotNetBar;
 using NLog;
 using NPoco;
-using ELTATIX.Bill;
-using ELTATIX.Card;
-using ELTATIX.Chinaums;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.Entity.SSPay;
-using ELTATIX.Fubei.Models.Result;
-using ELTATIX.Payment.CCB;
-using ELTATIX.Payment.FuYou.Result;
-using ELTATIX.Payment.UPay;
-using ELTATIX.PayApi;
-using ELTATIX.Payment.DuoLaBao.Result;
-using ELTATIX.Properties;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Bill;
+using POSV.Card;
+using POSV.Chinaums;
+using POSV.Component;
+using POSV.Entity;
+using POSV.Entity.SSPay;
+using POSV.Fubei.Models.Result;
+using POSV.Payment.CCB;
+using POSV.Payment.FuYou.Result;
+using POSV.Payment.UPay;
+using POSV.PayApi;
+using POSV.Payment.DuoLaBao.Result;
+using POSV.Properties;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace ELTATIX.Member
+namespace POSV.Member
 {
     /// <summary>
     /// Scan-to-pay dialog for one card top-up order, with the order number and amount fixed at
@@ -2513,17 +2513,17 @@ namespace ELTATIX.Member
         }
 
         private System.ComponentModel.IContainer components = null;
-        private ELTATIX.Component.ControlBox controlBox;
-        private ELTATIX.Bill.BillKeyboard billKeyboard1;
-        private ELTATIX.Component.NumericTextBox txtPayCode;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX3;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX2;
+        private POSV.Component.ControlBox controlBox;
+        private POSV.Bill.BillKeyboard billKeyboard1;
+        private POSV.Component.NumericTextBox txtPayCode;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX3;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
         private DevComponents.DotNetBar.ProgressSteps progressSteps1;
         private DevComponents.DotNetBar.StepItem PayStep1;
         private DevComponents.DotNetBar.StepItem PayStep2;
         private DevComponents.DotNetBar.StepItem PayStep3;
-        private ELTATIX.Component.DoubleBufferPanelX bottomPanel;
+        private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.ButtonX ButtonCancel;
         private DevComponents.DotNetBar.LabelX lblInfo;
 
@@ -2538,17 +2538,17 @@ namespace ELTATIX.Member
 
         private void InitializeComponent()
         {
-            this.controlBox = new ELTATIX.Component.ControlBox();
-            this.billKeyboard1 = new ELTATIX.Bill.BillKeyboard();
-            this.txtPayCode = new ELTATIX.Component.NumericTextBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX3 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.controlBox = new POSV.Component.ControlBox();
+            this.billKeyboard1 = new POSV.Bill.BillKeyboard();
+            this.txtPayCode = new POSV.Component.NumericTextBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX3 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.progressSteps1 = new DevComponents.DotNetBar.ProgressSteps();
             this.PayStep1 = new DevComponents.DotNetBar.StepItem();
             this.PayStep2 = new DevComponents.DotNetBar.StepItem();
             this.PayStep3 = new DevComponents.DotNetBar.StepItem();
-            this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
             this.ButtonCancel = new DevComponents.DotNetBar.ButtonX();
             this.doubleBufferPanelX1.SuspendLayout();
@@ -2577,7 +2577,7 @@ namespace ELTATIX.Member
             this.controlBox.ShowQrCode = false;
             this.controlBox.Size = new System.Drawing.Size(501, 36);
             this.controlBox.TabIndex = 12;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             // 
             // billKeyboard1
             // 
@@ -2587,8 +2587,8 @@ namespace ELTATIX.Member
             this.billKeyboard1.Name = "billKeyboard1";
             this.billKeyboard1.Size = new System.Drawing.Size(501, 258);
             this.billKeyboard1.TabIndex = 20;
-            this.billKeyboard1.KeyboardBefore += new ELTATIX.Bill.BillKeyboardEventHandler(this.OnKeyboardBefore);
-            this.billKeyboard1.KeyboardAfter += new ELTATIX.Bill.BillKeyboardEventHandler(this.OnKeyboardAfter);
+            this.billKeyboard1.KeyboardBefore += new POSV.Bill.BillKeyboardEventHandler(this.OnKeyboardBefore);
+            this.billKeyboard1.KeyboardAfter += new POSV.Bill.BillKeyboardEventHandler(this.OnKeyboardAfter);
             // 
             // txtPayCode
             // 
@@ -2614,8 +2614,8 @@ namespace ELTATIX.Member
             this.txtPayCode.TabIndex = 16;
             this.txtPayCode.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.txtPayCode.WatermarkText = "请扫描付款码";
-            this.txtPayCode.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnPayCodeEnterClick);
-            this.txtPayCode.OnValueChanged += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnPayCodeValueChanged);
+            this.txtPayCode.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnPayCodeEnterClick);
+            this.txtPayCode.OnValueChanged += new POSV.Component.NumericTextBox.EventHandler(this.OnPayCodeValueChanged);
             this.txtPayCode.ButtonCustomClick += new System.EventHandler(this.OnSaomaPayClick);
             // 
             // doubleBufferPanelX1
@@ -2649,7 +2649,7 @@ namespace ELTATIX.Member
             this.doubleBufferPanelX3.Size = new System.Drawing.Size(166, 86);
             this.doubleBufferPanelX3.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.doubleBufferPanelX3.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.doubleBufferPanelX3.Style.BackgroundImage = ELTATIX.Properties.Resources.alipay;
+            this.doubleBufferPanelX3.Style.BackgroundImage = POSV.Properties.Resources.alipay;
             this.doubleBufferPanelX3.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
             this.doubleBufferPanelX3.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.doubleBufferPanelX3.Style.GradientAngle = 90;
@@ -2666,7 +2666,7 @@ namespace ELTATIX.Member
             this.doubleBufferPanelX2.Size = new System.Drawing.Size(158, 86);
             this.doubleBufferPanelX2.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.doubleBufferPanelX2.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.doubleBufferPanelX2.Style.BackgroundImage = ELTATIX.Properties.Resources.wxpay;
+            this.doubleBufferPanelX2.Style.BackgroundImage = POSV.Properties.Resources.wxpay;
             this.doubleBufferPanelX2.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
             this.doubleBufferPanelX2.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.doubleBufferPanelX2.Style.GradientAngle = 90;

@@ -1,12 +1,12 @@
-using ELTATIX.Bill;
-using ELTATIX.Card;
-using ELTATIX.Chinaums;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.PayApi;
-using ELTATIX.Printer;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Bill;
+using POSV.Card;
+using POSV.Chinaums;
+using POSV.Component;
+using POSV.Entity;
+using POSV.PayApi;
+using POSV.Printer;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using Aop.Api;
 using Aop.Api.Request;
 using Aop.Api.Response;
@@ -19,7 +19,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace ELTATIX.Member
+namespace POSV.Member
 {
     /// <summary>
     /// Modal dialog that charges the scanned customer code through the channel matched from it and
@@ -344,7 +344,7 @@ namespace ELTATIX.Member
                 AlipayTradeQueryRequest request = new AlipayTradeQueryRequest();
                 var dic = new Dictionary<string, object>();
                 dic.Add("out_trade_no", OutTradeNo);
-                request.BizContent = ELTATIX.Utils.JsonUtils.Serialize(dic);
+                request.BizContent = POSV.Utils.JsonUtils.Serialize(dic);
                 // The query is by out_trade_no, passing the same app auth token that the charge
                 // used.
                 AlipayTradeQueryResponse response = _client.Execute(request, string.Empty, appAuthToken) as AlipayTradeQueryResponse;
@@ -414,7 +414,7 @@ namespace ELTATIX.Member
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnKeyboardAfter(object sender, ELTATIX.Bill.BillKeyboardEventArgs e)
+        private void OnKeyboardAfter(object sender, POSV.Bill.BillKeyboardEventArgs e)
         {
             // Only "accept" acts on the verification that OnKeyboardBefore left in PaymentVerify
             // and CurrentPayMode.
@@ -479,37 +479,37 @@ namespace ELTATIX.Member
                 case "100":
                     if (this.ActiveControl is TextBox)
                         (this.ActiveControl as TextBox).Text = string.Empty; //快速置空文本快
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["1"]);
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["0"]);
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["0"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["1"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["0"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["0"]);
                     break;
 
                 case "50":
                     if (this.ActiveControl is TextBox)
                         (this.ActiveControl as TextBox).Text = string.Empty; //快速置空文本快
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["5"]);
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["0"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["5"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["0"]);
                     break;
 
                 case "20":
                     if (this.ActiveControl is TextBox)
                         (this.ActiveControl as TextBox).Text = string.Empty; //快速置空文本快
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["2"]);
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["0"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["2"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["0"]);
                     break;
 
                 case "10":
                     if (this.ActiveControl is TextBox)
                         (this.ActiveControl as TextBox).Text = string.Empty; //快速置空文本快
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["1"]);
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map["0"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["1"]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map["0"]);
                     break;
 
                 #endregion 快捷键
 
                 default:
                     // Any other key code is looked up in KeyCodes.Map and sent as one key press.
-                    ELTATIX.Utils.InputSimulatorUtils.SendKey(ELTATIX.Utils.KeyCodes.Map[e.KeyCode]);
+                    POSV.Utils.InputSimulatorUtils.SendKey(POSV.Utils.KeyCodes.Map[e.KeyCode]);
                     break;
             }
         }
@@ -703,11 +703,11 @@ namespace ELTATIX.Member
 
                 dic.Add("goods_detail", goods_detail);
 
-                request.BizContent = ELTATIX.Utils.JsonUtils.Serialize(dic);
+                request.BizContent = POSV.Utils.JsonUtils.Serialize(dic);
 
-                LOGGER.Info("订单[{0}]发起支付宝（原生）支付:<{1}>", outTradeNo_ms, ELTATIX.Utils.JsonUtils.Serialize(request));
+                LOGGER.Info("订单[{0}]发起支付宝（原生）支付:<{1}>", outTradeNo_ms, POSV.Utils.JsonUtils.Serialize(request));
                 AlipayTradePayResponse response = _client.Execute(request, string.Empty, appAuthToken) as AlipayTradePayResponse;
-                LOGGER.Info("订单[{0}]收到支付宝（原生）支付结果:<{1}>", outTradeNo_ms, ELTATIX.Utils.JsonUtils.Serialize(response));
+                LOGGER.Info("订单[{0}]收到支付宝（原生）支付结果:<{1}>", outTradeNo_ms, POSV.Utils.JsonUtils.Serialize(response));
 
                 // Besides the success code, 10003 and 20000 also return true. Those replies go on
                 // to polling instead of resetting the form.
@@ -755,7 +755,7 @@ namespace ELTATIX.Member
             bool ret = false;
             try
             {
-                string nonce_str = "x86" + ELTATIX.Utils.ObjectId.GenerateNewStringId();
+                string nonce_str = "x86" + POSV.Utils.ObjectId.GenerateNewStringId();
                 string store_id = Global.Instance.Authc.StoreNo;
                 string description = Global.Instance.Authc.StoreName + "-店内礼品卡销售";
                 string detail = "";
@@ -765,7 +765,7 @@ namespace ELTATIX.Member
                 // 12.
                 string total_fee = Convert.ToInt32(PayMoney * 100).ToString();
                 string fee_type = "CNY";
-                string spbill_create_ip = ELTATIX.Utils.DeviceUtils.Instance.IPAddress;
+                string spbill_create_ip = POSV.Utils.DeviceUtils.Instance.IPAddress;
                 string sign = "";
                 string auth_code = this.txtPayCode.Text.Trim();
                 // Input is disabled before the network call. PayChannel_0 re-enables it only when
@@ -784,7 +784,7 @@ namespace ELTATIX.Member
 
                 LOGGER.Info("订单[{0}]发起微信扣款[{1}]分", OutTradeNo, total_fee);
                 MicropayResult micropayResult = WxPayV3.MicroPay(new WxPayV3MicroPayRequestData(appid, mchid, submchid, SignKey, nonce_str, store_id, description, detail, attach, OutTradeNo, total_fee, fee_type, spbill_create_ip, sign, auth_code, "MD5"));
-                LOGGER.Info("订单[{0}]微信扣款返回结果：{1}", OutTradeNo, ELTATIX.Utils.JsonUtils.Serialize(micropayResult));
+                LOGGER.Info("订单[{0}]微信扣款返回结果：{1}", OutTradeNo, POSV.Utils.JsonUtils.Serialize(micropayResult));
 
                 // return_code reports whether the call itself got through. Only when it is SUCCESS
                 // does result_code say whether the charge succeeded.
@@ -949,7 +949,7 @@ namespace ELTATIX.Member
 
                 LOGGER.Info("订单[{0}]发起银联商务POS通交易", outTradeNo);
                 var ret1 = ChinaUmsUtils.Instance.PostPay(Url, appId, secretKey, request);
-                LOGGER.Info("订单[{0}]收到银联商务POS通交易支付结果:<{1}>", outTradeNo, ELTATIX.Utils.JsonUtils.Serialize(ret1));
+                LOGGER.Info("订单[{0}]收到银联商务POS通交易支付结果:<{1}>", outTradeNo, POSV.Utils.JsonUtils.Serialize(ret1));
                 this.PayStep2.Value = this.PayStep2.Maximum / 3;
 
                 // ErrCode "00" on a completed call means the charge was accepted. Confirmation
@@ -1046,7 +1046,7 @@ namespace ELTATIX.Member
                 }
 
                 var ret = ChinaUmsUtils.Instance.PostQuery(Url, appId, appKey, qr);
-                LOGGER.Info("订单[{0}]银联商务POS通付款查询结果<{1}>", outTradeNo, ELTATIX.Utils.JsonUtils.Serialize(ret));
+                LOGGER.Info("订单[{0}]银联商务POS通付款查询结果<{1}>", outTradeNo, POSV.Utils.JsonUtils.Serialize(ret));
                 if (ret.Item1)
                 {
                     // QueryResCode "0" means the query itself succeeded, and ErrCode "00" then
@@ -1139,7 +1139,7 @@ namespace ELTATIX.Member
                     this.ShowMessage(this.lblInfo, "建行付款成功", true);
                     // A PAY101Response is built from the pay reply so that the same AddCCBPayType
                     // used by polling can report this immediate success.
-                    var paymentResult = new ELTATIX.Payment.CCB.PAY101Response();
+                    var paymentResult = new POSV.Payment.CCB.PAY101Response();
                     paymentResult.Result = "Y";
                     paymentResult.OrderId = result.Item3;
                     paymentResult.Amount = result.Item4;
@@ -1197,17 +1197,17 @@ namespace ELTATIX.Member
                 var posId = _extra_param.ContainsKey("posId") ? _extra_param["posId"].ToString() : "";
                 var branchId = _extra_param.ContainsKey("branchId") ? _extra_param["branchId"].ToString() : "";
 
-                ELTATIX.Payment.CCB.PAY100Request request = new ELTATIX.Payment.CCB.PAY100Request();
+                POSV.Payment.CCB.PAY100Request request = new POSV.Payment.CCB.PAY100Request();
                 request.MerchantId = merchantId;
                 request.PosId = posId;
                 request.BranchId = branchId;
                 request.OrderId = outTradeNo_ccb;
                 request.QRCode = this.txtPayCode.Text.Trim();
                 request.Amount = payMoney_ccb;
-                var resultPost = ELTATIX.Payment.CCB.CCBUtils.Instance.PostPay(Gateway, SecretKey, request);
+                var resultPost = POSV.Payment.CCB.CCBUtils.Instance.PostPay(Gateway, SecretKey, request);
                 if (resultPost.Item1)
                 {
-                    ELTATIX.Payment.CCB.PAY100Response result = resultPost.Item3 as ELTATIX.Payment.CCB.PAY100Response;
+                    POSV.Payment.CCB.PAY100Response result = resultPost.Item3 as POSV.Payment.CCB.PAY100Response;
                     // Both Q and U go to polling. The bank's order id and code type are kept for
                     // the queries that follow.
                     if ("Q".Equals(result.Result) || "U".Equals(result.Result))
@@ -1319,7 +1319,7 @@ namespace ELTATIX.Member
 
                 string outTradeNo = OutTradeNo;
 
-                ELTATIX.Payment.CCB.PAY101Request request = new ELTATIX.Payment.CCB.PAY101Request();
+                POSV.Payment.CCB.PAY101Request request = new POSV.Payment.CCB.PAY101Request();
                 request.MerchantId = merchantId;
                 request.PosId = posId;
                 request.BranchId = branchId;
@@ -1337,10 +1337,10 @@ namespace ELTATIX.Member
                 {
                     request.QRCodeType = "3";//支付宝扫码码制
                 }
-                var Result = ELTATIX.Payment.CCB.CCBUtils.Instance.PostQuery(Gateway, SecretKey, request);
+                var Result = POSV.Payment.CCB.CCBUtils.Instance.PostQuery(Gateway, SecretKey, request);
                 if (Result.Item1)
                 {
-                    ELTATIX.Payment.CCB.PAY101Response payResult = Result.Item3 as ELTATIX.Payment.CCB.PAY101Response;
+                    POSV.Payment.CCB.PAY101Response payResult = Result.Item3 as POSV.Payment.CCB.PAY101Response;
                     // Y ends polling with success. U and Q keep polling. Any other result shows
                     // ErrMsg, and polling also goes on until the window times out.
                     switch (payResult.Result)
@@ -1390,7 +1390,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void AddCCBPayType(ELTATIX.Payment.CCB.PAY101Response result)
+        private void AddCCBPayType(POSV.Payment.CCB.PAY101Response result)
         {
             if (result != null && "Y".Equals(result.Result))
             {
@@ -1462,7 +1462,7 @@ namespace ELTATIX.Member
                 var storeId = _extra_param.ContainsKey("storeId") ? _extra_param["storeId"].ToString() : "";
                 var Url = _extra_param.ContainsKey("gatewayUrl") ? _extra_param["gatewayUrl"].ToString() : "";
 
-                var resultPost = ELTATIX.PayApi.FubeiApi.Payment(Url, appId, secretKey, storeId, outTradeNo_fg, type, this.txtPayCode.Text.Trim(), payMoney_fg);
+                var resultPost = POSV.PayApi.FubeiApi.Payment(Url, appId, secretKey, storeId, outTradeNo_fg, type, this.txtPayCode.Text.Trim(), payMoney_fg);
                 // ResultCode 200 only means the charge was accepted. The trade state itself is
                 // settled by polling.
                 if (resultPost.Item1 && resultPost.Item3.ResultCode == "200")
@@ -1536,7 +1536,7 @@ namespace ELTATIX.Member
                 var Url = _extra_param.ContainsKey("gatewayUrl") ? _extra_param["gatewayUrl"].ToString() : "";
 
                 string outTradeNo = OutTradeNo;
-                var result = ELTATIX.PayApi.FubeiApi.OrderQuery(Url, appId, secretKey, outTradeNo);
+                var result = POSV.PayApi.FubeiApi.OrderQuery(Url, appId, secretKey, outTradeNo);
                 if (result.Item1 && result.Item3.ResultCode == "200")
                 {
                     // Only SUCCESS completes. USERPAYING, REVOKED, REVOKED_ERROR and any other
@@ -1595,7 +1595,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void AddFubeiPayType(ELTATIX.Fubei.Models.Result.FubeiOrderQueryResult result)
+        private void AddFubeiPayType(POSV.Fubei.Models.Result.FubeiOrderQueryResult result)
         {
             if (result != null && "SUCCESS".Equals(result.Trade_state))
             {
@@ -1667,7 +1667,7 @@ namespace ELTATIX.Member
                 var secretKey = _extra_param.ContainsKey("secretkey") ? _extra_param["secretkey"].ToString() : "";
                 var Url = _extra_param.ContainsKey("gatewayUrl") ? _extra_param["gatewayUrl"].ToString() : "";
 
-                var resultPost = ELTATIX.PayApi.SSPayApi.Payment(Url, appId, secretKey, outTradeNo_ss, type, this.txtPayCode.Text.Trim(), payMoney_ss);
+                var resultPost = POSV.PayApi.SSPayApi.Payment(Url, appId, secretKey, outTradeNo_ss, type, this.txtPayCode.Text.Trim(), payMoney_ss);
                 // A result code of SUCCESS means the charge was accepted. The payment itself is
                 // confirmed by polling.
                 if (resultPost.Item1 && resultPost.Item3.ResponseObject.Result.Code == "SUCCESS")
@@ -1740,7 +1740,7 @@ namespace ELTATIX.Member
                 var Url = _extra_param.ContainsKey("gatewayUrl") ? _extra_param["gatewayUrl"].ToString() : "";
 
                 string outTradeNo = OutTradeNo;
-                var result = ELTATIX.PayApi.SSPayApi.QueryPayResult(Url, appId, secretKey, outTradeNo);
+                var result = POSV.PayApi.SSPayApi.QueryPayResult(Url, appId, secretKey, outTradeNo);
                 if (result.Item1 && result.Item3.ResponseObject.Result.Code == "SUCCESS")
                 {
                     // Only state 1 completes. Every other state, including the refunded and closed
@@ -1822,7 +1822,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void AddSSPayType(ELTATIX.Entity.SSPay.SSPayQueryObject result)
+        private void AddSSPayType(POSV.Entity.SSPay.SSPayQueryObject result)
         {
             // Success here is judged from Result.Code. The State == 1 check has already been made
             // in QuerySSPayResult before this call.
@@ -1895,7 +1895,7 @@ namespace ELTATIX.Member
                 // so both refer to one order: "A_1_2" is sent as "A12". The amount goes as yuan
                 // text in the current culture's format, keeping the decimal's scale, so 50.00 is
                 // sent as "50.00".
-                var resultPost = ELTATIX.PayApi.DuoLaBaoApi.Payment(accessKey, secretKey, agentNum, customerNum, this.txtPayCode.Text.Trim(), machineNum, shopNum, outTradeNo_dlb.Replace("_", ""), string.Format("{0}", payMoney_dlb), "");
+                var resultPost = POSV.PayApi.DuoLaBaoApi.Payment(accessKey, secretKey, agentNum, customerNum, this.txtPayCode.Text.Trim(), machineNum, shopNum, outTradeNo_dlb.Replace("_", ""), string.Format("{0}", payMoney_dlb), "");
                 if (resultPost.Item1)
                 {
                     var item = resultPost.Item3;
@@ -1980,7 +1980,7 @@ namespace ELTATIX.Member
                 var shopNum = _extra_param.ContainsKey("shopNum") ? _extra_param["shopNum"].ToString() : "";
 
                 string outTradeNo = OutTradeNo;
-                var ret = ELTATIX.PayApi.DuoLaBaoApi.PayResult(accessKey, secretKey, agentNum, customerNum, shopNum, outTradeNo.Replace("_", ""));
+                var ret = POSV.PayApi.DuoLaBaoApi.PayResult(accessKey, secretKey, agentNum, customerNum, shopNum, outTradeNo.Replace("_", ""));
                 if (ret.Item1)
                 {
                     // Completion needs both a successful request ("success") and an order status
@@ -2029,7 +2029,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void AddDLBPayType(ELTATIX.Payment.DuoLaBao.Result.DuoLaBaoOrderQueryParam queryParam)
+        private void AddDLBPayType(POSV.Payment.DuoLaBao.Result.DuoLaBaoOrderQueryParam queryParam)
         {
             if (queryParam != null && "SUCCESS".Equals(queryParam.Data.Status))
             {
@@ -2103,7 +2103,7 @@ namespace ELTATIX.Member
 
                 // Query sends the same store number, POS number and underscore-stripped trade
                 // number, so both calls must keep building them the same way.
-                var resultPost = ELTATIX.PayApi.FuYouApi.Payment(publicKey, privateKey, ins_cd, mchnt_cd, Global.Instance.Authc.StoreNo, Global.Instance.Authc.StoreName, Global.Instance.Authc.PosNo, outTradeNo_fy.Replace("_", ""), type, this.txtPayCode.Text.Trim(), payMoney_fy);
+                var resultPost = POSV.PayApi.FuYouApi.Payment(publicKey, privateKey, ins_cd, mchnt_cd, Global.Instance.Authc.StoreNo, Global.Instance.Authc.StoreName, Global.Instance.Authc.PosNo, outTradeNo_fy.Replace("_", ""), type, this.txtPayCode.Text.Trim(), payMoney_fy);
                 // Item1 alone decides here. The reply body is not inspected, so the payment is
                 // confirmed only by polling.
                 if (resultPost.Item1)
@@ -2184,7 +2184,7 @@ namespace ELTATIX.Member
                 var mchnt_cd = _extra_param.ContainsKey("mchnt_cd") ? _extra_param["mchnt_cd"].ToString() : "";
 
                 string outTradeNo = OutTradeNo;
-                var ret = ELTATIX.PayApi.FuYouApi.Query(publicKey, privateKey, ins_cd, mchnt_cd, Global.Instance.Authc.StoreNo, Global.Instance.Authc.PosNo, outTradeNo.Replace("_", ""), type);
+                var ret = POSV.PayApi.FuYouApi.Query(publicKey, privateKey, ins_cd, mchnt_cd, Global.Instance.Authc.StoreNo, Global.Instance.Authc.PosNo, outTradeNo.Replace("_", ""), type);
                 if (ret.Item1)
                 {
                     // Result_code "000000" with Trans_stat SUCCESS completes. "000000" with any
@@ -2231,7 +2231,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void AddFUYOUPayType(ELTATIX.Payment.FuYou.Result.FuyouQueryResult queryParam)
+        private void AddFUYOUPayType(POSV.Payment.FuYou.Result.FuyouQueryResult queryParam)
         {
             if (queryParam != null && "SUCCESS".Equals(queryParam.Trans_stat))
             {
@@ -2296,7 +2296,7 @@ namespace ELTATIX.Member
                 var signKey = _extra_param.ContainsKey("signKey") ? _extra_param["signKey"].ToString() : "";
                 var gateway = _extra_param.ContainsKey("gatewayUrl") ? _extra_param["gatewayUrl"].ToString() : "";
 
-                ELTATIX.Payment.UPay.UmszjTradePayRequest reuqest = new ELTATIX.Payment.UPay.UmszjTradePayRequest();
+                POSV.Payment.UPay.UmszjTradePayRequest reuqest = new POSV.Payment.UPay.UmszjTradePayRequest();
                 // Ext_no is the trade number with underscores stripped. The query strips it the
                 // same way so both calls name one order.
                 reuqest.Ext_no = outTradeNo_upay.Replace("_", "");
@@ -2313,7 +2313,7 @@ namespace ELTATIX.Member
                 {
                     method = "umszj.channel.wxpay";
                 }
-                var result = ELTATIX.Payment.UPay.UpayUtils.UmszjTradePay(merchant_id, terminal_id, signKey, gateway, method, reuqest);
+                var result = POSV.Payment.UPay.UpayUtils.UmszjTradePay(merchant_id, terminal_id, signKey, gateway, method, reuqest);
                 if (result.Item1)
                 {
                     //提交支付成功,但是还不知道是否支付成功
@@ -2386,10 +2386,10 @@ namespace ELTATIX.Member
                 var gateway = _extra_param.ContainsKey("gatewayUrl") ? _extra_param["gatewayUrl"].ToString() : "";
                 string outTradeNo = OutTradeNo;
 
-                ELTATIX.Payment.UPay.UmszjTradeQueryRequest reuqest = new ELTATIX.Payment.UPay.UmszjTradeQueryRequest();
+                POSV.Payment.UPay.UmszjTradeQueryRequest reuqest = new POSV.Payment.UPay.UmszjTradeQueryRequest();
                 reuqest.Type = "common";
                 reuqest.Ext_no = outTradeNo.Replace("_", "");
-                var result = ELTATIX.Payment.UPay.UpayUtils.UmszjTradeQuery(merchant_id, terminal_id, signKey, gateway, reuqest);
+                var result = POSV.Payment.UPay.UpayUtils.UmszjTradeQuery(merchant_id, terminal_id, signKey, gateway, reuqest);
                 if (result.Item1)
                 {
                     // Only TRADE_SUCCESS completes. Any other status, or no body at all, shows
@@ -2432,7 +2432,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void AddUPAYPayType(ELTATIX.Payment.UPay.UmszjTradeQueryResponse queryParam)
+        private void AddUPAYPayType(POSV.Payment.UPay.UmszjTradeQueryResponse queryParam)
         {
             if (queryParam != null && "TRADE_SUCCESS".Equals(queryParam.Trade_status))
             {
@@ -2459,7 +2459,7 @@ namespace ELTATIX.Member
 
         #endregion 银盛支付
 
-        private void OnPayCodeEnterClick(object sender, ELTATIX.Component.EnterEventArg e)
+        private void OnPayCodeEnterClick(object sender, POSV.Component.EnterEventArg e)
         {
             // This runs the same validate-then-accept pair as the on-screen keyboard, so Enter
             // from the text box and the accept key follow one path.
@@ -2472,7 +2472,7 @@ namespace ELTATIX.Member
             }
         }
 
-        private void OnPayCodeValueChanged(object sender, ELTATIX.Component.EnterEventArg e)
+        private void OnPayCodeValueChanged(object sender, POSV.Component.EnterEventArg e)
         {
             // Once a charge is under way (step 2 or step 3 has progress), typing no longer moves
             // step 1.
@@ -2536,11 +2536,11 @@ namespace ELTATIX.Member
                             // The lookup is by order number and store. An existing row is left
                             // untouched, so a rescan under the same OutTradeNo keeps the first
                             // auth code and amount.
-                            var model = db.FirstOrDefault<ELTATIX.Entity.SaomaPayTicket>(sql, busNo, Global.Instance.BusinessPlanLog.StoreId);
+                            var model = db.FirstOrDefault<POSV.Entity.SaomaPayTicket>(sql, busNo, Global.Instance.BusinessPlanLog.StoreId);
                             if (model == null)
                             {
                                 model = new SaomaPayTicket();
-                                model.Id = ELTATIX.Utils.IdWorkerUtils.Instance.NextId();
+                                model.Id = POSV.Utils.IdWorkerUtils.Instance.NextId();
                                 model.TenantId = Global.Instance.BusinessPlanLog.TenantId;
                                 model.StoreId = Global.Instance.BusinessPlanLog.StoreId;
                                 model.WorkerId = Global.Instance.BusinessPlanLog.WorkerId;
@@ -2647,19 +2647,19 @@ namespace ELTATIX.Member
         /// </summary>
         private void InitializeComponent()
         {
-            this.billKeyboard1 = new ELTATIX.Bill.BillKeyboard();
-            this.txtPayCode = new ELTATIX.Component.NumericTextBox();
-            this.controlBox = new ELTATIX.Component.ControlBox();
-            this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.billKeyboard1 = new POSV.Bill.BillKeyboard();
+            this.txtPayCode = new POSV.Component.NumericTextBox();
+            this.controlBox = new POSV.Component.ControlBox();
+            this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
             this.ButtonCancel = new DevComponents.DotNetBar.ButtonX();
             this.progressSteps1 = new DevComponents.DotNetBar.ProgressSteps();
             this.PayStep1 = new DevComponents.DotNetBar.StepItem();
             this.PayStep2 = new DevComponents.DotNetBar.StepItem();
             this.PayStep3 = new DevComponents.DotNetBar.StepItem();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX3 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX3 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.bottomPanel.SuspendLayout();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
@@ -2670,8 +2670,8 @@ namespace ELTATIX.Member
             this.billKeyboard1.Name = "billKeyboard1";
             this.billKeyboard1.Size = new System.Drawing.Size(501, 250);
             this.billKeyboard1.TabIndex = 35;
-            this.billKeyboard1.KeyboardBefore += new ELTATIX.Bill.BillKeyboardEventHandler(this.OnKeyboardBefore);
-            this.billKeyboard1.KeyboardAfter += new ELTATIX.Bill.BillKeyboardEventHandler(this.OnKeyboardAfter);
+            this.billKeyboard1.KeyboardBefore += new POSV.Bill.BillKeyboardEventHandler(this.OnKeyboardBefore);
+            this.billKeyboard1.KeyboardAfter += new POSV.Bill.BillKeyboardEventHandler(this.OnKeyboardAfter);
             // txtPayCode
             this.txtPayCode.AllowDecimalSeparator = false;
             this.txtPayCode.AllowNegativeSign = false;
@@ -2695,8 +2695,8 @@ namespace ELTATIX.Member
             this.txtPayCode.TabIndex = 33;
             this.txtPayCode.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.txtPayCode.WatermarkText = "请扫描付款码";
-            this.txtPayCode.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnPayCodeEnterClick);
-            this.txtPayCode.OnValueChanged += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnPayCodeValueChanged);
+            this.txtPayCode.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnPayCodeEnterClick);
+            this.txtPayCode.OnValueChanged += new POSV.Component.NumericTextBox.EventHandler(this.OnPayCodeValueChanged);
             this.txtPayCode.ButtonCustomClick += new System.EventHandler(this.OnSaomaPayClick);
             // controlBox
             this.controlBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(175)))), ((int)(((byte)(167)))));
@@ -2719,7 +2719,7 @@ namespace ELTATIX.Member
             this.controlBox.ShowQrCode = false;
             this.controlBox.Size = new System.Drawing.Size(501, 36);
             this.controlBox.TabIndex = 32;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             // bottomPanel
             this.bottomPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.bottomPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
@@ -2848,7 +2848,7 @@ namespace ELTATIX.Member
             this.doubleBufferPanelX3.Size = new System.Drawing.Size(166, 86);
             this.doubleBufferPanelX3.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.doubleBufferPanelX3.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.doubleBufferPanelX3.Style.BackgroundImage = global::ELTATIX.Properties.Resources.alipay;
+            this.doubleBufferPanelX3.Style.BackgroundImage = global::POSV.Properties.Resources.alipay;
             this.doubleBufferPanelX3.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
             this.doubleBufferPanelX3.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.ItemText;
             this.doubleBufferPanelX3.Style.GradientAngle = 90;
@@ -2863,7 +2863,7 @@ namespace ELTATIX.Member
             this.doubleBufferPanelX2.Size = new System.Drawing.Size(158, 86);
             this.doubleBufferPanelX2.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.doubleBufferPanelX2.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.doubleBufferPanelX2.Style.BackgroundImage = global::ELTATIX.Properties.Resources.wxpay;
+            this.doubleBufferPanelX2.Style.BackgroundImage = global::POSV.Properties.Resources.wxpay;
             this.doubleBufferPanelX2.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
             this.doubleBufferPanelX2.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.ItemText;
             this.doubleBufferPanelX2.Style.GradientAngle = 90;

@@ -1,4 +1,4 @@
-namespace ELTATIX.Member
+namespace POSV.Member
 {
     partial class PointExchangeForm
     {
@@ -15,30 +15,30 @@ namespace ELTATIX.Member
 
         private void InitializeComponent()
         {
-            this.controlBox = new ELTATIX.Component.ControlBox();
-            this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.controlBox = new POSV.Component.ControlBox();
+            this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.ButtonCancel = new DevComponents.DotNetBar.ButtonX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferPanelX8 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX8 = new POSV.Component.DoubleBufferPanelX();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.numericTextBox1 = new ELTATIX.Component.NumericTextBox();
+            this.numericTextBox1 = new POSV.Component.NumericTextBox();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.labelX16 = new DevComponents.DotNetBar.LabelX();
-            this.afterJifenTextBox = new ELTATIX.Component.NumericTextBox();
+            this.afterJifenTextBox = new POSV.Component.NumericTextBox();
             this.labelX17 = new DevComponents.DotNetBar.LabelX();
-            this.afterAmountTextBox = new ELTATIX.Component.NumericTextBox();
+            this.afterAmountTextBox = new POSV.Component.NumericTextBox();
             this.labelX7 = new DevComponents.DotNetBar.LabelX();
-            this.perJifenTextBox = new ELTATIX.Component.NumericTextBox();
+            this.perJifenTextBox = new POSV.Component.NumericTextBox();
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
-            this.preAmountTextBox = new ELTATIX.Component.NumericTextBox();
-            this.doubleBufferPanelX7 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.preAmountTextBox = new POSV.Component.NumericTextBox();
+            this.doubleBufferPanelX7 = new POSV.Component.DoubleBufferPanelX();
             this.comboBoxGif = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX6 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.descriptionTextBox = new ELTATIX.Component.NormalTextBox();
+            this.doubleBufferPanelX6 = new POSV.Component.DoubleBufferPanelX();
+            this.descriptionTextBox = new POSV.Component.NormalTextBox();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX5 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX5 = new POSV.Component.DoubleBufferPanelX();
             this.checkBoxX4 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.checkBoxX3 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.StoreNameLabelX = new DevComponents.DotNetBar.LabelX();
@@ -46,7 +46,7 @@ namespace ELTATIX.Member
             this.checkBoxX1 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.cmbCreType = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.cardListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn18 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -54,8 +54,8 @@ namespace ELTATIX.Member
             this.gridColumn20 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn22 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn23 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.doubleBufferPanelX3 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.doubleBufferTableLayoutPanel1 = new ELTATIX1.Component.DoubleBufferTableLayoutPanel();
+            this.doubleBufferPanelX3 = new POSV.Component.DoubleBufferPanelX();
+            this.doubleBufferTableLayoutPanel1 = new POSV1.Component.DoubleBufferTableLayoutPanel();
             this.labelX9 = new DevComponents.DotNetBar.LabelX();
             this.labelX15 = new DevComponents.DotNetBar.LabelX();
             this.labelX8 = new DevComponents.DotNetBar.LabelX();
@@ -68,7 +68,7 @@ namespace ELTATIX.Member
             this.lblSex = new DevComponents.DotNetBar.LabelX();
             this.lblBirthday = new DevComponents.DotNetBar.LabelX();
             this.lblDescription = new DevComponents.DotNetBar.LabelX();
-            this.txtInput = new ELTATIX.Component.NumericTextBox();
+            this.txtInput = new POSV.Component.NumericTextBox();
             this.buttonX3 = new DevComponents.DotNetBar.ButtonX();
             this.bottomPanel.SuspendLayout();
             this.doubleBufferPanelX1.SuspendLayout();
@@ -103,8 +103,8 @@ namespace ELTATIX.Member
             this.controlBox.ShowQrCode = false;
             this.controlBox.Size = new System.Drawing.Size(923, 36);
             this.controlBox.TabIndex = 11;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
-            this.controlBox.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // 
             // bottomPanel
             // 
@@ -466,7 +466,7 @@ namespace ELTATIX.Member
             this.descriptionTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.descriptionTextBox.ForeColor = System.Drawing.Color.Black;
             this.descriptionTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.descriptionTextBox.Keyboard = ELTATIX.KeyboardType.Chinese;
+            this.descriptionTextBox.Keyboard = POSV.KeyboardType.Chinese;
             this.descriptionTextBox.Location = new System.Drawing.Point(78, 10);
             this.descriptionTextBox.MaxLength = 100;
             this.descriptionTextBox.Multiline = true;
@@ -922,7 +922,7 @@ namespace ELTATIX.Member
             this.txtInput.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.txtInput.WatermarkFont = new System.Drawing.Font("宋体", 18F);
             this.txtInput.WatermarkText = "手机号\\扫码\\卡号";
-            this.txtInput.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnFinishedClick);
+            this.txtInput.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnFinishedClick);
             this.txtInput.ButtonCustomClick += new System.EventHandler(this.OnReadCardClick);
             // 
             // buttonX3
@@ -966,33 +966,33 @@ namespace ELTATIX.Member
 
         }
 
-        private ELTATIX.Component.ControlBox controlBox;
-        private ELTATIX.Component.DoubleBufferPanelX bottomPanel;
+        private POSV.Component.ControlBox controlBox;
+        private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.ButtonX ButtonCancel;
         private DevComponents.DotNetBar.LabelX lblInfo;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX8;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX8;
         private DevComponents.DotNetBar.ButtonX buttonX1;
         private DevComponents.DotNetBar.LabelX labelX16;
-        private ELTATIX.Component.NumericTextBox afterJifenTextBox;
+        private POSV.Component.NumericTextBox afterJifenTextBox;
         private DevComponents.DotNetBar.LabelX labelX17;
-        private ELTATIX.Component.NumericTextBox afterAmountTextBox;
+        private POSV.Component.NumericTextBox afterAmountTextBox;
         private DevComponents.DotNetBar.LabelX labelX7;
-        private ELTATIX.Component.NumericTextBox perJifenTextBox;
+        private POSV.Component.NumericTextBox perJifenTextBox;
         private DevComponents.DotNetBar.LabelX labelX6;
-        private ELTATIX.Component.NumericTextBox preAmountTextBox;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX7;
+        private POSV.Component.NumericTextBox preAmountTextBox;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX7;
         private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxGif;
         private DevComponents.DotNetBar.LabelX labelX3;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX6;
-        private ELTATIX.Component.NormalTextBox descriptionTextBox;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX6;
+        private POSV.Component.NormalTextBox descriptionTextBox;
         private DevComponents.DotNetBar.LabelX labelX1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX5;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX5;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbCreType;
         private DevComponents.DotNetBar.LabelX labelX5;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX2;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX3;
-        private ELTATIX1.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX3;
+        private POSV1.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
         private DevComponents.DotNetBar.LabelX labelX9;
         private DevComponents.DotNetBar.LabelX labelX15;
         private DevComponents.DotNetBar.LabelX labelX8;
@@ -1005,7 +1005,7 @@ namespace ELTATIX.Member
         private DevComponents.DotNetBar.LabelX lblSex;
         private DevComponents.DotNetBar.LabelX lblBirthday;
         private DevComponents.DotNetBar.LabelX lblDescription;
-        private ELTATIX.Component.NumericTextBox txtInput;
+        private POSV.Component.NumericTextBox txtInput;
         private DevComponents.DotNetBar.ButtonX buttonX3;
         private DevComponents.DotNetBar.LabelX StoreNameLabelX;
         private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxX2;
@@ -1020,6 +1020,6 @@ namespace ELTATIX.Member
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn22;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn23;
         private DevComponents.DotNetBar.LabelX labelX2;
-        private ELTATIX.Component.NumericTextBox numericTextBox1;
+        private POSV.Component.NumericTextBox numericTextBox1;
     }
 }

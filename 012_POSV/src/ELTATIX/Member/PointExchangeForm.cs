@@ -4,22 +4,22 @@ using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using NLog;
-using ELTATIX.Bean;
-using ELTATIX.Card;
-using ELTATIX.Component;
-using ELTATIX.Common;
-using ELTATIX.Common.Enums;
-using ELTATIX.Core;
-using ELTATIX.Entity.Enums;
-using ELTATIX.Helper;
-using ELTATIX.Order;
-using ELTATIX.Product;
-using ELTATIX.Utils;
+using POSV.Bean;
+using POSV.Card;
+using POSV.Component;
+using POSV.Common;
+using POSV.Common.Enums;
+using POSV.Core;
+using POSV.Entity.Enums;
+using POSV.Helper;
+using POSV.Order;
+using POSV.Product;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace ELTATIX.Member
+namespace POSV.Member
 {
     public partial class PointExchangeForm : BusinessForm
     {
@@ -178,7 +178,7 @@ namespace ELTATIX.Member
                     }
                     lblBirthday.Text = queryResponse.Birthday;
                     lblDescription.Text = queryResponse.Description;
-                    List<ELTATIX.Card.MemberCard> list = queryResponse.CardList;
+                    List<POSV.Card.MemberCard> list = queryResponse.CardList;
                     foreach (var item in list)
                     {
                         switch (item.Status)
@@ -216,7 +216,7 @@ namespace ELTATIX.Member
                     lblBirthday.Text = "";
                     lblDescription.Text = "";
                     this.memberId = null;
-                    List<ELTATIX.Card.MemberCard> list = new List<ELTATIX.Card.MemberCard>();
+                    List<POSV.Card.MemberCard> list = new List<POSV.Card.MemberCard>();
                     this.cardListTable.PrimaryGrid.DataSource = list;
                     ShowMessage(lblInfo, tempResult.Item2, true);
                 }
@@ -545,7 +545,7 @@ namespace ELTATIX.Member
 
         private void OnBtnCustomClick(object sender, EventArgs e)
         {
-            var keyboard = sender as ELTATIX.Component.NumericTextBox;
+            var keyboard = sender as POSV.Component.NumericTextBox;
             NumericKeyboard.ShowKeyboard(this, keyboard);
         }
     }

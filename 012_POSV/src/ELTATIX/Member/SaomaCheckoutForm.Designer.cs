@@ -1,6 +1,6 @@
-using ELTATIX.Component;
+using POSV.Component;
 
-namespace ELTATIX.Member
+namespace POSV.Member
 {
     partial class SaomaCheckoutForm
     {
@@ -17,7 +17,7 @@ namespace ELTATIX.Member
 
         private void InitializeComponent()
         {
-            this.controlBox = new ELTATIX.Component.ControlBox();
+            this.controlBox = new POSV.Component.ControlBox();
             this.payListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn43 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn2 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -25,12 +25,12 @@ namespace ELTATIX.Member
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn4 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn5 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
             this.ButtonOk = new DevComponents.DotNetBar.ButtonX();
-            this.txtReChargeNo = new ELTATIX.Component.NormalTextBox();
+            this.txtReChargeNo = new POSV.Component.NormalTextBox();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -56,7 +56,7 @@ namespace ELTATIX.Member
             this.controlBox.ShowQrCode = false;
             this.controlBox.Size = new System.Drawing.Size(699, 36);
             this.controlBox.TabIndex = 13;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             // 
             // payListTable
             // 
@@ -243,19 +243,19 @@ namespace ELTATIX.Member
             this.ResumeLayout(false);
         }
 
-        private ELTATIX.Component.ControlBox controlBox;
+        private POSV.Component.ControlBox controlBox;
         private DevComponents.DotNetBar.SuperGrid.SuperGridControl payListTable;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn43;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn2;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn3;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
         private DevComponents.DotNetBar.ButtonX ButtonOk;
         private DevComponents.DotNetBar.ButtonX buttonX10;
         private DevComponents.DotNetBar.ButtonX buttonX1;
         private DevComponents.DotNetBar.LabelX lblInfo;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn4;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn5;
-        private ELTATIX.Component.NormalTextBox txtReChargeNo;
+        private POSV.Component.NormalTextBox txtReChargeNo;
     }
 }

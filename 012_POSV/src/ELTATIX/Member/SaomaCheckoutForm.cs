@@ -1,28 +1,28 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using ELTATIX.Entity;
-using ELTATIX.Helper;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Entity;
+using POSV.Helper;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ELTATIX.Component;
-using ELTATIX.Card;
-using ELTATIX.Chinaums;
-using ELTATIX.Payment.UPay;
-using ELTATIX.PayApi;
+using POSV.Component;
+using POSV.Card;
+using POSV.Chinaums;
+using POSV.Payment.UPay;
+using POSV.PayApi;
 using NLog;
-using ELTATIX.Payment.FuYou.Result;
-using ELTATIX.Fubei.Models.Result;
-using ELTATIX.Payment.CCB;
-using ELTATIX.Entity.SSPay;
-using ELTATIX.Payment.DuoLaBao.Result;
+using POSV.Payment.FuYou.Result;
+using POSV.Fubei.Models.Result;
+using POSV.Payment.CCB;
+using POSV.Entity.SSPay;
+using POSV.Payment.DuoLaBao.Result;
 
-namespace ELTATIX.Member
+namespace POSV.Member
 {
     public partial class SaomaCheckoutForm : BusinessForm
     {

@@ -1,4 +1,4 @@
-namespace ELTATIX.OtherWaiMai
+namespace POSV.OtherWaiMai
 {
     partial class WaiMaiBindForm
     {
@@ -27,7 +27,7 @@ namespace ELTATIX.OtherWaiMai
         /// </summary>
         private void InitializeComponent()
         {
-            this.qrPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.qrPanel = new POSV.Component.DoubleBufferPanelX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.ButtonClose = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();

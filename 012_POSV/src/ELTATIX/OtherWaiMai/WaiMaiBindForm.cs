@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QRCoder;
 
-namespace ELTATIX.OtherWaiMai
+namespace POSV.OtherWaiMai
 {
     public partial class WaiMaiBindForm : BusinessForm
     {

@@ -1,11 +1,11 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using NLog;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.Helper;
-using ELTATIX.Printer;
-using ELTATIX.Utils;
+using POSV.Component;
+using POSV.Entity;
+using POSV.Helper;
+using POSV.Printer;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +14,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace ELTATIX.Report
+namespace POSV.Report
 {
     public class DaySaleReport : BusinessForm
     {

@@ -1,4 +1,4 @@
-namespace ELTATIX.Report
+namespace POSV.Report
 {
     partial class OtherWaiMaiSummaryForm
     {
@@ -28,10 +28,10 @@ namespace ELTATIX.Report
         /// </summary>
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.endPicker = new ELTATIX.Component.DatePicker();
-            this.startPicker = new ELTATIX.Component.DatePicker();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.endPicker = new POSV.Component.DatePicker();
+            this.startPicker = new POSV.Component.DatePicker();
             this.ButtonOk = new DevComponents.DotNetBar.ButtonX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
@@ -81,8 +81,8 @@ namespace ELTATIX.Report
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 4;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
-            this.controlBox1.MinimizedClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxMinClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
+            this.controlBox1.MinimizedClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxMinClick);
             // doubleBufferPanelX1
             this.doubleBufferPanelX1.CanvasColor = System.Drawing.SystemColors.Control;
             this.doubleBufferPanelX1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
@@ -411,10 +411,10 @@ namespace ELTATIX.Report
 
         #endregion
 
-        private ELTATIX.Component.ControlBox controlBox1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
-        private ELTATIX.Component.DatePicker endPicker;
-        private ELTATIX.Component.DatePicker startPicker;
+        private POSV.Component.ControlBox controlBox1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DatePicker endPicker;
+        private POSV.Component.DatePicker startPicker;
         private DevComponents.DotNetBar.ButtonX ButtonOk;
         private DevComponents.DotNetBar.ButtonX buttonX10;
         private DevComponents.DotNetBar.ButtonX buttonX1;

@@ -1,17 +1,17 @@
 using DevComponents.DotNetBar;
-using ELTATIX.Card;
-using ELTATIX.Entity.ReportPrint;
-using ELTATIX.Helper;
-using ELTATIX.OtherWaiMai;
-using ELTATIX.Printer;
-using ELTATIX.Utils;
+using POSV.Card;
+using POSV.Entity.ReportPrint;
+using POSV.Helper;
+using POSV.OtherWaiMai;
+using POSV.Printer;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace ELTATIX.Report
+namespace POSV.Report
 {
     public partial class OtherWaiMaiSummaryForm : BusinessForm
     {

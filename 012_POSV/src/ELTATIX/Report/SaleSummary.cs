@@ -1,4 +1,4 @@
-namespace ELTATIX.Report
+namespace POSV.Report
 {
     using System;
     using System.Collections.Generic;
@@ -7,9 +7,9 @@ namespace ELTATIX.Report
     using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.Tree;
     using NLog;
-    using ELTATIX.Component;
-    using ELTATIX.Common;
-    using ELTATIX.Report.BLL;
+    using POSV.Component;
+    using POSV.Common;
+    using POSV.Report.BLL;
     using DevComponents.DotNetBar;
 
     public partial class SaleSummary : BusinessForm
@@ -136,9 +136,9 @@ namespace ELTATIX.Report
             this.checkBoxX3 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.checkBoxX2 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.checkBoxX1 = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.txtWorkNo = new ELTATIX.Component.NumericTextBox();
-            this.endPicker = new ELTATIX.Component.DatePicker();
-            this.startPicker = new ELTATIX.Component.DatePicker();
+            this.txtWorkNo = new POSV.Component.NumericTextBox();
+            this.endPicker = new POSV.Component.DatePicker();
+            this.startPicker = new POSV.Component.DatePicker();
             this.ButtonOk = new ButtonX();
             this.buttonX10 = new ButtonX();
             this.buttonX1 = new ButtonX();
@@ -1631,8 +1631,8 @@ namespace ELTATIX.Report
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 2;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
-            this.controlBox1.MinimizedClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxMinClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
+            this.controlBox1.MinimizedClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxMinClick);
             // 
             // gridColumn62
             // 

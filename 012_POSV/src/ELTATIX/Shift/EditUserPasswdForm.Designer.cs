@@ -1,4 +1,4 @@
-namespace ELTATIX.Shift
+namespace POSV.Shift
 {
     partial class EditUserPasswdForm
     {
@@ -17,30 +17,30 @@ namespace ELTATIX.Shift
 
         private void InitializeComponent()
         {
-            this.controlBox = new ELTATIX.Component.ControlBox();
+            this.controlBox = new POSV.Component.ControlBox();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
-            this.numericTextBox3 = new ELTATIX.Component.NumericTextBox();
+            this.numericTextBox3 = new POSV.Component.NumericTextBox();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.numericTextBox2 = new ELTATIX.Component.NumericTextBox();
+            this.numericTextBox2 = new POSV.Component.NumericTextBox();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
-            this.numericTextBox1 = new ELTATIX.Component.NumericTextBox();
-            this.bottomPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.numericTextBox1 = new POSV.Component.NumericTextBox();
+            this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
-            this.tableLayoutPanel = new ELTATIX1.Component.DoubleBufferTableLayoutPanel();
-            this.touchButtonX2 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX7 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX12 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX6 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX9 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX14 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX8 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX3 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX10 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX15 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX11 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX1 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX4 = new ELTATIX.Component.TouchButtonX();
-            this.touchButtonX5 = new ELTATIX.Component.TouchButtonX();
+            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.touchButtonX2 = new POSV.Component.TouchButtonX();
+            this.touchButtonX7 = new POSV.Component.TouchButtonX();
+            this.touchButtonX12 = new POSV.Component.TouchButtonX();
+            this.touchButtonX6 = new POSV.Component.TouchButtonX();
+            this.touchButtonX9 = new POSV.Component.TouchButtonX();
+            this.touchButtonX14 = new POSV.Component.TouchButtonX();
+            this.touchButtonX8 = new POSV.Component.TouchButtonX();
+            this.touchButtonX3 = new POSV.Component.TouchButtonX();
+            this.touchButtonX10 = new POSV.Component.TouchButtonX();
+            this.touchButtonX15 = new POSV.Component.TouchButtonX();
+            this.touchButtonX11 = new POSV.Component.TouchButtonX();
+            this.touchButtonX1 = new POSV.Component.TouchButtonX();
+            this.touchButtonX4 = new POSV.Component.TouchButtonX();
+            this.touchButtonX5 = new POSV.Component.TouchButtonX();
             this.bottomPanel.SuspendLayout();
             this.tableLayoutPanel.SuspendLayout();
             this.SuspendLayout();
@@ -63,7 +63,7 @@ namespace ELTATIX.Shift
             this.controlBox.ShowNetworkStatus = false;
             this.controlBox.Size = new System.Drawing.Size(532, 36);
             this.controlBox.TabIndex = 13;
-            this.controlBox.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             // 
             // labelX3
             // 
@@ -98,7 +98,7 @@ namespace ELTATIX.Shift
             this.numericTextBox3.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.numericTextBox3.WatermarkFont = new System.Drawing.Font("宋体", 15.75F);
             this.numericTextBox3.WatermarkText = "再输新密码";
-            this.numericTextBox3.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnReNewPwdEnterClick);
+            this.numericTextBox3.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnReNewPwdEnterClick);
             // 
             // labelX2
             // 
@@ -133,7 +133,7 @@ namespace ELTATIX.Shift
             this.numericTextBox2.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.numericTextBox2.WatermarkFont = new System.Drawing.Font("宋体", 15.75F);
             this.numericTextBox2.WatermarkText = "6位新密码";
-            this.numericTextBox2.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnNewPwdEnterClick);
+            this.numericTextBox2.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnNewPwdEnterClick);
             // 
             // labelX1
             // 
@@ -168,7 +168,7 @@ namespace ELTATIX.Shift
             this.numericTextBox1.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.numericTextBox1.WatermarkFont = new System.Drawing.Font("宋体", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.numericTextBox1.WatermarkText = "6位旧密码";
-            this.numericTextBox1.OnEnterClick += new ELTATIX.Component.NumericTextBox.EventHandler(this.OnOrgPwdEnterClick);
+            this.numericTextBox1.OnEnterClick += new POSV.Component.NumericTextBox.EventHandler(this.OnOrgPwdEnterClick);
             // 
             // bottomPanel
             // 
@@ -268,7 +268,7 @@ namespace ELTATIX.Shift
             this.touchButtonX2.SymbolSize = 0F;
             this.touchButtonX2.TabIndex = 15;
             this.touchButtonX2.Text = "7";
-            this.touchButtonX2.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX2.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX7
             // 
@@ -306,7 +306,7 @@ namespace ELTATIX.Shift
             this.touchButtonX7.SymbolSize = 0F;
             this.touchButtonX7.TabIndex = 18;
             this.touchButtonX7.Text = "4";
-            this.touchButtonX7.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX7.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX12
             // 
@@ -344,7 +344,7 @@ namespace ELTATIX.Shift
             this.touchButtonX12.SymbolSize = 0F;
             this.touchButtonX12.TabIndex = 22;
             this.touchButtonX12.Text = "1";
-            this.touchButtonX12.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX12.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX6
             // 
@@ -382,7 +382,7 @@ namespace ELTATIX.Shift
             this.touchButtonX6.SymbolSize = 0F;
             this.touchButtonX6.TabIndex = 17;
             this.touchButtonX6.Text = "8";
-            this.touchButtonX6.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX6.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX9
             // 
@@ -420,7 +420,7 @@ namespace ELTATIX.Shift
             this.touchButtonX9.SymbolSize = 0F;
             this.touchButtonX9.TabIndex = 20;
             this.touchButtonX9.Text = "5";
-            this.touchButtonX9.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX9.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX14
             // 
@@ -458,7 +458,7 @@ namespace ELTATIX.Shift
             this.touchButtonX14.SymbolSize = 0F;
             this.touchButtonX14.TabIndex = 23;
             this.touchButtonX14.Text = "2";
-            this.touchButtonX14.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX14.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX8
             // 
@@ -496,7 +496,7 @@ namespace ELTATIX.Shift
             this.touchButtonX8.SymbolSize = 0F;
             this.touchButtonX8.TabIndex = 19;
             this.touchButtonX8.Text = "6";
-            this.touchButtonX8.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX8.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX3
             // 
@@ -534,7 +534,7 @@ namespace ELTATIX.Shift
             this.touchButtonX3.SymbolSize = 0F;
             this.touchButtonX3.TabIndex = 16;
             this.touchButtonX3.Text = "9";
-            this.touchButtonX3.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX3.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX10
             // 
@@ -572,7 +572,7 @@ namespace ELTATIX.Shift
             this.touchButtonX10.SymbolSize = 0F;
             this.touchButtonX10.TabIndex = 21;
             this.touchButtonX10.Text = "3";
-            this.touchButtonX10.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX10.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX15
             // 
@@ -611,7 +611,7 @@ namespace ELTATIX.Shift
             this.touchButtonX15.SymbolSize = 0F;
             this.touchButtonX15.TabIndex = 24;
             this.touchButtonX15.Text = "0";
-            this.touchButtonX15.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX15.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX11
             // 
@@ -649,7 +649,7 @@ namespace ELTATIX.Shift
             this.touchButtonX11.SymbolSize = 0F;
             this.touchButtonX11.TabIndex = 25;
             this.touchButtonX11.Text = "退格";
-            this.touchButtonX11.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX11.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX1
             // 
@@ -687,7 +687,7 @@ namespace ELTATIX.Shift
             this.touchButtonX1.SymbolSize = 0F;
             this.touchButtonX1.TabIndex = 26;
             this.touchButtonX1.Text = "清空";
-            this.touchButtonX1.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX1.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX4
             // 
@@ -725,7 +725,7 @@ namespace ELTATIX.Shift
             this.touchButtonX4.SymbolSize = 0F;
             this.touchButtonX4.TabIndex = 27;
             this.touchButtonX4.Text = "关闭";
-            this.touchButtonX4.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX4.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // touchButtonX5
             // 
@@ -764,7 +764,7 @@ namespace ELTATIX.Shift
             this.touchButtonX5.SymbolSize = 0F;
             this.touchButtonX5.TabIndex = 28;
             this.touchButtonX5.Text = "确定";
-            this.touchButtonX5.TouchClick += new ELTATIX.Component.TouchButtonX.EventHandler(this.OnTouchClick);
+            this.touchButtonX5.TouchClick += new POSV.Component.TouchButtonX.EventHandler(this.OnTouchClick);
             // 
             // EditUserPasswdForm
             // 
@@ -791,29 +791,29 @@ namespace ELTATIX.Shift
 
         #endregion
 
-        private ELTATIX.Component.ControlBox controlBox;
+        private POSV.Component.ControlBox controlBox;
         private DevComponents.DotNetBar.LabelX labelX3;
-        private ELTATIX.Component.NumericTextBox numericTextBox3;
+        private POSV.Component.NumericTextBox numericTextBox3;
         private DevComponents.DotNetBar.LabelX labelX2;
-        private ELTATIX.Component.NumericTextBox numericTextBox2;
+        private POSV.Component.NumericTextBox numericTextBox2;
         private DevComponents.DotNetBar.LabelX labelX1;
-        private ELTATIX.Component.NumericTextBox numericTextBox1;
-        private ELTATIX.Component.DoubleBufferPanelX bottomPanel;
+        private POSV.Component.NumericTextBox numericTextBox1;
+        private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.LabelX lblInfo;
-        private ELTATIX1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
-        private ELTATIX.Component.TouchButtonX touchButtonX2;
-        private ELTATIX.Component.TouchButtonX touchButtonX7;
-        private ELTATIX.Component.TouchButtonX touchButtonX12;
-        private ELTATIX.Component.TouchButtonX touchButtonX6;
-        private ELTATIX.Component.TouchButtonX touchButtonX9;
-        private ELTATIX.Component.TouchButtonX touchButtonX14;
-        private ELTATIX.Component.TouchButtonX touchButtonX8;
-        private ELTATIX.Component.TouchButtonX touchButtonX3;
-        private ELTATIX.Component.TouchButtonX touchButtonX10;
-        private ELTATIX.Component.TouchButtonX touchButtonX15;
-        private ELTATIX.Component.TouchButtonX touchButtonX11;
-        private ELTATIX.Component.TouchButtonX touchButtonX1;
-        private ELTATIX.Component.TouchButtonX touchButtonX4;
-        private ELTATIX.Component.TouchButtonX touchButtonX5;
+        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.TouchButtonX touchButtonX2;
+        private POSV.Component.TouchButtonX touchButtonX7;
+        private POSV.Component.TouchButtonX touchButtonX12;
+        private POSV.Component.TouchButtonX touchButtonX6;
+        private POSV.Component.TouchButtonX touchButtonX9;
+        private POSV.Component.TouchButtonX touchButtonX14;
+        private POSV.Component.TouchButtonX touchButtonX8;
+        private POSV.Component.TouchButtonX touchButtonX3;
+        private POSV.Component.TouchButtonX touchButtonX10;
+        private POSV.Component.TouchButtonX touchButtonX15;
+        private POSV.Component.TouchButtonX touchButtonX11;
+        private POSV.Component.TouchButtonX touchButtonX1;
+        private POSV.Component.TouchButtonX touchButtonX4;
+        private POSV.Component.TouchButtonX touchButtonX5;
     }
 }

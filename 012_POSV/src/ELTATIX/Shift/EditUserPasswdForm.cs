@@ -1,11 +1,11 @@
 using DevComponents.DotNetBar;
-using ELTATIX.Component;
-using ELTATIX.Utils;
-using ELTATIX.Card;
+using POSV.Component;
+using POSV.Utils;
+using POSV.Card;
 using System;
 using System.Windows.Forms;
 
-namespace ELTATIX.Shift
+namespace POSV.Shift
 {
     public partial class EditUserPasswdForm : BusinessForm
     {

@@ -1,4 +1,4 @@
-namespace ELTATIX.Shift
+namespace POSV.Shift
 {
     partial class ShiftForm
     {
@@ -67,8 +67,8 @@ namespace ELTATIX.Shift
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
             this.lblCardNo = new DevComponents.DotNetBar.LabelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.memoTextBox = new ELTATIX.Component.NormalTextBox();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.memoTextBox = new POSV.Component.NormalTextBox();
             this.label_paid = new DevComponents.DotNetBar.LabelX();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
             this.label_maling = new DevComponents.DotNetBar.LabelX();
@@ -737,8 +737,8 @@ namespace ELTATIX.Shift
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(747, 32);
             this.controlBox1.TabIndex = 0;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
-            this.controlBox1.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
+            this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // 
             // memoTextBox
             // 
@@ -1015,7 +1015,7 @@ namespace ELTATIX.Shift
             this.ResumeLayout(false);
         }
 
-        private ELTATIX.Component.ControlBox controlBox1;
+        private POSV.Component.ControlBox controlBox1;
         private DevComponents.DotNetBar.LabelX lblInfo;
         private DevComponents.DotNetBar.LabelX lblCardNo;
         private DevComponents.DotNetBar.LabelX labelX2;
@@ -1068,7 +1068,7 @@ namespace ELTATIX.Shift
         private DevComponents.DotNetBar.ButtonX ButtonCancel;
         private DevComponents.DotNetBar.ButtonX ButtonOk;
         private DevComponents.DotNetBar.LabelX label_startTime;
-        private ELTATIX.Component.NormalTextBox memoTextBox;
+        private POSV.Component.NormalTextBox memoTextBox;
         private DevComponents.DotNetBar.LabelX label_paid;
         private DevComponents.DotNetBar.LabelX labelX3;
         private DevComponents.DotNetBar.LabelX label_maling;

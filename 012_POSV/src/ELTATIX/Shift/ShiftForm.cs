@@ -10,16 +10,16 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar;
 using System.Data.Common;
 
-using ELTATIX.Utils;
-using ELTATIX.ShoppingCart;
+using POSV.Utils;
+using POSV.ShoppingCart;
 using System.Reflection;
-using ELTATIX.Entity;
-using ELTATIX.Model;
-using ELTATIX.Printer;
-using ELTATIX.HandOver;
-using ELTATIX.Helper;
+using POSV.Entity;
+using POSV.Model;
+using POSV.Printer;
+using POSV.HandOver;
+using POSV.Helper;
 
-namespace ELTATIX.Shift
+namespace POSV.Shift
 {
     /// <summary>
     /// 收银交班

@@ -1,4 +1,4 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     using System.ComponentModel;
     using System.Drawing;
@@ -8,9 +8,9 @@ namespace ELTATIX.Stock
     using DevComponents.DotNetBar.Metro;
     using DevComponents.DotNetBar.SuperGrid;
 
-    using ELTATIX.Component;
-    using ELTATIX.Global;
-    using ELTATIX.Language;
+    using POSV.Component;
+    using POSV.Global;
+    using POSV.Language;
 
     public partial class AskgoodsTemplateForm
     {
@@ -60,7 +60,7 @@ namespace ELTATIX.Stock
         /// </summary>
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
+            this.controlBox1 = new POSV.Component.ControlBox();
             this.detailListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn2 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn3 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -71,16 +71,16 @@ namespace ELTATIX.Stock
             this.gridColumn6 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn7 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn9 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
-            this.noTextBox = new ELTATIX.Component.NormalTextBox();
+            this.noTextBox = new POSV.Component.NormalTextBox();
             this.labelX4 = new DevComponents.DotNetBar.LabelX();
             this.ticketListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn10 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn11 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn14 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.pagerControl1 = new ELTATIX.Component.PagerControl();
+            this.pagerControl1 = new POSV.Component.PagerControl();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
@@ -105,8 +105,8 @@ namespace ELTATIX.Stock
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 5;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
-            this.controlBox1.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // detailListTable
             this.detailListTable.BackColor = System.Drawing.Color.White;
             this.detailListTable.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -217,7 +217,7 @@ namespace ELTATIX.Stock
             this.noTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
             this.noTextBox.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
-            this.noTextBox.Keyboard = ELTATIX.KeyboardType.Letter;
+            this.noTextBox.Keyboard = POSV.KeyboardType.Letter;
             this.noTextBox.Location = new System.Drawing.Point(144, 7);
             this.noTextBox.MaxLength = 128;
             this.noTextBox.Name = "noTextBox";

@@ -1,15 +1,15 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     using System;
     using System.Collections.Generic;
     using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
-    using ELTATIX.Card;
-    using ELTATIX.Entity.Stock;
-    using ELTATIX.Global;
-    using ELTATIX.Language;
-    using ELTATIX.Utils;
+    using POSV.Card;
+    using POSV.Entity.Stock;
+    using POSV.Global;
+    using POSV.Language;
+    using POSV.Utils;
 
     using NPoco;
     using System.Linq;

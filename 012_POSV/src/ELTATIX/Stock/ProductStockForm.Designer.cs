@@ -1,4 +1,4 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     partial class ProductStockForm
     {
@@ -27,8 +27,8 @@ namespace ELTATIX.Stock
         /// </summary>
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.noTextBox = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.comboBoxEx1 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
@@ -52,7 +52,7 @@ namespace ELTATIX.Stock
             this.gridColumn7 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn8 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.pagerControl1 = new ELTATIX.Component.PagerControl();
+            this.pagerControl1 = new POSV.Component.PagerControl();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -78,8 +78,8 @@ namespace ELTATIX.Stock
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 3;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
-            this.controlBox1.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // 
             // doubleBufferPanelX1
             // 
@@ -463,7 +463,7 @@ namespace ELTATIX.Stock
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn4;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn5;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn19;
-        private ELTATIX.Component.PagerControl pagerControl1;
+        private POSV.Component.PagerControl pagerControl1;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx1;
         private DevComponents.DotNetBar.Controls.TextBoxX noTextBox;

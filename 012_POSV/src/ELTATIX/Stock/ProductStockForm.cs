@@ -5,16 +5,16 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data;
 using NPoco;
-using ELTATIX.Utils;
-using ELTATIX.Displayer;
-using ELTATIX.Printer;
-using ELTATIX.Card;
-using ELTATIX.Entity;
+using POSV.Utils;
+using POSV.Displayer;
+using POSV.Printer;
+using POSV.Card;
+using POSV.Entity;
 using System.Reflection;
-using ELTATIX.Component;
+using POSV.Component;
 
 
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     public partial class ProductStockForm : BusinessForm
     {

@@ -1,4 +1,4 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     partial class StockCheckTicketForm
     {
@@ -17,8 +17,8 @@ namespace ELTATIX.Stock
 
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX8 = new DevComponents.DotNetBar.ButtonX();
             this.radioButton4 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.noTextBox = new DevComponents.DotNetBar.Controls.TextBoxX();
@@ -26,8 +26,8 @@ namespace ELTATIX.Stock
             this.radioButton2 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.radioButton1 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
-            this.startPicker = new ELTATIX.Component.DatePicker();
-            this.endPicker = new ELTATIX.Component.DatePicker();
+            this.startPicker = new POSV.Component.DatePicker();
+            this.endPicker = new POSV.Component.DatePicker();
             this.ButtonOk = new DevComponents.DotNetBar.ButtonX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
             this.ticketListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
@@ -39,7 +39,7 @@ namespace ELTATIX.Stock
             this.gridColumn21 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn15 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn16 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.pagerControl1 = new ELTATIX.Component.PagerControl();
+            this.pagerControl1 = new POSV.Component.PagerControl();
             this.detailListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn9 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn2 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -75,8 +75,8 @@ namespace ELTATIX.Stock
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 4;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
-            this.controlBox1.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
             // 
             // doubleBufferPanelX1
             // 
@@ -501,15 +501,15 @@ namespace ELTATIX.Stock
         }
 
         #endregion
-        private ELTATIX.Component.ControlBox controlBox1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.ControlBox controlBox1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
         private DevComponents.DotNetBar.Controls.TextBoxX noTextBox;
         private DevComponents.DotNetBar.Controls.CheckBoxX radioButton3;
         private DevComponents.DotNetBar.Controls.CheckBoxX radioButton2;
         private DevComponents.DotNetBar.Controls.CheckBoxX radioButton1;
         private DevComponents.DotNetBar.LabelX labelX3;
-        private ELTATIX.Component.DatePicker startPicker;
-        private ELTATIX.Component.DatePicker endPicker;
+        private POSV.Component.DatePicker startPicker;
+        private POSV.Component.DatePicker endPicker;
         private DevComponents.DotNetBar.ButtonX ButtonOk;
         private DevComponents.DotNetBar.ButtonX buttonX10;
         private DevComponents.DotNetBar.SuperGrid.SuperGridControl ticketListTable;
@@ -519,7 +519,7 @@ namespace ELTATIX.Stock
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn15;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn16;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn21;
-        private ELTATIX.Component.PagerControl pagerControl1;
+        private POSV.Component.PagerControl pagerControl1;
         private DevComponents.DotNetBar.SuperGrid.SuperGridControl detailListTable;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn2;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn3;

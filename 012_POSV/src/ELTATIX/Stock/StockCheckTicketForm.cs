@@ -4,13 +4,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using ELTATIX.Printer;
-using ELTATIX.Card;
-using ELTATIX.Utils;
+using POSV.Printer;
+using POSV.Card;
+using POSV.Utils;
 using DevComponents.DotNetBar.SuperGrid;
-using ELTATIX.Helper;
+using POSV.Helper;
 
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     public partial class StockCheckTicketForm : BusinessForm
     {
@@ -285,7 +285,7 @@ namespace ELTATIX.Stock
             int pageSize = pagerControl1.RowsPerPage;
             // Only page changes raised by the pager trigger a reload. The pager has already moved
             // CurrentPage by this point.
-            if (obj is ELTATIX.Component.PagerControl)
+            if (obj is POSV.Component.PagerControl)
             {
                 CheckTicket(PageNum, pageSize);
             }

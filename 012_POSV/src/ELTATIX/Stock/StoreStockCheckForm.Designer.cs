@@ -1,4 +1,4 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     partial class StoreStockCheckForm
     {
@@ -34,9 +34,9 @@ namespace ELTATIX.Stock
             this.gridColumn17 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn18 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn8 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX5 = new DevComponents.DotNetBar.ButtonX();
-            this.noTextBox = new ELTATIX.Component.NormalTextBox();
+            this.noTextBox = new POSV.Component.NormalTextBox();
             this.buttonX4 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
@@ -46,7 +46,7 @@ namespace ELTATIX.Stock
             this.ButtonOk = new DevComponents.DotNetBar.ButtonX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX8 = new DevComponents.DotNetBar.ButtonX();
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
+            this.controlBox1 = new POSV.Component.ControlBox();
             this.buttonX6 = new DevComponents.DotNetBar.ButtonX();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
@@ -289,7 +289,7 @@ namespace ELTATIX.Stock
             this.noTextBox.DisabledBackColor = System.Drawing.Color.White;
             this.noTextBox.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
-            this.noTextBox.Keyboard = ELTATIX.KeyboardType.Text;
+            this.noTextBox.Keyboard = POSV.KeyboardType.Text;
             this.noTextBox.Location = new System.Drawing.Point(321, 10);
             this.noTextBox.Name = "noTextBox";
             this.noTextBox.PreventEnterBeep = true;
@@ -473,8 +473,8 @@ namespace ELTATIX.Stock
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 4;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
-            this.controlBox1.MinimizedClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnMinimizedClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox1.MinimizedClick += new POSV.Component.ControlBox.EventHandler(this.OnMinimizedClick);
             // 
             // buttonX6
             // 
@@ -511,8 +511,8 @@ namespace ELTATIX.Stock
 
         }
 
-        private ELTATIX.Component.ControlBox controlBox1;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.ControlBox controlBox1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx1;
         private DevComponents.DotNetBar.ButtonX ButtonOk;
@@ -540,7 +540,7 @@ namespace ELTATIX.Stock
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn16;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn17;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn18;
-        private ELTATIX.Component.NormalTextBox noTextBox;
+        private POSV.Component.NormalTextBox noTextBox;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn8;
         private DevComponents.DotNetBar.ButtonX buttonX5;
         private DevComponents.DotNetBar.ButtonX buttonX6;

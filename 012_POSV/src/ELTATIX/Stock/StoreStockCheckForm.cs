@@ -2,13 +2,13 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using NPoco;
-using ELTATIX.Card;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.Helper;
-using ELTATIX.Printer;
-using ELTATIX.Template;
-using ELTATIX.Utils;
+using POSV.Card;
+using POSV.Component;
+using POSV.Entity;
+using POSV.Helper;
+using POSV.Printer;
+using POSV.Template;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,7 +18,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     public partial class StoreStockCheckForm :BusinessForm
     {

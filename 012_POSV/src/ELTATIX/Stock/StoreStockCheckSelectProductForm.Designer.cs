@@ -1,4 +1,4 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     partial class StoreStockCheckSelectProductForm
     {
@@ -15,14 +15,14 @@ namespace ELTATIX.Stock
 
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.mainCategoryPage = new ELTATIX.Component.CategoryPage();
-            this.subCategoryPage = new ELTATIX.Component.CategoryPage();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.mainCategoryPage = new POSV.Component.CategoryPage();
+            this.subCategoryPage = new POSV.Component.CategoryPage();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
-            this.txtSearch = new ELTATIX.Component.NormalTextBox();
+            this.txtSearch = new POSV.Component.NormalTextBox();
             this.labelX4 = new DevComponents.DotNetBar.LabelX();
-            this.productSelectControl1 = new ELTATIX.Component.ProductSelectControl();
+            this.productSelectControl1 = new POSV.Component.ProductSelectControl();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -48,7 +48,7 @@ namespace ELTATIX.Stock
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(873, 32);
             this.controlBox1.TabIndex = 4;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             // 
             // mainCategoryPage
             // 
@@ -125,7 +125,7 @@ namespace ELTATIX.Stock
             this.txtSearch.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtSearch.ForeColor = System.Drawing.Color.Black;
             this.txtSearch.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtSearch.Keyboard = ELTATIX.KeyboardType.Normal;
+            this.txtSearch.Keyboard = POSV.KeyboardType.Normal;
             this.txtSearch.Location = new System.Drawing.Point(287, 8);
             this.txtSearch.MaxLength = 128;
             this.txtSearch.Name = "txtSearch";
@@ -133,7 +133,7 @@ namespace ELTATIX.Stock
             this.txtSearch.Size = new System.Drawing.Size(280, 30);
             this.txtSearch.TabIndex = 334;
             this.txtSearch.WatermarkText = "编号/名称/首字母";
-            this.txtSearch.OnEnterClick += new ELTATIX.Component.NormalTextBox.EventHandler(this.in_KeyWord_Enter);
+            this.txtSearch.OnEnterClick += new POSV.Component.NormalTextBox.EventHandler(this.in_KeyWord_Enter);
             this.txtSearch.ButtonCustomClick += new System.EventHandler(this.OnShowKeyboardClick);
             this.txtSearch.TextChanged += new System.EventHandler(this.OnTextChanged);
             // 
@@ -157,7 +157,7 @@ namespace ELTATIX.Stock
             this.productSelectControl1.BackColor2 = "DimGray";
             this.productSelectControl1.Columns = 1;
             this.productSelectControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productSelectControl1.FontSize = ELTATIX.SystemFont.Default;
+            this.productSelectControl1.FontSize = POSV.SystemFont.Default;
             this.productSelectControl1.ItemHeight = 70;
             this.productSelectControl1.ItemWidth = 90;
             this.productSelectControl1.Location = new System.Drawing.Point(0, 142);
@@ -165,17 +165,17 @@ namespace ELTATIX.Stock
             this.productSelectControl1.PageNumber = 0;
             this.productSelectControl1.PagerColor1 = "DimGray";
             this.productSelectControl1.PagerColor2 = "DimGray";
-            this.productSelectControl1.ProductCornerType = ELTATIX.Bean.CornerType.Rounded;
+            this.productSelectControl1.ProductCornerType = POSV.Bean.CornerType.Rounded;
             this.productSelectControl1.SaleClearColor = null;
-            this.productSelectControl1.SaleClearFont = ELTATIX.SystemFont.Default;
+            this.productSelectControl1.SaleClearFont = POSV.SystemFont.Default;
             this.productSelectControl1.SaleClearNotifyColor = null;
             this.productSelectControl1.SaleClearTextColor = null;
             this.productSelectControl1.SaleStopColor = null;
             this.productSelectControl1.SelBackColor = null;
             this.productSelectControl1.SelectedIds = null;
-            this.productSelectControl1.SelProductFont = ELTATIX.SystemFont.Default;
+            this.productSelectControl1.SelProductFont = POSV.SystemFont.Default;
             this.productSelectControl1.SelTextColor = null;
-            this.productSelectControl1.ShowType = ELTATIX.Bean.ProductShowType.Style3;
+            this.productSelectControl1.ShowType = POSV.Bean.ProductShowType.Style3;
             this.productSelectControl1.Size = new System.Drawing.Size(873, 465);
             this.productSelectControl1.TabIndex = 335;
             this.productSelectControl1.TextColor = "White";
@@ -198,13 +198,13 @@ namespace ELTATIX.Stock
             this.ResumeLayout(false);
         }
 
-        private ELTATIX.Component.ControlBox controlBox1;
-        private ELTATIX.Component.CategoryPage mainCategoryPage;
-        private ELTATIX.Component.CategoryPage subCategoryPage;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
-        private ELTATIX.Component.NormalTextBox txtSearch;
+        private POSV.Component.ControlBox controlBox1;
+        private POSV.Component.CategoryPage mainCategoryPage;
+        private POSV.Component.CategoryPage subCategoryPage;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.NormalTextBox txtSearch;
         private DevComponents.DotNetBar.LabelX labelX4;
         private DevComponents.DotNetBar.ButtonX buttonX10;
-        private ELTATIX.Component.ProductSelectControl productSelectControl1;
+        private POSV.Component.ProductSelectControl productSelectControl1;
     }
 }

@@ -8,15 +8,15 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using NPoco;
 using NPoco.Linq;
-using ELTATIX.Card;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.Entity.Stock;
-using ELTATIX.MessageEvent;
-using ELTATIX.Bean;
-using ELTATIX.Printer;
+using POSV.Card;
+using POSV.Component;
+using POSV.Entity;
+using POSV.Entity.Stock;
+using POSV.MessageEvent;
+using POSV.Bean;
+using POSV.Printer;
 
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     public partial class StoreStockCheckSelectProductForm : BusinessForm
     {

@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using NPoco;
-using ELTATIX.Card;
-using ELTATIX.Component;
-using ELTATIX.Entity.Stock;
-using ELTATIX.Utils;
-using ELTATIX.Template;
+using POSV.Card;
+using POSV.Component;
+using POSV.Entity.Stock;
+using POSV.Utils;
+using POSV.Template;
 using System.Linq;
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     /// <summary>
     /// Lets staff pick a stock-count template and add its counting-valid items at storageId to the
@@ -341,9 +341,9 @@ namespace ELTATIX.Stock
 
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
-            this.noTextBox = new ELTATIX.Component.NormalTextBox();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
+            this.noTextBox = new POSV.Component.NormalTextBox();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
             this.labelX4 = new DevComponents.DotNetBar.LabelX();
@@ -352,7 +352,7 @@ namespace ELTATIX.Stock
             this.gridColumn10 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn11 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn14 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.pagerControl1 = new ELTATIX.Component.PagerControl();
+            this.pagerControl1 = new POSV.Component.PagerControl();
             this.detailListTable = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn2 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn3 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -385,7 +385,7 @@ namespace ELTATIX.Stock
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 5;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             // 
             // doubleBufferPanelX1
             // 
@@ -418,7 +418,7 @@ namespace ELTATIX.Stock
             this.noTextBox.DisabledBackColor = System.Drawing.Color.White;
             this.noTextBox.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
-            this.noTextBox.Keyboard = ELTATIX.KeyboardType.Letter;
+            this.noTextBox.Keyboard = POSV.KeyboardType.Letter;
             this.noTextBox.Location = new System.Drawing.Point(150, 11);
             this.noTextBox.Name = "noTextBox";
             this.noTextBox.PreventEnterBeep = true;

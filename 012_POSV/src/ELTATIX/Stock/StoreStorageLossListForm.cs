@@ -1,17 +1,17 @@
-namespace ELTATIX.Stock
+namespace POSV.Stock
 {
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.DotNetBar.SuperGrid.Style;
-    using ELTATIX;
-    using ELTATIX.Card;
-    using ELTATIX.Component;
-    using ELTATIX.Entity.Report;
-    using ELTATIX.HttpResponse;
-    using ELTATIX.Report;
-    using ELTATIX.Template;
-    using ELTATIX.Utils;
+    using POSV;
+    using POSV.Card;
+    using POSV.Component;
+    using POSV.Entity.Report;
+    using POSV.HttpResponse;
+    using POSV.Report;
+    using POSV.Template;
+    using POSV.Utils;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -73,7 +73,7 @@ namespace ELTATIX.Stock
             GridPanel primaryGrid = this.detailGrid.PrimaryGrid;
             primaryGrid.RowHeaderIndexOffset = 1;
             primaryGrid.DefaultRowHeight = 40;
-            List<GridObject> gridObject = ReportUtils.GetGridObject("ELTATIX.Stock.", "StoreStorageLossTicketDetail.json");
+            List<GridObject> gridObject = ReportUtils.GetGridObject("POSV.Stock.", "StoreStorageLossTicketDetail.json");
             // A null column list leaves the grid with no columns. AutoGenerateColumns is off, so
             // only the error text shows.
             if (gridObject == null)
@@ -100,7 +100,7 @@ namespace ELTATIX.Stock
             GridPanel primaryGrid = this.orderGrid.PrimaryGrid;
             primaryGrid.RowHeaderIndexOffset = 1;
             primaryGrid.DefaultRowHeight = 40;
-            List<GridObject> gridObject = ReportUtils.GetGridObject("ELTATIX.Stock.", "StoreStorageLossTicket.json");
+            List<GridObject> gridObject = ReportUtils.GetGridObject("POSV.Stock.", "StoreStorageLossTicket.json");
             if (gridObject == null)
             {
                 primaryGrid.NoRowsText = "加载报表错误，请联系管理员";
@@ -145,7 +145,7 @@ namespace ELTATIX.Stock
                 {
                     // 3 is the voided status, the same value as the "已作废" filter Tag. Unlike
                     // editing, the ticket's current status is not checked here.
-                    Tuple<bool, string, string> tuple = StockUtils.ChangeStoreStorageOutTicketStatus(ticketId, 3, ELTATIX.Global.Instance.Worker.Name, null);
+                    Tuple<bool, string, string> tuple = StockUtils.ChangeStoreStorageOutTicketStatus(ticketId, 3, POSV.Global.Instance.Worker.Name, null);
                     if (tuple.Item1)
                     {
                         new DialogForm("操作提示", "作废成功", MessageBoxIcon.Exclamation, MessageBoxButtons.OK).ShowDialog(this);
@@ -185,7 +185,7 @@ namespace ELTATIX.Stock
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     // 2 is the approved status, the same value as the "已审核" filter Tag.
-                    Tuple<bool, string, string> tuple = StockUtils.ChangeStoreStorageOutTicketStatus(ticketId, 2, ELTATIX.Global.Instance.Worker.Name, null);
+                    Tuple<bool, string, string> tuple = StockUtils.ChangeStoreStorageOutTicketStatus(ticketId, 2, POSV.Global.Instance.Worker.Name, null);
                     if (tuple.Item1)
                     {
                         new DialogForm("操作提示", "审核成功", MessageBoxIcon.Exclamation, MessageBoxButtons.OK).ShowDialog(this);

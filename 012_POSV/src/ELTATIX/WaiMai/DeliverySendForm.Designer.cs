@@ -1,4 +1,4 @@
-namespace ELTATIX.WaiMai
+namespace POSV.WaiMai
 {
     partial class DeliverySendForm
     {
@@ -15,23 +15,23 @@ namespace ELTATIX.WaiMai
 
         private void InitializeComponent()
         {
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.lblTitle = new DevComponents.DotNetBar.LabelX();
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
+            this.controlBox1 = new POSV.Component.ControlBox();
             this.labelX8 = new DevComponents.DotNetBar.LabelX();
             this.line2 = new DevComponents.DotNetBar.Controls.Line();
             this.lblAddress = new DevComponents.DotNetBar.LabelX();
             this.lblVisitorName = new DevComponents.DotNetBar.LabelX();
             this.lblVisitorTelephone = new DevComponents.DotNetBar.LabelX();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.ButtonCancel = new DevComponents.DotNetBar.ButtonX();
-            this.txtWorker = new ELTATIX.Component.NormalTextBox();
+            this.txtWorker = new POSV.Component.NormalTextBox();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.txtMemo = new ELTATIX.Component.NormalTextBox();
+            this.txtMemo = new POSV.Component.NormalTextBox();
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
-            this.txtAmount = new ELTATIX.Component.NumericTextBox();
+            this.txtAmount = new POSV.Component.NumericTextBox();
             this.doubleBufferPanelX1.SuspendLayout();
             this.doubleBufferPanelX2.SuspendLayout();
             this.SuspendLayout();
@@ -99,8 +99,8 @@ namespace ELTATIX.WaiMai
             this.controlBox1.ShowNetworkStatus = false;
             this.controlBox1.Size = new System.Drawing.Size(613, 32);
             this.controlBox1.TabIndex = 259;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseClick);
-            this.controlBox1.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnKeyboardClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseClick);
+            this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnKeyboardClick);
             // 
             // labelX8
             // 
@@ -340,15 +340,15 @@ namespace ELTATIX.WaiMai
 
         }
 
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
         private DevComponents.DotNetBar.LabelX lblTitle;
         private DevComponents.DotNetBar.LabelX labelX5;
-        private ELTATIX.Component.NumericTextBox txtAmount;
-        private ELTATIX.Component.NormalTextBox txtMemo;
+        private POSV.Component.NumericTextBox txtAmount;
+        private POSV.Component.NormalTextBox txtMemo;
         private DevComponents.DotNetBar.LabelX labelX6;
         private DevComponents.DotNetBar.LabelX labelX2;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX2;
-        private ELTATIX.Component.NormalTextBox txtWorker;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
+        private POSV.Component.NormalTextBox txtWorker;
         private DevComponents.DotNetBar.ButtonX ButtonCancel;
         private DevComponents.DotNetBar.ButtonX buttonX1;
         private DevComponents.DotNetBar.LabelX lblVisitorTelephone;
@@ -356,6 +356,6 @@ namespace ELTATIX.WaiMai
         private DevComponents.DotNetBar.LabelX lblAddress;
         private DevComponents.DotNetBar.Controls.Line line2;
         private DevComponents.DotNetBar.LabelX labelX8;
-        private ELTATIX.Component.ControlBox controlBox1;
+        private POSV.Component.ControlBox controlBox1;
     }
 }

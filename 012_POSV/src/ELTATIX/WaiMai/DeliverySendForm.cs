@@ -1,15 +1,15 @@
 using DevComponents.DotNetBar;
 using NPoco;
-using ELTATIX.Entity;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utility;
+using POSV.Entity;
+using POSV.ShoppingCart;
+using POSV.Utility;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace ELTATIX.WaiMai
+namespace POSV.WaiMai
 {
     public partial class DeliverySendForm : BusinessForm
     {

@@ -9,24 +9,24 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Component;
+using POSV.Entity;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using BaseItem = DevComponents.DotNetBar.BaseItem;
 using Control = System.Windows.Forms.Control;
 using Size = System.Drawing.Size;
 
-namespace ELTATIX.WaiMai {
+namespace POSV.WaiMai {
 	public class DeliverySubmitForm : BusinessForm {
 		private System.ComponentModel.IContainer components = null;
-		private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+		private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
 		private DevComponents.DotNetBar.LabelX lblTitle;
-		private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX2;
+		private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
 		private DevComponents.DotNetBar.ButtonX ButtonCancel;
 		private DevComponents.DotNetBar.ButtonX buttonX1;
 		private DevComponents.DotNetBar.Controls.Line line2;
-		private ELTATIX.Component.ControlBox controlBox1;
+		private POSV.Component.ControlBox controlBox1;
 		private DevComponents.DotNetBar.LabelX lblMaling;
 		private DevComponents.DotNetBar.LabelX lblTotalAmount;
 		private DevComponents.DotNetBar.LabelX lblReceivableAmount;
@@ -236,7 +236,7 @@ namespace ELTATIX.WaiMai {
             DevComponents.DotNetBar.SuperGrid.Style.Background background2 = new DevComponents.DotNetBar.SuperGrid.Style.Background();
             DevComponents.DotNetBar.SuperGrid.Style.Background background3 = new DevComponents.DotNetBar.SuperGrid.Style.Background();
             DevComponents.DotNetBar.SuperGrid.Style.BorderColor borderColor1 = new DevComponents.DotNetBar.SuperGrid.Style.BorderColor();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.otherPayModePanel = new DevComponents.DotNetBar.ItemPanel();
             this.superGridControl1 = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn5 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
@@ -252,9 +252,9 @@ namespace ELTATIX.WaiMai {
             this.lblReceivableAmount = new DevComponents.DotNetBar.LabelX();
             this.lblConcessionaryAmount = new DevComponents.DotNetBar.LabelX();
             this.lblTitle = new DevComponents.DotNetBar.LabelX();
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
+            this.controlBox1 = new POSV.Component.ControlBox();
             this.line2 = new DevComponents.DotNetBar.Controls.Line();
-            this.doubleBufferPanelX2 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.ButtonCancel = new DevComponents.DotNetBar.ButtonX();
             this.doubleBufferPanelX1.SuspendLayout();
@@ -574,8 +574,8 @@ namespace ELTATIX.WaiMai {
             this.controlBox1.ShowNetworkStatus = false;
             this.controlBox1.Size = new System.Drawing.Size(624, 32);
             this.controlBox1.TabIndex = 259;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnCloseClick);
-            this.controlBox1.KeyboardClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnKeyboardClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseClick);
+            this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnKeyboardClick);
             // 
             // line2
             // 

@@ -1,10 +1,10 @@
 using NPoco;
-using ELTATIX.Entity;
+using POSV.Entity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ELTATIX.WaiMai
+namespace POSV.WaiMai
 {
     public class DeliveryUtils
     {

@@ -2,18 +2,18 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using NLog;
 using NPoco;
-using ELTATIX.Card;
-using ELTATIX.Component;
-using ELTATIX.Entity;
-using ELTATIX.Helper;
-using ELTATIX.MessageEvent;
-using ELTATIX.MsgCenter;
-using ELTATIX.OtherWaiMai;
-using ELTATIX.Payment;
-using ELTATIX.Printer;
-using ELTATIX.ServiceCenter;
-using ELTATIX.ShoppingCart;
-using ELTATIX.Utils;
+using POSV.Card;
+using POSV.Component;
+using POSV.Entity;
+using POSV.Helper;
+using POSV.MessageEvent;
+using POSV.MsgCenter;
+using POSV.OtherWaiMai;
+using POSV.Payment;
+using POSV.Printer;
+using POSV.ServiceCenter;
+using POSV.ShoppingCart;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,7 +24,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace ELTATIX.WaiMai
+namespace POSV.WaiMai
 {
 	/// <summary>
 	/// Delivery-platform order screen. The left tabs list pending and historical orders. The right

@@ -1,4 +1,4 @@
-namespace ELTATIX.WaiMai
+namespace POSV.WaiMai
 {
     partial class TelephoneNotifyPanelEx
     {
@@ -29,10 +29,10 @@ namespace ELTATIX.WaiMai
         private void InitializeComponent()
         {
             this.lblTelephone = new DevComponents.DotNetBar.LabelX();
-            this.leftPanel = new ELTATIX.Component.DoubleBufferPanelX();
+            this.leftPanel = new POSV.Component.DoubleBufferPanelX();
             this.ButtonWaimaiOrder = new DevComponents.DotNetBar.ButtonX();
             this.ButtonWaimaiClose = new DevComponents.DotNetBar.ButtonX();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.lblAddress = new DevComponents.DotNetBar.LabelX();
             this.lblCustomer = new DevComponents.DotNetBar.LabelX();
             this.leftPanel.SuspendLayout();
@@ -193,9 +193,9 @@ namespace ELTATIX.WaiMai
 
         #endregion
         private DevComponents.DotNetBar.LabelX lblTelephone;
-        private ELTATIX.Component.DoubleBufferPanelX leftPanel;
+        private POSV.Component.DoubleBufferPanelX leftPanel;
         private DevComponents.DotNetBar.ButtonX ButtonWaimaiClose;
-        private ELTATIX.Component.DoubleBufferPanelX doubleBufferPanelX1;
+        private POSV.Component.DoubleBufferPanelX doubleBufferPanelX1;
         private DevComponents.DotNetBar.LabelX lblAddress;
         private DevComponents.DotNetBar.LabelX lblCustomer;
         private DevComponents.DotNetBar.ButtonX ButtonWaimaiOrder;

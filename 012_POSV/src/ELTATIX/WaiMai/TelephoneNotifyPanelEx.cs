@@ -1,13 +1,13 @@
 using DevComponents.DotNetBar;
-using ELTATIX.Bean;
-using ELTATIX.Component;
-using ELTATIX.Entity;
+using POSV.Bean;
+using POSV.Component;
+using POSV.Entity;
 
 using System;
 
 using System.Windows.Forms;
 
-namespace ELTATIX.WaiMai
+namespace POSV.WaiMai
 {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class TelephoneNotifyPanelEx : AbstractNotifyPanelEx

@@ -1,18 +1,18 @@
-namespace ELTATIX.WeiXin
+namespace POSV.WeiXin
 {
-    using ELTATIX;
-    using ELTATIX.Bean;
-    using ELTATIX.Card;
-    using ELTATIX.Component;
-    using ELTATIX.Entity.WeiXinDc;
-    using ELTATIX.Utils;
+    using POSV;
+    using POSV.Bean;
+    using POSV.Card;
+    using POSV.Component;
+    using POSV.Entity.WeiXinDc;
+    using POSV.Utils;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ELTATIX.Language;
-    using ELTATIX.KeyBoard;
+    using POSV.Language;
+    using POSV.KeyBoard;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.Keyboard;
@@ -34,7 +34,7 @@ namespace ELTATIX.WeiXin
         private DevComponents.DotNetBar.ButtonX buttonX3;
         private DevComponents.DotNetBar.ButtonX buttonX4;
         private DevComponents.DotNetBar.ButtonX buttonX7;
-        private ELTATIX.Component.ControlBox controlBox1;
+        private POSV.Component.ControlBox controlBox1;
         private int DefaultCategoryItemWidth = 100;
         private Size DefaultMainMenuSize = Size.Empty;
         private int DefaultPaddingLeftRight = -2;
@@ -196,7 +196,7 @@ namespace ELTATIX.WeiXin
 
         private void QueryWeixinPoiInfo()
         {            
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>> tuple = WeiXinOrderUtils.WeiXinShopInfo(new WeiXinShopInfoRequest { StoreId = global::ELTATIX.Global.Instance.BusinessPlanLog.StoreId });            
+            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>> tuple = WeiXinOrderUtils.WeiXinShopInfo(new WeiXinShopInfoRequest { StoreId = global::POSV.Global.Instance.BusinessPlanLog.StoreId });            
             if (tuple != null && tuple.Item1)
             {                
                 WeiXinEntityResponse<WeiXinShopInfoResponse> body = tuple.Item3;
@@ -377,8 +377,8 @@ namespace ELTATIX.WeiXin
 
         private void InitializeComponent()
         {
-            this.controlBox1 = new ELTATIX.Component.ControlBox();
-            this.doubleBufferPanelX1 = new ELTATIX.Component.DoubleBufferPanelX();
+            this.controlBox1 = new POSV.Component.ControlBox();
+            this.doubleBufferPanelX1 = new POSV.Component.DoubleBufferPanelX();
             this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX7 = new DevComponents.DotNetBar.ButtonX();
@@ -390,8 +390,8 @@ namespace ELTATIX.WeiXin
             this.labelX4 = new DevComponents.DotNetBar.LabelX();
             this.StoreNameLabelX = new DevComponents.DotNetBar.LabelX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
-            this.mainCategoryPage = new ELTATIX.Component.CategoryPage();
-            this.weiXinProductSelectControl1 = new ELTATIX.Component.WeiXinProductSelectControl();
+            this.mainCategoryPage = new POSV.Component.CategoryPage();
+            this.weiXinProductSelectControl1 = new POSV.Component.WeiXinProductSelectControl();
             this.doubleBufferPanelX1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -417,8 +417,8 @@ namespace ELTATIX.WeiXin
             this.controlBox1.ShowQrCode = false;
             this.controlBox1.Size = new System.Drawing.Size(1024, 32);
             this.controlBox1.TabIndex = 5;
-            this.controlBox1.CloseClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
-            this.controlBox1.MinimizedClick += new ELTATIX.Component.ControlBox.EventHandler(this.OnControlBoxMinClick);
+            this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxCloseClick);
+            this.controlBox1.MinimizedClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxMinClick);
             // 
             // doubleBufferPanelX1
             // 
@@ -660,7 +660,7 @@ namespace ELTATIX.WeiXin
             this.weiXinProductSelectControl1.BackColor2 = "DimGray";
             this.weiXinProductSelectControl1.Columns = 1;
             this.weiXinProductSelectControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.weiXinProductSelectControl1.FontSize = ELTATIX.SystemFont.Font_SimSun_10;
+            this.weiXinProductSelectControl1.FontSize = POSV.SystemFont.Font_SimSun_10;
             this.weiXinProductSelectControl1.ItemHeight = 70;
             this.weiXinProductSelectControl1.ItemWidth = 90;
             this.weiXinProductSelectControl1.Location = new System.Drawing.Point(0, 101);
@@ -668,17 +668,17 @@ namespace ELTATIX.WeiXin
             this.weiXinProductSelectControl1.PageNumber = 0;
             this.weiXinProductSelectControl1.PagerColor1 = "DimGray";
             this.weiXinProductSelectControl1.PagerColor2 = "DimGray";
-            this.weiXinProductSelectControl1.ProductCornerType = ELTATIX.Bean.CornerType.Square;
+            this.weiXinProductSelectControl1.ProductCornerType = POSV.Bean.CornerType.Square;
             this.weiXinProductSelectControl1.SaleClearColor = null;
-            this.weiXinProductSelectControl1.SaleClearFont = ELTATIX.SystemFont.Font_SimSun_10;
+            this.weiXinProductSelectControl1.SaleClearFont = POSV.SystemFont.Font_SimSun_10;
             this.weiXinProductSelectControl1.SaleClearNotifyColor = null;
             this.weiXinProductSelectControl1.SaleClearTextColor = null;
             this.weiXinProductSelectControl1.SaleStopColor = null;
             this.weiXinProductSelectControl1.SelBackColor = null;
             this.weiXinProductSelectControl1.SelectedIds = null;
-            this.weiXinProductSelectControl1.SelProductFont = ELTATIX.SystemFont.Font_SimSun_10;
+            this.weiXinProductSelectControl1.SelProductFont = POSV.SystemFont.Font_SimSun_10;
             this.weiXinProductSelectControl1.SelTextColor = null;
-            this.weiXinProductSelectControl1.ShowType = ELTATIX.Bean.ProductShowType.Image;
+            this.weiXinProductSelectControl1.ShowType = POSV.Bean.ProductShowType.Image;
             this.weiXinProductSelectControl1.Size = new System.Drawing.Size(754, 667);
             this.weiXinProductSelectControl1.TabIndex = 347;
             this.weiXinProductSelectControl1.TextColor = "White";

@@ -1,4 +1,4 @@
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     partial class WeightShowControl
     {

@@ -3,18 +3,18 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using NLog;
-using ELTATIX.Bean;
-using ELTATIX.Utils;
+using POSV.Bean;
+using POSV.Utils;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ELTATIX;
+using POSV;
 using System.Threading;
 #endregion
 
-namespace ELTATIX.Component
+namespace POSV.Component
 {
     public partial class WeightShowControl : UserControl
     {
