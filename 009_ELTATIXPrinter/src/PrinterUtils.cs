@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Drawing;
-using POSV.QRCoder;
+using QRCoder;
 using NLog;
 using System.Threading;
 namespace POSV.Printer
@@ -476,7 +476,7 @@ namespace POSV.Printer
         /// Converts an image file into ESC/POS raster commands, printed in bands 24 dots tall. Any
         /// pixel with a red component of 0 prints black; every other pixel stays blank.
         /// </summary>
-        private static byte[] BuilderBitmapByFile(string filename)
+        internal static byte[] BuilderBitmapByFile(string filename)
         {
 
             using (MemoryStream stream = new MemoryStream())

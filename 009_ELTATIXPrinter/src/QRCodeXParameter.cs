@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using POSV.QRCoder;
+using QRCoder;
 using System;
 
 namespace POSV.Printer

@@ -1,3 +1,4 @@
+#if NATIVE_PRINTER
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
@@ -60,3 +61,4 @@ namespace POSV.Printer
         public static extern int YkSetCashBoxDriveMode(int m, int t1, int t2);
     }
 }
+#endif

@@ -1,4 +1,4 @@
-using Jayrock;
+﻿using Jayrock;
 using Newtonsoft.Json;
 using POSV.Utils;
 using System;
@@ -277,6 +277,16 @@ namespace POSV.Payment.CCB
             sb.Append("</TX_INFO>");
             sb.Append("</TX>");
             return sb.ToString();
+        }
+    }
+
+    /// <summary>
+    ///     PAY104 应答（XML）
+    /// </summary>
+    public class PAY104Response : CCBPayResult
+    {
+        public PAY104Response(string resultXml) : base(resultXml)
+        {
         }
     }
     #endregion

@@ -1,0 +1,19 @@
+using System.ComponentModel;
+
+namespace POSV.Bean
+{
+    /// <summary>
+    /// 副屏图片显示模式
+    /// </summary>
+    public enum ImageSizeModeEnum
+    {
+        [Description("图片原样居中")]
+        图片原样居中,
+
+        [Description("拉伸铺满")]
+        拉伸铺满,
+
+        [Description("展示整图")]
+        展示整图,
+    }
+}
