@@ -17,11 +17,11 @@ namespace POSV.Designer
 
         private GridXTemplate _template = null;
 
-        private FontStyle _fontStyle;
+        private POSV.Printer.FontStyle _fontStyle;
 
-        private AlignStyle _alignStyle = AlignStyle.Left;
+        private AlignStyle _alignStyle = AlignStyle.居左;
 
-        private LineStyle _lineStyle = LineStyle.DoubleSingle;
+        private LineStyle _lineStyle = LineStyle.双划线;
 
         public GridXSetting(GridX table)
             : base(table.DataSource)
@@ -62,7 +62,7 @@ namespace POSV.Designer
         /// 字体样式
         /// </summary>
         [Category("字体设置"), DisplayName("打印字体"), Description("设置打印机支持的字体格式")]
-        public FontStyle FontStyle
+        public POSV.Printer.FontStyle FontStyle
         {
             get { return _fontStyle; }
             set
@@ -159,13 +159,13 @@ namespace POSV.Designer
                 // alignment.
                 switch (_alignStyle)
                 {
-                    case AlignStyle.Left:
+                    case AlignStyle.居左:
                         label.TextAlign = ContentAlignment.MiddleLeft;
                         break;
-                    case AlignStyle.Center:
+                    case AlignStyle.居中:
                         label.TextAlign = ContentAlignment.MiddleCenter;
                         break;
-                    case AlignStyle.Right:
+                    case AlignStyle.居右:
                         label.TextAlign = ContentAlignment.MiddleRight;
                         break;
                 }
@@ -202,13 +202,13 @@ namespace POSV.Designer
                 label.Text = cell.Content;
                 switch (_alignStyle)
                 {
-                    case AlignStyle.Left:
+                    case AlignStyle.居左:
                         label.TextAlign = ContentAlignment.MiddleLeft;
                         break;
-                    case AlignStyle.Center:
+                    case AlignStyle.居中:
                         label.TextAlign = ContentAlignment.MiddleCenter;
                         break;
-                    case AlignStyle.Right:
+                    case AlignStyle.居右:
                         label.TextAlign = ContentAlignment.MiddleRight;
                         break;
                 }

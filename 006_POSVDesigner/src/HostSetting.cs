@@ -19,7 +19,7 @@ namespace POSV.Designer
         /// <summary>
         /// 纸张类型
         /// </summary>
-        PagerType _pager = PagerType.rt80mm;
+        PagerType _pager = PagerType.每行48个字符_80纸;
 
         /// <summary>
         /// 背景颜色

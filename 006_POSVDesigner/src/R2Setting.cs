@@ -152,14 +152,14 @@ namespace POSV.Designer
             int paddingWidth1 = (int)((_r2.LeftDesignerContent.Width - width1) / _r2.LeftDesignerContent.W.Item1 - 1f);
             switch (template1.AlignStyle)
             {
-                case AlignStyle.Left:
+                case AlignStyle.居左:
                     _r2.LeftDesignerContent.TextAlign = ContentAlignment.MiddleLeft;
                     _r2.LeftDesignerContent.Text = string.Format("{0}{1}{2}",
                         "",
                         leftText,
                         "".PadRight(paddingWidth1 > 0 ? paddingWidth1 : 0, System.Convert.ToChar(paddingChar)));
                     break;
-                case AlignStyle.Center:
+                case AlignStyle.居中:
                     _r2.LeftDesignerContent.TextAlign = ContentAlignment.MiddleCenter;
                     // Each side gets half the filler count under integer division, so an odd count
                     // drops one character. A count of 9 gives 4 on each side.
@@ -168,7 +168,7 @@ namespace POSV.Designer
                         leftText,
                         "".PadRight(paddingWidth1 / 2 > 0 ? paddingWidth1 / 2 : 0, System.Convert.ToChar(paddingChar)));
                     break;
-                case AlignStyle.Right:
+                case AlignStyle.居右:
                     _r2.LeftDesignerContent.TextAlign = ContentAlignment.MiddleRight;
                     _r2.LeftDesignerContent.Text = string.Format("{0}{1}{2}",
                         "".PadLeft(paddingWidth1 > 0 ? paddingWidth1 : 0, System.Convert.ToChar(paddingChar)),
@@ -186,21 +186,21 @@ namespace POSV.Designer
             int paddingWidth2 = (int)((_r2.RightDesignerContent.Width - width2) / _r2.RightDesignerContent.W.Item1 - 1f);
             switch (template2.AlignStyle)
             {
-                case AlignStyle.Left:
+                case AlignStyle.居左:
                     _r2.RightDesignerContent.TextAlign = ContentAlignment.MiddleLeft;
                     _r2.RightDesignerContent.Text = string.Format("{0}{1}{2}",
                         "",
                         rightText,
                         "".PadRight(paddingWidth2 > 0 ? paddingWidth2 : 0, System.Convert.ToChar(paddingChar)));
                     break;
-                case AlignStyle.Center:
+                case AlignStyle.居中:
                     _r2.RightDesignerContent.TextAlign = ContentAlignment.MiddleCenter;
                     _r2.RightDesignerContent.Text = string.Format("{0}{1}{2}",
                         "".PadRight(paddingWidth2 / 2 > 0 ? paddingWidth2 / 2 : 0, System.Convert.ToChar(paddingChar)),
                         rightText,
                         "".PadRight(paddingWidth2 / 2 > 0 ? paddingWidth2 / 2 : 0, System.Convert.ToChar(paddingChar)));
                     break;
-                case AlignStyle.Right:
+                case AlignStyle.居右:
                     _r2.RightDesignerContent.TextAlign = ContentAlignment.MiddleRight;
                     _r2.RightDesignerContent.Text = string.Format("{0}{1}{2}",
                         "".PadLeft(paddingWidth2 > 0 ? paddingWidth2 : 0, System.Convert.ToChar(paddingChar)),
