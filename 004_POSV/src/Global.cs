@@ -1,30 +1,12 @@
-using DevComponents.DotNetBar;
 using NLog;
 using NPoco;
 using NPoco.Linq;
-using NPoco.SqlExpressions;
-using POSV.Base;
-using POSV.Base.Listener;
 using POSV.Bean;
-using POSV.BusinessPlan;
 using POSV.Entity;
 using POSV.HttpApi;
-using POSV.MqttClient;
 using POSV.MsgCenter;
 using POSV.Printer;
-using POSV.Sequence;
-using POSV.Service;
-using POSV.Settlement.Facade;
-using POSV.Shared;
-using POSV.Shared.Config;
-using POSV.Shared.Log;
 using POSV.Sqlite;
-using POSV.Ui;
-using POSV.Ui.Beijing;
-using POSV.Ui.Cash;
-using POSV.Ui.Component;
-using POSV.Ui.Login;
-using POSV.Ui.Settings;
 using POSV.Utils;
 using SuperSocket;
 using SuperSocket.ClientEngine;
@@ -425,13 +407,21 @@ namespace POSV
             //只需要初始化第一个租户的门店终端参数就行
             lock (Instance.SyncLock)
             {
-                using (Database db = _instance.OpenDataBase)
+                try
                 {
-                    List<Authc> authcs = db.Query<Authc>().ToList();
-                    if (authcs != null && authcs.Count > 0)
+                    using (Database db = _instance.OpenDataBase)
                     {
-                        authc = authcs.First();
+                        List<Authc> authcs = db.Query<Authc>().ToList();
+                        if (authcs != null && authcs.Count > 0)
+                        {
+                            authc = authcs.First();
+                        }
                     }
+                }
+                catch (Exception ex)
+                {
+                    // A new database has no tables until the upgrade scripts have run.
+                    logger.Error(ex, "加载授权信息失败");
                 }
             }
             _instance.Authc = authc;

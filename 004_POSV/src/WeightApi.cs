@@ -1,6 +1,5 @@
 using System.Text;
 using NLog;
-using POSV.DAL;
 using System.IO.Ports;
 using POSV.Printer;
 using POSV.Bean;

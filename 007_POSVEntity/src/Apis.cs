@@ -8,7 +8,7 @@ namespace POSV.Entity
     /// </summary>
     [Serializable]
     [JsonObject(MemberSerialization.OptIn)]
-    [NPoco.TableName("pos_apis"), NPoco.PrimaryKey(new[] { "Id", "apiType" }, AutoIncrement = false)]
+    [NPoco.TableName("pos_apis"), NPoco.PrimaryKey(new[] { "id", "apiType" }, AutoIncrement = false)]
     public class Apis : BaseEntity
     {
         // The primary key combines Id and apiType, so the same Id can appear once for each API

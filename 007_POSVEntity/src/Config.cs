@@ -10,7 +10,7 @@ namespace POSV.Entity
     [Serializable]
     [JsonObject(MemberSerialization.OptIn)]
     [TableName("pos_config")]
-    [PrimaryKey("group", "keys", AutoIncrement = false)]
+    [PrimaryKey(new[] { "group", "keys" }, AutoIncrement = false)]
     public class Config : BaseEntity
     {
         /// <summary>

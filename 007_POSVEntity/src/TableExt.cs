@@ -10,7 +10,7 @@ namespace POSV.Entity
     [Serializable]
     [JsonObject(MemberSerialization.OptIn)]
     [TableName("pos_table_ext")]
-    [PrimaryKey("id", "tableId", AutoIncrement = false)]
+    [PrimaryKey(new[] { "id", "tableId" }, AutoIncrement = false)]
     public class TableExt : BaseEntity
     {
         /// <summary>

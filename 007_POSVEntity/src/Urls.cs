@@ -5,17 +5,14 @@ using System;
 namespace POSV.Entity
 {
     /// <summary>
-    /// Maps to pos_urls. The key is composite, made of Id and apiId, so one Id may appear once for
-    /// each apiId.
+    /// Maps to pos_urls, keyed by id. Several rows may share an apiType; NextApi picks one.
     /// </summary>
     [Serializable]
     [JsonObject(MemberSerialization.OptIn)]
     [TableName("pos_urls")]
-    [PrimaryKey(new[] { "Id", "apiId" }, AutoIncrement = false)]
+    [PrimaryKey(new[] { "id" }, AutoIncrement = false)]
     public class Urls : BaseEntity
     {
-        // None of the properties maps to apiId. Only ApiType is mapped, so the apiId part of the
-        // key has to match a column or member that NPoco resolves some other way.
         [JsonProperty(PropertyName = "tenantId")]
         [Column(Name = "tenantId")]
         public string TenantId { get; set; }

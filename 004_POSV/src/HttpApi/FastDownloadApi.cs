@@ -1,8 +1,6 @@
 using NLog;
 using POSV.Common;
-using POSV.Common.Models;
 using POSV.Entity;
-using POSV.Entity.Dto;
 using POSV.HttpResponse;
 using POSV.Utils;
 using System;

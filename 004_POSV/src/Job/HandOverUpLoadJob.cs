@@ -3,7 +3,6 @@ using FluentScheduler;
 using NLog;
 using NPoco;
 using POSV.Entity;
-using POSV.Extension;
 using POSV.HandOver;
 using POSV.HttpApi;
 using POSV.Utils;

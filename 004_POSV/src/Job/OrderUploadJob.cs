@@ -10,7 +10,6 @@ using POSV.Entity;
 using POSV.HttpApi;
 using POSV.HttpResponse;
 using POSV.Printer;
-using POSV.Service;
 using POSV.ShoppingCart;
 using POSV.Utils;
 

@@ -6,7 +6,6 @@ using POSV.Entity;
 using POSV.Utils;
 using POSV.ShoppingCart;
 using System.Collections.Generic;
-using POSV.ServiceCenter;
 using POSV.HttpApi;
 using NLog;
 

@@ -53,7 +53,7 @@ namespace POSV.MsgCenter
                 MsgEntity entity = args.Data as MsgEntity;
                 switch (entity.Operate)
                 {
-                    case MsgEntityOperate.查询:
+                    case MsgEntityOperate.请求:
                         if (msgDic.ContainsKey(entity.Subject))
                         {
                             Dictionary<string, Object> cache = msgDic[entity.Subject];

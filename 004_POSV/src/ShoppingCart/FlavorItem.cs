@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
 using NPoco;
-using POSV.Common.Data;
 using POSV.Entity;
 using POSV.Printer;
-using POSV.SyncService.Utils;
 using POSV.Utils;
 using System;
 using System.Diagnostics.CodeAnalysis;

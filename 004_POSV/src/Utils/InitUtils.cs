@@ -1,11 +1,5 @@
 using Newtonsoft.Json.Linq;
 using POSV.Common;
-using POSV.Constants.V2;
-using POSV.POS.Api.Action.V2;
-using POSV.POS.Api.Model.V2.System;
-using POSV.POS.UI;
-using POSV.POS.UI.Sale;
-using POSV.POS.UI.System;
 using POSV.Printer;
 using System;
 using System.Collections.Concurrent;

@@ -1,5 +1,3 @@
-using POSV.POS.UI.Sale;
-using POSV.POS.UI.System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 

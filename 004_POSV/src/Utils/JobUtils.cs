@@ -1,5 +1,4 @@
 using POSV.Common;
-using POSV.POS.UI.System;
 
 namespace POSV.Utils
 {
