@@ -13,13 +13,13 @@ using DevComponents.DotNetBar.SuperGrid.Style;
 namespace DevComponents.DotNetBar.SuperGrid
 {
     public enum SelectionGranularity { Cell, CellOrRow, Row, RowWithCellHighlight }
-    public enum RelativeSelection { None, Active, ActiveCell, ActiveRow, Cell, Row, First, FirstRowActive, PrimaryCellActive, Next, NextCell, PreviousCell, NearestRow, DisplayArea, ColumnFocused, LastRow, LastCell, Element, DataRow, CurrentRow, AllFillDown }
-    public enum RelativeRow { None, First, Last }
+    public enum RelativeSelection { None, Active, ActiveCell, ActiveRow, Cell, Row, First, FirstRowActive, PrimaryCellActive, PrimarySelected, Next, NextCell, PreviousCell, NearestRow, DisplayArea, ColumnFocused, LastRow, LastCell, Element, DataRow, CurrentRow, AllFillDown }
+    public enum RelativeRow { None, First, Last, LastRow }
     public enum ColumnResizeMode { None, Fit, AutoFill, MoveFollowingElements }
     public enum ColumnHeaderClickBehavior { None, Default, Select, SortAndReorder }
     public enum ColumnSortMode { None, Single, Multiple, Automatic }
     public enum ColumnAutoSizeMode { NotSet, None, AllCells, AllCellsExceptHeader, Cells, ColumnHeader, DisplayedCells, DisplayedCellsAndHeader, DisplayedCellsExceptHeader, Fill }
-    public enum MouseEditMode { None, Default, SingleClick, DoubleClick, OnMouseUp, Off }
+    public enum MouseEditMode { None, Default, SingleClick, DoubleClick, OnMouseUp, OnMouseUp2, Off }
     public enum KeyboardEditMode { None, Default, Edit, EditOnEntry, EditOnKeystroke, Off }
     public enum RowWhitespaceClickBehavior { None, Default, ClearSelection, ExtendSelection }
     public enum ColumnDragBehavior { None, Default, Immediate }
@@ -28,6 +28,8 @@ namespace DevComponents.DotNetBar.SuperGrid
     public enum ActiveRowIndicatorStyle { None, ArrowRight, RowIndicator, Highlight, Both }
     public enum TopLeftHeaderSelectBehavior { None, Default, NoSelection, SelectAll, ExpandAll }
     public enum GridLines { None, Horizontal, Vertical, Both }
+    public enum SortIndicator { None, Ascending, Descending, Auto }
+    [Flags] public enum NestedListScanTypes { None = 0, Collections = 1, Lists = 2, Arrays = 4 }
     public enum TabSelection { Cell, CellSameRow, Columns, CurrentElement, Form, Row }
 
     public abstract class GridElement
@@ -183,6 +185,9 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ReadOnly { get; set; }
         public string NullString { get; set; }
         public object DefaultNewRowCellValue { get; set; }
+        public SortIndicator SortIndicator { get; set; }
+        public bool EnableHeaderMarkup { get; set; }
+        public int FilterPopupMaxItems { get; set; }
         public CellVisualStyles CellStyles { get; set; } = new CellVisualStyles();
         public ColumnHeaderVisualStyles HeaderStyles { get; set; } = new ColumnHeaderVisualStyles();
         public int ColumnIndex => GridPanel == null ? -1 : GridPanel.Columns.IndexOf(this);
@@ -231,6 +236,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal GridContainer activeRow;
         public override SuperGridControl SuperGrid => control;
         public GridColumnCollection Columns { get; }
+        public NestedListScanTypes NestedListScanTypes { get; set; }
         public GridTextRow Footer { get; }
         public GridTextRow Caption { get; }
         public GridTextRow Title { get; }
@@ -402,11 +408,13 @@ namespace DevComponents.DotNetBar.SuperGrid
         public GridRowActivatedEventArgs(GridPanel panel, GridContainer oldRow, GridContainer newRow) : base(panel) { OldActiveRow = oldRow; NewActiveRow = newRow; }
         public GridContainer OldActiveRow { get; }
         public GridContainer NewActiveRow { get; }
+        public GridEventArgs GridEventArgs => this;
     }
     public class GridDataBindingCompleteEventArgs : GridEventArgs
     {
         public GridDataBindingCompleteEventArgs(GridPanel panel) : base(panel) { }
         public ListChangedType ListChangedType => ListChangedType.Reset;
+        public GridEventArgs GridEventArgs => this;
     }
     public class GridCellEventArgs : GridEventArgs
     {
