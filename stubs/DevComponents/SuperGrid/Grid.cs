@@ -112,7 +112,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public string Text { get; set; }
         public bool ReadOnly { get; set; }
         public bool AllowEdit { get; set; } = true;
-        public int EffectivePreDetailRowHeight { get; internal set; }
         public int EffectivePostDetailRowHeight { get; internal set; }
         public GridCell this[int index] => index >= 0 && index < Cells.Count ? Cells[index] : null;
         public GridCell this[string name]
@@ -147,7 +146,6 @@ namespace DevComponents.DotNetBar.SuperGrid
                 SuperGrid?.OnCellValueChanged(this, old, value);
             }
         }
-        public object EditValue => Value;
         public string FormattedValue => value == null || value is DBNull ? "" : Convert.ToString(value);
         public string Text => FormattedValue;
         public GridRow GridRow => Parent as GridRow;
@@ -159,8 +157,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ReadOnly { get; set; }
         public CellVisualStyles CellStyles { get; set; } = new CellVisualStyles();
         public Rectangle ContentBounds => SuperGrid == null ? bounds : SuperGrid.ToClient(bounds);
-        public Rectangle CellBounds => ContentBounds;
-        public bool IsActiveCell => GridPanel?.ActiveCell == this;
         public override bool IsSelected { get => base.IsSelected; set { base.IsSelected = value; InvalidateRender(); } }
     }
 
@@ -180,10 +176,8 @@ namespace DevComponents.DotNetBar.SuperGrid
         public CellMergeMode CellMergeMode { get; set; }
         public Type EditorType { get; set; }
         public Type RenderType { get; set; }
-        public object[] EditorParams { get; set; }
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public string NullString { get; set; }
         public object DefaultNewRowCellValue { get; set; }
         public SortIndicator SortIndicator { get; set; }
         public bool EnableHeaderMarkup { get; set; }
@@ -213,7 +207,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public int RowHeight { get => rowHeight; set { rowHeight = value; InvalidateLayout(); } }
         int rowHeight;
         public int MinRowHeight { get; set; }
-        public CellVisualStyles TextStyles { get; set; } = new CellVisualStyles();
     }
 
     public class GridColumnHeader : GridElement
@@ -229,7 +222,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             Columns = new GridColumnCollection(this);
             Footer = new GridTextRow { Parent = this };
             Caption = new GridTextRow { Parent = this };
-            Title = new GridTextRow { Parent = this };
             ColumnHeader = new GridColumnHeader { Parent = this };
         }
         internal SuperGridControl control;
@@ -239,7 +231,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public NestedListScanTypes NestedListScanTypes { get; set; }
         public GridTextRow Footer { get; }
         public GridTextRow Caption { get; }
-        public GridTextRow Title { get; }
         public GridColumnHeader ColumnHeader { get; }
         public DefaultVisualStyles DefaultVisualStyles { get; set; } = new DefaultVisualStyles();
         public bool AutoGenerateColumns { get; set; } = true;
@@ -248,8 +239,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ShowRowGridIndex { get; set; }
         public bool ShowRowHeaders { get; set; } = true;
         public bool ShowInsertRowImage { get; set; }
-        public bool ShowTreeButtons { get; set; }
-        public bool ShowTreeLines { get; set; }
         public bool CheckBoxes { get; set; }
         public Size CheckBoxSize { get; set; } = new Size(15, 15);
         public int RowHeaderIndexOffset { get; set; }
@@ -293,13 +282,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             return true;
         }
         public void SetSelected(GridElement item, bool selected) { if (item != null) item.IsSelected = selected; }
-        public void SetSelectedRows(int start, int count, bool selected) { for (int i = start; i < start + count && i < Rows.Count; i++) Rows[i].IsSelected = selected; }
         public void ClearSelectedRows() { foreach (var r in Rows) { r.IsSelected = false; if (r is GridRow g) foreach (var c in g.Cells) c.IsSelected = false; } InvalidateRender(); }
-        public void ClearAll() { ClearSelectedRows(); }
-        public SelectedElementCollection GetSelectedRows() => new SelectedElementCollection(Rows.Where(r => r.IsSelected));
-        public SelectedElementCollection GetSelectedCells() => new SelectedElementCollection(Rows.OfType<GridRow>().SelectMany(r => r.Cells).Where(c => c.IsSelected));
-        public GridCell GetCell(int row, int column) => row >= 0 && row < Rows.Count ? (Rows[row] as GridRow)?[column] : null;
-        public GridRow NewRow() { var r = new GridRow(); foreach (var c in Columns) r.Cells.Add(new GridCell(c.DefaultNewRowCellValue)); return r; }
 
         public object DataSource { get => dataSource; set { dataSource = value; DataBind(); } }
         object dataSource;
@@ -378,29 +361,14 @@ namespace DevComponents.DotNetBar.SuperGrid
         }
     }
 
-    public class SelectedElementCollection : List<GridElement>
-    {
-        public SelectedElementCollection(IEnumerable<GridElement> items) : base(items) { }
-    }
-
     public class FilterExprColors
     {
         public Color SysFunction { get; set; }
-        public Color Function { get; set; }
-        public Color Operator { get; set; }
-        public Color Group { get; set; }
-        public Color Date { get; set; }
-        public Color Default { get; set; }
     }
 
     public class GridEventArgs : EventArgs
     {
         public GridEventArgs(GridPanel panel) { GridPanel = panel; }
-        public GridPanel GridPanel { get; }
-    }
-    public class GridCancelEventArgs : CancelEventArgs
-    {
-        public GridCancelEventArgs(GridPanel panel) { GridPanel = panel; }
         public GridPanel GridPanel { get; }
     }
     public class GridRowActivatedEventArgs : GridEventArgs
@@ -413,7 +381,6 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class GridDataBindingCompleteEventArgs : GridEventArgs
     {
         public GridDataBindingCompleteEventArgs(GridPanel panel) : base(panel) { }
-        public ListChangedType ListChangedType => ListChangedType.Reset;
         public GridEventArgs GridEventArgs => this;
     }
     public class GridCellEventArgs : GridEventArgs
@@ -466,7 +433,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public GridGetDetailRowHeightEventArgs(GridPanel panel, GridContainer row, Size sizeNeeded) : base(panel) { GridRow = row; SizeNeeded = sizeNeeded; }
         public GridContainer GridRow { get; }
         public Size SizeNeeded { get; }
-        public int PreDetailHeight { get; set; }
         public int PostDetailHeight { get; set; }
     }
     public class GridAfterCheckEventArgs : GridEventArgs

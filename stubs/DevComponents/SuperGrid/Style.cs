@@ -84,7 +84,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         public RowVisualStyles ColumnHeaderRowStyles { get; set; } = new RowVisualStyles();
         public RowVisualStyles RowStyles { get; set; } = new RowVisualStyles();
         public CellVisualStyles FooterStyles { get; set; } = new CellVisualStyles();
-        public CellVisualStyles TitleStyles { get; set; } = new CellVisualStyles();
         public CellVisualStyles CaptionStyles { get; set; } = new CellVisualStyles();
         public GridPanelVisualStyle GridPanelStyle { get; set; } = new GridPanelVisualStyle();
     }
