@@ -119,7 +119,3 @@ namespace DevComponents.Editors
         }
     }
 }
-
-namespace DevComponents.Editors.DateTimeAdv
-{
-}

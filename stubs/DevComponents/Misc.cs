@@ -31,10 +31,24 @@ namespace DevComponents.Tree
     }
 }
 
-namespace DevComponents.DotNetBar.Validator { }
-namespace DevComponents.DotNetBar.Schedule { }
-namespace DevComponents.Collections { }
-namespace DevComponents.DotNetBar.Design { }
+namespace DevComponents.DotNetBar.Validator
+{
+    public class SuperValidator : Component { }
+}
+
+namespace DevComponents.DotNetBar.Schedule
+{
+    public class CalendarView : Control { }
+}
+
+namespace DevComponents.Editors.DateTimeAdv
+{
+    public class DateTimeInput : DateTimePicker { }
+}
+namespace DevComponents.Collections
+{
+    public class CustomCollection<T> : System.Collections.ObjectModel.Collection<T> { }
+}
 
 namespace DevComponents.DotNetBar.Controls
 {
