@@ -257,8 +257,8 @@ namespace DevComponents.DotNetBar.SuperGrid
         public SelectionGranularity SelectionGranularity { get; set; }
         public RelativeSelection InitialSelection { get; set; }
         public RelativeRow InitialActiveRow { get; set; } = RelativeRow.First;
-        public MouseEditMode MouseEditMode { get; set; }
-        public KeyboardEditMode KeyboardEditMode { get; set; }
+        public MouseEditMode MouseEditMode { get; set; } = MouseEditMode.Default;
+        public KeyboardEditMode KeyboardEditMode { get; set; } = KeyboardEditMode.Default;
         public ColumnHeaderClickBehavior ColumnHeaderClickBehavior { get; set; }
         public ColumnHeaderClickBehavior ColumnGroupHeaderClickBehavior { get; set; }
         public RowWhitespaceClickBehavior RowWhitespaceClickBehavior { get; set; }
