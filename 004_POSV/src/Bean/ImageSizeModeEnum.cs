@@ -1,3 +1,4 @@
+<<<<<<< HEAD
 using System.ComponentModel;
 
 namespace POSV.Bean
@@ -15,5 +16,17 @@ namespace POSV.Bean
 
         [Description("展示整图")]
         展示整图,
+=======
+namespace POSV.Bean
+{
+    /// <summary>
+    /// 副屏广告图片的显示方式
+    /// </summary>
+    public enum ImageSizeModeEnum
+    {
+        图片原样居中 = 0,
+        拉伸铺满 = 1,
+        展示整图 = 2
+>>>>>>> core
     }
 }
