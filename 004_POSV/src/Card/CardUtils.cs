@@ -117,13 +117,13 @@ namespace POSV.Card
             string name = string.Empty;
             switch (type)
             {
-                case MemberCouponType.折扣券:
+                case MemberCouponType.DISCOUNT:
                     name = "折扣券";
                     break;
-                case MemberCouponType.代金券:
+                case MemberCouponType.CASH:
                     name = "代金券";
                     break;
-                case MemberCouponType.兑换券:
+                case MemberCouponType.GIFT:
                     name = "兑换券";
                     break;
             }
@@ -139,15 +139,15 @@ namespace POSV.Card
             string desc = string.Empty;
             switch (coupon.CardType)
             {
-                case MemberCouponType.折扣券:
+                case MemberCouponType.DISCOUNT:
                     desc = coupon.Discount + "折";
                     break;
-                case MemberCouponType.代金券:
+                case MemberCouponType.CASH:
                     // The cast to decimal before dividing keeps the fractional yuan; whole-number
                     // division would drop the fen part.
                     desc = ((decimal)coupon.ReduceCost / 100.00M).ToString();
                     break;
-                case MemberCouponType.兑换券:
+                case MemberCouponType.GIFT:
                     desc = "兑换券";
                     break;
             }

@@ -32,11 +32,11 @@ namespace POSV.Card {
         /**
          * 商品停售 
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<string>> WxdcGoodsSellOut(WxdcGoodsSellOutRequest request) {
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<string>> WxdcGoodsSellOut(WxdcGoodsSellOutRequest request) {
             // The three outcomes are: true with the server message when Status is 1; false with
             // ErrMessage and the parsed response when the platform rejects the call; false with a
             // null response on a transport or parsing failure.
-            Tuple<bool, string, WeiXinEntityResponse<string>> result = null;
+            Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = null;
             try {
                 // A fresh endpoint and base parameter set are taken on every call, so the
                 // signature is always computed over this call's own parameters.
@@ -61,23 +61,23 @@ namespace POSV.Card {
                 // A non-success response is treated as an error body and handed to PaserErrors,
                 // not deserialized as the expected type.
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<string>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<string>>(response);
                     // Only Status 1 counts as success. Any other value, including 0, returns false
                     // together with the parsed entity, so callers can still inspect it.
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<string>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<string>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<string>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "商品停售异常");
                 // Callers get a fixed message saying the operation did not take effect; the
                 // exception detail goes only to the log.
-                result = new Tuple<bool, string, WeiXinEntityResponse<string>>(false, "商品停售异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(false, "商品停售异常,本次操作无效", null);
             }
             return result;
         }
@@ -85,8 +85,8 @@ namespace POSV.Card {
         /**
          * 点餐商品开卖 
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<string>> WxdcGoodsSellin(WxdcGoodsSellinRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<string>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<string>> WxdcGoodsSellin(WxdcGoodsSellinRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -102,19 +102,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<string>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<string>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<string>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<string>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<string>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "点餐商品开卖异常");
-                result = new Tuple<bool, string, WeiXinEntityResponse<string>>(false, "点餐商品开卖异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<string>>(false, "点餐商品开卖异常,本次操作无效", null);
             }
             return result;
         }
@@ -122,8 +122,8 @@ namespace POSV.Card {
         /**
          * 微信商品分类查询 
          */
-        public static Tuple<bool, string, WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>> WxdcGoodsCategory(WxdcGoodsCategoryListRequest request) {
-            Tuple<bool, string, WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>> WxdcGoodsCategory(WxdcGoodsCategoryListRequest request) {
+            Tuple<bool, string, OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -135,19 +135,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "微信商品分类查询异常");
-                result = new Tuple<bool, string, WeiXinListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(false, "微信商品分类查询异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiListResponse<Entity.WeiXinDc.WxdcGoodsCategoryEntity>>(false, "微信商品分类查询异常,本次操作无效", null);
             }
             return result;
         }
@@ -155,8 +155,8 @@ namespace POSV.Card {
         /**
          * 微信商品信息查询 
          */
-        public static Tuple<bool, string, WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>> WxdcGoods(WxdcGoodsListRequest request) {
-            Tuple<bool, string, WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>> WxdcGoods(WxdcGoodsListRequest request) {
+            Tuple<bool, string, OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -182,19 +182,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "微信商品信息查询异常");
-                result = new Tuple<bool, string, WeiXinPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(false, "微信商品信息查询异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiPagerResponse<Entity.WeiXinDc.WxdcGoodsEntity>>(false, "微信商品信息查询异常,本次操作无效", null);
             }
             return result;
         }
@@ -202,8 +202,8 @@ namespace POSV.Card {
         /**
          * 门店拒绝退款
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>> WeiXinOrderRefundRefuse(WeiXinOrderRefundRefuseRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>> WeiXinOrderRefundRefuse(WeiXinOrderRefundRefuseRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -222,19 +222,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "门店拒绝退款失败");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>>(false, "门店拒绝退款失败,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>>(false, "门店拒绝退款失败,本次操作无效", null);
             }
             return result;
         }
@@ -242,8 +242,8 @@ namespace POSV.Card {
         /**
          * 门店同意退款
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>> WeiXinOrderRefundAgree(WeiXinOrderRefundAgreeRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>> WeiXinOrderRefundAgree(WeiXinOrderRefundAgreeRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -255,19 +255,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "门店同意退款失败");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>>(false, "门店同意退款失败,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>>(false, "门店同意退款失败,本次操作无效", null);
             }
             return result;
         }
@@ -275,8 +275,8 @@ namespace POSV.Card {
         /**
          * 门店营业状态变更
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>> WeiXinShopOpen(WeiXinShopOpenRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>> WeiXinShopOpen(WeiXinShopOpenRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -290,19 +290,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinShopOpenResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "门店营业状态变更异常");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>>(false, "门店营业状态变更异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>>(false, "门店营业状态变更异常,本次操作无效", null);
             }
             return result;
         }
@@ -310,8 +310,8 @@ namespace POSV.Card {
         /**
          * 门店信息获取
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>> WeiXinShopInfo(WeiXinShopInfoRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>> WeiXinShopInfo(WeiXinShopInfoRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -323,19 +323,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinShopInfoResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "门店信息获取异常");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>>(false, "门店信息获取异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>>(false, "门店信息获取异常,本次操作无效", null);
             }
             return result;
         }
@@ -343,8 +343,8 @@ namespace POSV.Card {
         /**
          * 微信订单取消
          */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>> WeiXinOrderCancel(WeiXinOrderCancelRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>> WeiXinOrderCancel(WeiXinOrderCancelRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -361,19 +361,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinOrderCancelResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "微信订单取消异常");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>>(false, "微信订单取消异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>>(false, "微信订单取消异常,本次操作无效", null);
             }
             return result;
         }
@@ -381,8 +381,8 @@ namespace POSV.Card {
         /**
        * 微信订单接单接口
        */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>> WeiXinOrderConfirm(WeiXinOrderConfirmRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>> WeiXinOrderConfirm(WeiXinOrderConfirmRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -394,19 +394,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinOrderConfirmResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "微信订单接单异常");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>>(false, "微信订单接单异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>>(false, "微信订单接单异常,本次操作无效", null);
             }
             return result;
         }
@@ -417,8 +417,8 @@ namespace POSV.Card {
         /**
        * 微信订单查询
        */
-        public static Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>> WeiXinOrder(WeiXinOrderRequest request) {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>> WeiXinOrder(WeiXinOrderRequest request) {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -433,19 +433,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinEntityResponse<WeiXinOrderResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiEntityResponse<WeiXinOrderResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "微信订单查询异常");
-                result = new Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>>(false, "微信订单询异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>>(false, "微信订单询异常,本次操作无效", null);
             }
             return result;
         }
@@ -453,8 +453,8 @@ namespace POSV.Card {
         /**
        * 微信订单查询
        */
-        public static Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>> QueryWeiXinOrder(WeiXinOrderListRequest request) {
-            Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>> result = null;
+        public static Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>> QueryWeiXinOrder(WeiXinOrderListRequest request) {
+            Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>> result = null;
             try {
                 HttpApi.OpenApi api = Utils.OpenApiUtils.Instance.NextApi(ApiType.Business);
                 SortedList<string, string> parammap = Utils.OpenApiUtils.Instance.NewParameters(api);
@@ -481,19 +481,19 @@ namespace POSV.Card {
 
                 string response = Utils.HttpClientUtils.PostAsync(api, api.Url, parammap);
                 if (Constant.IsSuccessful(response)) {
-                    var resEntity = Utils.JsonUtils.Deserialize<WeiXinPagerResponse<WeiXinOrderListResponse>>(response);
+                    var resEntity = Utils.JsonUtils.Deserialize<OtherWaiMaiPagerResponse<WeiXinOrderListResponse>>(response);
                     if (resEntity.Status == 1) {
-                        result = new Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>>(true, resEntity.Message, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>>(true, resEntity.Message, resEntity);
                     } else {
-                        result = new Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>>(false, resEntity.ErrMessage, resEntity);
+                        result = new Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>>(false, resEntity.ErrMessage, resEntity);
                     }
                 } else {
                     string message = PaserErrors(response);
-                    result = new Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>>(false, message, null);
+                    result = new Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>>(false, message, null);
                 }
             } catch (Exception ex) {
                 logger.Error(ex, "微信订单查询异常");
-                result = new Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>>(false, "微信订单询异常,本次操作无效", null);
+                result = new Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>>(false, "微信订单询异常,本次操作无效", null);
             }
             return result;
         }

@@ -174,7 +174,7 @@ namespace POSV.OtherWaiMai
 
                                 productExt.ChuDaLabel = string.Empty;
                                 productExt.ChuDaLabelFlag = "0";
-                                productExt.KdsFlag = (int)KdsFlag.发料;
+                                productExt.KdsFlag = 1;
 
                                 if (OtherKDS && _kdsPlanList.Count > 0)
                                 {
@@ -289,7 +289,7 @@ namespace POSV.OtherWaiMai
                         // A product flagged 发料 with no Chuxian gets the first display plan at time
                         // 5 whenever any plan exists, even when CashierOtherWaimaiDefaultKDS is
                         // off. Otherwise the product's own routing is copied.
-                        if (productExt.KdsFlag == (int)KdsFlag.发料)
+                        if (productExt.KdsFlag == 1)
                         {
                             if (productExt.Chuxian == null || "".Equals(productExt.Chuxian))
                             {
@@ -329,7 +329,7 @@ namespace POSV.OtherWaiMai
                         // KdsChupin routing is also chosen by whether Chuxian is empty, the same
                         // test as the block above. So both fields take the first plan together or
                         // keep the product values together.
-                        if (productExt.KdsFlag == (int)KdsFlag.发料)
+                        if (productExt.KdsFlag == 1)
                         {
                             if (productExt.Chuxian == null || "".Equals(productExt.Chuxian))
                             {
@@ -448,7 +448,7 @@ namespace POSV.OtherWaiMai
                         orderItem.Remark = "美团外卖单品";
                         // Any SuitFlag other than 单品 makes this a set-meal parent row, and the
                         // expansion below adds its child rows.
-                        if (productExt.SuitFlag == (int)SuitType.单品)
+                        if (productExt.SuitFlag == 0)
                         {
                             orderItem.RowState = OrderRowState.普通;
                         }
@@ -563,7 +563,7 @@ namespace POSV.OtherWaiMai
                         orderItems.Add(orderItem);
 
                         //如果 此菜品 为套餐 子菜品
-                        if (productExt.SuitFlag == (int)SuitType.套餐)
+                        if (productExt.SuitFlag == 1)
                         {
 
                             //菜品的所有子菜品
@@ -591,7 +591,7 @@ namespace POSV.OtherWaiMai
                             }
                             // Only default components are expanded. Non-default options are
                             // reached only by replacing a default through a name match.
-                            List<SuitExt> list2 = list.FindAll(x => x.DefaultFlag == (int)Enums.SuitItemType.默认).ToList<SuitExt>();
+                            List<SuitExt> list2 = list.FindAll(x => x.DefaultFlag == 1).ToList<SuitExt>();
 
                             var size2 = 0;
                             foreach (var item3 in list2)
@@ -725,7 +725,7 @@ namespace POSV.OtherWaiMai
                     paperItem.PayTime = response.CTime;
                     paperItem.ShiftName = Global.Instance.BusinessPlanLog.Name;
                     paperItem.ShiftNo = Global.Instance.BusinessPlanLog.No;
-                    paperItem.Status = (int) OrderPayStatus.已支付;
+                    paperItem.Status = 1;
                     paperItem.StatusDesc = "已支付";
                     paperItem.TenantId = Global.Instance.Authc.TenantId;
                     paperItem.TradeNo = "4" + response.OrderId;
@@ -858,7 +858,7 @@ namespace POSV.OtherWaiMai
 
                                 productExt.ChuDaLabel = string.Empty;
                                 productExt.ChuDaLabelFlag = "0";
-                                productExt.KdsFlag =(int) KdsFlag.发料;
+                                productExt.KdsFlag =1;
 
                                 if (OtherKDS && _kdsPlanList.Count > 0)
                                 {
@@ -938,7 +938,7 @@ namespace POSV.OtherWaiMai
 
 
 
-                        if (productExt.KdsFlag == (int)KdsFlag.发料)
+                        if (productExt.KdsFlag == 1)
                         {
                             // Same routing rule as above: an empty Chuxian on a 发料 product takes
                             // the first plan at time 5 whenever any plan exists.
@@ -977,7 +977,7 @@ namespace POSV.OtherWaiMai
                         }
 
 
-                        if (productExt.KdsFlag == (int)KdsFlag.发料)
+                        if (productExt.KdsFlag == 1)
                         {
                             if (productExt.Chuxian == null || "".Equals(productExt.Chuxian))
                             {
@@ -1093,7 +1093,7 @@ namespace POSV.OtherWaiMai
 
                         orderItem.RefundQuantity = 0.00m;
                         orderItem.Remark = "美团外卖单品";
-                        if (productExt.SuitFlag == (int)SuitType.单品)
+                        if (productExt.SuitFlag == 0)
                         {
                             orderItem.RowState = OrderRowState.普通;
                         }
@@ -1142,7 +1142,7 @@ namespace POSV.OtherWaiMai
                         orderItems.Add(orderItem);
 
                         //如果 此菜品 为套餐 子菜品
-                        if (productExt.SuitFlag == (int)SuitType.套餐)
+                        if (productExt.SuitFlag == 1)
                         {
 
                             //菜品的所有子菜品
@@ -1166,7 +1166,7 @@ namespace POSV.OtherWaiMai
 
                                 }
                             }
-                            List<SuitExt> list2 = list.FindAll(x => x.DefaultFlag == (int)Enums.SuitItemType.默认).ToList<SuitExt>();
+                            List<SuitExt> list2 = list.FindAll(x => x.DefaultFlag == 1).ToList<SuitExt>();
 
                             var size2 = 0;
                             foreach (var item3 in list2)
@@ -1279,7 +1279,7 @@ namespace POSV.OtherWaiMai
                     paperItem.PayTime = response.CTime;
                     paperItem.ShiftName = Global.Instance.BusinessPlanLog.Name;
                     paperItem.ShiftNo = Global.Instance.BusinessPlanLog.No;
-                    paperItem.Status = (int)OrderPayStatus.已支付;
+                    paperItem.Status = 1;
                     paperItem.StatusDesc = "已支付";
                     paperItem.TenantId = Global.Instance.Authc.TenantId;
                     paperItem.TradeNo = "4" + response.OrderId;

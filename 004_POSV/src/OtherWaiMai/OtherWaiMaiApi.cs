@@ -79,7 +79,7 @@ namespace POSV.OtherWaiMai
                                 // fetching, storing and printing are moved to background tasks.
                                 string orderId = weixinOrderMessage[i];
                                 //调用微信接口,确认微信订单
-                                Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>> result = WeiXinOrderUtils.WeiXinOrderConfirm(new WeiXinOrderConfirmRequest { StoreId = Global.Instance.BusinessPlanLog.StoreId, TicketId = orderId });
+                                Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>> result = WeiXinOrderUtils.WeiXinOrderConfirm(new WeiXinOrderConfirmRequest { StoreId = Global.Instance.BusinessPlanLog.StoreId, TicketId = orderId });
                                 if (result != null)
                                 {
                                     // Item2 holds the message text of the confirm call and is
@@ -107,7 +107,7 @@ namespace POSV.OtherWaiMai
                                             // confirm. If the fetch fails or returns null, the
                                             // order is confirmed but never stored or printed
                                             // locally.
-                                            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>> result2 = WeiXinOrderUtils.WeiXinOrder(new WeiXinOrderRequest { StoreId = Global.Instance.BusinessPlanLog.StoreId, TicketId = orderId });
+                                            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>> result2 = WeiXinOrderUtils.WeiXinOrder(new WeiXinOrderRequest { StoreId = Global.Instance.BusinessPlanLog.StoreId, TicketId = orderId });
                                             if (result2 != null && result2.Item1)
                                             {
                                                 //组装成本地订单保存
@@ -184,20 +184,20 @@ namespace POSV.OtherWaiMai
                                                         if (localOrder.OrderType == OrderType.微信点餐 && result2.Item3.Data.BusMode == 2)
                                                         {
                                                             // Only WeChat orders with BusMode 2 get a takeaway
-                                                            // record. Its ticket number is the order's table
+                                                            // record. Its ticket number is the order's trade
                                                             // number, and it is tied to the current shift from
                                                             // BusinessPlanLog.
                                                             WxWaimaiOrder wxWaimai = new WxWaimaiOrder();
                                                             wxWaimai.Id = IdWorkerUtils.Instance.NextId();
                                                             wxWaimai.TenantId = localOrder.TenantId;
-                                                            wxWaimai.TicketNo = localOrder.TableNo;
+                                                            wxWaimai.TicketNo = localOrder.TradeNo;
                                                             wxWaimai.StoreId = localOrder.StoreId;
                                                             wxWaimai.StoreNo = localOrder.StoreNo;
                                                             wxWaimai.StoreName = localOrder.StoreName;
                                                             wxWaimai.WorkerNo = localOrder.WorkerNo;
                                                             wxWaimai.ShiftId = Global.Instance.BusinessPlanLog.PlanId;
                                                             wxWaimai.ShiftNo = Global.Instance.BusinessPlanLog.No;
-                                                            wxWaimai.ReceiveName = "";
+                                                            wxWaimai.ReceiveName = result2.Item3.Data.ReceiveName;
                                                             wxWaimai.ReceiveMobile = result2.Item3.Data.ReceiveMobile;
                                                             wxWaimai.ReceiveAddress = result2.Item3.Data.ReceiveAddress;
                                                             wxWaimai.DistributionFee = result2.Item3.Data.DistributionFee;

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace POSV.Card
+{
+    [JsonObject(MemberSerialization.OptIn)]
+    [Serializable]
+    public class StockPagerResponse<T>
+    {
+        [JsonProperty(PropertyName = "status")]
+        public int Status { get; set; }
+
+        [JsonProperty(PropertyName = "message")]
+        public string Message { get; set; }
+
+        [JsonProperty(PropertyName = "errCode")]
+        public string ErrCode { get; set; }
+
+        [JsonProperty(PropertyName = "errMessage")]
+        public string ErrMessage { get; set; }
+
+        [JsonProperty(PropertyName = "totalCount")]
+        public int TotalCount { get; set; }
+
+        [JsonProperty(PropertyName = "pageCount")]
+        public int PageCount { get; set; }
+
+        [JsonProperty(PropertyName = "pageNumber")]
+        public int PageNumber { get; set; }
+
+        [JsonProperty(PropertyName = "pageSize")]
+        public int PageSize { get; set; }
+
+        [JsonProperty(PropertyName = "list")]
+        public List<T> List { get; set; }
+    }
+}
