@@ -9,7 +9,6 @@ using POSV.Entity;
 using POSV.Printer;
 using POSV.ShoppingCart;
 using System.Windows.Forms;
-using POSV.Common.Win32;
 using POSV.Card;
 using POSV.OtherWaiMai;
 using POSV.MessageEvent;

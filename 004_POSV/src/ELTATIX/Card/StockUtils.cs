@@ -1,7 +1,6 @@
 namespace POSV.Card
 {
     using POSV.Common;
-    using POSV.Core;
     using POSV.Stock;
     using POSV.Utils;
     using System;
