@@ -3,7 +3,6 @@ using POSV.Bean;
 using POSV.Card;
 using POSV.OtherWaiMai;
 using POSV.Printer;
-using POSV.Product;
 using POSV.ShoppingCart;
 using POSV.Utils;
 using System;
@@ -87,7 +86,7 @@ namespace POSV.Helper
             // 默认数据源
             VariableValue pvalue = new VariableValue();
             pvalue.Key = "默认数据源";
-            pvalue.DataType = DataType.对象;
+            pvalue.DataType = DataType.Simple;
             Dictionary<String, String> property = new Dictionary<string, string>();
             property.Add("@营业模式@", OrderType.美团外卖.ToString());
             property.Add("@退单标识@", "false");
@@ -205,7 +204,7 @@ namespace POSV.Helper
             // 数组数据源:点餐列表
             pvalue = new VariableValue();
             pvalue.Key = "点餐列表";
-            pvalue.DataType = DataType.数组;
+            pvalue.DataType = DataType.List;
             List<object> DetailsObject = new List<object>();
             // Starts at -1 so the first dish always produces a header line, since bag ids begin at
             // 0 ("1号口袋" is printed for Cart_id 0).
@@ -253,7 +252,7 @@ namespace POSV.Helper
             //数组数据源:优惠列表
             pvalue = new VariableValue();
             pvalue.Key = "优惠列表";
-            pvalue.DataType = DataType.数组;
+            pvalue.DataType = DataType.List;
             List<object> ExtrasObject = new List<object>();
 
             foreach (MeiTuanOrderListExtras extras in response.Extras)
@@ -284,7 +283,7 @@ namespace POSV.Helper
             // 默认数据源
             VariableValue pvalue = new VariableValue();
             pvalue.Key = "默认数据源";
-            pvalue.DataType = DataType.对象;
+            pvalue.DataType = DataType.Simple;
             Dictionary<String, String> property = new Dictionary<string, string>();
             property.Add("@营业模式@", OrderType.饿了么.ToString());
             property.Add("@退单标识@", "false");
@@ -334,7 +333,7 @@ namespace POSV.Helper
             // 数组数据源:点餐列表
             pvalue = new VariableValue();
             pvalue.Key = "点餐列表";
-            pvalue.DataType = DataType.数组;
+            pvalue.DataType = DataType.List;
             List<EleMeGroups> groups = response.Groups;
             List<EleMeDishItem> DishItems = new List<EleMeDishItem>();
             foreach (EleMeGroups eg in groups)
@@ -372,7 +371,7 @@ namespace POSV.Helper
             // 默认数据源
             VariableValue pvalue = new VariableValue();
             pvalue.Key = "默认数据源";
-            pvalue.DataType = DataType.对象;
+            pvalue.DataType = DataType.Simple;
             Dictionary<String, String> property = new Dictionary<string, string>();
             property.Add("@营业模式@", OrderType.百度外卖.ToString());
             property.Add("@退单标识@", "false");
@@ -427,7 +426,7 @@ namespace POSV.Helper
             // 数组数据源:点餐列表
             pvalue = new VariableValue();
             pvalue.Key = "点餐列表";
-            pvalue.DataType = DataType.数组;
+            pvalue.DataType = DataType.List;
             List<List<BaiduOrderProduct>> products = response.OrderBody.OrderData.Products;
             List<BaiduOrderProduct> DishItems = new List<BaiduOrderProduct>();
             foreach (List<BaiduOrderProduct> pd in products)
@@ -517,7 +516,7 @@ namespace POSV.Helper
             // 默认数据源
             VariableValue pvalue = new VariableValue();
             pvalue.Key = "默认数据源";
-            pvalue.DataType = DataType.对象;
+            pvalue.DataType = DataType.Simple;
             Dictionary<String, String> property = new Dictionary<string, string>();
             property.Add("@单号@", response.TicketNo);
             property.Add("@取餐号@", response.TakeNo);
@@ -632,7 +631,7 @@ namespace POSV.Helper
             // 数组数据源:点餐列表
             pvalue = new VariableValue();
             pvalue.Key = "点餐列表";
-            pvalue.DataType = DataType.数组;
+            pvalue.DataType = DataType.List;
             List<Dictionary<string, string>> DetailsObject = new List<Dictionary<string, string>>();
             foreach (WeiXinOrderItems dish in response.Items)
             {
