@@ -1,0 +1,149 @@
+// Stand-in for the cloud platform's API router: appKey check, one dispatch table on method (and on type for the open channel).
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace PosCloud
+{
+    public class ApiRequest
+    {
+        public NameValueCollection Form { get; set; }
+        /// <summary>The issued key the call came with (apiKeys row); null on the open channel.</summary>
+        public JObject Key { get; set; }
+        /// <summary>This server's own address as the client reached it, e.g. http://127.0.0.1:8090.</summary>
+        public string BaseUrl { get; set; }
+
+        public string this[string name] => Form[name];
+
+        public string Required(string name)
+        {
+            var value = Form[name];
+            if (string.IsNullOrEmpty(value))
+            {
+                throw new ApiError("isv.missing-parameter", "缺少参数" + name);
+            }
+            return value;
+        }
+    }
+
+    /// <summary>A protocol error, answered with the ROP error document (code, message, subErrors).</summary>
+    public class ApiError : Exception
+    {
+        public string Code { get; }
+        public ApiError(string code, string message) : base(message) { Code = code; }
+    }
+
+    public partial class CloudApi
+    {
+        private readonly Dictionary<string, Func<ApiRequest, JObject>> _methods;
+        private readonly Dictionary<string, Func<ApiRequest, JObject>> _opens;
+
+        public CloudStore Store { get; }
+
+        public CloudApi(CloudStore store)
+        {
+            Store = store;
+            _methods = new Dictionary<string, Func<ApiRequest, JObject>>
+            {
+                { "pos.pollcode.validate", ValidatePollCode },
+                { "pos.register", PosRegister },
+                { "member.pos.register", MemberRegister },
+                { "pos.auth", PosAuth },
+                { "pos.worker.validate", ValidateWorker },
+            };
+            _opens = new Dictionary<string, Func<ApiRequest, JObject>>
+            {
+                { "poserrorlog", PosErrorLog },
+                { "posversioncheck", PosVersionCheck },
+            };
+        }
+
+        /// <summary>A signed call: the appKey must be one this platform issued and still accepts.</summary>
+        public string Call(NameValueCollection form, string baseUrl)
+        {
+            return Dispatch(_methods, form["method"], form, baseUrl, () =>
+            {
+                var key = Store.Find("apiKeys", "appKey", form["appKey"]);
+                if (key == null || !(bool)key["active"])
+                {
+                    throw new ApiError("isv.invalid-app-key", "无效的appKey");
+                }
+                return key;
+            });
+        }
+
+        /// <summary>The unsigned open channel, dispatched on type.</summary>
+        public string Open(NameValueCollection form, string baseUrl)
+        {
+            return Dispatch(_opens, form["type"], form, baseUrl, () => null);
+        }
+
+        private string Dispatch(Dictionary<string, Func<ApiRequest, JObject>> table, string name, NameValueCollection form, string baseUrl, Func<JObject> key)
+        {
+            try
+            {
+                if (name == null || !table.TryGetValue(name, out var handler))
+                {
+                    throw new ApiError("isv.invalid-method", "不存在的方法名:" + name);
+                }
+                lock (Store.Lock)
+                {
+                    return handler(new ApiRequest { Form = form, BaseUrl = baseUrl, Key = key() }).ToString(Formatting.None);
+                }
+            }
+            catch (ApiError e)
+            {
+                var error = new JObject { ["code"] = e.Code, ["message"] = e.Message, ["solution"] = "" };
+                error["subErrors"] = new JArray(new JObject { ["code"] = e.Code, ["message"] = e.Message });
+                return error.ToString(Formatting.None);
+            }
+        }
+
+        /// <summary>The terminal registered with the key of this call.</summary>
+        private JObject Terminal(ApiRequest r)
+        {
+            var terminal = Store.Find("terminals", "posId", (string)r.Key["posId"]);
+            if (terminal == null)
+            {
+                throw new ApiError("isv.unregistered-terminal", "终端未注册");
+            }
+            return terminal;
+        }
+
+        private static JObject Entity(JToken data, string message = "成功")
+        {
+            return new JObject { ["status"] = 1, ["message"] = message, ["data"] = data };
+        }
+
+        private static JObject List(IEnumerable<JToken> list, string message = "成功")
+        {
+            return new JObject { ["status"] = 1, ["message"] = message, ["list"] = new JArray(list) };
+        }
+
+        private static JObject Pager(IEnumerable<JToken> all, ApiRequest r)
+        {
+            var rows = all.ToList();
+            var size = Math.Max(1, int.Parse(r["pageSize"] ?? "500"));
+            var number = Math.Max(1, int.Parse(r["pageNumber"] ?? "1"));
+            var page = List(rows.Skip((number - 1) * size).Take(size));
+            page["totalCount"] = rows.Count;
+            page["pageCount"] = Math.Max(1, (rows.Count + size - 1) / size);
+            page["pageNumber"] = number;
+            page["pageSize"] = size;
+            return page;
+        }
+
+        private static JObject Fail(string message, string errCode = "0")
+        {
+            return new JObject { ["status"] = 0, ["message"] = message, ["errCode"] = errCode, ["errMessage"] = message };
+        }
+
+        private static string NewKey()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+    }
+}
