@@ -138,7 +138,7 @@ namespace AutoUpdater
         /// 启动最新程序
         /// </summary>
         /// <param name="appFilePath"></param>
-        private static void StartApplication(string appFilePath)
+        internal static void StartApplication(string appFilePath)
         {
             if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, appFilePath)))
             {

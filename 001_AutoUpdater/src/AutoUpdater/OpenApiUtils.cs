@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using LitJson;
 using System.Net.NetworkInformation;
+using POSV.LoadBalance;
 
 namespace AutoUpdater
 {
