@@ -1,3 +1,4 @@
+using POSV.Common;
 using POSV.Entity;
 using POSV.HttpResponse;
 using POSV.Utils;
