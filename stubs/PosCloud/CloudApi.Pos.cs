@@ -123,6 +123,19 @@ namespace PosCloud
             return Entity(data, "登录成功");
         }
 
+        /// <summary>The terminal's heartbeat: its address, version and signed-in worker.</summary>
+        private JObject PosMonitor(ApiRequest r)
+        {
+            var terminal = Terminal(r);
+            terminal["monitor"] = new JObject
+            {
+                ["time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["ip"] = r["ip"], ["mac"] = r["mac"],
+                ["versionNum"] = r["versionNum"], ["workerNo"] = r["workerNo"]
+            };
+            Store.Save("terminals");
+            return Entity(null);
+        }
+
         private JObject FindPollCode(ApiRequest r)
         {
             var tenantId = r.Required("tenantId");

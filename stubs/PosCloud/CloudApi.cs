@@ -53,6 +53,7 @@ namespace PosCloud
                 { "member.pos.register", MemberRegister },
                 { "pos.auth", PosAuth },
                 { "pos.worker.validate", ValidateWorker },
+                { "pos.monitor", PosMonitor },
             };
             _opens = new Dictionary<string, Func<ApiRequest, JObject>>
             {
