@@ -8,8 +8,10 @@ using DevComponents.DotNetBar.Controls;
 
 namespace DevComponents.Editors
 {
-    public abstract class NumericInputBase : TextBoxX
+    public abstract class NumericInputBase : TextBoxX, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         bool _sync;
         protected NumericInputBase() { TextAlign = HorizontalAlignment.Right; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -100,8 +102,10 @@ namespace DevComponents.Editors
         protected override string Show(double v) => v.ToString(string.IsNullOrEmpty(DisplayFormat) ? "0.00" : DisplayFormat, CultureInfo.InvariantCulture);
     }
 
-    public class IpAddressInput : TextBoxX
+    public class IpAddressInput : TextBoxX, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public IpAddressInput() { MaxLength = 15; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ElementStyle BackgroundStyle => Border;
