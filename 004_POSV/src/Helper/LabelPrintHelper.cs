@@ -1,5 +1,4 @@
 using NLog;
-using POSV.App;
 using POSV.Bean;
 using POSV.Printer;
 using POSV.ShoppingCart;
@@ -472,7 +471,7 @@ namespace POSV.Helper
 
                     PrintContent printContet = new PrintContent();
                     printContet.Content = allBuilder;
-                    printContet.Format = RowFormat.Default;
+                    printContet.Format = RowFormat.None;
                     all.Add(printContet);
                     logger.Info("向打印机发送打印标签：" + allBuilder);
                     LabelPrinterUtils.PrintContent(pObject, all);

@@ -233,7 +233,7 @@ namespace POSV.Helper
 
             var variable1 = new VariableValue();
             variable1.Key = "默认数据源";
-            variable1.DataType = DataType.对象;
+            variable1.DataType = DataType.Simple;
             Dictionary<string, string> kvs1 = new Dictionary<string, string>();
             // In study mode an order without a sequence number prints "999" so the placeholder is
             // never blank.
@@ -422,7 +422,7 @@ namespace POSV.Helper
 
             var variable2 = new VariableValue();
             variable2.Key = "点单列表";
-            variable2.DataType = DataType.列表;
+            variable2.DataType = DataType.List;
             List<Dictionary<string, string>> kvs2 = new List<Dictionary<string, string>>();
 
             decimal totalQty = 0M;
@@ -637,7 +637,7 @@ namespace POSV.Helper
 
             var variable3 = new VariableValue();
             variable3.Key = "支付方式列表";
-            variable3.DataType = DataType.列表;
+            variable3.DataType = DataType.List;
             List<Dictionary<string, string>> kvs4 = new List<Dictionary<string, string>>();
             #region 结账方式
             var malingPayModel = OrderUtils.GetMalingPayMode();
@@ -678,7 +678,7 @@ namespace POSV.Helper
             }
             VariableValue variable5 = new VariableValue();
             variable5.Key = "会员卡信息";
-            variable5.DataType = DataType.对象;
+            variable5.DataType = DataType.Simple;
             variable5.Value = JsonUtils.Serialize(kvs5);
             list.Add(variable5);
             #endregion
@@ -686,7 +686,7 @@ namespace POSV.Helper
             #region 储值卡支付列表
             var variable6 = new VariableValue();
             variable6.Key = "储值卡列表";
-            variable6.DataType = DataType.列表;
+            variable6.DataType = DataType.List;
             List<Dictionary<string, string>> kvstored = new List<Dictionary<string, string>>();
             // When no payment has code "02", this list holds one row that only carries the "do not
             // print" flag, so the template still receives a non-empty list.
@@ -716,7 +716,7 @@ namespace POSV.Helper
             #region 储值卡支付数据
             var variable7 = new VariableValue();
             variable7.Key = "储值卡列表2";
-            variable7.DataType = DataType.列表;
+            variable7.DataType = DataType.List;
             List<Dictionary<string, string>> kvstored2 = new List<Dictionary<string, string>>();
             // This second stored-value list prints four labelled lines per "02" payment: card,
             // balance before, amount paid and balance after. With no such payment it stays empty
@@ -763,7 +763,7 @@ namespace POSV.Helper
 
             var variable1 = new VariableValue();
             variable1.Key = "默认数据源";
-            variable1.DataType = DataType.对象;
+            variable1.DataType = DataType.Simple;
             Dictionary<string, string> kvs1 = new Dictionary<string, string>();
             kvs1.Add("@序号@", orderObject.OrderNo);
             kvs1.Add("@营业模式@", orderObject.OrderType.ToString());
@@ -840,7 +840,7 @@ namespace POSV.Helper
 
             var variable2 = new VariableValue();
             variable2.Key = "点单列表";
-            variable2.DataType = DataType.列表;
+            variable2.DataType = DataType.List;
             List<Dictionary<string, string>> kvs2 = new List<Dictionary<string, string>>();
 
             decimal totalQty = 0M;
@@ -971,7 +971,7 @@ namespace POSV.Helper
             {
                 var variable3 = new VariableValue();
                 variable3.Key = "外送信息";
-                variable3.DataType = DataType.对象;
+                variable3.DataType = DataType.Simple;
                 Dictionary<string, string> kvs5 = new Dictionary<string, string>();
                 kvs5.Add("@订餐人称呼@", orderObject.Delivery.Customer);
                 kvs5.Add("@订餐人电话@", orderObject.Delivery.Telephone);
@@ -1115,7 +1115,7 @@ namespace POSV.Helper
 
             var variable1 = new VariableValue();
             variable1.Key = "默认数据源";
-            variable1.DataType = DataType.对象;
+            variable1.DataType = DataType.Simple;
             Dictionary<string, string> kvs1 = new Dictionary<string, string>();
             if (Global.Instance.IsStudyMode() && string.IsNullOrEmpty(orderObject.OrderNo))
             {
@@ -1168,7 +1168,7 @@ namespace POSV.Helper
 
             var variable2 = new VariableValue();
             variable2.Key = "点单列表";
-            variable2.DataType = DataType.列表;
+            variable2.DataType = DataType.List;
 
             string ieslan = "";
             if (Global.Instance.IsStudyMode())
@@ -1325,7 +1325,7 @@ namespace POSV.Helper
 
             var variable1 = new VariableValue();
             variable1.Key = "默认数据源";
-            variable1.DataType = DataType.对象;
+            variable1.DataType = DataType.Simple;
             Dictionary<string, string> kvs1 = new Dictionary<string, string>();
             kvs1.Add("@序号@", orderObject.OrderNo);
             kvs1.Add("@票号@", orderObject.TradeNo);
@@ -1373,7 +1373,7 @@ namespace POSV.Helper
 
             var variable2 = new VariableValue();
             variable2.Key = "点单列表";
-            variable2.DataType = DataType.列表;
+            variable2.DataType = DataType.List;
             List<Dictionary<string, string>> kvs2 = new List<Dictionary<string, string>>();
 
             decimal totalQty = 0M;
@@ -1486,20 +1486,20 @@ namespace POSV.Helper
                         for (int i = 0; i < headerLine; i++)
                         {
                             PrintContent newContent = new PrintContent();
-                            newContent.Format = RowFormat.N号;
+                            newContent.Format = RowFormat.None;
                             newContent.Content = new StringBuilder();
-                            newContent.AlignStyle = AlignStyle.左;
-                            newContent.FontStyle = FontStyle.普通;
+                            newContent.AlignStyle = AlignStyle.居左;
+                            newContent.FontStyle = FontStyle.正常字体;
                             newContent.BitmapFile = string.Empty;
                             content.Insert(0, newContent);
                         }
                         for (int i = 0; i < footerLine; i++)
                         {
                             PrintContent newContent = new PrintContent();
-                            newContent.Format = RowFormat.N号;
+                            newContent.Format = RowFormat.None;
                             newContent.Content = new StringBuilder();
-                            newContent.AlignStyle = AlignStyle.左;
-                            newContent.FontStyle = FontStyle.普通;
+                            newContent.AlignStyle = AlignStyle.居左;
+                            newContent.FontStyle = FontStyle.正常字体;
                             newContent.BitmapFile = string.Empty;
                             content.Add(newContent);
                         }
@@ -1535,7 +1535,7 @@ namespace POSV.Helper
 
             var variable1 = new VariableValue();
             variable1.Key = "默认数据源";
-            variable1.DataType = DataType.对象;
+            variable1.DataType = DataType.Simple;
             Dictionary<string, string> kvs1 = new Dictionary<string, string>();
             kvs1.Add("@门店名称@", storeName);
             kvs1.Add("@门店编码@", storeNo);

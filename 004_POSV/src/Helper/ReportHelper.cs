@@ -86,7 +86,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             // Dictionary.Add throws on a repeated key, so each placeholder may appear only once
             // per dictionary.
@@ -102,7 +102,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "销售汇总";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             // Numbers are turned into text with "{0}", which uses the current culture's default
             // format. The template receives them exactly as written here.
@@ -132,7 +132,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printBusinessSummary.StoreName);
@@ -153,7 +153,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (BusinessSummary item in printBusinessSummary.Items)
             {
@@ -180,7 +180,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printSalesSummaryDiscount.StoreName);
@@ -196,7 +196,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             // The item list is read in order. Group header rows, group rows and "小计" subtotal rows
             // keep their input order on the ticket.
@@ -261,7 +261,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printSalesSummaryDish.StoreName);
@@ -277,7 +277,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (SalesSummaryDish item in printSalesSummaryDish.Items)
             {
@@ -337,7 +337,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printSalesSummaryCategory.StoreName);
@@ -353,7 +353,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             // Category rows have no headings or subtotals. Each item becomes one row as given.
             foreach (SalesSummaryCategory item in printSalesSummaryCategory.Items)
@@ -386,7 +386,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printSalesSummarySpec.StoreName);
@@ -402,7 +402,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (SalesSummarySpec item in printSalesSummarySpec.Items)
             {
@@ -432,7 +432,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printSalesSummaryMake.StoreName);
@@ -448,7 +448,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (SalesSummaryMake item in printSalesSummaryMake.Items)
             {
@@ -477,7 +477,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printSalesPaySummary.StoreName);
@@ -493,7 +493,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             // Payment rows use PayCount as the count and Amount as the money column.
             foreach (SalesPaySummary item in printSalesPaySummary.Items)
@@ -526,7 +526,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printOtherWaiMaiSummary.StoreName);
@@ -548,7 +548,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             // Rows are taken per platform until the "合计" total row is reached. That row, and
             // anything after it, is left out of the table because the totals are already in the
@@ -592,7 +592,7 @@ namespace POSV.Helper
             List<POSV.Printer.VariableValue> args = new List<Printer.VariableValue>();
             POSV.Printer.VariableValue tableValue = new Printer.VariableValue();
             tableValue.Key = "默认数据源";
-            tableValue.DataType = Printer.DataType.Text;
+            tableValue.DataType = Printer.DataType.Simple;
 
             Dictionary<string, string> d = new Dictionary<string, string>();
             d.Add("@门店名称@", printTimeSummaryTicket.StoreName);
@@ -608,7 +608,7 @@ namespace POSV.Helper
             args.Add(tableValue);
             tableValue = new Printer.VariableValue();
             tableValue.Key = "汇总列表";
-            tableValue.DataType = Printer.DataType.FormatedText;
+            tableValue.DataType = Printer.DataType.List;
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             // Each row's name is its DateHour value, shown as given.
             foreach (TimeSummaryTicket item in printTimeSummaryTicket.Items)

@@ -71,7 +71,7 @@ namespace POSV.Helper
             var params2 = new List<VariableValue>();
             VariableValue v = new VariableValue();
             v.Key = "默认数据源";
-            v.DataType = DataType.Json;
+            v.DataType = DataType.Simple;
             var dic = new Dictionary<string, string>();
             // bool values go through string.Format, so the template receives "True" or "False".
             // Conditions in the template must match those exact strings.
@@ -158,7 +158,7 @@ namespace POSV.Helper
                 // left unchanged.
                 v = new VariableValue();
                 v.Key = "营业模式汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 var dics = new List<Dictionary<string, string>>();
                 decimal counts = 0m, moneys = 0.00m;
                 // Mode must be non-null when this section is on, since it is iterated without a
@@ -189,7 +189,7 @@ namespace POSV.Helper
             {
                 v = new VariableValue();
                 v.Key = "收银汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 var dics = new List<Dictionary<string, string>>();
                 int cashCounts = 0;
                 decimal cashMoneys = 0.00m;
@@ -224,7 +224,7 @@ namespace POSV.Helper
             {
                 v = new VariableValue();
                 v.Key = "卡务汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 var dics = new List<Dictionary<string, string>>();
                 int cashCounts = 0; decimal cashMoneys = 0.00m;
                 // This section reads the card fields of the same Detail items, so one payment
@@ -256,7 +256,7 @@ namespace POSV.Helper
             {
                 v = new VariableValue();
                 v.Key = "合计汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 // When Detail is null, no "合计汇总" entry is added at all, so the template gets no
                 // rows for that section rather than an empty list.
                 if (handOverTicket.Detail != null)
@@ -289,7 +289,7 @@ namespace POSV.Helper
             {
                 v = new VariableValue();
                 v.Key = "销售汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 var dics = new List<Dictionary<string, string>>();
                 // Rows keep the order of Product. Type 0 is an item, 1 a subtotal, 2 the grand
                 // total, and 3 a heading with blank figures.
@@ -335,7 +335,7 @@ namespace POSV.Helper
             {
                 v = new VariableValue();
                 v.Key = "分类汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 var dics = new List<Dictionary<string, string>>();
                 // No total is taken from Product. Its sum rows arrive precomputed as Type 1 and 2
                 // items, whereas this section totals ProductType itself.
@@ -363,7 +363,7 @@ namespace POSV.Helper
             {
                 v = new VariableValue();
                 v.Key = "优惠汇总";
-                v.DataType = DataType.JsonArray;
+                v.DataType = DataType.List;
                 var dics = new List<Dictionary<string, string>>();
                 decimal counts = 0m, moneys = 0.00m;
                 foreach (var item in handOverTicket.Info)

@@ -2740,7 +2740,7 @@ namespace POSV.ShoppingCart
 
                         //使用商品集计算优惠
                         var relItemids = PromotionEngine.Instance.PromotionTasks.FindAll(x => x.PromotionSn == fineProm.PromotionId).Select(x => x.ValueId).ToList();
-                        PromotionUtils.Calculate(_orderObject, orderPromotion, relItemids);
+                        PromotionUtils.Calculate(_orderObject, orderPromotion, relItemids, null);
                     }
                     break;
                 case PromotionType.实体优惠券:

@@ -54,20 +54,20 @@ namespace POSV.ShoppingCart
         {
             var couponAmount = 0.00m;
             // Only these three coupon scopes are handled. Any other type yields 0.
-            if (type == MemberCouponType.按整单)
+            if (type == MemberCouponType.DISCOUNT)
             {
                 // 增加规则，如果是套餐主显示，那么需要把套餐明显示
                 couponAmount = orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明
                                             && !orderObject.Items.Exists(y => y.RowState != OrderRowState.套餐明 && y.ParentId == x.Id)).Sum(x => x.Amount);
             }
-            else if (type == MemberCouponType.按非促销及折扣商品)
+            else if (type == MemberCouponType.CASH)
             {
                 // This scope counts only rows with DiscountFlag 0, which is the opposite of the
                 // other eligibility filters.
                 couponAmount = orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明 && x.Promotions.Count == 0 && x.DiscountFlag == 0
                                             && !orderObject.Items.Exists(y => y.RowState != OrderRowState.套餐明 && y.ParentId == x.Id)).Sum(x => x.Amount);
             }
-            else if (type == MemberCouponType.按非促销及折扣商品_不含会员权益)
+            else if (type == MemberCouponType.GIFT)
             {
                 // A row still counts when every one of its promotions is a member price or a
                 // member-level discount. Any other promotion type excludes it.
@@ -1034,7 +1034,6 @@ namespace POSV.ShoppingCart
             switch (promotionItem.PromotionType)
             {
                 // 如果是输入价格优惠才会进入下面的逻辑
-                case PromotionType.雅座定金:
                 case PromotionType.议价:
                     if (orderItem.RowState == OrderRowState.普通)
                     {

@@ -19,12 +19,18 @@ namespace POSV.Utils
         /// <summary>秒级Unix时间戳转本地时间 yyyy-MM-dd HH:mm:ss</summary>
         public static string GetFormatDateTime4Sec(object seconds)
         {
+            return GetFormatDateTime4Sec(seconds, null);
+        }
+
+        /// <summary>秒级Unix时间戳按format(空则yyyy-MM-dd HH:mm:ss)转本地时间</summary>
+        public static string GetFormatDateTime4Sec(object seconds, string format)
+        {
             long sec;
             if (seconds == null || !long.TryParse(seconds.ToString(), out sec))
             {
                 return string.Empty;
             }
-            return UnixEpoch.AddSeconds(sec).ToLocalTime().ToString(FORMAT);
+            return UnixEpoch.AddSeconds(sec).ToLocalTime().ToString(string.IsNullOrEmpty(format) ? FORMAT : format);
         }
 
         /// <summary>两个时间相差的秒数(date1 - date2)</summary>

@@ -7,21 +7,21 @@ namespace POSV.Utils
     /// <summary>
     /// 字符串与数值转换、格式化
     /// </summary>
-    public class StringUtils
+    public static class StringUtils
     {
         public static string GetString(object value)
         {
             return value == null || value == DBNull.Value ? string.Empty : value.ToString();
         }
 
-        public static decimal GetDecimal(object value)
+        public static decimal GetDecimal(this object value)
         {
             decimal result;
             decimal.TryParse(GetString(value).Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out result);
             return result;
         }
 
-        public static int GetInt(object value)
+        public static int GetInt(this object value)
         {
             int result;
             if (!int.TryParse(GetString(value).Trim(), out result))
@@ -37,7 +37,7 @@ namespace POSV.Utils
             return DecimalUtils.ToRound(value, 2).ToString("0.00", CultureInfo.InvariantCulture);
         }
 
-        public static string FormatDataTwoDigit(object value)
+        public static string FormatDataTwoDigit(this object value)
         {
             return FormatDataTwoDigit(GetDecimal(value));
         }
@@ -54,7 +54,7 @@ namespace POSV.Utils
         }
 
         /// <summary>转为数值并保留两位小数</summary>
-        public static decimal FormatDataTwoDigitObject(object value)
+        public static decimal FormatDataTwoDigitObject(this object value)
         {
             return DecimalUtils.ToRound(GetDecimal(value), 2);
         }
