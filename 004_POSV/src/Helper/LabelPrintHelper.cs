@@ -23,7 +23,7 @@ namespace POSV.Helper
             {
                 // If no printer is configured, the serialized default peripheral settings are
                 // used, so deserialization always gets a value.
-                labelPrinterJson = POSV.Utils.JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                labelPrinterJson = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralLabelPrinter"];
             }
             PrinterItem labelPrinter = POSV.Utils.JsonUtils.Deserialize<PrinterItem>(labelPrinterJson);
             return Trans2PrinterObject(labelPrinter);

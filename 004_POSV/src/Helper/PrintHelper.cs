@@ -42,7 +42,7 @@ namespace POSV.Helper
             // instead, so deserialization always has input.
             if (string.IsNullOrEmpty(innerCashierTicket))
             {
-                innerCashierTicket = JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                innerCashierTicket = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralCashierTicket"];
             }
             PrinterItem printer = JsonUtils.Deserialize<PrinterItem>(innerCashierTicket);
 

@@ -30,7 +30,7 @@ namespace POSV.Helper
             if (string.IsNullOrEmpty(ticketPrinter))
             {
                 //默认后台地址
-                ticketPrinter = JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                ticketPrinter = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralCashierTicket"];
             }
             // Enum.Parse below throws if Port or DynamicLibrary holds a name that is not in
             // PortType or DynamicLibrary. PrinterTicket catches that and reports a print error.

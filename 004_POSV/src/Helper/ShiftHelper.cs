@@ -25,7 +25,7 @@ namespace POSV.Helper
             // can go through the same deserialize path as a stored value.
             if (string.IsNullOrEmpty(peripheral))
             {
-                peripheral = JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                peripheral = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralCashierTicket"];
             }
             PrinterItem printerItem = JsonUtils.Deserialize<PrinterItem>(peripheral);
             po.Id = printerItem.Id;

@@ -37,7 +37,7 @@ namespace POSV.Helper
             }
             if (string.IsNullOrEmpty(ticketPrinter))
             {
-                ticketPrinter = JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                ticketPrinter = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralCashierTicket"];
             }
             PrinterItem printer = JsonUtils.Deserialize<PrinterItem>(ticketPrinter);
             pobject.Id = printer.Id;
