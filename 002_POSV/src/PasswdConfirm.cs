@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar.Controls;
-using POSV.Application;
 using POSV.Component;
 using POSV.Entity;
 using POSV.Utils;
@@ -57,7 +56,7 @@ namespace POSV
             String security = String.Format("{0}{1}", _authc.TenantId, DateTime.Now.ToString("yyyyMMdd"));
             if (security.Equals(this.txtPasswd.Text.Trim()))
             {
-                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.OnRight, "accept", new Tuple<Boolean, Authc>(true, this._authc)));
+                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "accept", new Tuple<Boolean, Authc>(true, this._authc)));
 
                 this.OnControlBoxCloseClick(sender, EventArgs.Empty);
             }

@@ -28,6 +28,9 @@ namespace POSV
 
         public static Mutex AppMutex;
 
+        // User32 is there only on Windows; under Mono the window calls are skipped.
+        private static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         [DllImport("User32.dll", EntryPoint = "ShowWindowAsync")]
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
 
@@ -103,8 +106,11 @@ namespace POSV
                     var loginForm = new LoginForm();
                     // 3 is SW_MAXIMIZE. The login window is maximised and brought to the front
                     // before it is shown modally.
-                    ShowWindowAsync(loginForm.Handle, 3);
-                    SetForegroundWindow(loginForm.Handle);
+                    if (IsWindows)
+                    {
+                        ShowWindowAsync(loginForm.Handle, 3);
+                        SetForegroundWindow(loginForm.Handle);
+                    }
                     if (DialogResult.OK == loginForm.ShowDialog())
                     {
                         // Offline, the data sync is skipped and the store layout opens straight
@@ -185,8 +191,11 @@ namespace POSV
 
                 var instance = Instance();
 
-                ShowWindowAsync(instance.MainWindowHandle, 3);
-                SetForegroundWindow(instance.MainWindowHandle);
+                if (IsWindows && instance != null)
+                {
+                    ShowWindowAsync(instance.MainWindowHandle, 3);
+                    SetForegroundWindow(instance.MainWindowHandle);
+                }
             }
 
 

@@ -246,15 +246,15 @@ namespace POSV.Component
                                 // Service key rows are only updated, never inserted. A missing row
                                 // stays missing.
                                 var openApi =
-                                    database.Query<Apis>("where apiType = @0", ApiType.Open.ToString())
+                                    database.Query<Apis>("where apiType = @0", ApiType.Business.ToString())
                                         .FirstOrDefault();
 
                                 var cardAuthApi =
-                                    database.Query<Apis>("where apiType = @0", ApiType.CardAuth.ToString())
+                                    database.Query<Apis>("where apiType = @0", ApiType.Card.ToString())
                                         .FirstOrDefault();
 
                                 var resApi =
-                                    database.Query<Apis>("where apiType = @0", ApiType.Restful.ToString())
+                                    database.Query<Apis>("where apiType = @0", ApiType.WaiMai.ToString())
                                         .FirstOrDefault();
 
                                 // The registration and all key updates commit together. If
@@ -265,7 +265,7 @@ namespace POSV.Component
                                     if (openApi != null)
                                     {
                                         openApi.TenantId = authc.TenantId;
-                                        openApi.ApiType = ApiType.Open.ToString();
+                                        openApi.ApiType = ApiType.Business.ToString();
                                         openApi.AppKey = this._pollCode.Response.AppKey;
                                         openApi.AppSecret = this._pollCode.Response.AppSecret;
 
@@ -276,7 +276,7 @@ namespace POSV.Component
                                     if (cardAuthApi != null && this._pollCode.CardAuth != null)
                                     {
                                         cardAuthApi.TenantId = authc.TenantId;
-                                        cardAuthApi.ApiType = ApiType.CardAuth.ToString();
+                                        cardAuthApi.ApiType = ApiType.Card.ToString();
                                         cardAuthApi.AppKey = this._pollCode.CardAuth.AppKey;
                                         cardAuthApi.AppSecret = this._pollCode.CardAuth.AppSecret;
 
@@ -285,7 +285,7 @@ namespace POSV.Component
                                     if (resApi != null)
                                     {
                                         resApi.TenantId = authc.TenantId;
-                                        resApi.ApiType = ApiType.Restful.ToString();
+                                        resApi.ApiType = ApiType.WaiMai.ToString();
                                         resApi.AppKey = this._pollCode.Response.AppKey;
                                         resApi.AppSecret = this._pollCode.Response.AppSecret;
 

@@ -169,7 +169,7 @@ namespace POSV.ComponentUI
                     if (authResult.Item1)
                     {
                         var posAuth = authResult.Item3;
-                        if (posAuth.CostMode == PosCostMode.AnnualFee)
+                        if (posAuth.CostMode == 0)
                         {
                             try
                             {

@@ -144,9 +144,9 @@ namespace POSV.ComponentUI
                                     isDifferStore = !authc.StoreId.Equals(oldAuthc.StoreId);
                                 }
 
-                                var posApi = database.Query<Apis>("where apiType = @0", ApiType.POS.ToString()).FirstOrDefault();
-                                var memberApi = database.Query<Apis>("where apiType = @0", ApiType.MEMBER.ToString()).FirstOrDefault();
-                                var thirdApi = database.Query<Apis>("where apiType = @0", ApiType.THIRDPARTY.ToString()).FirstOrDefault();
+                                var posApi = database.Query<Apis>("where apiType = @0", ApiType.Business.ToString()).FirstOrDefault();
+                                var memberApi = database.Query<Apis>("where apiType = @0", ApiType.Card.ToString()).FirstOrDefault();
+                                var thirdApi = database.Query<Apis>("where apiType = @0", ApiType.WaiMai.ToString()).FirstOrDefault();
 
                                 // If Complete is not reached, the NPoco transaction rolls back on
                                 // dispose. The identity and all key rows then stay as they were.
@@ -159,7 +159,7 @@ namespace POSV.ComponentUI
                                     if (posApi != null)
                                     {
                                         posApi.TenantId = authc.TenantId;
-                                        posApi.ApiType = ApiType.POS.ToString();
+                                        posApi.ApiType = ApiType.Business.ToString();
                                         posApi.AppKey = this._pollCode.Response.AppKey;
                                         posApi.AppSecret = this._pollCode.Response.AppSecret;
                                         database.Update(posApi);
@@ -168,7 +168,7 @@ namespace POSV.ComponentUI
                                     if (memberApi != null && this._pollCode.CardAuth != null)
                                     {
                                         memberApi.TenantId = authc.TenantId;
-                                        memberApi.ApiType = ApiType.MEMBER.ToString();
+                                        memberApi.ApiType = ApiType.Card.ToString();
                                         memberApi.AppKey = this._pollCode.CardAuth.AppKey;
                                         memberApi.AppSecret = this._pollCode.CardAuth.AppSecret;
                                         database.Update(memberApi);
@@ -176,7 +176,7 @@ namespace POSV.ComponentUI
                                     if (thirdApi != null)
                                     {
                                         thirdApi.TenantId = authc.TenantId;
-                                        thirdApi.ApiType = ApiType.THIRDPARTY.ToString();
+                                        thirdApi.ApiType = ApiType.WaiMai.ToString();
                                         // The third-party row gets the same keys as the POS row.
                                         thirdApi.AppKey = this._pollCode.Response.AppKey;
                                         thirdApi.AppSecret = this._pollCode.Response.AppSecret;

@@ -28,7 +28,7 @@ namespace POSV.Properties
             {
                 if ((resourceMan == null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("POSV.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new PlaceholderResourceManager("POSV.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -239,6 +239,42 @@ namespace POSV.Properties
             get
             {
                 object obj = ResourceManager.GetObject("面条", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap calendar
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("calendar", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap jwydImage
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("jwydImage", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static global::System.Drawing.Bitmap splash
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("splash", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
