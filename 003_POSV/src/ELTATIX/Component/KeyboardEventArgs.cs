@@ -2,6 +2,8 @@ using System;
 
 namespace POSV.Component
 {
+    public delegate void KeyboardEventHandler(object sender, KeyboardEventArgs e);
+
     /// <summary>
     /// Event data carrying one pressed key's code as a string.
     /// </summary>
