@@ -1,4 +1,5 @@
 using POSV.Component;
+using POSV.ComponentUI;
 using POSV.Language;
 using System;
 using System.Drawing;
@@ -17,8 +18,8 @@ namespace POSV
         private Label lblStore;
         private TouchButtonX btnInit;
         private TouchButtonX btnExit;
-        private RegisterControl registerControl;
-        private LoginControl loginControl;
+        private RegisterUIControl registerControl;
+        private LoginUIControl loginControl;
 
         public LoginForm()
         {
@@ -82,13 +83,13 @@ namespace POSV
             this.loginControl.Focus();
         }
 
-        private void OnRegisted(object sender, RegistedEventArgs e)
+        private void OnRegisted(object sender, UIRegistedEventArgs e)
         {
             Global.Instance.Authc = e.Authc;
             ShowLogin();
         }
 
-        private void OnSucceed(object sender, SucceedEventArgs e)
+        private void OnSucceed(object sender, UISucceedEventArgs e)
         {
             Global.Instance.Worker = e.Worker;
             this.DialogResult = DialogResult.OK;
@@ -136,8 +137,8 @@ namespace POSV
             this.workspace = new DoubleBufferPanelX();
             this.lblTitle = new Label();
             this.lblStore = new Label();
-            this.registerControl = new RegisterControl();
-            this.loginControl = new LoginControl();
+            this.registerControl = new RegisterUIControl();
+            this.loginControl = new LoginUIControl();
             this.workspace.SuspendLayout();
             this.SuspendLayout();
 

@@ -209,17 +209,17 @@ namespace POSV
         /// </summary>
         private static void StartTheme()
         {
-            var skin = ThemeEnum.Default;
-            Enum.TryParse(Global.Instance.GlobalConfigStringValue("layout_theme", ThemeEnum.Default.ToString()), out skin);
+            var skin = ThemeEnum.快餐;
+            Enum.TryParse(Global.Instance.GlobalConfigStringValue("layout_theme", ThemeEnum.快餐.ToString()), out skin);
             switch (skin)
             {
-                case ThemeEnum.Tea:
+                case ThemeEnum.茶饮:
                     Application.Run(new TeaTemplate());
                     break;
-                case ThemeEnum.Table:
+                case ThemeEnum.桌台:
                     MessageBox.Show("当前版本不支持桌台");
                     break;
-                case ThemeEnum.Meuns:
+                case ThemeEnum.称重:
                     Application.Run(new WeightTemplate());
                     break;
                 default:

@@ -37,6 +37,6 @@ namespace POSV.Component
             get { return _keyboardType; }
             set { _keyboardType = value; }
         }
-        private KeyboardType _keyboardType = KeyboardType.BuildInKeyboard;
+        private KeyboardType _keyboardType = KeyboardType.中文;
     }
 }

@@ -218,11 +218,29 @@ namespace POSV.Component
             get { return _keyboardType; }
             private set { _keyboardType = value; }
         }
-        private KeyboardType _keyboardType = KeyboardType.NumberKeyboard;
+        private KeyboardType _keyboardType = KeyboardType.数字;
+
+        /// <summary>
+        /// 获得焦点时全选
+        /// </summary>
+        public bool AutoSelectAll { get; set; }
+
+        /// <summary>
+        /// 回车作为输入键处理,以触发OnEnterClick
+        /// </summary>
+        public bool IsEnterInputKey { get; set; }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return (IsEnterInputKey && keyData == Keys.Return) || base.IsInputKey(keyData);
+        }
 
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
+            if (AutoSelectAll) SelectAll();
+            // The touch keyboard window exists only on Windows.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             // Finds the Windows touch keyboard window. If it is open, a close command
             // (WM_SYSCOMMAND with SC_CLOSE) is sent so the on-screen number pad is used instead.
             var wintipHandle = WindowsAPI.FindWindow("IPTip_Main_Window", null);

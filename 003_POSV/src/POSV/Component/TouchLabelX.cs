@@ -22,6 +22,28 @@ namespace POSV.Component
 
         public Color BackColor2 { get; set; } = Color.FromArgb(206, 206, 206);
 
+        public new eStyleTextAlignment TextAlignment
+        {
+            get { return Align(base.TextAlignment); }
+            set { base.TextAlignment = Align(value); }
+        }
+
+        public new eStyleTextAlignment TextLineAlignment
+        {
+            get { return Align(base.TextLineAlignment); }
+            set { base.TextLineAlignment = Align(value); }
+        }
+
+        private static StringAlignment Align(eStyleTextAlignment a)
+        {
+            return a == eStyleTextAlignment.Center ? StringAlignment.Center : a == eStyleTextAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+        }
+
+        private static eStyleTextAlignment Align(StringAlignment a)
+        {
+            return a == StringAlignment.Center ? eStyleTextAlignment.Center : a == StringAlignment.Far ? eStyleTextAlignment.Far : eStyleTextAlignment.Near;
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
@@ -46,10 +68,21 @@ namespace POSV.Component
     }
 
     /// <summary>
-    /// 标题栏等处使用的可触摸标签
+    /// 标题栏等处使用的可触摸标签,单击触发TouchClick
     /// </summary>
     [ToolboxItem(true)]
-    public class TouchLabelExt : TouchLabelX
+    public class TouchLabelExt : LabelX
     {
+        public event System.EventHandler TouchClick;
+
+        public Color BackColor1 { get; set; } = Color.Transparent;
+
+        public Color BackColor2 { get; set; } = Color.FromArgb(206, 206, 206);
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            TouchClick?.Invoke(this, e);
+        }
     }
 }
