@@ -301,9 +301,13 @@ namespace POSV
                 {
                     // The newest row by ModifyDate holds the schema number the local database is
                     // at.
-                    applicationVersion = (from p in db.Query<ApplicationVersion>()
-                                          orderby p.ModifyDate descending
-                                          select p).FirstOrDefault();
+                    // A new database has no pos_version table yet: it counts as version 1.
+                    if (db.ExecuteScalar<int>("select count(*) from sqlite_master where type = 'table' and name = @0", "pos_version") > 0)
+                    {
+                        applicationVersion = (from p in db.Query<ApplicationVersion>()
+                                              orderby p.ModifyDate descending
+                                              select p).FirstOrDefault();
+                    }
                 }
 
                 // With no version row, dbVersion stays 1, so scripts start from number 2. The new
