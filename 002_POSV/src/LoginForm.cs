@@ -31,6 +31,9 @@ namespace POSV
             base.OnLoad(e);
             if (DesignMode) return;
 
+            // Without a window manager a maximized window keeps its size; cover the screen.
+            this.Bounds = Screen.FromControl(this).Bounds;
+
             this.lblTitle.Text = this.Text = LangUtils.Instance.GetString("Application.Title");
             var loginImg = "images/login.jpg";
             if (File.Exists(loginImg))
@@ -54,6 +57,9 @@ namespace POSV
             base.OnResize(e);
             CenterView(this.registerControl);
             CenterView(this.loginControl);
+            if (this.btnExit == null) return;
+            this.btnExit.Left = this.ClientSize.Width - 124;
+            this.btnInit.Left = this.ClientSize.Width - 248;
         }
 
         private void CenterView(Control view)
@@ -114,7 +120,6 @@ namespace POSV
         {
             var button = new TouchButtonX
             {
-                Anchor = AnchorStyles.Top | AnchorStyles.Right,
                 BackColor1 = Color.White,
                 BackColor2 = Color.FromArgb(206, 206, 206),
                 Cursor = Cursors.Hand,

@@ -17,11 +17,6 @@ namespace POSV
 
         public event TransparentEventHandler CancelButtonClick;
 
-        public BaseForm()
-        {
-            this.Font = Constant.DEFAULT_FONT;
-        }
-
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
