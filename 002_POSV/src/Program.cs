@@ -28,6 +28,9 @@ namespace POSV
 
         public static Mutex AppMutex;
 
+        // User32 is there only on Windows; under Mono the window calls are skipped.
+        private static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         [DllImport("User32.dll", EntryPoint = "ShowWindowAsync")]
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
 
@@ -103,8 +106,11 @@ namespace POSV
                     var loginForm = new LoginForm();
                     // 3 is SW_MAXIMIZE. The login window is maximised and brought to the front
                     // before it is shown modally.
-                    ShowWindowAsync(loginForm.Handle, 3);
-                    SetForegroundWindow(loginForm.Handle);
+                    if (IsWindows)
+                    {
+                        ShowWindowAsync(loginForm.Handle, 3);
+                        SetForegroundWindow(loginForm.Handle);
+                    }
                     if (DialogResult.OK == loginForm.ShowDialog())
                     {
                         // Offline, the data sync is skipped and the store layout opens straight
@@ -185,8 +191,11 @@ namespace POSV
 
                 var instance = Instance();
 
-                ShowWindowAsync(instance.MainWindowHandle, 3);
-                SetForegroundWindow(instance.MainWindowHandle);
+                if (IsWindows && instance != null)
+                {
+                    ShowWindowAsync(instance.MainWindowHandle, 3);
+                    SetForegroundWindow(instance.MainWindowHandle);
+                }
             }
 
 
@@ -200,17 +209,17 @@ namespace POSV
         /// </summary>
         private static void StartTheme()
         {
-            var skin = ThemeEnum.Default;
-            Enum.TryParse(Global.Instance.GlobalConfigStringValue("layout_theme", ThemeEnum.Default.ToString()), out skin);
+            var skin = ThemeEnum.快餐;
+            Enum.TryParse(Global.Instance.GlobalConfigStringValue("layout_theme", ThemeEnum.快餐.ToString()), out skin);
             switch (skin)
             {
-                case ThemeEnum.Tea:
+                case ThemeEnum.茶饮:
                     Application.Run(new TeaTemplate());
                     break;
-                case ThemeEnum.Table:
+                case ThemeEnum.桌台:
                     MessageBox.Show("当前版本不支持桌台");
                     break;
-                case ThemeEnum.Meuns:
+                case ThemeEnum.称重:
                     Application.Run(new WeightTemplate());
                     break;
                 default:
@@ -292,9 +301,13 @@ namespace POSV
                 {
                     // The newest row by ModifyDate holds the schema number the local database is
                     // at.
-                    applicationVersion = (from p in db.Query<ApplicationVersion>()
-                                          orderby p.ModifyDate descending
-                                          select p).FirstOrDefault();
+                    // A new database has no pos_version table yet: it counts as version 1.
+                    if (db.ExecuteScalar<int>("select count(*) from sqlite_master where type = 'table' and name = @0", "pos_version") > 0)
+                    {
+                        applicationVersion = (from p in db.Query<ApplicationVersion>()
+                                              orderby p.ModifyDate descending
+                                              select p).FirstOrDefault();
+                    }
                 }
 
                 // With no version row, dbVersion stays 1, so scripts start from number 2. The new
