@@ -19,9 +19,6 @@ namespace DevComponents.Editors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
         public bool ShowUpDown { get; set; }
-        public string DisplayFormat { get; set; }
-        public bool IsInputReadOnly { get => ReadOnly; set => ReadOnly = value; }
-        public bool AllowEmptyState { get; set; }
         public event EventHandler ValueChanged;
         protected abstract double Raw { get; set; }
         protected abstract double Step { get; }
@@ -76,13 +73,12 @@ namespace DevComponents.Editors
         public int MinValue { get => _min; set { _min = value; if (_value < value) SetRaw(value); } }
         public int MaxValue { get => _max; set { _max = value; if (_value > value) SetRaw(value); } }
         public int Increment { get; set; } = 1;
-        public object ValueObject { get => _value; set => Value = Convert.ToInt32(value); }
         protected override double Raw { get => _value; set => _value = (int)Math.Round(value); }
         protected override double Step => Increment;
         protected override double Min => _min;
         protected override double Max => _max;
         protected override bool AllowDot => false;
-        protected override string Show(double v) => ((int)Math.Round(v)).ToString(DisplayFormat ?? "0", CultureInfo.InvariantCulture);
+        protected override string Show(double v) => ((int)Math.Round(v)).ToString(CultureInfo.InvariantCulture);
     }
 
     public class DoubleInput : NumericInputBase
@@ -93,13 +89,12 @@ namespace DevComponents.Editors
         public double MinValue { get => _min; set { _min = value; if (_value < value) SetRaw(value); } }
         public double MaxValue { get => _max; set { _max = value; if (_value > value) SetRaw(value); } }
         public double Increment { get; set; } = 1;
-        public object ValueObject { get => _value; set => Value = Convert.ToDouble(value); }
         protected override double Raw { get => _value; set => _value = value; }
         protected override double Step => Increment;
         protected override double Min => _min;
         protected override double Max => _max;
         protected override bool AllowDot => true;
-        protected override string Show(double v) => v.ToString(string.IsNullOrEmpty(DisplayFormat) ? "0.00" : DisplayFormat, CultureInfo.InvariantCulture);
+        protected override string Show(double v) => v.ToString("0.00", CultureInfo.InvariantCulture);
     }
 
     public class IpAddressInput : TextBoxX, ISupportInitialize
@@ -112,7 +107,6 @@ namespace DevComponents.Editors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
         public bool AutoOverwrite { get; set; }
-        public bool IsInputReadOnly { get => ReadOnly; set => ReadOnly = value; }
         public string Value { get => Text; set => Text = value ?? ""; }
         public event EventHandler ValueChanged;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ValueChanged?.Invoke(this, e); }

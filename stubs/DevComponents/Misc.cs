@@ -8,11 +8,7 @@ namespace DevComponents.DotNetBar.Metro
 {
     public class MetroForm : Form
     {
-        public bool CloseBoxVisible { get => ControlBox; set => ControlBox = value; }
-        public bool RenderFormIcon { get; set; }
-        public bool RenderFormText { get; set; } = true;
         public bool SettingsButtonVisible { get; set; }
-        public bool HelpButtonVisible { get; set; }
         public string TitleText { get => Text; set => Text = value; }
     }
 }
@@ -27,7 +23,6 @@ namespace DevComponents.Tree
         public string Text { get; set; }
         public bool Expanded { get; set; }
         public object Tag { get; set; }
-        public System.Collections.Generic.List<Node> Nodes { get; } = new System.Collections.Generic.List<Node>();
     }
 }
 
@@ -68,7 +63,6 @@ namespace DevComponents.DotNetBar.Controls
         public bool TopMost { get; set; }
         public bool IsOpen => _form != null && _form.Visible;
         public event FlyoutShowingEventHandler FlyoutShowing;
-        public event EventHandler FlyoutShown;
         public event FormClosingEventHandler FlyoutClosing;
         public event FormClosedEventHandler FlyoutClosed;
 
@@ -87,7 +81,6 @@ namespace DevComponents.DotNetBar.Controls
             var owner = (Parent ?? TargetControl)?.FindForm();
             if (owner != null) _form.Show(owner); else _form.Show();
             if (ActivateOnShow) _form.Activate();
-            FlyoutShown?.Invoke(this, EventArgs.Empty);
         }
 
         public void Close() { _form?.Close(); }
