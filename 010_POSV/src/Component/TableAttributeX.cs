@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using Metro = DevComponents.DotNetBar.Metro;
 using POSV.Utils;
 
 namespace POSV.Component

@@ -1,4 +1,5 @@
 using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using NLog;
 using NPoco;
 using POSV.Component;
