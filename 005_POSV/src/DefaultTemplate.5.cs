@@ -12,8 +12,6 @@ namespace POSV
     public partial class DefaultTemplate : BaseForm
 
     {
-        private ShoppingCart.OrderItem _orderItem;
-        private ShoppingCart.OrderObject _orderObject;
 
         /// <summary>
         /// Runs one cashier menu action. Each case first checks the configuration gate, then either
