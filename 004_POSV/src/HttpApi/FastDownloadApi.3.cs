@@ -253,13 +253,13 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadPrinter()
         {
-            return Download<Printer>(DownloadCacheName.Printer, "打印机信息", "printer", CachePrinter);
+            return Download<POSV.Entity.Printer>(DownloadCacheName.Printer, "打印机信息", "printer", CachePrinter);
         }
 
         /// <summary>
         /// 基础资料之打印机信息
         /// </summary>
-        public static bool CachePrinter(string cacheName, List<Printer> lists, bool firstPager = true)
+        public static bool CachePrinter(string cacheName, List<POSV.Entity.Printer> lists, bool firstPager = true)
         {
             return CacheRows(cacheName, "打印机信息", lists, firstPager);
         }
@@ -485,13 +485,13 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadTable()
         {
-            return Download<Table>(DownloadCacheName.Table, "桌台", "table", CacheTable);
+            return Download<POSV.Entity.Table>(DownloadCacheName.Table, "桌台", "table", CacheTable);
         }
 
         /// <summary>
         /// 基础资料之桌台
         /// </summary>
-        public static bool CacheTable(string cacheName, List<Table> lists, bool firstPager = true)
+        public static bool CacheTable(string cacheName, List<POSV.Entity.Table> lists, bool firstPager = true)
         {
             return CacheRows(cacheName, "桌台", lists, firstPager);
         }
@@ -541,7 +541,7 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadStoreCoupon(int pageSize)
         {
-            return Download<Pormotion.StoreCoupon>(DownloadCacheName.PromotionStoreCoupon, "优惠券", "store.coupon", CacheStoreCoupon, 1, pageSize);
+            return Download<POSV.Entity.Pormotion.StoreCoupon>(DownloadCacheName.PromotionStoreCoupon, "优惠券", "store.coupon", CacheStoreCoupon, 1, pageSize);
         }
 
         /// <summary>
@@ -549,13 +549,13 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadStoreCouponNextPage(int pageNum, int pageSize)
         {
-            return Download<Pormotion.StoreCoupon>(DownloadCacheName.PromotionStoreCoupon, "优惠券", "store.coupon", CacheStoreCoupon, pageNum, pageSize);
+            return Download<POSV.Entity.Pormotion.StoreCoupon>(DownloadCacheName.PromotionStoreCoupon, "优惠券", "store.coupon", CacheStoreCoupon, pageNum, pageSize);
         }
 
         /// <summary>
         /// 基础资料之优惠券
         /// </summary>
-        public static bool CacheStoreCoupon(string cacheName, List<Pormotion.StoreCoupon> lists, bool firstPager = true)
+        public static bool CacheStoreCoupon(string cacheName, List<POSV.Entity.Pormotion.StoreCoupon> lists, bool firstPager = true)
         {
             return CacheRows(cacheName, "优惠券", lists, firstPager);
         }
@@ -565,13 +565,13 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadRechargeParameter()
         {
-            return Download<Pormotion.RechargeParameter>(DownloadCacheName.RechargeParameter, "储值卡充值赠送", "recharge.parameter", CacheRechargeParameter);
+            return Download<POSV.Entity.Pormotion.RechargeParameter>(DownloadCacheName.RechargeParameter, "储值卡充值赠送", "recharge.parameter", CacheRechargeParameter);
         }
 
         /// <summary>
         /// 基础资料之储值卡充值赠送
         /// </summary>
-        public static bool CacheRechargeParameter(string cacheName, List<Pormotion.RechargeParameter> lists, bool firstPager = true)
+        public static bool CacheRechargeParameter(string cacheName, List<POSV.Entity.Pormotion.RechargeParameter> lists, bool firstPager = true)
         {
             return CacheRows(cacheName, "储值卡充值赠送", lists, firstPager);
         }
@@ -821,13 +821,13 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadCardProDay()
         {
-            return Download<Pormotion.CardPromotion>(DownloadCacheName.CardProDay, "优惠券当日统计", "card.promotion.day", CacheCardProDay);
+            return Download<POSV.Entity.Pormotion.CardPromotion>(DownloadCacheName.CardProDay, "优惠券当日统计", "card.promotion.day", CacheCardProDay);
         }
 
         /// <summary>
         /// 基础资料之优惠券当日统计
         /// </summary>
-        public static bool CacheCardProDay(string cacheName, List<Pormotion.CardPromotion> lists, bool firstPager = true)
+        public static bool CacheCardProDay(string cacheName, List<POSV.Entity.Pormotion.CardPromotion> lists, bool firstPager = true)
         {
             return CacheRows(cacheName, "优惠券当日统计", lists, firstPager);
         }
@@ -837,7 +837,7 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadStoreTask(int pageSize)
         {
-            return Download<Pormotion.PromotionTask>(DownloadCacheName.PromotionStoreTask, "门店员工任务", "store.task", CacheStoreTask, 1, pageSize);
+            return Download<POSV.Entity.Pormotion.PromotionTask>(DownloadCacheName.PromotionStoreTask, "门店员工任务", "store.task", CacheStoreTask, 1, pageSize);
         }
 
         /// <summary>
@@ -845,13 +845,13 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadStoreTaskNextPage(int pageNum, int pageSize)
         {
-            return Download<Pormotion.PromotionTask>(DownloadCacheName.PromotionStoreTask, "门店员工任务", "store.task", CacheStoreTask, pageNum, pageSize);
+            return Download<POSV.Entity.Pormotion.PromotionTask>(DownloadCacheName.PromotionStoreTask, "门店员工任务", "store.task", CacheStoreTask, pageNum, pageSize);
         }
 
         /// <summary>
         /// 基础资料之门店员工任务
         /// </summary>
-        public static bool CacheStoreTask(string cacheName, List<Pormotion.PromotionTask> lists, bool firstPager = true)
+        public static bool CacheStoreTask(string cacheName, List<POSV.Entity.Pormotion.PromotionTask> lists, bool firstPager = true)
         {
             return CacheRows(cacheName, "门店员工任务", lists, firstPager);
         }
