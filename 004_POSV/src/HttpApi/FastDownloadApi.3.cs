@@ -533,7 +533,7 @@ namespace POSV.HttpApi
         /// </summary>
         public static DownloadNotify DownloadProductMakeDetail()
         {
-            return Download<ProductMakeDetail>(DownloadCacheName.ProductMakeDetail, "做法信息", "product.makedetail", CacheProductMakeDetail);
+            return Download<ProductMakeDetail>(DownloadCacheName.ProductMakeDetail, "做法信息", "product.makedetail", (n, l, f) => CacheProductMakeDetail(n, l));
         }
 
         /// <summary>
