@@ -103,7 +103,7 @@ namespace POSV.HttpApi
 
                     foreach (var item in lists)
                     {
-                        if (tenantId != null && Global.Instance.Authc != null && tenantId.GetValue(item) == null)
+                        if (tenantId != null && tenantId.GetValue(item) == null && Global.Instance.Authc != null)
                         { tenantId.SetValue(item, Global.Instance.Authc.TenantId); }
 
                         if (id != null && string.IsNullOrEmpty((string)id.GetValue(item)))

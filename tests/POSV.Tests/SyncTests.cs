@@ -1,0 +1,124 @@
+using Newtonsoft.Json.Linq;
+using POSV.Entity;
+using POSV.HttpApi;
+using POSV.Utils;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // FastDownloadApi fills the SQL queue that FastDownloading saves in one transaction.
+    public class SyncTests
+    {
+        private static readonly JObject[] Types =
+        {
+            new JObject { ["id"] = "t1", ["no"] = "01", ["name"] = "热饮" },
+            new JObject { ["id"] = "t2", ["no"] = "02", ["name"] = "冷饮" },
+            new JObject { ["id"] = "t3", ["no"] = "03", ["name"] = "小食's" },
+        };
+
+        [Fact]
+        public void PagedDownloadQueuesDeletesFirstAndSavesEveryPage()
+        {
+            var requests = new List<string>();
+            var port = FreePort();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            listener.Start();
+            new Thread(() => Serve(listener, requests)) { IsBackground = true }.Start();
+            var authc = Global.Instance.Authc;
+            try
+            {
+                NewDatabase(port);
+                Global.Instance.Authc = new Authc { TenantId = "tenant1", StoreId = "store1" };
+
+                FastDownloadApi.Instance.InitCache();
+                var first = FastDownloadApi.DownloadProductType(2);
+                var units = FastDownloadApi.DownloadProductUnit(500);
+                var next = FastDownloadApi.DownloadProductTypeNextPage(2, first.PageSize);
+
+                Assert.True(first.Success && first.IsPager && units.Success && next.Success, first.Message + units.Message + next.Message);
+                Assert.Equal(2, first.PageCount);
+                Assert.Equal(new[] { "product.type:1", "product.unit:1", "product.type:2" }, requests);
+                var sql = FastDownloadApi.Instance.Cache().Select(x => x.Sql).ToList();
+                Assert.Equal(new[] { "delete from [pos_product_type];", "delete from [pos_product_unit];" }, sql.Take(2));
+                Assert.Equal(new[] { "'t1'", "'t2'", "'u1'", "'t3'" }, sql.Skip(2).Select(s => new[] { "'t1'", "'t2'", "'t3'", "'u1'" }.Single(s.Contains)));
+
+                SqliteUtils.ExecuteTransaction(new ConcurrentQueue<string>(sql));
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    var saved = db.Fetch<ProductType>("select * from [pos_product_type] order by [no]");
+                    Assert.Equal(new[] { "热饮", "冷饮", "小食's" }, saved.Select(x => x.Name));
+                    Assert.All(saved, x => Assert.Equal("tenant1", x.TenantId));
+                    Assert.Equal("件", db.Single<string>("select [name] from [pos_product_unit] where [id] = 'u1'"));
+                }
+            }
+            finally
+            {
+                Global.Instance.Authc = authc;
+                listener.Stop();
+            }
+        }
+
+        private static void Serve(HttpListener listener, List<string> requests)
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = listener.GetContext(); } catch (Exception) { return; }
+                string body;
+                using (var reader = new StreamReader(context.Request.InputStream)) body = reader.ReadToEnd();
+                var form = body.Split('&').Select(x => x.Split('=')).ToDictionary(x => x[0], x => Uri.UnescapeDataString(x[1].Replace('+', ' ')));
+                var pageNumber = int.Parse(form.ContainsKey("pageNumber") ? form["pageNumber"] : "1");
+                var pageSize = int.Parse(form.ContainsKey("pageSize") ? form["pageSize"] : "500");
+                lock (requests) requests.Add(form["method"] + ":" + pageNumber);
+                var rows = form["method"] == "product.type" ? Types : new[] { new JObject { ["id"] = "u1", ["no"] = "1", ["name"] = "件" } };
+                var reply = new JObject
+                {
+                    ["status"] = 1,
+                    ["message"] = "成功",
+                    ["totalCount"] = rows.Length,
+                    ["pageCount"] = (rows.Length + pageSize - 1) / pageSize,
+                    ["pageNumber"] = pageNumber,
+                    ["pageSize"] = pageSize,
+                    ["list"] = new JArray(rows.Skip((pageNumber - 1) * pageSize).Take(pageSize)),
+                };
+                var bytes = System.Text.Encoding.UTF8.GetBytes(reply.ToString());
+                context.Response.ContentType = "application/json;charset=utf-8";
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+        }
+
+        // The program's own upgrade script, with the Business endpoint pointed at the fake.
+        private static void NewDatabase(int port)
+        {
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            string script;
+            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                db.Execute("update [pos_urls] set [protocol] = 'http', [url] = @0, [enable] = 1 where [apiType] = 'Business'", "127.0.0.1:" + port);
+            }
+            OpenApiUtils.Instance.Refresh();
+        }
+
+        private static int FreePort()
+        {
+            var socket = new TcpListener(IPAddress.Loopback, 0);
+            socket.Start();
+            var port = ((IPEndPoint)socket.LocalEndpoint).Port;
+            socket.Stop();
+            return port;
+        }
+    }
+}
