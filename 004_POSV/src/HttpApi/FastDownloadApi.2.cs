@@ -1,4 +1,3 @@
-using NLog;
 using NPoco;
 using POSV.Common;
 using POSV.Entity;
@@ -12,62 +11,10 @@ using System.Reflection;
 namespace POSV.HttpApi
 {
     /// <summary>
-    /// The SQL queue that the downloads fill and FastDownloading saves in one transaction.
+    /// The shared download and cache steps of the Download*/Cache* methods in FastDownloadApi.3.cs.
     /// </summary>
     public partial class FastDownloadApi
     {
-        protected static Logger logger = LogManager.GetCurrentClassLogger();
-
-        private static readonly FastDownloadApi instance = new FastDownloadApi();
-
-        public static FastDownloadApi Instance
-        {
-            get { return instance; }
-        }
-
-        private readonly List<DownloadSqlCache> caches = new List<DownloadSqlCache>();
-
-        /// <summary>
-        /// Empties the queue before a new download round.
-        /// </summary>
-        public void InitCache()
-        {
-            lock (caches)
-            {
-                caches.Clear();
-            }
-        }
-
-        /// <summary>
-        /// Called by the three download workers at once.
-        /// </summary>
-        public void AddCache(DownloadSqlCache cache)
-        {
-            lock (caches)
-            {
-                caches.Add(cache);
-            }
-        }
-
-        /// <summary>
-        /// All statements by priority (deletes before inserts), in the order queued within a priority.
-        /// </summary>
-        public List<DownloadSqlCache> Cache()
-        {
-            lock (caches)
-            {
-                return caches.OrderBy(x => x.Priority).ToList();
-            }
-        }
-
-        /// <summary>
-        /// 基础资料之厨打方案
-        /// </summary>
-        public static bool CacheKitPlan(string cacheName, List<KitPlan> lists)
-        {
-            return CacheRows(cacheName, "厨打方案", lists, true);
-        }
-
         /// <summary>
         /// Queues "delete from [table]" for the first page, then one insert per row with the
         /// entity's NPoco columns, like the Cache* methods written out in FastDownloadApi.cs.
