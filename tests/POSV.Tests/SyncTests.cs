@@ -27,18 +27,8 @@ namespace POSV.Tests
         [Fact]
         public void PagedDownloadQueuesDeletesFirstAndSavesEveryPage()
         {
-            var requests = new List<string>();
-            var port = FreePort();
-            var listener = new HttpListener();
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            listener.Start();
-            new Thread(() => Serve(listener, requests)) { IsBackground = true }.Start();
-            var authc = Global.Instance.Authc;
-            try
+            WithCloud(requests =>
             {
-                NewDatabase(port);
-                Global.Instance.Authc = new Authc { TenantId = "tenant1", StoreId = "store1" };
-
                 FastDownloadApi.Instance.InitCache();
                 var first = FastDownloadApi.DownloadProductType(2);
                 var units = FastDownloadApi.DownloadProductUnit(500);
@@ -59,6 +49,48 @@ namespace POSV.Tests
                     Assert.All(saved, x => Assert.Equal("tenant1", x.TenantId));
                     Assert.Equal("件", db.Single<string>("select [name] from [pos_product_unit] where [id] = 'u1'"));
                 }
+            });
+        }
+
+        [Fact]
+        public void StorePrintImagesSyncedAreFetchedAndStaleFilesRemoved()
+        {
+            WithCloud(requests =>
+            {
+                FastDownloadApi.Instance.InitCache();
+                Assert.True(FastDownloadApi.DownloadStorePrintImage().Success);
+                SqliteUtils.ExecuteTransaction(new ConcurrentQueue<string>(FastDownloadApi.Instance.Cache().Select(x => x.Sql)));
+                var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images/bmp");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "old.bmp"), "old");
+                var head = Path.Combine(folder, "head.bmp");
+                File.Delete(head);
+                Global.Instance.Online = true;
+
+                Assert.True(DownloadSorePrintImage.SorePrintImage());
+                Assert.False(File.Exists(Path.Combine(folder, "old.bmp")));
+                for (int i = 0; i < 100 && !File.Exists(head); i++) Thread.Sleep(100);
+                Assert.Equal(Image, File.ReadAllBytes(head));
+                Assert.Contains("GET /dfs/g1/M00/head.bmp", requests);
+            });
+        }
+
+        private static readonly byte[] Image = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
+
+        private static void WithCloud(Action<List<string>> test)
+        {
+            var requests = new List<string>();
+            var port = FreePort();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            listener.Start();
+            new Thread(() => Serve(listener, requests, port)) { IsBackground = true }.Start();
+            var authc = Global.Instance.Authc;
+            try
+            {
+                NewDatabase(port);
+                Global.Instance.Authc = new Authc { TenantId = "tenant1", StoreId = "store1" };
+                test(requests);
             }
             finally
             {
@@ -67,19 +99,28 @@ namespace POSV.Tests
             }
         }
 
-        private static void Serve(HttpListener listener, List<string> requests)
+        private static void Serve(HttpListener listener, List<string> requests, int port)
         {
             while (listener.IsListening)
             {
                 HttpListenerContext context;
                 try { context = listener.GetContext(); } catch (Exception) { return; }
+                if (context.Request.HttpMethod == "GET")
+                {
+                    lock (requests) requests.Add("GET " + context.Request.Url.AbsolutePath);
+                    context.Response.OutputStream.Write(Image, 0, Image.Length);
+                    context.Response.Close();
+                    continue;
+                }
                 string body;
                 using (var reader = new StreamReader(context.Request.InputStream)) body = reader.ReadToEnd();
                 var form = body.Split('&').Select(x => x.Split('=')).ToDictionary(x => x[0], x => Uri.UnescapeDataString(x[1].Replace('+', ' ')));
                 var pageNumber = int.Parse(form.ContainsKey("pageNumber") ? form["pageNumber"] : "1");
                 var pageSize = int.Parse(form.ContainsKey("pageSize") ? form["pageSize"] : "500");
                 lock (requests) requests.Add(form["method"] + ":" + pageNumber);
-                var rows = form["method"] == "product.type" ? Types : new[] { new JObject { ["id"] = "u1", ["no"] = "1", ["name"] = "件" } };
+                var rows = form["method"] == "product.type" ? Types
+                    : form["method"] == "product.unit" ? new[] { new JObject { ["id"] = "u1", ["no"] = "1", ["name"] = "件" } }
+                    : new[] { new JObject { ["id"] = "i1", ["type"] = 0, ["dfsAccessDomain"] = "http://127.0.0.1:" + port + "/dfs", ["groupName"] = "g1", ["storageFileName"] = "M00/head.bmp" } };
                 var reply = new JObject
                 {
                     ["status"] = 1,
