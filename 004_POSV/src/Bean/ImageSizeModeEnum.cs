@@ -1,4 +1,5 @@
 <<<<<<< HEAD
+<<<<<<< HEAD
 using System.ComponentModel;
 
 namespace POSV.Bean
@@ -17,6 +18,8 @@ namespace POSV.Bean
         [Description("展示整图")]
         展示整图,
 =======
+=======
+>>>>>>> wip
 namespace POSV.Bean
 {
     /// <summary>
@@ -27,6 +30,9 @@ namespace POSV.Bean
         图片原样居中 = 0,
         拉伸铺满 = 1,
         展示整图 = 2
+<<<<<<< HEAD
 >>>>>>> core
+=======
+>>>>>>> wip
     }
 }
