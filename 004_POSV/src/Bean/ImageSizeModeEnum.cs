@@ -1,25 +1,3 @@
-<<<<<<< HEAD
-<<<<<<< HEAD
-using System.ComponentModel;
-
-namespace POSV.Bean
-{
-    /// <summary>
-    /// 副屏图片显示模式
-    /// </summary>
-    public enum ImageSizeModeEnum
-    {
-        [Description("图片原样居中")]
-        图片原样居中,
-
-        [Description("拉伸铺满")]
-        拉伸铺满,
-
-        [Description("展示整图")]
-        展示整图,
-=======
-=======
->>>>>>> wip
 namespace POSV.Bean
 {
     /// <summary>
@@ -30,9 +8,5 @@ namespace POSV.Bean
         图片原样居中 = 0,
         拉伸铺满 = 1,
         展示整图 = 2
-<<<<<<< HEAD
->>>>>>> core
-=======
->>>>>>> wip
     }
 }
