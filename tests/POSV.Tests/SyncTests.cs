@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -80,10 +79,8 @@ namespace POSV.Tests
         private static void WithCloud(Action<List<string>> test)
         {
             var requests = new List<string>();
-            var port = FreePort();
-            var listener = new HttpListener();
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            listener.Start();
+            var port = 0;
+            var listener = Listen(ref port);
             new Thread(() => Serve(listener, requests, port)) { IsBackground = true }.Start();
             var authc = Global.Instance.Authc;
             try
@@ -153,13 +150,25 @@ namespace POSV.Tests
             OpenApiUtils.Instance.Refresh();
         }
 
-        private static int FreePort()
+        // A port below the kernel's ephemeral range, so it can't be one another test has just been
+        // handed by the kernel and not yet bound.
+        private static HttpListener Listen(ref int port)
         {
-            var socket = new TcpListener(IPAddress.Loopback, 0);
-            socket.Start();
-            var port = ((IPEndPoint)socket.LocalEndpoint).Port;
-            socket.Stop();
-            return port;
+            var random = new Random();
+            for (int i = 0; ; i++)
+            {
+                port = random.Next(20000, 30000);
+                var listener = new HttpListener();
+                listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+                try
+                {
+                    listener.Start();
+                    return listener;
+                }
+                catch (HttpListenerException) when (i < 20)
+                {
+                }
+            }
         }
     }
 }
