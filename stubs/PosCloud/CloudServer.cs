@@ -20,11 +20,11 @@ namespace PosCloud
         {
             _api = api;
             _listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            _listener.Start();
         }
 
         public void Run()
         {
-            _listener.Start();
             while (_listener.IsListening)
             {
                 var context = _listener.GetContext();
