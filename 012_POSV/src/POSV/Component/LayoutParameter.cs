@@ -137,16 +137,16 @@ namespace POSV.Component
             var theme = (ThemeEnum)Enum.Parse(typeof(ThemeEnum), data["layout_theme"]);
             switch (theme)
             {
-                case ThemeEnum.Kuaican:
+                case ThemeEnum.快餐:
                 // Default shares the Kuaican branch, so any other theme value shows the fast food
                 // layout.
                 default:
                     kuaiCanCom.Checked = true;
                     break;
-                case ThemeEnum.Tea:
+                case ThemeEnum.茶饮:
                     teaCom.Checked = true;
                     break;
-                case ThemeEnum.Weight:
+                case ThemeEnum.称重:
                     weightCom.Checked = true;
                     break;
 
@@ -165,18 +165,18 @@ namespace POSV.Component
             if (!_inited) return result;
 
             // Kuaican applies when no option is checked.
-            ThemeEnum theme = ThemeEnum.Kuaican;
+            ThemeEnum theme = ThemeEnum.快餐;
             if (teaCom.Checked)
             {
-                theme = ThemeEnum.Tea;
+                theme = ThemeEnum.茶饮;
             }
             else if (weightCom.Checked)
             {
-                theme = ThemeEnum.Weight;
+                theme = ThemeEnum.称重;
             }
             else if (kuaiCanCom.Checked)
             {
-                theme = ThemeEnum.Kuaican;
+                theme = ThemeEnum.快餐;
             }
             // The theme is recorded only when it differs from the loaded value or was never
             // stored, so an unchanged choice yields an empty list.
