@@ -1,0 +1,145 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using POSV.Bean;
+using POSV.Entity;
+using POSV.Entity.Pormotion;
+using POSV.Helper;
+using POSV.ShoppingCart;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Xunit;
+
+// The program keeps its state in the Global singleton and one database file, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace POSV.Tests
+{
+    // The cart's totals, saving an order and the kitchen plans, on a database made by the program's own upgrade script.
+    public class CartTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "posv-cart-" + Guid.NewGuid().ToString("N"));
+        private readonly ProductExt _noodles = new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", Price = 18, DiscountFlag = 1, PromotionFlag = 1, Chuda = "k1", ChudaFlag = "1" };
+        private readonly ProductExt _tea = new ProductExt { Id = "40003", SpecId = "s40003", No = "0201", Name = "柠檬茶", TypeId = "30002", Price = 8, DiscountFlag = 1, PromotionFlag = 1, Chuda = "k2", ChudaFlag = "1" };
+
+        public CartTests()
+        {
+            Environment.SetEnvironmentVariable("POSV_PRINTER_OUT", _dir);
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            string script;
+            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                db.Execute("delete from [pos_order_item]; delete from [pos_order_pay]; delete from [pos_order]; delete from [pos_promotion_task];");
+                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
+            }
+            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
+            Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
+            Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("POSV_PRINTER_OUT", null);
+            if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+        }
+
+        private OrderObject Order(params Tuple<ProductExt, decimal>[] lines)
+        {
+            var order = BusinessUtils.Instance.NewOrderObject();
+            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
+            order.Maps = new ObservableCollection<OrderItem>();
+            foreach (var line in lines)
+            {
+                var item = BusinessUtils.Instance.NewOrderItem(order, line.Item1);
+                item.Quantity = line.Item2;
+                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, line.Item1, item)) order.Maps.Add(row);
+            }
+            return order;
+        }
+
+        private static void Config(string group, string key, string value)
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("insert or replace into [pos_config] ([id],[group],[keys],[values]) values (@0,@1,@2,@3)", key, group, key, value);
+            }
+            Global.Instance.ReloadConfig();
+        }
+
+        [Fact]
+        public void AGoodsPromotionAndAnItemDiscountMakeTheOrderTotals()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("insert into [pos_promotion_task] ([id],[promotionSn],[promotionType],[isAll],[valueId],[startDate],[startTime],[endDate],[endTime],[rule],[isOnlyMember]) values ('t1','P1','goods',0,'s40001','2000-01-01','00:00:00','2099-12-31','23:59:59',@0,0)",
+                    "{\"discountType\":0,\"discount\":80}");
+            }
+            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+            var noodles = order.Items[0];
+            var tea = order.Items[1];
+
+            var found = PromotionEngine.Instance.CalItemPromotion(order, noodles);
+            Assert.Equal(PromotionType.商品促销, Assert.Single(found).Type);
+            Assert.True(BusinessUtils.Instance.ApplyItemFinePromotion(order, noodles, found[0]));
+            var discount = new PromotionItem { Id = "d1", ItemId = tea.Id, PromotionType = PromotionType.折扣, DiscountRate = 0.9m };
+            PromotionUtils.Calculate(order, tea, discount);
+
+            Assert.Equal(34m, order.Amount);
+            Assert.Equal(3.6m, noodles.DiscountAmount);
+            Assert.Equal(1.6m, tea.DiscountAmount);
+            Assert.Equal(5.2m, order.DiscountAmount);
+            Assert.Equal(28.8m, order.ReceivableAmount);
+        }
+
+        [Fact]
+        public void ACashCheckoutSavesTheOrderItsItemsAndItsPayment()
+        {
+            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+
+            Assert.False(BusinessUtils.Instance.QuickPay(order, 30m).Item1);
+            var paid = BusinessUtils.Instance.QuickPay(order, 50m);
+
+            Assert.True(paid.Item1, paid.Item2);
+            var saved = OrderUtils.getOrderObjectByTranNo(order.TradeNo);
+            Assert.Equal(OrderStatus.已完成, saved.OrderStatus);
+            Assert.Equal(34m, saved.Amount);
+            Assert.Equal(new[] { "牛肉面", "柠檬茶" }, saved.Items.Select(x => x.Name));
+            var pay = Assert.Single(saved.Pays);
+            Assert.Equal("01", pay.No);
+            Assert.Equal(34m, pay.Amount);
+            Assert.Equal(16m, pay.ChangeAmount);
+            Assert.True(OrderUtils.Instance.SaveOrderObject(order), "a second save of the same order is refused");
+        }
+
+        [Fact]
+        public void EachDishGoesToThePrinterOfItsKitchenPlan()
+        {
+            Func<string, string, KitchenPrinterItem> plan = (kid, com) => new KitchenPrinterItem
+            {
+                KitId = kid,
+                KitType = (int)ChuDaEnum.混合合并,
+                Delay = 0,
+                PrinterItem = new PrinterItem { Name = "厨房" + com, Port = "串口", DynamicLibrary = "通用打印模式", PageWidth = 80, Data = new Dictionary<string, string> { { "port", com }, { "baud", "9600" }, { "lpt", "" }, { "driver", "" }, { "ip", "" }, { "pid", "0" }, { "vid", "0" } } }
+            };
+            Config("peripheral", "KitchenAllowChuda", "1");
+            Config("peripheral", "PeripheralKitchenTicket", JsonConvert.SerializeObject(new Dictionary<string, KitchenPrinterItem> { { "热菜", plan("k1", "COM8") }, { "水吧", plan("k2", "COM9") } }));
+            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+
+            ChuDaHelper.KitchenPrinter(order, false);
+
+            var kitchen = Encoding.Default.GetString(File.ReadAllBytes(Path.Combine(_dir, "COM8.bin")));
+            var bar = Encoding.Default.GetString(File.ReadAllBytes(Path.Combine(_dir, "COM9.bin")));
+            Assert.Contains("厨打单", kitchen);
+            Assert.Contains("牛肉面", kitchen);
+            Assert.DoesNotContain("柠檬茶", kitchen);
+            Assert.Contains("柠檬茶", bar);
+            Assert.All(order.Items, x => Assert.Equal(x.Quantity, x.ChudaQty));
+        }
+    }
+}
