@@ -71,7 +71,7 @@ namespace POSV.Helper
             // Every builder returns a single variable under this fixed key. Its value is the whole
             // placeholder dictionary serialized as one JSON string, which the template parses when
             // printing.
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             // The store code comes from the authorization data here, while the opening, coupon,
@@ -114,7 +114,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderCardOpenCardVariable(MemberInfoQueryResponse response, string cardNo)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Worker.StoreInfo.No);
@@ -145,7 +145,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderCouponConsumeVariable(string code,  string title)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Worker.StoreInfo.No);
@@ -177,7 +177,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderCardExchangeVariable(CardExchangeResponse response)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Worker.StoreInfo.No);
@@ -205,7 +205,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderPointExchangeVariable(PointExchangeDoResponse response)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Worker.StoreInfo.No);
@@ -242,7 +242,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderAccountDestroyVariable(CardAccountDestroyResponse response)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Worker.StoreInfo.No);
@@ -274,7 +274,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderRechargeQueryVariable(CardRechargeRequest request, CardRechargeQueryResponse response)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.DynamicString };
+            var varX = new VariableValue { Key = "默认数据源", DataType = DataType.Simple };
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Authc.StoreNo);
@@ -356,7 +356,7 @@ namespace POSV.Helper
         public static List<VariableValue> BuilderRechargeVariable(CardRechargeRequest request, CardRechargeResponse response)
         {
             var outVariables = new List<VariableValue>();
-            var varX = new VariableValue {Key = "默认数据源", DataType = DataType.DynamicString};
+            var varX = new VariableValue {Key = "默认数据源", DataType = DataType.Simple};
             var specialVariables = new Dictionary<string, string>();
             specialVariables.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             specialVariables.Add("@门店编码@", Global.Instance.Authc.StoreNo);
