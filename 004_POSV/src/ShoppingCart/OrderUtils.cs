@@ -12,7 +12,7 @@ namespace POSV.ShoppingCart
     /// <summary>
     /// 订单金额取整、支付方式、单号生成与订单本地保存
     /// </summary>
-    public class OrderUtils
+    public partial class OrderUtils
     {
         private static Logger logger = LogManager.GetCurrentClassLogger();
 
@@ -154,15 +154,6 @@ namespace POSV.ShoppingCart
             {
                 var list = db.Fetch<RechargeParameter>("where sign in (@0)", signs);
                 return signs.Select(s => list.Find(x => s.Equals(x.Sign))).FirstOrDefault(x => x != null);
-            }
-        }
-
-        /// <summary>有未上传订单的营业日(yyyy-MM-dd)</summary>
-        public static List<string> GetUnUpLoadDay()
-        {
-            using (var db = Global.Instance.OpenDataBase)
-            {
-                return db.Fetch<string>("select distinct substr(saleDate, 1, 10) from pos_order where syncStatus = 0");
             }
         }
 
