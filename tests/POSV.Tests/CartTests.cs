@@ -72,6 +72,11 @@ namespace POSV.Tests
             Global.Instance.ReloadConfig();
         }
 
+        private static PrinterItem Printer(string com)
+        {
+            return new PrinterItem { Name = "打印机" + com, Port = "串口", DynamicLibrary = "通用打印模式", PageWidth = 80, Data = new Dictionary<string, string> { { "port", com }, { "baud", "9600" }, { "lpt", "" }, { "driver", "" }, { "ip", "" }, { "pid", "0" }, { "vid", "0" } } };
+        }
+
         [Fact]
         public void AGoodsPromotionAndAnItemDiscountMakeTheOrderTotals()
         {
@@ -100,6 +105,7 @@ namespace POSV.Tests
         [Fact]
         public void ACashCheckoutSavesTheOrderItsItemsAndItsPayment()
         {
+            Config("peripheral", "KitchenAllowChuda", "0");
             var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
 
             Assert.False(BusinessUtils.Instance.QuickPay(order, 30m).Item1);
@@ -118,15 +124,30 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void APaidOrderPrintsItsReceiptThroughTheShippedTemplate()
+        {
+            Config("peripheral", "PeripheralCashierTicket", JsonConvert.SerializeObject(Printer("COM7")));
+            Config("cashier", "CashierTicketPrintDelay", "0");
+            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+            var cash = OrderUtils.ToPayItem(OrderUtils.GetDefaultPayMode());
+            cash.Amount = 34m;
+            cash.PaidAmount = 50m;
+            cash.ChangeAmount = order.ChangeAmount = 16m;
+            order.Pays.Add(cash);
+
+            Assert.False(PrintHelper.PrintOrderObjectTicket(order));
+
+            var receipt = Encoding.Default.GetString(File.ReadAllBytes(Path.Combine(_dir, "COM7.bin")));
+            foreach (var text in new[] { "演示门店", "单号:" + order.TradeNo, "牛肉面", "柠檬茶", "合计", "现金", "34", "找零", "16" })
+            {
+                Assert.Contains(text, receipt);
+            }
+        }
+
+        [Fact]
         public void EachDishGoesToThePrinterOfItsKitchenPlan()
         {
-            Func<string, string, KitchenPrinterItem> plan = (kid, com) => new KitchenPrinterItem
-            {
-                KitId = kid,
-                KitType = (int)ChuDaEnum.混合合并,
-                Delay = 0,
-                PrinterItem = new PrinterItem { Name = "厨房" + com, Port = "串口", DynamicLibrary = "通用打印模式", PageWidth = 80, Data = new Dictionary<string, string> { { "port", com }, { "baud", "9600" }, { "lpt", "" }, { "driver", "" }, { "ip", "" }, { "pid", "0" }, { "vid", "0" } } }
-            };
+            Func<string, string, KitchenPrinterItem> plan = (kid, com) => new KitchenPrinterItem { KitId = kid, KitType = (int)ChuDaEnum.混合合并, Delay = 0, PrinterItem = Printer(com) };
             Config("peripheral", "KitchenAllowChuda", "1");
             Config("peripheral", "PeripheralKitchenTicket", JsonConvert.SerializeObject(new Dictionary<string, KitchenPrinterItem> { { "热菜", plan("k1", "COM8") }, { "水吧", plan("k2", "COM9") } }));
             var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));

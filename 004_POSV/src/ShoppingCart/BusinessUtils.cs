@@ -546,7 +546,7 @@ namespace POSV.ShoppingCart
                 payItem.StatusDesc = "现金快速结账";
                 payItem.PayTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 orderObject.Pays.Add(payItem);
-               
+                orderObject.ChangeAmount = Change;
 
                 // This is the balancing rule shared by all settle paths: the list amount must
                 // equal paid + discount + rounding-off. For example, 30.00 = 25.00 + 4.70 + 0.30.
