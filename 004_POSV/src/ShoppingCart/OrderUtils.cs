@@ -256,10 +256,16 @@ namespace POSV.ShoppingCart
         }
 
         /// <summary>
-        /// 在一个事务中保存订单及明细、做法、优惠、支付、外送和耗料;返回false表示保存成功
+        /// 在一个事务中保存订单及明细、做法、优惠、支付、外送和耗料;返回false表示保存成功。
+        /// 练习模式的订单不入库,不上传
         /// </summary>
         public bool SaveOrderObject(OrderObject order)
         {
+            if (Global.Instance.IsStudyMode())
+            {
+                logger.Info("练习模式,订单<{0}>不保存", order.TradeNo);
+                return false;
+            }
             try
             {
                 var items = order.Items ?? new List<OrderItem>();
