@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using NLog;
 using POSV.Entity;
 using POSV.Payment.CCB;
-using POSV.Payment.CCB.Models.Parameter;
-using POSV.Payment.CCB.Models.Result;
 using POSV.ShoppingCart;
 using POSV.Utils;
 

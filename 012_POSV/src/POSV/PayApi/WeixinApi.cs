@@ -5,6 +5,7 @@ using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
+using WxPayAPI;
 
 namespace POSV.PayApi
 {
