@@ -203,7 +203,7 @@ namespace POSV.Payment.CCB
 
         public static PAY104Response PosPay104(PAY104Request request)
         {
-            string url = @"http://203.0.113.10:8100";
+            string url = PayGateway.Of(@"http://203.0.113.10:8100");
             
             string param = "requestXml=" + request.ToCCBParamXML();
             logger.Info("请求报文" + param);

@@ -40,7 +40,7 @@ namespace POSV.Payment.DuoLaBao
             string token = DlbSign("POST", secretKey, timestamp, "/v1/agent/passive/create", POSV.Utils.JsonUtils.Serialize(param));
             http.AddHeader("token", token);
 
-            string url = String.Format("{0}{1}", "https://openapi.duolabao.com", "/v1/agent/passive/create");
+            string url = String.Format("{0}{1}", POSV.Utils.PayGateway.Of("https://openapi.duolabao.com"), "/v1/agent/passive/create");
             return http.HttpPost(url, POSV.Utils.JsonUtils.Serialize(param), "application/json");
 
         }
@@ -73,7 +73,7 @@ namespace POSV.Payment.DuoLaBao
             http.AddHeader("token", token);
 
             string url = String.Format("{0}{1}/{2}/{3}/{4}/{5}",
-                "https://openapi.duolabao.com", "/v1/agent/order/payresult", param.AgentNum, param.CustomerNum, param.ShopNum, param.RequestNum);
+                POSV.Utils.PayGateway.Of("https://openapi.duolabao.com"), "/v1/agent/order/payresult", param.AgentNum, param.CustomerNum, param.ShopNum, param.RequestNum);
 
             string result = http.HttpGet(url);
 
@@ -108,7 +108,7 @@ namespace POSV.Payment.DuoLaBao
 
             http.AddHeader("token", token);
 
-            string url = String.Format("{0}{1}", "https://openapi.duolabao.com", "/v1/agent/order/refund");
+            string url = String.Format("{0}{1}", POSV.Utils.PayGateway.Of("https://openapi.duolabao.com"), "/v1/agent/order/refund");
 
             return http.HttpPost(url, POSV.Utils.JsonUtils.Serialize(param), "application/json");
         }

@@ -83,7 +83,7 @@ namespace POSV.PayApi
                         PayType = payType,
                         AuthCode = authCode,
                         OrderAmount = string.Format("{0}", (int)(amount * 100))
-                    }), "https://spay.fuiou.com/micropay", privateKey);
+                    }), PayGateway.Of("https://spay.fuiou.com/micropay"), privateKey);
             logger.Info("订单[{0}]富有支付结果：{1}", orderNo, result);
 
             return new Tuple<bool, string, FuyouPaymentResult>(true, "请求成功", result);
@@ -106,7 +106,7 @@ namespace POSV.PayApi
                         PosNo = posNo,
                         OrderNo = orderNo,
                         PayType = payType
-                    }), "https://spay.fuiou.com/commonQuery", privateKey);
+                    }), PayGateway.Of("https://spay.fuiou.com/commonQuery"), privateKey);
             logger.Info("订单[{0}]富有支付结果查询：{1}", orderNo, result);
 
             return new Tuple<bool, string, FuyouQueryResult>(true, "请求成功", result);
@@ -129,7 +129,7 @@ namespace POSV.PayApi
                         PayType = payType,
                         BackOrderNo = backOrderNo,
                         Amount = string.Format("{0}", (int)(amount * 100))
-                    }), "https://spay.fuiou.com/commonRefund", privateKey);
+                    }), PayGateway.Of("https://spay.fuiou.com/commonRefund"), privateKey);
             logger.Info("订单[{0}]富有支付结果：{1}", orderNo, result);
 
             // Item1 is always true when the call returns; exceptions are not caught and reach the

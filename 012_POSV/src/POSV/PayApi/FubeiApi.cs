@@ -34,6 +34,7 @@ namespace POSV.PayApi
             logger.Info("订单[{0}]金额[{1}]开始发起付呗支付[{2}](渠道)......", tradeNo, amount, payWayType);
 
             FubeiRequestParam fubeiPost = new FubeiRequestParam();
+            fubeiPost.GatewayUrl = url;
             fubeiPost.AppId = appId;
             fubeiPost.AppSecret = appSecret;
             // A new id per request gives every call, including repeated queries in a loop, a
@@ -68,6 +69,7 @@ namespace POSV.PayApi
                 logger.Info("订单[{0}]发起付呗订单查询(渠道)......", tradeNo);
 
                 FubeiRequestParam fubeiPost = new FubeiRequestParam();
+                fubeiPost.GatewayUrl = url;
                 fubeiPost.AppId = appId;
                 fubeiPost.AppSecret = appSecret;
                 fubeiPost.Nonce = ObjectId.GenerateNewStringId();
@@ -100,6 +102,7 @@ namespace POSV.PayApi
                 logger.Info("订单[{0}]发起付呗订单退款(渠道)......", tradeNo);
 
                 FubeiRequestParam fubeiPost = new FubeiRequestParam();
+                fubeiPost.GatewayUrl = url;
                 fubeiPost.AppId = appId;
                 fubeiPost.AppSecret = appSecret;
                 fubeiPost.Nonce = ObjectId.GenerateNewStringId();
@@ -132,6 +135,7 @@ namespace POSV.PayApi
                 logger.Info("订单[{0}]发起付呗订单退款查询(渠道)......", tradeNo);
 
                 FubeiRequestParam fubeiPost = new FubeiRequestParam();
+                fubeiPost.GatewayUrl = url;
                 fubeiPost.AppId = appId;
                 fubeiPost.AppSecret = appSecret;
                 fubeiPost.Nonce = ObjectId.GenerateNewStringId();

@@ -61,7 +61,7 @@ namespace POSV.PayApi
 			});
 			string timeStamp = SSPayApi.GetTimeStamp();
 			string text2 = SSSign(timeStamp, appKey, content);
-			MemoryStream memoryStream = RequestUtils.Post("http://www.sssyin.cn/openGateway/openService/preOrder?sign=" + text2 + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId, content.Trim(), 150000, Encoding.UTF8);
+			MemoryStream memoryStream = RequestUtils.Post(PayGateway.Of("http://www.sssyin.cn/openGateway/openService/preOrder?sign=" + text2 + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId), content.Trim(), 150000, Encoding.UTF8);
 			string text3 = Encoding.UTF8.GetString(memoryStream.ToArray());
 			logger.Info<string, string>("订单[{0}]嗖嗖支付结果：{1}", tradeNo, text3);
 			SSPayResponse data = JsonUtils.Deserialize<SSPayResponse>(text3);
@@ -85,7 +85,7 @@ namespace POSV.PayApi
 				});
 				string timeStamp = SSPayApi.GetTimeStamp();
 				string sign = SSSign(timeStamp, appKey, content);
-				MemoryStream memoryStream = RequestUtils.Post("http://www.sssyin.cn/openGateway/openService/refund?sign=" + sign + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId, content.Trim(), 150000, Encoding.UTF8);
+				MemoryStream memoryStream = RequestUtils.Post(PayGateway.Of("http://www.sssyin.cn/openGateway/openService/refund?sign=" + sign + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId), content.Trim(), 150000, Encoding.UTF8);
 				string text = Encoding.UTF8.GetString(memoryStream.ToArray());
 				logger.Error<string, string>("订单[{0}]嗖嗖退款结果:{1}", tradeNo, text);
 				SSRefundResponse data = JsonUtils.Deserialize<SSRefundResponse>(text);
@@ -101,7 +101,7 @@ namespace POSV.PayApi
 
 		public static Tuple<bool, string, SSPayQueryResponse> QueryPayResult(string gatewayUrl, string appId, string appKey, string tradeNo)
 		{
-			string content = RequestUtility.HttpGet("http://www.sssyin.cn/openGateway/openService/query/" + tradeNo + "/" + appId + "?_type=json&encrypt=&serType=0", Encoding.UTF8);
+			string content = RequestUtility.HttpGet(PayGateway.Of("http://www.sssyin.cn/openGateway/openService/query/" + tradeNo + "/" + appId + "?_type=json&encrypt=&serType=0"), Encoding.UTF8);
 			logger.Error<string, string>("订单[{0}]嗖嗖支付查询结果:{1}", tradeNo, content);
 			SSPayQueryResponse data = JsonUtils.Deserialize<SSPayQueryResponse>(content);
 			return new Tuple<bool, string, SSPayQueryResponse>(true, content, data);

@@ -36,7 +36,7 @@ namespace POSV.PayApi
 		public static Tuple<bool, string, OrderRefundResult> RefundByWeixin(AccountTypeEnum accountType, string tradeNo, decimal totalAmount, decimal refundAmount, string refundNo, string reason)
 		{
 			Tuple<bool, string, OrderRefundResult> result;
-			lock (POSV.Utils.Global.Instance.SyncLock)
+			lock (Global.Instance.SyncLock)
 			{
 				try
 				{
@@ -99,7 +99,7 @@ namespace POSV.PayApi
 		public static Tuple<bool, string, RefundQueryResult> QueryWeixinRefundResult(AccountTypeEnum accountType, string tradeNo, string refundNo)
 		{
 			Tuple<bool, string, RefundQueryResult> result;
-			lock (POSV.Utils.Global.Instance.SyncLock)
+			lock (Global.Instance.SyncLock)
 			{
 				try
 				{
