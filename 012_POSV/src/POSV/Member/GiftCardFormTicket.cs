@@ -359,7 +359,7 @@ namespace POSV.Member
                             //直连
                             case PayChannelEnum.Direct:
                                 {
-                                    var ret = PayApi.AlipayApi.RefundAndQuery(AccountTypeEnum.ALIPAY, model.VoucherNo, model.Amount, backTradeNo, "正常退款", 60);
+                                    var ret = PayApi.AlipayApi.RefundAndQuery(AccountTypeEnum.SELF, model.VoucherNo, model.Amount, backTradeNo, "正常退款", 60);
                                     if (!ret.Item1)
                                     {
                                         return new Tuple<bool, string, string>(false, ret.Item2, null);
@@ -369,7 +369,7 @@ namespace POSV.Member
                             //付呗
                             case PayChannelEnum.FuBei:
                                 {
-                                    var fubei = PayApi.FubeiApi.GetFubeiParameter(AccountTypeEnum.ALIPAY);
+                                    var fubei = PayApi.FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                     if (fubei.Item1)
                                     {
                                         var dic = fubei.Item3;
@@ -399,7 +399,7 @@ namespace POSV.Member
                             //嗖嗖
                             case PayChannelEnum.SSPay:
                                 {
-                                    var ss = PayApi.SSPayApi.GetSSPayParameter(AccountTypeEnum.ALIPAY);
+                                    var ss = PayApi.SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                     if (ss.Item1)
                                     {
                                         var dic = ss.Item3;
@@ -438,7 +438,7 @@ namespace POSV.Member
                             //建行
                             case PayChannelEnum.CCB:
                                 {
-                                    var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.ALIPAY);
+                                    var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                     if (ccb.Item1)
                                     {
                                         var dicCCB = ccb.Item3;
@@ -486,7 +486,7 @@ namespace POSV.Member
                             //富友
                             case PayChannelEnum.FUYOU:
                                 {
-                                    var dlb = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.ALIPAY);
+                                    var dlb = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
                                     {
                                         var dic = dlb.Item3;
@@ -513,7 +513,7 @@ namespace POSV.Member
                             //哆啦宝
                             case PayChannelEnum.DUOLABAO:
                                 {
-                                    var dlb = PayApi.DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.ALIPAY);
+                                    var dlb = PayApi.DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
                                     {
                                         var dic = dlb.Item3;
@@ -541,7 +541,7 @@ namespace POSV.Member
                             //银联商务
                             case PayChannelEnum.UPAY:
                                 {
-                                    var fuyou = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.ALIPAY);
+                                    var fuyou = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (fuyou.Item1)
                                     {
                                         var dic = fuyou.Item3;
@@ -587,7 +587,7 @@ namespace POSV.Member
                             //直连
                             case PayChannelEnum.Direct:
                                 {
-                                    var ret = PayApi.WeixinApi.RefundAndQuery(AccountTypeEnum.ALIPAY, model.VoucherNo, model.Amount, model.Amount, backTradeNo, "正常退款", 100);
+                                    var ret = PayApi.WeixinApi.RefundAndQuery(AccountTypeEnum.SELF, model.VoucherNo, model.Amount, model.Amount, backTradeNo, "正常退款", 100);
                                     if (!ret.Item1)
                                     {
                                         return new Tuple<bool, string, string>(false, ret.Item2, null);
@@ -597,7 +597,7 @@ namespace POSV.Member
                             //付呗
                             case PayChannelEnum.FuBei:
                                 {
-                                    var fubei = PayApi.FubeiApi.GetFubeiParameter(AccountTypeEnum.ALIPAY);
+                                    var fubei = PayApi.FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                     if (fubei.Item1)
                                     {
                                         var dic = fubei.Item3;
@@ -624,7 +624,7 @@ namespace POSV.Member
                             //嗖嗖
                             case PayChannelEnum.SSPay:
                                 {
-                                    var ss = PayApi.SSPayApi.GetSSPayParameter(AccountTypeEnum.ALIPAY);
+                                    var ss = PayApi.SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                     if (ss.Item1)
                                     {
                                         var dic = ss.Item3;
@@ -660,7 +660,7 @@ namespace POSV.Member
                             //建行
                             case PayChannelEnum.CCB:
                                 {
-                                    var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.ALIPAY);
+                                    var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                     if (ccb.Item1)
                                     {
                                         var dicCCB = ccb.Item3;
@@ -705,7 +705,7 @@ namespace POSV.Member
                             //富友
                             case PayChannelEnum.FUYOU:
                                 {
-                                    var dlb = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.ALIPAY);
+                                    var dlb = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
                                     {
                                         var dic = dlb.Item3;
@@ -729,7 +729,7 @@ namespace POSV.Member
                             //哆啦宝
                             case PayChannelEnum.DUOLABAO:
                                 {
-                                    var dlb = PayApi.DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.ALIPAY);
+                                    var dlb = PayApi.DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
                                     {
                                         var dic = dlb.Item3;

@@ -798,7 +798,7 @@ namespace POSV.Report
                                 switch (item.PayChannel)
                                 {
                                     case PayChannelEnum.Orange:
-                                        Tuple<bool, string> tpi = AlipayApi.RefundAndQuery(AccountTypeEnum.ByOrder, item.OutTradeNo, item.Amount, orderObjectCopy.TradeNo, "正常退款", 60);
+                                        Tuple<bool, string> tpi = AlipayApi.RefundAndQuery(AccountTypeEnum.SELF, item.OutTradeNo, item.Amount, orderObjectCopy.TradeNo, "正常退款", 60);
                                         if (!tpi.Item1)
                                         {
                                             return new Tuple<bool, string>(false, tpi.Item2);
@@ -808,7 +808,7 @@ namespace POSV.Report
                                         // Missing keys in the channel parameters become empty
                                         // strings rather than failing here. The channel call then
                                         // receives them as they are.
-                                        Tuple<bool, string, Dictionary<string, string>> fubeiTuple = FubeiApi.GetFubeiParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> fubeiTuple = FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                         string appId_fb;
                                         string appSecret_fb;
                                         if (fubeiTuple.Item1)
@@ -840,7 +840,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Sspay:
-                                        Tuple<bool, string, Dictionary<string, string>> sspayTuple = SSPayApi.GetSSPayParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> sspayTuple = SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                         string sypay_appid, sspay_appKey;
                                         if (sspayTuple.Item1)
                                         {
@@ -878,7 +878,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.CCB:
-                                        Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                         String gateway;
                                         String secretKey;
                                         String merchantId;
@@ -930,7 +930,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Fuyou:
-                                        Tuple<bool, string, Dictionary<string, string>> fuyouTuple = FuYouApi.GetDLBParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> fuyouTuple = FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string fuyou_publicKey;
                                         string fuyou_privateKey;
                                         string fuyou_ins_cd;
@@ -971,7 +971,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Duolabao:
-                                        Tuple<bool, string, Dictionary<string, string>> duolabaoTuple = DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> duolabaoTuple = DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string duolabao_accessKey;
                                         string duolabao_secretKey;
                                         string duolabao_agentNum;
@@ -1008,7 +1008,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Upay:
-                                        Tuple<bool, string, Dictionary<string, string>> upayTuple = UpayApi.GetUPAYParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> upayTuple = UpayApi.GetUPAYParameter(AccountTypeEnum.SELF);
                                         String upay_merchant_id;
                                         String upay_terminal_id;
                                         String upay_signKey;
@@ -1046,7 +1046,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Saobei:
-                                        Tuple<bool, string, Dictionary<string, string>> saobeiTuple = SaobeiApi.GetSaobeiParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> saobeiTuple = SaobeiApi.GetSaobeiParameter(AccountTypeEnum.SELF);
                                         String saobei_merchant_no;
                                         String saobei_terminal_id;
                                         String saobei_signKey;
@@ -1104,14 +1104,14 @@ namespace POSV.Report
                                 switch (item.PayChannel)
                                 {
                                     case PayChannelEnum.Orange:
-                                        Tuple<bool, string> tpi = WeixinApi.RefundAndQuery(AccountTypeEnum.ByOrder, item.OutTradeNo, item.Amount, item.Amount, orderObjectCopy.TradeNo, "正常退款", 100);
+                                        Tuple<bool, string> tpi = WeixinApi.RefundAndQuery(AccountTypeEnum.SELF, item.OutTradeNo, item.Amount, item.Amount, orderObjectCopy.TradeNo, "正常退款", 100);
                                         if (!tpi.Item1)
                                         {
                                             return new Tuple<bool, string>(false, tpi.Item2);
                                         }
                                         break;
                                     case PayChannelEnum.Fubei:
-                                        Tuple<bool, string, Dictionary<string, string>> fubeiTuple = FubeiApi.GetFubeiParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> fubeiTuple = FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                         string appId_fb;
                                         string appSecret_fb;
                                         if (fubeiTuple.Item1)
@@ -1140,7 +1140,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Sspay:
-                                        Tuple<bool, string, Dictionary<string, string>> sspayTuple = SSPayApi.GetSSPayParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> sspayTuple = SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                         string sypay_appid, sspay_appKey;
                                         if (sspayTuple.Item1)
                                         {
@@ -1173,7 +1173,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.CCB:
-                                        Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                         String gateway;
                                         String secretKey;
                                         String merchantId;
@@ -1220,7 +1220,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Fuyou:
-                                        Tuple<bool, string, Dictionary<string, string>> fuyouTuple = FuYouApi.GetDLBParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> fuyouTuple = FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string fuyou_publicKey;
                                         string fuyou_privateKey;
                                         string fuyou_ins_cd;
@@ -1252,7 +1252,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Duolabao:
-                                        Tuple<bool, string, Dictionary<string, string>> duolabaoTuple = DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> duolabaoTuple = DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string duolabao_accessKey;
                                         string duolabao_secretKey;
                                         string duolabao_agentNum;
@@ -1287,7 +1287,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Upay:
-                                        Tuple<bool, string, Dictionary<string, string>> upayTuple = UpayApi.GetUPAYParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> upayTuple = UpayApi.GetUPAYParameter(AccountTypeEnum.SELF);
                                         String upay_merchant_id;
                                         String upay_terminal_id;
                                         String upay_signKey;
@@ -1323,7 +1323,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.Saobei:
-                                        Tuple<bool, string, Dictionary<string, string>> saobeiTuple = SaobeiApi.GetSaobeiParameter(AccountTypeEnum.ByOrder);
+                                        Tuple<bool, string, Dictionary<string, string>> saobeiTuple = SaobeiApi.GetSaobeiParameter(AccountTypeEnum.SELF);
                                         String saobei_merchant_no;
                                         String saobei_terminal_id;
                                         String saobei_signKey;
