@@ -37,6 +37,7 @@ namespace PosCloud
             var path = context.Request.Url.AbsolutePath;
             try
             {
+                if (Gateways.TryHandle(context)) return;
                 if (path.StartsWith(FILES_PATH))
                 {
                     ServeFile(context, path.Substring(FILES_PATH.Length));
