@@ -132,7 +132,7 @@ namespace Aop.Api
                 return len;
             }
             public void Sequence() { Header(0x30); }
-            public void Skip() { pos += Header(data[pos]); }
+            public void Skip() { int len = Header(data[pos]); pos += len; }
             public byte[] OctetString() { int len = Header(0x04); var v = data.Skip(pos).Take(len).ToArray(); pos += len; return v; }
             public byte[] Integer()
             {

@@ -164,7 +164,7 @@ namespace PosCloud
             if (path.EndsWith("/barcodepay")) t = Pay(order, (string)req["auth_no"], Dec(req["total_fee"]) / 100);
             else if (path.EndsWith("/query")) { order = (string)req["pay_trace"] ?? (string)req["out_trade_no"]; t = Find(order) ?? trades.Where(p => p.Value.TradeNo == order).Select(p => p.Value).FirstOrDefault(); }
             else if (path.EndsWith("/refund")) { order = (string)req["out_trade_no"]; t = trades.Where(p => p.Value.TradeNo == order || p.Key == order).Select(p => p.Value).FirstOrDefault(); if (t != null && !Refund(trades.First(p => p.Value == t).Key)) t = null; }
-            r["result_code"] = t == null ? "02" : "01";
+            r["result_code"] = t == null ? "FAIL" : "SUCCESS";
             if (t == null) r["return_msg"] = "交易失败";
             else { r["out_trade_no"] = t.TradeNo; r["total_fee"] = ((int)(t.Amount * 100)).ToString(); r["trade_state"] = t.Refunded ? "REFUND" : "SUCCESS"; r["terminal_trace"] = order; }
             return r.ToString(Formatting.None);

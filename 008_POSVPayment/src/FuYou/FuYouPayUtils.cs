@@ -109,7 +109,8 @@ namespace POSV.Payment.FuYou
             integer(0);
             if (der[pos] == 0x30)
             {
-                pos += header(0x30);
+                int skip = header(0x30);
+                pos += skip;
                 header(0x04);
                 header(0x30);
                 integer(0);

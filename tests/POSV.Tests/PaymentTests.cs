@@ -1,0 +1,166 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web;
+using Newtonsoft.Json.Linq;
+using POSV.Chinaums;
+using POSV.Fubei.Models.Parameter;
+using POSV.Fubei.Utils;
+using POSV.Payment.DuoLaBao;
+using POSV.Payment.DuoLaBao.Parameter;
+using POSV.Payment.FuYou;
+using POSV.Payment.Saobei;
+using POSV.Payment.Saobei.Parameter;
+using POSV.Payment.UPay;
+using Xunit;
+
+namespace POSV.Tests
+{
+    public class PaymentTests
+    {
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static string Hex(HashAlgorithm hash, string text, string format)
+        {
+            using (hash) return string.Concat(hash.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString(format)));
+        }
+
+        /// <summary>Runs call against a listener that records the request and answers reply.</summary>
+        private static Tuple<HttpListenerRequest, string> Capture(string reply, Action<string> call)
+        {
+            var url = "http://127.0.0.1:" + FreePort() + "/";
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(url);
+                listener.Start();
+                var served = Task.Run(() =>
+                {
+                    var ctx = listener.GetContext();
+                    var body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    var bytes = Encoding.UTF8.GetBytes(reply);
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                    return Tuple.Create(ctx.Request, body);
+                });
+                call(url.TrimEnd('/'));
+                return served.Result;
+            }
+        }
+
+        [Fact]
+        public void Saobei_key_sign_is_md5_of_the_fields_in_order_with_the_access_token()
+        {
+            var sent = Capture("{\"return_code\":\"SUCCESS\",\"result_code\":\"01\"}", url =>
+                SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = "S_1", Auth_no = "134567890123456789", Total_fee = "1250" }));
+            var body = JObject.Parse(sent.Item2);
+            var signed = string.Join("&", body.Properties().Where(p => p.Name != "key_sign").Select(p => p.Name + "=" + p.Value)) + "&access_token=KEY";
+            Assert.Equal("/pay/100/barcodepay", sent.Item1.Url.AbsolutePath);
+            Assert.Equal(Hex(MD5.Create(), signed, "x2"), (string)body["key_sign"]);
+        }
+
+        [Fact]
+        public void Fubei_sign_is_upper_md5_of_the_sorted_fields_and_the_secret()
+        {
+            var sent = Capture("{\"result_code\":\"200\"}", url =>
+                FubeiPayUtils.DoRequest(new FubeiRequestParam { GatewayUrl = url, AppId = "app", AppSecret = "SECRET", Nonce = "n1", Method = "openapi.payment.order.query", BizContent = "{\"merchant_order_sn\":\"S_1\"}" }));
+            var body = JObject.Parse(sent.Item2);
+            var signed = string.Join("&", body.Properties().Where(p => p.Name != "sign").OrderBy(p => p.Name, StringComparer.Ordinal).Select(p => p.Name + "=" + p.Value)) + "SECRET";
+            Assert.Equal(Hex(MD5.Create(), signed, "X2"), (string)body["sign"]);
+            Assert.Null(body["app_secret"]);
+        }
+
+        [Fact]
+        public void DuoLaBao_token_is_sha1_of_key_timestamp_path_and_body_and_the_host_follows_the_gateway_setting()
+        {
+            Tuple<HttpListenerRequest, string> sent;
+            try
+            {
+                sent = Capture("{\"result\":\"success\"}", url =>
+                {
+                    Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", url);
+                    DuoLaBaoPayUtils.DoPaymentRequest(new DuoLaBaoPaymentParam { AgentNum = "A", CustomerNum = "C", ShopNum = "S", RequestNum = "S_1", AuthCode = "134567890123456789", Amount = "12.50", Source = "API" }, "AK", "SK");
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null); }
+            var timestamp = sent.Item1.Headers["timestamp"];
+            Assert.Equal("/v1/agent/passive/create", sent.Item1.Url.AbsolutePath);
+            Assert.Equal("AK", sent.Item1.Headers["accessKey"]);
+            Assert.Equal(Hex(SHA1.Create(), "secretKey=SK&timestamp=" + timestamp + "&path=/v1/agent/passive/create&body=" + sent.Item2, "X2"), sent.Item1.Headers["token"]);
+        }
+
+        [Fact]
+        public void ChinaUms_authorization_signs_appid_timestamp_nonce_and_body_hash_with_hmac_of_the_key()
+        {
+            var sent = Capture("{\"errCode\":\"00\"}", url =>
+                ChinaUmsUtils.Instance.PostPay(url, "APPID", "APPKEY", new PayRequest { MerchantCode = "M", TerminalCode = "T", TransactionAmount = 1250, MerchantOrderId = "S_1", PayMode = "CODE_SCAN", PayCode = "134567890123456789" }));
+            var auth = sent.Item1.Headers["Authorization"];
+            var part = new Func<string, string>(name => auth.Split(',').Select(p => p.Trim()).First(p => p.Contains(name + "=")).Split(new[] { '"' })[1]);
+            var source = "APPID" + part("Timestamp") + part("Nonce") + Hex(SHA256.Create(), sent.Item2, "x2");
+            Assert.StartsWith("OPEN-BODY-SIG AppId=\"APPID\"", auth);
+            Assert.Equal(Convert.ToBase64String(new HMACSHA256(Encoding.UTF8.GetBytes("APPKEY")).ComputeHash(Encoding.UTF8.GetBytes(source))), part("Signature"));
+        }
+
+        [Fact]
+        public void Upay_sign_is_upper_md5_of_the_sorted_form_and_the_key()
+        {
+            var form = UpayUtils.BuildForm("M1", "T1", "KEY", "umszj.channel.wxpay", "umszj.trade.pay", new UmszjTradePayRequest { Ext_no = "S1", Auth_code = "134567890123456789", Total_amount = "12.50" });
+            var signed = string.Join("&", form.Where(p => p.Key != "sign").Select(p => p.Key + "=" + p.Value)) + "&key=KEY";
+            Assert.Equal(Hex(MD5.Create(), signed, "X2"), form["sign"]);
+            Assert.Contains("\"total_amount\":\"12.50\"", form["biz_data"]);
+        }
+
+        [Fact]
+        public void FuYou_sign_is_md5_with_rsa_over_the_sorted_fields_without_reserved_ones()
+        {
+            const string key = "MIIBVgIBADANBgkqhkiG9w0BAQEFAASCAUAwggE8AgEAAkEA2J+qByD965r7wbVYaBmksGQCGa861WViWb0SWjHpKsSmw6f8PTzzNUXAXAg5l/l5V0kDrb23PLXQgvjSfSwf7QIDAQABAkEAq8UXbuWzUyKm5PgmbQ2AcLosjC9NyK7G6P+q0Mho6pZkl0BcU+a48Rum/IMFGtXedXTNE0R8TXogF7ZYPy0Y4QIhAPuwgc07YA70GlsgCioi8SAiqjgNM4XOfqeokuoWSQ/JAiEA3FVqq3YqU88sm1kOlvVAgDRm+pphGc8/7Ogt776KyQUCIQCJH0PIhXWzD+igBtei10CZKmmkegS8/KBiRWQtJpENiQIgMO/XzVVleU/efHJ/RxAZz1/UL3zybCUX8apv6XvMn3ECIQCuiKGtsiocQFfq+7Sb/qxwjut7oHyEB+BcKa3S43C+9A==";
+            var map = FuYouPayUtils.QueryMap(new POSV.Payment.FuYou.Parameter.FuyouQueryParam { Ins_cd = "I", Mchnt_cd = "M", PosNo = "001", OrderNo = "S_1", PayType = "WECHAT" });
+            map["reserved_x"] = "ignored";
+            var sign = Convert.FromBase64String(FuYouPayUtils.Sign(map, key));
+            var signed = string.Join("&", map.Where(p => !p.Key.StartsWith("reserved")).OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + "=" + p.Value));
+            var rsa = RSA.Create();
+            rsa.ImportParameters(new RSAParameters { Modulus = Convert.FromBase64String("2J+qByD965r7wbVYaBmksGQCGa861WViWb0SWjHpKsSmw6f8PTzzNUXAXAg5l/l5V0kDrb23PLXQgvjSfSwf7Q=="), Exponent = new byte[] { 1, 0, 1 } });
+            Assert.True(rsa.VerifyData(Encoding.GetEncoding("GBK").GetBytes(signed), sign, HashAlgorithmName.MD5, RSASignaturePadding.Pkcs1));
+        }
+
+        [Fact]
+        public void Saobei_pay_query_and_one_refund_against_the_gateway_stand_in()
+        {
+            var port = FreePort();
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
+            var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
+            var server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                server.StandardOutput.ReadLine();
+                var url = "http://127.0.0.1:" + port;
+                var trace = "S01_" + Guid.NewGuid().ToString("N");
+                Assert.False(SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "", Total_fee = "3800" }).Item1);
+                var pay = SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "134567890123456789", Total_fee = "3800" });
+                Assert.True(pay.Item1);
+                var query = SaobeiUtils.SaobeiQuery("852000", "T01", "KEY", url, new SaobeiQueryParam { Pay_type = "010", Pay_trace = trace });
+                Assert.Equal("SUCCESS", query.Item3.Trade_state);
+                Assert.Equal("3800", query.Item3.Total_fee);
+                var refund = new SaobeiRefundParam { Pay_type = "010", Out_trade_no = pay.Item3.Out_trade_no, Refund_fee = "3800" };
+                Assert.True(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
+                Assert.False(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
+            }
+            finally
+            {
+                server.Kill();
+            }
+        }
+    }
+}
