@@ -33,6 +33,11 @@ namespace POSV.Tests
             return port;
         }
 
+        private static bool Connects(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
+        }
+
         private static string Hex(HashAlgorithm hash, string text, string format)
         {
             using (hash) return string.Concat(hash.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString(format)));
@@ -145,6 +150,7 @@ namespace POSV.Tests
             try
             {
                 server.StandardOutput.ReadLine();
+                for (int i = 0; i < 50 && !Connects(port); i++) System.Threading.Thread.Sleep(100);
                 var url = "http://127.0.0.1:" + port;
                 var trace = "S01_" + Guid.NewGuid().ToString("N");
                 Assert.False(SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "", Total_fee = "3800" }).Item1);
