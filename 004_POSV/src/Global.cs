@@ -197,7 +197,7 @@ namespace POSV
         /// <summary>读秤</summary>
         public List<SerialPort> Cats { get; set; }
 
-        public string AliPayServerUrl { get; set; } = "https://openapi.alipay.com/gateway.do";
+        public string AliPayServerUrl { get; set; } = POSV.Utils.PayGateway.Of("https://openapi.alipay.com/gateway.do");
 
         /** 数据库连接 */
         public Database OpenDataBase
