@@ -5,7 +5,7 @@ namespace POSV.Helper
     /// </summary>
     public class StorePrintImageType
     {
-        public const int 票头 = 1;
-        public const int 票尾 = 2;
+        public const int 票头 = 0;
+        public const int 票尾 = 1;
     }
 }
