@@ -83,7 +83,7 @@ namespace POSV.Helper
             // "默认数据源" is the data source name the layout template binds header fields to. The list
             // below is bound under its own key, so both names must match the template.
             dataVariable.Key = "默认数据源";
-            dataVariable.DataType = DataType.Json;
+            dataVariable.DataType = DataType.Simple;
             var dataDictary = new Dictionary<String, String>();
             dataDictary.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             dataDictary.Add("@门店编码@", Global.Instance.BusinessPlanLog.StoreNo);
@@ -134,7 +134,7 @@ namespace POSV.Helper
 
             var dataVariable = new POSV.Printer.VariableValue();
             dataVariable.Key = "默认数据源";
-            dataVariable.DataType = DataType.Json;
+            dataVariable.DataType = DataType.Simple;
             var dataDictary = new Dictionary<String, String>();
             dataDictary.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             dataDictary.Add("@门店编码@", Global.Instance.BusinessPlanLog.StoreNo);
@@ -178,7 +178,7 @@ namespace POSV.Helper
 
             var dataVariable = new POSV.Printer.VariableValue();
             dataVariable.Key = "默认数据源";
-            dataVariable.DataType = DataType.Json;
+            dataVariable.DataType = DataType.Simple;
             var dataDictary = new Dictionary<String, String>();
             dataDictary.Add("@门店名称@", Global.Instance.Worker.StoreInfo.PrintName);
             dataDictary.Add("@门店编码@", Global.Instance.BusinessPlanLog.StoreNo);

@@ -64,10 +64,10 @@ namespace POSV.Card
                 // values. Concatenating with "" turns 0 into "0" rather than leaving it out.
                 parameters.Add( "pageNumber" , "" + request.PageNumber );
                 parameters.Add( "pageSize" , "" + request.PageSize );
-                // Only the keys named in this list, together with whatever Sign adds on its own,
-                // are covered by the signature. A parameter added to the request must also be
-                // added here when the server expects it to be signed. The order of the list is
-                // kept as it stands.
+                // The keys named in this list are left out of the signature (Sign's third
+                // argument is an ignore list, as in the upload jobs); every other parameter is
+                // signed. A parameter the server does not sign must also be added here. The order
+                // of the list is kept as it stands.
                 var signs = new List<string>();
                 signs.Add( "ticketId" );
                 signs.Add( "pageNumber" );
@@ -121,8 +121,8 @@ namespace POSV.Card
                 var parameters = OpenApiUtils.Instance.NewParameters( openApi );
                 parameters.Add( "method" , "store.stock.check.ticket" );
                 parameters.Add( "storeId" , request.StoreId );
-                // "no" is sent only when it is non-empty. It stays in the signed-key list either
-                // way, which relies on Sign skipping keys that are absent.
+                // "no" is sent only when it is non-empty. It stays in the ignore list either
+                // way, which does no harm when the key is absent.
                 if ( request.No != null && !"".Equals( request.No ) )
                     parameters.Add( "no" , request.No );
                 // Status is always sent, even when it has its default value. There is no -1
@@ -443,7 +443,7 @@ namespace POSV.Card
                 var parameters = OpenApiUtils.Instance.NewParameters( openApi );
                 parameters.Add( "method" , "store.stock.uncheck.ticket.status.update" );
                 parameters.Add( "storeId" , request.StoreId );
-                // storageId is left out when it is empty. It stays in the signed-key list, the
+                // storageId is left out when it is empty. It stays in the ignore list, the
                 // same as "no" in StoreStockCheckTicket.
                 if ( !string.IsNullOrEmpty( request.StorageId ) )
                     parameters.Add( "storageId" , request.StorageId );
@@ -479,7 +479,7 @@ namespace POSV.Card
         }
 
         /// <summary>
-        /// Creates a stock-count ticket. The payload is sent as a single signed JSON string in
+        /// Creates a stock-count ticket. The payload is sent as a single unsigned JSON string in
         /// "jsonString".
         /// </summary>
         public static Tuple<bool, string, StockEntityResponse<StockCheckTicketAddResponse>> StockCheckTicketAdd(StockCheckTicketAddRequest request )
@@ -698,7 +698,7 @@ namespace POSV.Card
                 parameters.Add( "no" , request.No );
                 parameters.Add( "pageNumber" , "" + request.PageNumber );
                 parameters.Add( "pageSize" , "" + request.PageSize );
-                // A Status of -1 means any status. The parameter and its signed key are both
+                // A Status of -1 means any status. The parameter and its ignored key are both
                 // skipped under the same condition, so the two must be changed together.
                 if ( request.Status != -1 )
                     parameters.Add( "status" , "" + request.Status );
@@ -891,7 +891,7 @@ namespace POSV.Card
                 parameters.Add( "pageSize" , "" + request.PageSize );
                 var signs = new List<string>();
                 signs.Add( "storageId" );
-                // The goodsType signed key is added only when the parameter itself was sent.
+                // The goodsType ignored key is added only when the parameter itself was sent.
                 if ( request.GoodsType != -1 )
                     signs.Add( "goodsType" );
                 signs.Add( "keyword" );
@@ -934,7 +934,7 @@ namespace POSV.Card
                 var openApi = OpenApiUtils.Instance.NextApi( ApiType.Business );
                 var parameters = OpenApiUtils.Instance.NewParameters( openApi );
                 // This calls the "status2" variant of the method. Only operator and reason are
-                // listed as signed keys.
+                // left out of the signature.
                 parameters.Add( "method" , "store.askgoods.ticket.status2" );
                 parameters.Add( "storeId" , request.StoreId );
                 parameters.Add( "ticketId" , request.TicketId );
@@ -1326,8 +1326,8 @@ namespace POSV.Card
                 parameters.Add( "pageNumber" , "" + pageNumber );
                 parameters.Add( "pageSize" , "" + pageSize );
                 List<string> signs = new List<string>();
-                // ticketId is sent but is not in the signed-key list. Only the paging values are
-                // listed.
+                // ticketId is sent but is not in the ignore list, so it is signed. Only the
+                // paging values are left out.
                 signs.Add( "pageNumber" );
                 signs.Add( "pageSize" );
                 parameters.Add( "sign" , OpenApiUtils.Instance.Sign( openApi , parameters , signs ) );

@@ -66,7 +66,7 @@ namespace POSV.Stock
             panel.Columns["description"].CellStyles.Default.Background.Color1 = cashierAskGoods;
 
             // 涉及配送中心，加配送方式
-            if(Global.tenantVersionType==TenantVersionType.LANRANO)
+            if(Global.tenantVersionType==TenantVersionType.dormevik)
             {
                 this.lblPostWay.Visible = true;
                 this.cbxPostWay.Visible = true;
@@ -210,7 +210,7 @@ namespace POSV.Stock
 
                 // LANRANO tenants take the dispatch price from the locally held spec list. Other
                 // tenants ask the server. If the lookup fails or finds no match, the price is 0.
-                if (Global.tenantVersionType == TenantVersionType.LANRANO)
+                if (Global.tenantVersionType == TenantVersionType.dormevik)
                 {
                     ProductSpec productSpec = Global.ProductSpec._productSpecList.Find(x => x.Id.Equals(detail.SpecId));
                     if (productSpec != null)
@@ -317,7 +317,7 @@ namespace POSV.Stock
                 ticket.SetMan = Global.Instance.BusinessPlanLog.WorkerNo;
 
                 //新增配送方式
-                if (Global.tenantVersionType == TenantVersionType.LANRANO)
+                if (Global.tenantVersionType == TenantVersionType.dormevik)
                 {
                     // With no ValueMember set, SelectedValue is the bound DeliverMode itself. It
                     // is null when the mode list never loaded, which also blocks saving.

@@ -71,7 +71,7 @@ namespace POSV.Stock
                 return;
             }
             // Only this tenant edition shows and loads the delivery mode choice.
-            if (Global.tenantVersionType == TenantVersionType.ZalneTro)
+            if (Global.tenantVersionType == TenantVersionType.dormevik)
             {
                 this.lblPostWay.Visible = true;
                 this.cbxPostWay.Visible = true;
@@ -130,7 +130,7 @@ namespace POSV.Stock
                 specIds = specIds.Substring(0, specIds.Length - 1);
             }
 
-            if (Global.tenantVersionType == TenantVersionType.ZalneTro)
+            if (Global.tenantVersionType == TenantVersionType.dormevik)
             {
                 foreach (FoodMaterialDetailEntity detail in details)
                 {
@@ -422,7 +422,7 @@ namespace POSV.Stock
                 templateForm.TotalMoney = StringUtils.FormatDataTwoDigitObject(this.totalMoneyTextBox.Text);
                 templateForm.SetMan = Global.Instance.BusinessPlanLog.WorkerNo;
 
-                if (Global.tenantVersionType == TenantVersionType.ZalneTro)
+                if (Global.tenantVersionType == TenantVersionType.dormevik)
                 {
                     // SelectedValue yields the DeliverMode item itself because no ValueMember is
                     // set. It is null while the list has not loaded or its fetch failed, so a save
@@ -540,7 +540,7 @@ namespace POSV.Stock
             {
                 decimal price = 0;
 
-                if (Global.tenantVersionType == TenantVersionType.ZalneTro)
+                if (Global.tenantVersionType == TenantVersionType.dormevik)
                 {
                     ProductSpec spec = Global.ProductSpec._productSpecList.Find(x => x.Id.Equals(detail.SpecId));
 

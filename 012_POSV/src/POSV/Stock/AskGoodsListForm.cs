@@ -74,7 +74,7 @@ namespace POSV.Stock
             AskgoodsTicket(pageNum, pageSize);
 
             //该版本不显示反审核
-            if (Global.tenantVersionType == TenantVersionType.TgPos)
+            if (Global.tenantVersionType == TenantVersionType.dormevik)
             {
                 // In this version the reverse-approval button is hidden, although its handler
                 // stays wired.
@@ -134,7 +134,7 @@ namespace POSV.Stock
                     return;
                 }
 
-                if (Global.tenantVersionType == TenantVersionType.TgPos)
+                if (Global.tenantVersionType == TenantVersionType.dormevik)
                 {
                     // In this version approval goes through a confirmation dialog. The list
                     // reloads only when that dialog returns OK.

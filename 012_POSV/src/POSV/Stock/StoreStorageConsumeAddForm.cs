@@ -59,11 +59,11 @@ namespace POSV.Stock
         {
             InitializeComponent();
             this._OperateType = type;
-            if(type == OperateType.CREATE)
+            if(type == OperateType.ADD)
             {
                 this.controlBox1.Text = "新增耗料单";
                 this.txtStatus.Text = "新建";
-            }else if(type == OperateType.MODIFY)
+            }else if(type == OperateType.EDIT)
             {
                 this.controlBox1.Text = "修改耗料单";
                 this._oldId = id;
@@ -79,7 +79,7 @@ namespace POSV.Stock
             // boxStorage.
             this.BuilderOrderGrid();
             this.InstallStorage();
-            if (_OperateType == OperateType.CREATE)
+            if (_OperateType == OperateType.ADD)
             {
                 this.txtBusNo.Text = "SO" + Global.Instance.Authc.PosNo + DateTime.Now.ToString("yyyyMMddHHmmss");
                 this.txtSetMan.Text = Global.Instance.Worker.Name;
@@ -417,7 +417,7 @@ namespace POSV.Stock
             this.buttonX4.Focus();
             //保存耗料单
             StoreStorageInTicketAndDetail ticket = new StoreStorageInTicketAndDetail();
-            if (_OperateType == OperateType.MODIFY)
+            if (_OperateType == OperateType.EDIT)
             {
                 ticket.Id = _oldId;
             }
@@ -471,7 +471,7 @@ namespace POSV.Stock
                 }
                 ticket.DetailList = list;
                 Tuple<bool,string,string> res = null;
-                if (_OperateType == OperateType.CREATE)
+                if (_OperateType == OperateType.ADD)
                 {
                     res = StockUtils.AddStoreStorageOutTicket(ticket);
                 }

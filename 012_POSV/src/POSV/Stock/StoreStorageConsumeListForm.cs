@@ -248,7 +248,7 @@ namespace POSV.Stock
         /// <param name="e"></param>
         private void OnAddStorageInClick(object sender, EventArgs e)
         {
-            var form = new StoreStorageConsumeAddForm(OperateType.Operate_Add, null);
+            var form = new StoreStorageConsumeAddForm(OperateType.ADD, null);
             // After a successful save, the list is refreshed from page 1.
             form.OnSaveSuccess += (o, args) =>
             {
@@ -317,7 +317,7 @@ namespace POSV.Stock
                 this.ShowToastNotify(this, "请选择新建状态的单据");
                 return;
             }
-            var form = new StoreStorageConsumeAddForm(OperateType.Operate_Edit, ticketId);
+            var form = new StoreStorageConsumeAddForm(OperateType.EDIT, ticketId);
             form.OnSaveSuccess += (o, args) =>
             {
                 OnQueryClick(o, args);

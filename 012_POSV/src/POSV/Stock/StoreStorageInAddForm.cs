@@ -39,12 +39,12 @@ namespace POSV.Stock
         {
             InitializeComponent();
             this._OperateType = type;
-            if (type == OperateType.New)
+            if (type == OperateType.ADD)
             {
                 this.controlBox1.Text = "新增入库单";
                 this.txtStatus.Text = "新建";
             }
-            else if (type == OperateType.Edit)
+            else if (type == OperateType.EDIT)
             {
                 this.controlBox1.Text = "修改入库单";
                 // The id is kept only for Edit. It stays null for New, which is how the save
@@ -71,7 +71,7 @@ namespace POSV.Stock
                 this.InstallInType();
             });
 
-            if (this._OperateType == OperateType.New)
+            if (this._OperateType == OperateType.ADD)
             {
                 //自动创建单号
                 this.txtBusNo.Text = string.Format("{0}{1}{2}",
@@ -452,7 +452,7 @@ namespace POSV.Stock
             StoreStorageInTicketAndDetail ticket = new StoreStorageInTicketAndDetail();
 
             // 编辑时指定ID
-            if (this._OperateType == OperateType.Edit)
+            if (this._OperateType == OperateType.EDIT)
             {
                 ticket.Id = this._oldId;
             }
@@ -523,7 +523,7 @@ namespace POSV.Stock
                 ticket.DetailList = details;
 
                 Tuple<bool, String, String> resp = null;
-                if (this._OperateType == OperateType.New)
+                if (this._OperateType == OperateType.ADD)
                 {
                     resp = StockUtils.AddStoreStorageTicket(ticket);
                 }

@@ -312,7 +312,7 @@ namespace POSV.Stock
         private void OnAddStorageInClick(object sender, EventArgs e)
         {
 
-            var addForm = new StoreStorageInAddForm(OperateType.Add, null);
+            var addForm = new StoreStorageInAddForm(OperateType.ADD, null);
             addForm.OnSaveSuccess += (o, args) =>
             {
                 // A successful save reloads the list from page 1 so new or changed tickets appear.
@@ -344,7 +344,7 @@ namespace POSV.Stock
                     return;
                 }
 
-                var addForm = new StoreStorageInAddForm(OperateType.Modify, ticketId);
+                var addForm = new StoreStorageInAddForm(OperateType.EDIT, ticketId);
                 addForm.OnSaveSuccess += (o, args) =>
                 {
                     OnQueryClick(o, args);

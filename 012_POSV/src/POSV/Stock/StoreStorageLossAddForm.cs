@@ -38,12 +38,12 @@ namespace POSV.Stock
         {
             InitializeComponent();
             _OperateType = type;
-            if (type == OperateType.Add)
+            if (type == OperateType.ADD)
             {
                 controlBox1.Text = "新增报损单";
                 txtStatus.Text = "新建";
             }
-            else if (type == OperateType.Modify)
+            else if (type == OperateType.EDIT)
             {
                 controlBox1.Text = "修改报损单";
                 this._oldId = id;
@@ -59,7 +59,7 @@ namespace POSV.Stock
             BuilderOrderGrid();
             InstallStorage();
 
-            if (_OperateType == OperateType.Add)
+            if (_OperateType == OperateType.ADD)
             {
                 // Number is "SO" + POS number + time to the second, so two tickets started on the
                 // same POS in the same second get the same number.
@@ -349,7 +349,7 @@ namespace POSV.Stock
             buttonX4.Focus();
             StoreStorageInTicketAndDetail ticket = new StoreStorageInTicketAndDetail();
 
-            if (_OperateType == OperateType.Modify)
+            if (_OperateType == OperateType.EDIT)
             {
                 ticket.Id = _oldId;
             }
@@ -412,7 +412,7 @@ namespace POSV.Stock
                 ticket.DetailList = detailList;
 
                 Tuple<bool, string, string> res = null;
-                if (_OperateType == OperateType.Add)
+                if (_OperateType == OperateType.ADD)
                 {
                     res = StockUtils.AddStoreStorageOutTicket(ticket);
                 }
