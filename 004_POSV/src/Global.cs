@@ -504,8 +504,7 @@ namespace POSV
             }
             catch (Exception ex)
             {
-                // If loading throws, _globalConfig stays null, and every GlobalConfig* lookup then
-                // throws on ContainsKey.
+                this._globalConfig = this._globalConfig ?? new Dictionary<string, string>();
                 logger.Error(ex, "加载系统全局配置异常");
             }
         }
