@@ -419,7 +419,7 @@ namespace PosCloud
 
         private JObject AskgoodsDeliverModes(ApiRequest r)
         {
-            return List(Store.Table("deliverModes"));
+            return List(Store.Table("deliverModes").ToList());
         }
 
         private JObject AskgoodsTrialMoney(ApiRequest r)
