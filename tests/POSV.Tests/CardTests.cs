@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Resources;
+using Newtonsoft.Json.Linq;
+using POSV.Bean;
+using POSV.Card;
+using POSV.Entity;
+using POSV.HttpApi;
+using POSV.Utils;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // CardUtils against the cloud stand-in, on a fresh database registered the way RegisterUIControl does it.
+    [Collection("Database")]
+    public class CardTests : IClassFixture<CardTests.Cloud>
+    {
+        public class Cloud : IDisposable
+        {
+            private readonly Process _server;
+
+            public Cloud()
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
+                var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+                string script;
+                using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+                using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                    db.Execute("update [pos_urls] set [protocol] = 'http', [url] = @0, [enable] = 1 where [apiType] in ('Business', 'Card')", "127.0.0.1:" + port);
+                }
+                OpenApiUtils.Instance.Refresh();
+
+                _server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
+                _server.StandardOutput.ReadLine();
+                try
+                {
+                    Register();
+                }
+                catch (Exception)
+                {
+                    _server.Kill();
+                    throw;
+                }
+            }
+
+            // The keys of the poll code go to the Business and Card rows, as RegisterUIControl saves them.
+            private static void Register()
+            {
+                var pollCode = PosApi.ValidatePollCode("880001", "123456").Item3;
+                var authc = PosApi.PosRegister(new Authc { Id = IdWorkerUtils.Instance.NextId() }, pollCode).Item3;
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    const string keys = "update [pos_apis] set [tenantId] = @0, [appKey] = @1, [appSecret] = @2 where [apiType] = @3";
+                    db.Execute(keys, authc.TenantId, pollCode.Response.AppKey, pollCode.Response.AppSecret, ApiType.Business.ToString());
+                    db.Execute(keys, authc.TenantId, pollCode.CardAuth.AppKey, pollCode.CardAuth.AppSecret, ApiType.Card.ToString());
+                }
+                OpenApiUtils.Instance.Refresh();
+                Global.Instance.Authc = authc;
+            }
+
+            public void Dispose()
+            {
+                _server.Kill();
+            }
+        }
+
+        private const string Li = "8800010000000001", Wang = "8800010000000002";
+
+        public CardTests(Cloud cloud)
+        {
+        }
+
+        private static MemberCard Query(string cardNo)
+        {
+            var result = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "cardNo", Keyword = cardNo });
+            Assert.True(result.Item1, result.Item2);
+            return result.Item3.CardList[0];
+        }
+
+        /// <summary>Voucher, pre-authorisation and payment of yuan from the card, with its password or (null) without one.</summary>
+        private static Tuple<bool, string, CardTradePayResponse> Pay(string cardNo, int yuan, string password)
+        {
+            var tradeNo = "T" + IdWorkerUtils.Instance.NextId();
+            var voucher = CardUtils.CardTradeCreateVoucherNo(new CardTradeCreateVoucherNoRequest { TradeNo = tradeNo, TotalAmount = yuan * 100, Subject = "消费" });
+            Assert.True(voucher.Item1, voucher.Item2);
+            var card = CardUtils.CardTradeCreateCard(new CardTradeCreateCardRequest { TradeVoucherNo = voucher.Item3.TradeVoucherNo, TradeNo = tradeNo, CardNo = cardNo, Amount = yuan * 100 });
+            if (!card.Item1)
+            {
+                return new Tuple<bool, string, CardTradePayResponse>(false, card.Item2, null);
+            }
+            var passwd = password == null ? RSAFromPkcs8.encryptData((yuan * 100M).ToString(), RsaPublicKey, "UTF-8") : DesUtils.Encrypt(password);
+            return CardUtils.CardTradePay(new CardTradePayRequest
+            {
+                TradeVoucherNo = voucher.Item3.TradeVoucherNo, TradeNo = tradeNo, TotalAmount = yuan * 100, RealAmount = yuan * 100, PayCardAmount = yuan * 100, PointFlag = 2,
+                PayInfo = new List<PayInfo> { new PayInfo { PrePayment = card.Item3.PrePayment, CardNo = cardNo, Amount = yuan * 100, IsNoPwd = password == null ? 1 : 0, Passwd = passwd } }
+            });
+        }
+
+        // The card-pay resource, read the way Properties.Resources reads it.
+        private static string RsaPublicKey => new ResourceManager("POSV.Properties.Resources", typeof(Global).Assembly).GetString("RSAPublicKey");
+
+        [Fact]
+        public void CardNumberRulesTellMobileScanCodeRealCardAndFaceNumber()
+        {
+            Assert.Equal(MemberCardNoType.手机号, CardUtils.JudgeCardWay("880001", "13800000001"));
+            Assert.Equal(MemberCardNoType.未知, CardUtils.JudgeCardWay("880001", "12800000001"));
+            Assert.Equal(MemberCardNoType.电子卡号, CardUtils.JudgeCardWay("880001", "7000880001000000001"));
+            Assert.Equal(MemberCardNoType.未知, CardUtils.JudgeCardWay("880001", "7600880001000000001"));
+            Assert.Equal(MemberCardNoType.真实卡号, CardUtils.JudgeCardWay("880001", Li));
+            Assert.Equal(MemberCardNoType.未知, CardUtils.JudgeCardWay("990001", Li));
+            Assert.Equal(MemberCardNoType.卡面号, CardUtils.JudgeCardWay("880001", "8800000001"));
+        }
+
+        [Fact]
+        public void RechargeAddsTheAmountAndTheSchemesGiftToTheBalance()
+        {
+            var scheme = CardUtils.CardRechargeSchemeList(new CardRechargeSchemeListRequest { CardTypeId = Query(Wang).CardTypeId }).Item3.List[0];
+            var payVoucherNo = "0001_01" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            var result = CardUtils.CardRecharge(new CardRechargeRequest { CardNo = Wang, Amount = 10000, SchemeNo = scheme.SchemeNo, PayType = "现金", PayVoucherNo = payVoucherNo });
+
+            Assert.True(result.Item1, result.Item2);
+            Assert.Equal(new[] { 5000, 10000, 1000, 16000, 5000 }, new[] { result.Item3.Data.PreAmount, result.Item3.Data.Amount, result.Item3.Data.GiftAmount, result.Item3.Data.AftAmount, result.Item3.Data.GiftPoint });
+            Assert.Equal(160M, Query(Wang).TotalAmount);
+            Assert.Equal(160M, CardUtils.CardRechargeQuery(new CardRechargeQueryRequest { PayVoucherNo = payVoucherNo }).Item3.Data.AftAmount);
+            Assert.False(CardUtils.CardRecharge(new CardRechargeRequest { CardNo = Wang, Amount = 10000, SchemeNo = scheme.SchemeNo, PayVoucherNo = payVoucherNo }).Item1);
+        }
+
+        [Fact]
+        public void CardPayLowersTheBalanceAndAddsPoints()
+        {
+            var before = Query(Li);
+            var result = Pay(Li, 30, "123456");
+
+            Assert.True(result.Item1, result.Item2);
+            Assert.Equal((int)(before.TotalAmount - 30) * 100, result.Item3.CardList[0].AftAmount);
+            Assert.Equal(before.TotalAmount - 30, Query(Li).TotalAmount);
+            Assert.Equal(before.TotalPoint + 30, Query(Li).TotalPoint);
+            Assert.True(Pay(Li, 12, null).Item1);
+            Assert.Equal(before.TotalAmount - 42, Query(Li).TotalAmount);
+        }
+
+        [Fact]
+        public void WrongPasswordAndUnknownCardAreRefused()
+        {
+            Assert.Equal("密码错误", CardUtils.CardValid(new CardValidRequest { CardNo = Li, Passwd = "000000" }).Item2);
+            Assert.True(CardUtils.CardValid(new CardValidRequest { CardNo = Li, Passwd = "123456" }).Item1);
+            Assert.Equal("密码错误", Pay(Li, 1, "654321").Item2);
+            var unknown = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "cardNo", Keyword = "8800010000009999" });
+            Assert.Equal(new object[] { false, "会员卡不存在" }, new object[] { unknown.Item1, unknown.Item2 });
+        }
+
+        [Fact]
+        public void OpenedCardIsFoundAndALostCardCannotPayUntilReleased()
+        {
+            var real = CardUtils.QueryRealCardNo("8800000003");
+            Assert.True(real.Item1, real.Item2);
+            var open = CardUtils.CardOpen(new CardOpenRequest { CardNo = real.Item3.CardNo, Passwd = "8888", Mobile = "13900000003", Name = "赵六", Sex = "1" });
+            Assert.True(open.Item1, open.Item2);
+            var member = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "mobile", Keyword = "13900000003" }).Item3;
+            Assert.Equal(new[] { "赵六", real.Item3.CardNo }, new[] { member.Name, member.CardList[0].CardNo });
+            Assert.True(CardUtils.CardRecharge(new CardRechargeRequest { CardNo = real.Item3.CardNo, Amount = 5000, SchemeNo = "CZ01", PayVoucherNo = "lost" + IdWorkerUtils.Instance.NextId() }).Item1);
+
+            Assert.True(CardUtils.CardMissConfirm(new CardMissConfirmRequest { CardNo = real.Item3.CardNo, Passwd = DesUtils.Encrypt("8888") }).Item1);
+            Assert.Contains("挂失", Pay(real.Item3.CardNo, 10, "8888").Item2);
+            Assert.True(CardUtils.CardMissRelease(new CardMissReleaseRequest { CardNo = real.Item3.CardNo, Passwd = DesUtils.Encrypt("8888") }).Item1);
+            Assert.True(Pay(real.Item3.CardNo, 10, "8888").Item1);
+            Assert.Equal(40M, Query(real.Item3.CardNo).TotalAmount);
+        }
+    }
+}
