@@ -546,7 +546,7 @@ namespace POSV.ShoppingCart
                 payItem.StatusDesc = "现金快速结账";
                 payItem.PayTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 orderObject.Pays.Add(payItem);
-               
+                orderObject.ChangeAmount = Change;
 
                 // This is the balancing rule shared by all settle paths: the list amount must
                 // equal paid + discount + rounding-off. For example, 30.00 = 25.00 + 4.70 + 0.30.
@@ -2740,7 +2740,7 @@ namespace POSV.ShoppingCart
 
                         //使用商品集计算优惠
                         var relItemids = PromotionEngine.Instance.PromotionTasks.FindAll(x => x.PromotionSn == fineProm.PromotionId).Select(x => x.ValueId).ToList();
-                        PromotionUtils.Calculate(_orderObject, orderPromotion, relItemids);
+                        PromotionUtils.Calculate(_orderObject, orderPromotion, relItemids, null);
                     }
                     break;
                 case PromotionType.实体优惠券:
