@@ -19,7 +19,7 @@ namespace PosCloud
         private class Refusal : Exception
         {
             public string Code { get; }
-            public Refusal(string message, string code = "0") : base(message) { Code = code; }
+            public Refusal(string message, string code = "") : base(message) { Code = code; }
         }
 
         private static Func<ApiRequest, JObject> Card(Func<ApiRequest, JObject> handler)

@@ -16,7 +16,6 @@ using Xunit;
 namespace POSV.Tests
 {
     // CardUtils against the cloud stand-in, on a fresh database registered the way RegisterUIControl does it.
-    [Collection("Database")]
     public class CardTests : IClassFixture<CardTests.Cloud>
     {
         public class Cloud : IDisposable
@@ -37,6 +36,10 @@ namespace POSV.Tests
                 using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
                 using (var db = Global.Instance.OpenDataBase)
                 {
+                    foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                    // Endpoints and keys as a new database has them.
+                    db.Execute("delete from [pos_apis]");
+                    db.Execute("delete from [pos_urls]");
                     foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
                     db.Execute("update [pos_urls] set [protocol] = 'http', [url] = @0, [enable] = 1 where [apiType] in ('Business', 'Card')", "127.0.0.1:" + port);
                 }
@@ -166,7 +169,7 @@ namespace POSV.Tests
         {
             var real = CardUtils.QueryRealCardNo("8800000003");
             Assert.True(real.Item1, real.Item2);
-            var open = CardUtils.CardOpen(new CardOpenRequest { CardNo = real.Item3.CardNo, Passwd = "8888", Mobile = "13900000003", Name = "赵六", Sex = "1" });
+            var open = CardUtils.CardOpen(new CardOpenRequest { CardNo = real.Item3.CardNo, Passwd = "8888", Mobile = "13900000003", Name = "赵六", Sex = "1", IsSolar = "1" });
             Assert.True(open.Item1, open.Item2);
             var member = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "mobile", Keyword = "13900000003" }).Item3;
             Assert.Equal(new[] { "赵六", real.Item3.CardNo }, new[] { member.Name, member.CardList[0].CardNo });
