@@ -169,7 +169,7 @@ namespace POSV.Tests
         {
             var real = CardUtils.QueryRealCardNo("8800000003");
             Assert.True(real.Item1, real.Item2);
-            var open = CardUtils.CardOpen(new CardOpenRequest { CardNo = real.Item3.CardNo, Passwd = "8888", Mobile = "13900000003", Name = "赵六", Sex = "1", IsSolar = "1" });
+            var open = CardUtils.CardOpen(new CardOpenRequest { CardNo = real.Item3.CardNo, Passwd = "8888", Mobile = "13900000003", Name = "赵六", Sex = "1" });
             Assert.True(open.Item1, open.Item2);
             var member = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "mobile", Keyword = "13900000003" }).Item3;
             Assert.Equal(new[] { "赵六", real.Item3.CardNo }, new[] { member.Name, member.CardList[0].CardNo });

@@ -54,7 +54,7 @@ namespace POSV.Card
         public string Birthday { get; set; }
 
         [JsonProperty(PropertyName = "isSolar")]
-        public string IsSolar { get; set; }
+        public int IsSolar { get; set; }
 
         [JsonProperty(PropertyName = "qq")]
         public string QQ { get; set; }
@@ -124,7 +124,7 @@ namespace POSV.Card
         public string Birthday { get; set; }
 
         [JsonProperty(PropertyName = "isSolar")]
-        public string IsSolar { get; set; }
+        public int IsSolar { get; set; }
 
         [JsonProperty(PropertyName = "qq")]
         public string QQ { get; set; }
