@@ -1,5 +1,4 @@
 using NLog;
-using POSV.App;
 using POSV.Bean;
 using POSV.Printer;
 using POSV.ShoppingCart;
@@ -24,7 +23,7 @@ namespace POSV.Helper
             {
                 // If no printer is configured, the serialized default peripheral settings are
                 // used, so deserialization always gets a value.
-                labelPrinterJson = POSV.Utils.JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                labelPrinterJson = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralLabelPrinter"];
             }
             PrinterItem labelPrinter = POSV.Utils.JsonUtils.Deserialize<PrinterItem>(labelPrinterJson);
             return Trans2PrinterObject(labelPrinter);
@@ -472,7 +471,7 @@ namespace POSV.Helper
 
                     PrintContent printContet = new PrintContent();
                     printContet.Content = allBuilder;
-                    printContet.Format = RowFormat.Default;
+                    printContet.Format = RowFormat.None;
                     all.Add(printContet);
                     logger.Info("向打印机发送打印标签：" + allBuilder);
                     LabelPrinterUtils.PrintContent(pObject, all);
