@@ -38,7 +38,7 @@ namespace POSV.Member {
 
         private void OnControlBoxKeyboardClick(object sender, EventArgs e) {
             try {
-                KeyboardType keyboardType = KeyboardType.LOWER_CASE;
+                KeyboardType keyboardType = KeyboardType.英文;
                 PropertyInfo pi = base.ActiveControl.GetType().GetProperty("Keyboard");
                 if (pi != null) {
                     keyboardType = (KeyboardType)pi.GetValue(base.ActiveControl, null);
@@ -58,19 +58,19 @@ namespace POSV.Member {
                 String value = this.txtInput.Text;
                 var returnValue = JudgeCardWay(Global.Instance.Worker.TenantId, value);
                 switch (returnValue) {
-                    case IDENTIFY_FAIL:
+                    case 未知:
                         ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                         return;
-                    case MOBILE_NO:
+                    case 手机号:
                         CardInfoMessage("mobile");
                         break;
-                    case QRCODE_NO:
+                    case 电子卡号:
                         CardInfoMessage("scanCode");
                         break;
-                    case CARD_NO:
+                    case 真实卡号:
                         CardInfoMessage("cardNo");
                         break;
-                    case SURFACE_NO:
+                    case 卡面号:
                         CardInfoMessage("surfaceNo");
                         break;
                     default:                        

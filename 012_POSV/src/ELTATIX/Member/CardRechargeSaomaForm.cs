@@ -109,28 +109,28 @@ namespace POSV.Member
                 // appear.
                 switch (_payChannel)
                 {
-                    case PayChannelEnum.ALIPAY:   //支付宝\微信
+                    case PayChannelEnum.原生支付:   //支付宝\微信
                         this.QueryPayChannel_0();
                         break;
-                    case PayChannelEnum.CHINAUMS:
+                    case PayChannelEnum.POS通交易:
                         this.QueryPayChannel_2();
                         break;
-                    case PayChannelEnum.FUBEI:
+                    case PayChannelEnum.付呗支付:
                         this.QueryPayChannel_Fubei();
                         break;
-                    case PayChannelEnum.SS:
+                    case PayChannelEnum.嗖嗖支付:
                         this.QueryPayChannel_SS();
                         break;
-                    case PayChannelEnum.CCB:
+                    case PayChannelEnum.建行支付:
                         this.QueryPayChannel_CCB();
                         break;
-                    case PayChannelEnum.FY:
+                    case PayChannelEnum.富有支付:
                         this.QueryPayChannel_FUYOU();
                         break;
-                    case PayChannelEnum.DLB:
+                    case PayChannelEnum.哆啦宝:
                         this.QueryPayChannel_DLB();
                         break;
-                    case PayChannelEnum.UPAY:
+                    case PayChannelEnum.银联商务:
                         this.QueryPayChannel_UPAY();
                         break;
                     default:
@@ -422,28 +422,28 @@ namespace POSV.Member
                     // errors, so the charge below runs either way.
                     switch (this._payChannel)
                     {
-                        case PayChannelEnum.ALIPAY:   //支付宝\微信支付
+                        case PayChannelEnum.原生支付:   //支付宝\微信支付
                             this.PayChannel_0();
                             break;
-                        case PayChannelEnum.FUBEI:   //付呗
+                        case PayChannelEnum.付呗支付:   //付呗
                             this.PayChannel_Fubei();
                             break;
-                        case PayChannelEnum.CHINAUMS:
+                        case PayChannelEnum.POS通交易:
                             this.PayChannel_2();
                             break;
-                        case PayChannelEnum.SS:   //嗖嗖
+                        case PayChannelEnum.嗖嗖支付:   //嗖嗖
                             this.PayChannel_SS();
                             break;
-                        case PayChannelEnum.CCB:   //建行
+                        case PayChannelEnum.建行支付:   //建行
                             this.PayChannel_CCB();
                             break;
-                        case PayChannelEnum.FY:  //富有
+                        case PayChannelEnum.富有支付:  //富有
                             this.PayChannel_FUYOU();
                             break;
-                        case PayChannelEnum.DLB:   //哆啦宝
+                        case PayChannelEnum.哆啦宝:   //哆啦宝
                             this.PayChannel_DLB();
                             break;
-                        case PayChannelEnum.UPAY:  //银联商务
+                        case PayChannelEnum.银联商务:  //银联商务
                             this.PayChannel_UPAY();
                             break;
                         default:

@@ -120,28 +120,28 @@ namespace POSV.Member
                 // the queries always go through one provider.
                 switch (this._payChannel)
                 {
-                    case PayChannelEnum.WX_ALI:
+                    case PayChannelEnum.原生支付:
                         this.QueryPayChannel_0();
                         break;
-                    case PayChannelEnum.UMS_TRADE_PAY:
+                    case PayChannelEnum.POS通交易:
                         this.QueryPayChannel_2();
                         break;
-                    case PayChannelEnum.FUBEI:
+                    case PayChannelEnum.付呗支付:
                         this.QueryPayChannel_Fubei();
                         break;
-                    case PayChannelEnum.SS_PAY:
+                    case PayChannelEnum.嗖嗖支付:
                         this.QueryPayChannel_SS();
                         break;
-                    case PayChannelEnum.CCB_PAY:
+                    case PayChannelEnum.建行支付:
                         this.QueryPayChannel_CCB();
                         break;
-                    case PayChannelEnum.FUYOU:
+                    case PayChannelEnum.富有支付:
                         this.QueryPayChannel_FUYOU();
                         break;
-                    case PayChannelEnum.DLB_PAY:
+                    case PayChannelEnum.哆啦宝:
                         this.QueryPayChannel_DLB();
                         break;
-                    case PayChannelEnum.UMS_YS_PAY:
+                    case PayChannelEnum.银联商务:
                         this.QueryPayChannel_UPAY();
                         break;
                     default:
@@ -437,35 +437,35 @@ namespace POSV.Member
                         // program stops mid-payment.
                         switch (this._payChannel)
                         {
-                            case PayChannelEnum.WX_ALI:
+                            case PayChannelEnum.原生支付:
                                 this.PayChannel_0();
                                 break;
 
-                            case PayChannelEnum.FUBEI:
+                            case PayChannelEnum.付呗支付:
                                 this.PayChannel_Fubei();
                                 break;
 
-                            case PayChannelEnum.UMS_TRADE_PAY:
+                            case PayChannelEnum.POS通交易:
                                 this.PayChannel_2();
                                 break;
 
-                            case PayChannelEnum.SS_PAY:
+                            case PayChannelEnum.嗖嗖支付:
                                 this.PayChannel_SS();
                                 break;
 
-                            case PayChannelEnum.CCB_PAY:
+                            case PayChannelEnum.建行支付:
                                 this.PayChannel_CCB();
                                 break;
 
-                            case PayChannelEnum.FUYOU:
+                            case PayChannelEnum.富有支付:
                                 this.PayChannel_FUYOU();
                                 break;
 
-                            case PayChannelEnum.DLB_PAY:
+                            case PayChannelEnum.哆啦宝:
                                 this.PayChannel_DLB();
                                 break;
 
-                            case PayChannelEnum.UMS_YS_PAY:
+                            case PayChannelEnum.银联商务:
                                 this.PayChannel_UPAY();
                                 break;
                         }

@@ -466,7 +466,7 @@ namespace POSV.Member
             this.descriptionTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.descriptionTextBox.ForeColor = System.Drawing.Color.Black;
             this.descriptionTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.descriptionTextBox.Keyboard = POSV.KeyboardType.Chinese;
+            this.descriptionTextBox.Keyboard = POSV.KeyboardType.中文;
             this.descriptionTextBox.Location = new System.Drawing.Point(78, 10);
             this.descriptionTextBox.MaxLength = 100;
             this.descriptionTextBox.Multiline = true;

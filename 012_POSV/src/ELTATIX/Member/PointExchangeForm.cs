@@ -74,7 +74,7 @@ namespace POSV.Member
         {
             try
             {
-                var keyboardType = KeyboardType.English;
+                var keyboardType = KeyboardType.英文;
                 var property = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if (property != null)
                     keyboardType = (KeyboardType)property.GetValue(this.ActiveControl, null);
@@ -116,23 +116,23 @@ namespace POSV.Member
             {
                 string tenantId = txtInput.Text;
                 var way = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, tenantId);
-                if(way == MemberCardNoType.UnSurpport)
+                if(way == MemberCardNoType.未知)
                 {
                     ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                     return;
                 }
                 switch (way)
                 {
-                    case MemberCardNoType.PhoneNoEnum:
+                    case MemberCardNoType.手机号:
                         CardInfoMessage("mobile");
                         break;
-                    case MemberCardNoType.QrCodeType:
+                    case MemberCardNoType.电子卡号:
                         CardInfoMessage("scanCode");
                         break;
-                    case MemberCardNoType.CardNo:
+                    case MemberCardNoType.真实卡号:
                         CardInfoMessage("cardNo");
                         break;
-                    case MemberCardNoType.FaceNo:
+                    case MemberCardNoType.卡面号:
                         CardInfoMessage("surfaceNo");
                         break;
                 }

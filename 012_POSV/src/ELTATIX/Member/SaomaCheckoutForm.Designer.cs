@@ -219,7 +219,7 @@ namespace POSV.Member
             this.txtReChargeNo.Font = new System.Drawing.Font("宋体", 18F);
             this.txtReChargeNo.ForeColor = System.Drawing.Color.Black;
             this.txtReChargeNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtReChargeNo.Keyboard = KeyboardType.Full;
+            this.txtReChargeNo.Keyboard = KeyboardType.中文;
             this.txtReChargeNo.Location = new System.Drawing.Point(12, 4);
             this.txtReChargeNo.MaxLength = 128;
             this.txtReChargeNo.Name = "txtReChargeNo";

@@ -149,7 +149,7 @@ namespace POSV.Member
             _payChannel = verify.Item3;
             switch (_payChannel)
             {
-                case PayChannelEnum.WX:
+                case PayChannelEnum.原生支付:
 
                     // Under the WX channel, mode "04" is queried as Alipay and "05" as WeChat, the
                     // same split QueryFUYOUPayResult uses. Any other mode number runs no query and
@@ -168,25 +168,25 @@ namespace POSV.Member
                   
                     break;
               
-                case PayChannelEnum.CHINAUMS:
+                case PayChannelEnum.POS通交易:
                     QueryChinaUmsPayResult(cardRecharge);
                     break;
-                case PayChannelEnum.FUBEI:
+                case PayChannelEnum.付呗支付:
                     QueryFubeiPayResult(cardRecharge);
                     break;
-                case PayChannelEnum.SSPAY:
+                case PayChannelEnum.嗖嗖支付:
                     QuerySSPayResult(cardRecharge);
                     break;
-                case PayChannelEnum.CCB:
+                case PayChannelEnum.建行支付:
                     QueryCCBPayResult(cardRecharge);
                     break;
-                case PayChannelEnum.FUYOU:
+                case PayChannelEnum.富有支付:
                     QueryFUYOUPayResult(cardRecharge);
                     break;
-                case PayChannelEnum.DLB:
+                case PayChannelEnum.哆啦宝:
                     QueryDLBPayResult(cardRecharge);
                     break;
-                case PayChannelEnum.UPAY:
+                case PayChannelEnum.银联商务:
                     QueryUPAYPayResult(cardRecharge);
                     break;
             }

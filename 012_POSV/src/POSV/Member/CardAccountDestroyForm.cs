@@ -43,7 +43,7 @@ namespace POSV.Member {
 
         private void OnControlBoxKeyboardClick(Object sender, System.EventArgs e) {
             try {
-                KeyboardType keyboardType = KeyboardType.Numeric;
+                KeyboardType keyboardType = KeyboardType.数字;
                 PropertyInfo property = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if (property != null) keyboardType = (KeyboardType)property.GetValue(this.ActiveControl, null);
                 Form form = Application.OpenForms["VirtualKeyboard"];
@@ -72,22 +72,22 @@ namespace POSV.Member {
             if (!this.InputVerify()) return;
             var input = this.txtInput.Text;
             var way = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId,input);
-            if (way == MemberCardNoType.OTHERCARD) {
+            if (way == MemberCardNoType.未知) {
                 this.ShowMessage(this.lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
             //1.是否为手机号 2.非手机可能是扫码付也可能是会员卡
             switch (way) {
-                case MemberCardNoType.MOBILE:
+                case MemberCardNoType.手机号:
                     this.CardInfoMessage("mobile");
                     break;
-                case MemberCardNoType.CODE_SCAN:
+                case MemberCardNoType.电子卡号:
                     this.CardInfoMessage("scanCode");
                     break;
-                case MemberCardNoType.CARN_NO:
+                case MemberCardNoType.真实卡号:
                     this.CardInfoMessage("cardNo");
                     break;
-                case MemberCardNoType.SURFACE_NO:
+                case MemberCardNoType.卡面号:
                     this.CardInfoMessage("surfaceNo");
                     break;
             }

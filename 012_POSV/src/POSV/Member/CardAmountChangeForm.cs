@@ -64,7 +64,7 @@ namespace POSV.Member
             try
             {
                 // If the active control has no Keyboard property, the numeric keyboard is used.
-                var keyType = KeyboardType.Numberic;
+                var keyType = KeyboardType.数字;
                 var keyboardType = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if(keyboardType!=null) { keyType=(KeyboardType)keyboardType.GetValue(this.ActiveControl,null); }
                 // An already open VirtualKeyboard is reused by its form name so that only one is
@@ -91,23 +91,23 @@ namespace POSV.Member
                 // The detected input kind picks the Property key sent to the server. Input that
                 // cannot be recognised stops here and no query is made.
                 var memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, mobile);
-                if (memberCardNoType == MemberCardNoType.UNKOWN)
+                if (memberCardNoType == MemberCardNoType.未知)
                 {
                     ShowMessage(this.lblInfo, "无法识别的卡号,请确认", true);
                     return;
                 }
                 switch (memberCardNoType)
                 {  
-                    case MemberCardNoType.MOBILE:
+                    case MemberCardNoType.手机号:
                         CardInfoMessage("mobile");
                         break;
-                    case MemberCardNoType.SCAN:
+                    case MemberCardNoType.电子卡号:
                         CardInfoMessage("scanCode");
                         break;
-                    case MemberCardNoType.CARDNO:
+                    case MemberCardNoType.真实卡号:
                         CardInfoMessage("cardNo");
                         break;
-                    case MemberCardNoType.CARDSURFACENO:
+                    case MemberCardNoType.卡面号:
                         CardInfoMessage("surfaceNo");
                         break;
                 }

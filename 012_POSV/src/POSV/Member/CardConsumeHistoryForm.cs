@@ -61,7 +61,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType type = KeyboardType.Double;
+                KeyboardType type = KeyboardType.数字;
                 // A control's own Keyboard property picks the keyboard type. Controls without that
                 // property fall back to Double.
                 PropertyInfo info = ActiveControl.GetType().GetProperty("Keyboard");
@@ -90,7 +90,7 @@ namespace POSV.Member
                 // Input is classified per tenant. Unrecognised input stops here, before any member
                 // query is sent.
                 MemberCardNoType ctp = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, input);
-                if (ctp == MemberCardNoType.NONE)
+                if (ctp == MemberCardNoType.未知)
                 {
                     ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                     return;
@@ -99,16 +99,16 @@ namespace POSV.Member
                 // Each recognised type maps to the lookup key string the member query expects.
                 switch (ctp)
                 {
-                    case MemberCardNoType.MOBILE:
+                    case MemberCardNoType.手机号:
                         CardInfoMessage("mobile");
                         break;
-                    case MemberCardNoType.SCANCODE:
+                    case MemberCardNoType.电子卡号:
                         CardInfoMessage("scanCode");
                         break;
-                    case MemberCardNoType.CARDNO:
+                    case MemberCardNoType.真实卡号:
                         CardInfoMessage("cardNo");
                         break;
-                    case MemberCardNoType.FACENO:
+                    case MemberCardNoType.卡面号:
                         CardInfoMessage("surfaceNo");
                         break;
                 }

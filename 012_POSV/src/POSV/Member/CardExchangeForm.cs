@@ -62,7 +62,7 @@ namespace POSV.Member
         {
             try
             {
-                var di = KeyboardType.ENGLISH;
+                var di = KeyboardType.英文;
                 // A control that has a Keyboard property picks the keyboard layout; otherwise
                 // English is used.
                 var pi = this.ActiveControl.GetType().GetProperty("Keyboard");
@@ -126,7 +126,7 @@ namespace POSV.Member
             {
                 var curText = this.txtInput.Text;
                 var memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, curText);
-                if (memberCardNoType == MemberCardNoType.Unknown) 
+                if (memberCardNoType == MemberCardNoType.未知) 
                 {
                     this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                     return;
@@ -135,16 +135,16 @@ namespace POSV.Member
                 // The trimmed input is sent as the keyword.
                 switch (memberCardNoType)
                 {
-                    case MemberCardNoType.Mobile:
+                    case MemberCardNoType.手机号:
                         CardInfoMessage("mobile");
                         break;
-                    case MemberCardNoType.BarCode:
+                    case MemberCardNoType.电子卡号:
                         CardInfoMessage("scanCode");
                         break;
-                    case MemberCardNoType.CardNo:
+                    case MemberCardNoType.真实卡号:
                         CardInfoMessage("cardNo");
                         break;
-                    case MemberCardNoType.SurfaceNo:
+                    case MemberCardNoType.卡面号:
                         CardInfoMessage("surfaceNo");
                         break;
                 }
@@ -307,24 +307,24 @@ namespace POSV.Member
             }
             var newCardNo = this.numericTextBox2.Text;
             var memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, newCardNo);
-            if (memberCardNoType == MemberCardNoType.Unknown)
+            if (memberCardNoType == MemberCardNoType.未知)
             {
                 this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
-            if (memberCardNoType == MemberCardNoType.Mobile)
+            if (memberCardNoType == MemberCardNoType.手机号)
             {
                 this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
-            if (memberCardNoType == MemberCardNoType.BarCode)
+            if (memberCardNoType == MemberCardNoType.电子卡号)
             {
                 this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
             // Only a card number or a face number passes to here. A face number is replaced by the
             // real card number, and if that lookup fails the dialog never opens.
-            if (CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, newCardNo) == MemberCardNoType.SurfaceNo)
+            if (CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, newCardNo) == MemberCardNoType.卡面号)
             {
                 var cardNoQueryResponse = CardUtils.QueryRealCardNo(newCardNo);
                 if (cardNoQueryResponse.Item1)
@@ -351,22 +351,22 @@ namespace POSV.Member
         {
             var newCardNo = this.numericTextBox2.Text;
             var memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, newCardNo);
-            if (memberCardNoType == MemberCardNoType.Unknown)
+            if (memberCardNoType == MemberCardNoType.未知)
             {
                 this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
-            if (memberCardNoType == MemberCardNoType.Mobile)
+            if (memberCardNoType == MemberCardNoType.手机号)
             {
                 this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
-            if (memberCardNoType == MemberCardNoType.BarCode)
+            if (memberCardNoType == MemberCardNoType.电子卡号)
             {
                 this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                 return;
             }
-            if (CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, newCardNo) == MemberCardNoType.SurfaceNo)
+            if (CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, newCardNo) == MemberCardNoType.卡面号)
             {
                 var cardNoQueryResponse = CardUtils.QueryRealCardNo(newCardNo);
                 if (cardNoQueryResponse.Item1)

@@ -33,7 +33,7 @@ namespace POSV.Member
         /// dialog both read it afterwards.
         /// </summary>
         private string cardOpenNo;
-        private MemberCardReadType _currentReadCardType = MemberCardReadType.PhoneNumber;
+        private MemberCardReadType _currentReadCardType = MemberCardReadType.手机号码;
         private MemberCardItem _currentCardItem;
 
         private System.ComponentModel.IContainer components = null;
@@ -91,18 +91,18 @@ namespace POSV.Member
             _currentCardItem = JsonUtils.Deserialize<MemberCardItem>(Global.Instance.GlobalConfigStringValue("CashierMemberCard"));
             // The type selector panel is shown only when more than two read types are configured.
             panelReadCardType.Visible = _currentCardItem.ListReader.Count > 2;
-            radioButtonMobile.Visible = _currentCardItem.ListReader.Contains(MemberCardReadType.PhoneNumber) || _currentCardItem.ListReader.Contains(MemberCardReadType.WeixinNumber);
-            radioButtonCardNo.Visible = _currentCardItem.ListReader.Contains(MemberCardReadType.CardNo);
+            radioButtonMobile.Visible = _currentCardItem.ListReader.Contains(MemberCardReadType.手机号码) || _currentCardItem.ListReader.Contains(MemberCardReadType.电子卡);
+            radioButtonCardNo.Visible = _currentCardItem.ListReader.Contains(MemberCardReadType.磁条卡或IC卡);
             // Setting Checked raises CheckedChanged, which runs OnSelectTypeCheckedChanged. If
             // DefaultType matches neither case, _currentReadCardType keeps its PhoneNumber initial
             // value.
             switch (_currentCardItem.DefaultType)
             {
-                case MemberCardReadType.CardNo:
+                case MemberCardReadType.磁条卡或IC卡:
                     radioButtonCardNo.Checked = true;
                     break;
-                case MemberCardReadType.PhoneNumber:
-                case MemberCardReadType.WeixinNumber:
+                case MemberCardReadType.手机号码:
+                case MemberCardReadType.电子卡:
                     radioButtonMobile.Checked = true;
                     break;
             }
@@ -148,15 +148,15 @@ namespace POSV.Member
         {
             switch (_currentReadCardType)
             {
-                case MemberCardReadType.CardNo:
+                case MemberCardReadType.磁条卡或IC卡:
                     if (String.IsNullOrEmpty(txtCardNo.Text.Trim()))
                     {
                         ShowMessage(lblInfo, "请刷卡或挥卡", false);
                         return false;
                     }
                     break;
-                case MemberCardReadType.PhoneNumber:
-                case MemberCardReadType.WeixinNumber:
+                case MemberCardReadType.手机号码:
+                case MemberCardReadType.电子卡:
                     if (String.IsNullOrEmpty(txtCardNo.Text.Trim()))
                     {
                         ShowMessage(lblInfo, "请输入手机号码", false);
@@ -203,18 +203,18 @@ namespace POSV.Member
                 string _queryKeyword = txtCardNo.Text.Trim();
                 switch (_currentReadCardType)
                 {
-                    case MemberCardReadType.PhoneNumber:
-                    case MemberCardReadType.WeixinNumber:
+                    case MemberCardReadType.手机号码:
+                    case MemberCardReadType.电子卡:
                         _queryProperty = "mobile";
                         _openCardPermission = NewMemberElecCard();
                         break;
-                    case MemberCardReadType.CardNo:
+                    case MemberCardReadType.磁条卡或IC卡:
                         _queryProperty = "cardNo";
                         // A physical card number is first resolved to its account card number.
                         // That resolved number is then used both to open the card and to query it
                         // back. If resolving fails, the flow stops before any account is created.
                         MemberCardNoType cardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, _queryKeyword);
-                        if (cardNoType == MemberCardNoType.RealCardNo)
+                        if (cardNoType == MemberCardNoType.卡面号)
                         {
                             var cardNoRealQueryResult = CardUtils.QueryRealCardNo(_queryKeyword);
                             if (cardNoRealQueryResult.Item1)
@@ -289,7 +289,7 @@ namespace POSV.Member
             }
         }
 
-        private void Form_OnRechargeClick(Object sender, POSV.Component.NotifyEventArgs e)
+        private void Form_OnRechargeClick(Object sender, POSV.NotifyEventArgs e)
         {
             // Re-raised with the key "memberRecharge" and the result dialog's Data. With no
             // subscriber, the request is dropped.
@@ -428,7 +428,7 @@ namespace POSV.Member
             Global.Instance.GlobalConfigBoolValue("CashierAllowInputCardNo", true);
             switch (_currentReadCardType)
             {
-                case MemberCardReadType.CardNo:
+                case MemberCardReadType.磁条卡或IC卡:
                     this.ShowMessage(lblInfo, "请刷卡或挥卡");
                     this.txtCardNo.ReadOnly = false;
                     this.lblCardNo.Text = "会员卡号:";
@@ -441,8 +441,8 @@ namespace POSV.Member
                     this.ButtonReadCard.Enabled = true;
                     this.ButtonWeixinOpen.Enabled = false;
                     break;
-                case MemberCardReadType.PhoneNumber:
-                case MemberCardReadType.WeixinNumber:
+                case MemberCardReadType.手机号码:
+                case MemberCardReadType.电子卡:
                     this.ShowMessage(lblInfo, "请输入11位手机号码");
                     this.txtCardNo.ReadOnly = false;
                     this.lblCardNo.Text = "手机号码:";
@@ -477,7 +477,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType _keyboardType = KeyboardType.OSK;
+                KeyboardType _keyboardType = KeyboardType.中文;
                 //获取当前控件的键盘类型
                 PropertyInfo _propertyInfo = ActiveControl.GetType().GetProperty("Keyboard");
                 if (_propertyInfo != null)
@@ -506,8 +506,8 @@ namespace POSV.Member
         {
             switch (_currentReadCardType)
             {
-                case MemberCardReadType.PhoneNumber:
-                case MemberCardReadType.WeixinNumber:
+                case MemberCardReadType.手机号码:
+                case MemberCardReadType.电子卡:
                     this.txtMobile.Text = txtCardNo.Text;
                     break;
             }
@@ -833,7 +833,7 @@ namespace POSV.Member
             this.txtCreNo.DisabledBackColor = System.Drawing.Color.White;
             this.txtCreNo.Font = new System.Drawing.Font("宋体", 18F);
             this.txtCreNo.ForeColor = System.Drawing.Color.Black;
-            this.txtCreNo.Keyboard = KeyboardType.OSK;
+            this.txtCreNo.Keyboard = KeyboardType.中文;
             this.txtCreNo.Location = new System.Drawing.Point(369, 205);
             this.txtCreNo.Name = "txtCreNo";
             this.txtCreNo.PreventEnterBeep = true;
@@ -905,7 +905,7 @@ namespace POSV.Member
             this.txtMemberName.Font = new System.Drawing.Font("宋体", 18F);
             this.txtMemberName.ForeColor = System.Drawing.Color.Black;
             this.txtMemberName.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtMemberName.Keyboard = KeyboardType.Chinese;
+            this.txtMemberName.Keyboard = KeyboardType.中文;
             this.txtMemberName.Location = new System.Drawing.Point(105, 116);
             this.txtMemberName.Name = "txtMemberName";
             this.txtMemberName.PreventEnterBeep = true;

@@ -128,7 +128,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.Number;
+                KeyboardType keyboardType = KeyboardType.数字;
                 // A control can choose its keyboard through a "Keyboard" property; without one the
                 // numeric keyboard is used.
                 PropertyInfo info = this.ActiveControl.GetType().GetProperty("Keyboard");
@@ -437,7 +437,7 @@ namespace POSV.Member
                     var memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, code);
                     // Unrecognised input stops here; the grid and the stored member keep their
                     // previous values.
-                    if (memberCardNoType == MemberCardNoType.Null)
+                    if (memberCardNoType == MemberCardNoType.未知)
                     {
                         base.ShowToastNotify(this, "无法识别的卡号,请确认");
                         return;
@@ -445,16 +445,16 @@ namespace POSV.Member
 
                     switch (memberCardNoType)
                     {
-                        case MemberCardNoType.Mobile:
+                        case MemberCardNoType.手机号:
                             CardInfoMessage("mobile");
                             break;
-                        case MemberCardNoType.MemberCode:
+                        case MemberCardNoType.电子卡号:
                             CardInfoMessage("scanCode");
                             break;
-                        case MemberCardNoType.CardNo:
+                        case MemberCardNoType.真实卡号:
                             CardInfoMessage("cardNo");
                             break;
-                        case MemberCardNoType.SurfaceNo:
+                        case MemberCardNoType.卡面号:
                             CardInfoMessage("surfaceNo");
                             break;
                     }

@@ -138,24 +138,24 @@ namespace POSV.Member
                 string keyword = this.txtInput.Text;
                 //卡号验证
                 MemberCardNoType type = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, keyword);
-                if (type == MemberCardNoType.ZERO)
+                if (type == MemberCardNoType.未知)
                 {
                     this.ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                     return;
                 }
-                else if (type == MemberCardNoType.MOBILE)
+                else if (type == MemberCardNoType.手机号)
                 {
                     CardInfoMessage("mobile");
                 }
-                else if (type == MemberCardNoType.SCANCODE)
+                else if (type == MemberCardNoType.电子卡号)
                 {
                     CardInfoMessage("scanCode");
                 }
-                else if (type == MemberCardNoType.CARD)
+                else if (type == MemberCardNoType.真实卡号)
                 {
                     CardInfoMessage("cardNo");
                 }
-                else if (type == MemberCardNoType.FACE)
+                else if (type == MemberCardNoType.卡面号)
                 {
                     CardInfoMessage("surfaceNo");
                 }
@@ -274,7 +274,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.SMALLKEYPAD;
+                KeyboardType keyboardType = KeyboardType.数字;
 
                 var property = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if (property != null)

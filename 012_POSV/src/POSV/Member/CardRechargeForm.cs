@@ -258,7 +258,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.Numeric;
+                KeyboardType keyboardType = KeyboardType.数字;
                 // Controls that have a Keyboard property choose the keyboard type; all others get
                 // the numeric one.
                 PropertyInfo pi = this.ActiveControl.GetType().GetProperty("Keyboard");
@@ -301,12 +301,12 @@ namespace POSV.Member
                 MemberCardNoType memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, input);
                 switch (memberCardNoType)
                 {
-                    case MemberCardNoType.NONE:
+                    case MemberCardNoType.未知:
                         ShowMessage(lblInfo, "无法识别的卡号,请确认", true); break;
-                    case MemberCardNoType.MEMBER_PHONENO: CardInfoMessage("mobile"); break;
-                    case MemberCardNoType.MEMBER_BARCODE: CardInfoMessage("scanCode"); break;
-                    case MemberCardNoType.ENTITY_CARDNO: CardInfoMessage("cardNo"); break;
-                    case MemberCardNoType.OTHERS: CardInfoMessage("surfaceNo"); break;
+                    case MemberCardNoType.手机号: CardInfoMessage("mobile"); break;
+                    case MemberCardNoType.电子卡号: CardInfoMessage("scanCode"); break;
+                    case MemberCardNoType.真实卡号: CardInfoMessage("cardNo"); break;
+                    case MemberCardNoType.卡面号: CardInfoMessage("surfaceNo"); break;
                 }
             }
         }

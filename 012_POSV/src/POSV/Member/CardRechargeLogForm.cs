@@ -471,7 +471,7 @@ namespace POSV.Member
 			this.noTextBox.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
 			this.noTextBox.ForeColor = Color.Black;
 			this.noTextBox.ImeMode = ImeMode.On;
-			this.noTextBox.Keyboard = KeyboardType.Full;
+			this.noTextBox.Keyboard = KeyboardType.中文;
 			this.noTextBox.Location = new Point(431, 12);
 			this.noTextBox.Name = "noTextBox";
 			this.noTextBox.PreventEnterBeep = true;

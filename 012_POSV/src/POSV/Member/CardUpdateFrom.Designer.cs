@@ -321,7 +321,7 @@ namespace POSV.Member
             this.txtMemberName.Font = new System.Drawing.Font("宋体", 18F);
             this.txtMemberName.ForeColor = System.Drawing.Color.Black;
             this.txtMemberName.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtMemberName.Keyboard = POSV.Component.KeyboardType.All;
+            this.txtMemberName.Keyboard = KeyboardType.中文;
             this.txtMemberName.Location = new System.Drawing.Point(94, 3);
             this.txtMemberName.Name = "txtMemberName";
             this.txtMemberName.PreventEnterBeep = true;

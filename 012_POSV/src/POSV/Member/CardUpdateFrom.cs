@@ -45,9 +45,9 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.Number;
+                KeyboardType keyboardType = KeyboardType.数字;
                 // Controls without a Keyboard property get the numeric keyboard. txtMemberName
-                // declares KeyboardType.All.
+                // declares KeyboardType.中文.
                 PropertyInfo keyboardPropr = ActiveControl.GetType().GetProperty("Keyboard");
                 if (keyboardPropr != null)
                 {
@@ -182,7 +182,7 @@ namespace POSV.Member
             {
                 String input = txtInput.Text;
                 MemberCardNoType cardWay = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, input);
-                if (MemberCardNoType.UNKNOW == cardWay)
+                if (MemberCardNoType.未知 == cardWay)
                 {
                     ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                     return;
@@ -191,16 +191,16 @@ namespace POSV.Member
                 // Electronic card numbers are refused here.
                 switch (cardWay)
                 {
-                    case MemberCardNoType.MOBILE:
+                    case MemberCardNoType.手机号:
                         CardInfoMessage("mobile");
                         break;
-                    case MemberCardNoType.ELECT:
+                    case MemberCardNoType.电子卡号:
                         ShowMessage(lblInfo, "不支持电子卡号", true);
                         break;
-                    case MemberCardNoType.PHYSIC:
+                    case MemberCardNoType.真实卡号:
                         CardInfoMessage("cardNo");
                         break;
-                    case MemberCardNoType.SURFACE:
+                    case MemberCardNoType.卡面号:
                         CardInfoMessage("surfaceNo");
                         break;
                 }

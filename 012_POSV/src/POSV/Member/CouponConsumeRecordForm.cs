@@ -74,7 +74,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.All;
+                KeyboardType keyboardType = KeyboardType.中文;
                 // Reads the Keyboard property by reflection so each input control can choose its
                 // keyboard type. Controls without one fall back to All.
                 PropertyInfo prop = ActiveControl.GetType().GetProperty("Keyboard");

@@ -18,6 +18,6 @@ namespace POSV.Member
         /// </summary>
         private static Logger logger = LogManager.GetCurrentClassLogger();
         ///支付渠道
-        private PayChannelEnum _payChannel = PayChannelEnum.Unknown;
+        private PayChannelEnum _payChannel = PayChannelEnum.无;
     }
 }

@@ -160,7 +160,7 @@ namespace POSV.Member
         {
             try
             {
-                var type = KeyboardType.QwertyOnly;
+                var type = KeyboardType.英文;
                 // The keyboard layout is read from the active control's Keyboard property when it
                 // has one. Otherwise QwertyOnly is used.
                 var propertyInfo = ActiveControl.GetType().GetProperty("Keyboard");

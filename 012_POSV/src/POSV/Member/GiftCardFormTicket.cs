@@ -357,7 +357,7 @@ namespace POSV.Member
                         switch (model.PayChannel)
                         {
                             //直连
-                            case PayChannelEnum.Direct:
+                            case PayChannelEnum.原生支付:
                                 {
                                     var ret = PayApi.AlipayApi.RefundAndQuery(AccountTypeEnum.SELF, model.VoucherNo, model.Amount, backTradeNo, "正常退款", 60);
                                     if (!ret.Item1)
@@ -367,7 +367,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //付呗
-                            case PayChannelEnum.FuBei:
+                            case PayChannelEnum.付呗支付:
                                 {
                                     var fubei = PayApi.FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                     if (fubei.Item1)
@@ -397,7 +397,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //嗖嗖
-                            case PayChannelEnum.SSPay:
+                            case PayChannelEnum.嗖嗖支付:
                                 {
                                     var ss = PayApi.SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                     if (ss.Item1)
@@ -436,7 +436,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //建行
-                            case PayChannelEnum.CCB:
+                            case PayChannelEnum.建行支付:
                                 {
                                     var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                     if (ccb.Item1)
@@ -484,7 +484,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //富友
-                            case PayChannelEnum.FUYOU:
+                            case PayChannelEnum.富有支付:
                                 {
                                     var dlb = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
@@ -511,7 +511,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //哆啦宝
-                            case PayChannelEnum.DUOLABAO:
+                            case PayChannelEnum.哆啦宝:
                                 {
                                     var dlb = PayApi.DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
@@ -539,7 +539,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //银联商务
-                            case PayChannelEnum.UPAY:
+                            case PayChannelEnum.银联商务:
                                 {
                                     var fuyou = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (fuyou.Item1)
@@ -585,7 +585,7 @@ namespace POSV.Member
                         switch (model.PayChannel)
                         {
                             //直连
-                            case PayChannelEnum.Direct:
+                            case PayChannelEnum.原生支付:
                                 {
                                     var ret = PayApi.WeixinApi.RefundAndQuery(AccountTypeEnum.SELF, model.VoucherNo, model.Amount, model.Amount, backTradeNo, "正常退款", 100);
                                     if (!ret.Item1)
@@ -595,7 +595,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //付呗
-                            case PayChannelEnum.FuBei:
+                            case PayChannelEnum.付呗支付:
                                 {
                                     var fubei = PayApi.FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                     if (fubei.Item1)
@@ -622,7 +622,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //嗖嗖
-                            case PayChannelEnum.SSPay:
+                            case PayChannelEnum.嗖嗖支付:
                                 {
                                     var ss = PayApi.SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                     if (ss.Item1)
@@ -658,7 +658,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //建行
-                            case PayChannelEnum.CCB:
+                            case PayChannelEnum.建行支付:
                                 {
                                     var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                     if (ccb.Item1)
@@ -703,7 +703,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //富友
-                            case PayChannelEnum.FUYOU:
+                            case PayChannelEnum.富有支付:
                                 {
                                     var dlb = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)
@@ -727,7 +727,7 @@ namespace POSV.Member
                                     break;
                                 }
                             //哆啦宝
-                            case PayChannelEnum.DUOLABAO:
+                            case PayChannelEnum.哆啦宝:
                                 {
                                     var dlb = PayApi.DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                     if (dlb.Item1)

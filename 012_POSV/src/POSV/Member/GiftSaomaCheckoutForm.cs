@@ -247,7 +247,7 @@ namespace POSV.Member
             //[3].业务逻辑：判断使用哪个银联支付参数进行支付
             switch (_payChannel)
             {
-                case PayChannelEnum.WxPay:
+                case PayChannelEnum.原生支付:
                     // For this channel, pay mode "04" goes to the Alipay query and "05" to the
                     // WeChat query. Any other number does nothing and shows no message.
                     switch (CurrentPayMode.No)
@@ -261,25 +261,25 @@ namespace POSV.Member
                     }
                     break;
                 // A channel that is not listed here ends the click without a query or a message.
-                case PayChannelEnum.ChinaUms://同步支付处理 
+                case PayChannelEnum.POS通交易://同步支付处理 
                     QueryChinaUmsPayResult(orderNo);
                     break;
-                case PayChannelEnum.FUBEI://同步支付处理 
+                case PayChannelEnum.付呗支付://同步支付处理 
                     QueryFubeiPayResult(orderNo);
                     break;
-                case PayChannelEnum.SSPAY://同步支付处理 
+                case PayChannelEnum.嗖嗖支付://同步支付处理 
                     QuerySSPayResult(orderNo);
                     break;
-                case PayChannelEnum.CCB://同步支付处理 
+                case PayChannelEnum.建行支付://同步支付处理 
                     QueryCCBPayResult(orderNo);
                     break;
-                case PayChannelEnum.FUYOUPAY://同步支付处理 
+                case PayChannelEnum.富有支付://同步支付处理 
                     QueryFUYOUPayResult(orderNo);
                     break;
-                case PayChannelEnum.DLBMBPAY://同步支付处理 
+                case PayChannelEnum.哆啦宝://同步支付处理 
                     QueryDLBPayResult(orderNo);
                     break;
-                case PayChannelEnum.UMSZJPAY://同步支付处理 
+                case PayChannelEnum.银联商务://同步支付处理 
                     QueryUPAYPayResult(orderNo);
                     break;
             }
@@ -1105,7 +1105,7 @@ namespace POSV.Member
             this.txtReChargeNo.Font = new System.Drawing.Font("宋体", 18F);
             this.txtReChargeNo.ForeColor = System.Drawing.Color.Black;
             this.txtReChargeNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtReChargeNo.Keyboard = KeyboardType.Full;
+            this.txtReChargeNo.Keyboard = KeyboardType.中文;
             this.txtReChargeNo.Location = new System.Drawing.Point(12, 4);
             this.txtReChargeNo.MaxLength = 128;
             this.txtReChargeNo.Name = "txtReChargeNo";

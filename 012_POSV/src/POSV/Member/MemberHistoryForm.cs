@@ -207,7 +207,7 @@ namespace POSV.Member
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.DigitKeyboard;
+                KeyboardType keyboardType = KeyboardType.数字;
                 // A control that exposes a Keyboard property chooses the keyboard layout. Any
                 // other control gets the digit keyboard.
                 PropertyInfo propertyInfo = ActiveControl.GetType().GetProperty("Keyboard");
@@ -277,7 +277,7 @@ namespace POSV.Member
                 MemberCardNoType cardWay = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, inputCardNo );
                 // An unrecognised number shows a message and skips the query. The previous
                 // property and keyword stay in place for later page changes.
-                if (cardWay == MemberCardNoType.NOT_FOUND)
+                if (cardWay == MemberCardNoType.未知)
                 {
                     ShowToastNotify(this, "无法识别的卡号,请确认");
                     return;
@@ -286,16 +286,16 @@ namespace POSV.Member
                 // previous query.
                 switch (cardWay)
                 {
-                    case MemberCardNoType.MOBILE:
+                    case MemberCardNoType.手机号:
                         property = "mobile"; //根据手机号查询
                         break;
-                    case MemberCardNoType.SCAN:
+                    case MemberCardNoType.电子卡号:
                         property = "scanCode"; //根据扫码查询
                         break;
-                    case MemberCardNoType.CARD_NBR:
+                    case MemberCardNoType.真实卡号:
                         property = "cardNo"; //根据卡号查询
                         break;
-                    case MemberCardNoType.SURFACE:
+                    case MemberCardNoType.卡面号:
                         property = "surfaceNo"; //根据卡面号查询
                         break;
                 }
@@ -412,23 +412,23 @@ namespace POSV.Member
 
                 // 识别输入的卡号属于哪种方式
                 MemberCardNoType cardWay = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, inputCardNo);
-                if (cardWay == MemberCardNoType.NOT_FOUND)
+                if (cardWay == MemberCardNoType.未知)
                 {
                     ShowToastNotify(this, "无法识别的卡号,请确认");
                     return;
                 }
                 switch (cardWay)
                 {
-                    case MemberCardNoType.MOBILE:
+                    case MemberCardNoType.手机号:
                         property = "mobile"; //根据手机号查询
                         break;
-                    case MemberCardNoType.SCAN:
+                    case MemberCardNoType.电子卡号:
                         property = "scanCode"; //根据扫码查询
                         break;
-                    case MemberCardNoType.CARD_NBR:
+                    case MemberCardNoType.真实卡号:
                         property = "cardNo"; //根据卡号查询
                         break;
-                    case MemberCardNoType.SURFACE:
+                    case MemberCardNoType.卡面号:
                         property = "surfaceNo"; //根据卡面号查询
                         break;
                 }

@@ -72,7 +72,7 @@ namespace POSV.Member
             {
                 // A control with no Keyboard property gets a numeric keyboard without a decimal
                 // point.
-                KeyboardType type = KeyboardType.NumberNoneDecimal;
+                KeyboardType type = KeyboardType.数字;
                 PropertyInfo pi = ActiveControl.GetType().GetProperty("Keyboard");
                 if (pi != null)
                 {
@@ -146,23 +146,23 @@ namespace POSV.Member
                 MemberCardNoType memberCardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, c);
                 // An unrecognised number stops here, leaving the fields, grid and totals from the
                 // previous query untouched.
-                if (memberCardNoType == MemberCardNoType.None)
+                if (memberCardNoType == MemberCardNoType.未知)
                 {
                    base.ShowToastNotify(this, "无法识别的卡号,请确认");
                     return;
                 }
                 switch (memberCardNoType)
                 {
-                    case MemberCardNoType.Mobile:
+                    case MemberCardNoType.手机号:
                         property = "mobile";
                         break;
-                    case MemberCardNoType.ScanCode:
+                    case MemberCardNoType.电子卡号:
                         property = "scanCode";
                         break;
-                    case MemberCardNoType.MemberCardNo:
+                    case MemberCardNoType.真实卡号:
                         property = "cardNo";
                         break;
-                    case MemberCardNoType.CardFaceNo:
+                    case MemberCardNoType.卡面号:
                         property = "surfaceNo";
                         break;
                 }

@@ -259,7 +259,7 @@ namespace POSV.Member
         public static Tuple<bool, string, PayChannelEnum> VerifyInputValue(string payCode, PayMode payMode)
         {
             // Default channel, returned as is when the settings name none or an unknown one.
-            PayChannelEnum channelEnum = PayChannelEnum.支付宝Or微信;
+            PayChannelEnum channelEnum = PayChannelEnum.原生支付;
             bool result = false;
             var ps = payMode.Body;
             // This empty check runs before the channel lookup because every later step reads from
@@ -272,7 +272,7 @@ namespace POSV.Member
             string channel = (ps.ContainsKey("channel") ? ps["channel"].ToString() : "").ToLower();
             if (string.IsNullOrEmpty(channel))
             {
-                channelEnum = PayChannelEnum.支付宝Or微信;
+                channelEnum = PayChannelEnum.原生支付;
             }
             else
             {
@@ -285,10 +285,10 @@ namespace POSV.Member
                     case "wxpay":
                     case "subalipay":
                     case "subwxpay":
-                        channelEnum = PayChannelEnum.支付宝Or微信;
+                        channelEnum = PayChannelEnum.原生支付;
                         break;
                     case "ylswpos":
-                        channelEnum = PayChannelEnum.POS通;
+                        channelEnum = PayChannelEnum.POS通交易;
                         break;
                     case "kszf":
                         channelEnum = PayChannelEnum.嗖嗖支付;
@@ -303,7 +303,7 @@ namespace POSV.Member
                         channelEnum = PayChannelEnum.富有支付;
                         break;
                     case "duolabao":
-                        channelEnum = PayChannelEnum.哆啦宝支付;
+                        channelEnum = PayChannelEnum.哆啦宝;
                         break;
                     case "upay":
                         channelEnum = PayChannelEnum.银联商务;
@@ -315,7 +315,7 @@ namespace POSV.Member
             }
             switch (channelEnum)
             {
-                case PayChannelEnum.支付宝Or微信:
+                case PayChannelEnum.原生支付:
                     // Inside the combined WeChat/Alipay channel the wallet is told apart by the
                     // pay mode number that GetPayMode assigned from the code prefix: "04" is
                     // checked as Alipay and "05" as WeChat; any other number gives false without
@@ -333,7 +333,7 @@ namespace POSV.Member
                             break;
                     }
                     break;
-                case PayChannelEnum.POS通:
+                case PayChannelEnum.POS通交易:
                     result = VerifyChinaUmsPay(payCode, payMode).Item1;
                     break;
                 case PayChannelEnum.嗖嗖支付:
@@ -348,7 +348,7 @@ namespace POSV.Member
                 case PayChannelEnum.富有支付:
                     result = VerifyFUYOUPay(payCode, payMode).Item1;
                     break;
-                case PayChannelEnum.哆啦宝支付:
+                case PayChannelEnum.哆啦宝:
                     result = VerifyDLBPay(payCode, payMode).Item1;
                     break;
                 case PayChannelEnum.银联商务:
