@@ -16,6 +16,7 @@ using POSV.Payment.DuoLaBao.Result;
 using POSV.Properties;
 using POSV.ShoppingCart;
 using POSV.Utils;
+using WxPayAPI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

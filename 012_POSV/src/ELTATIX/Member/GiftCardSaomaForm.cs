@@ -7,6 +7,7 @@ using POSV.PayApi;
 using POSV.Printer;
 using POSV.ShoppingCart;
 using POSV.Utils;
+using WxPayAPI;
 using Aop.Api;
 using Aop.Api.Request;
 using Aop.Api.Response;

@@ -5,6 +5,7 @@ using POSV.Entity;
 using POSV.Helper;
 using POSV.ShoppingCart;
 using POSV.Utils;
+using WxPayAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using POSV.Bean;
 using POSV.Card;
 using POSV.Component;
 using POSV.Utils;
-using POSV.Winform.Base;
 using DevComponents.DotNetBar.SuperGrid;
 
 namespace POSV.Member

@@ -8,7 +8,7 @@ using POSV.Component;
 using POSV.Helper;
 using POSV.Language;
 using POSV.Printer;
-using POSV.QRCoder;
+using QRCoder;
 using POSV.Utils;
 using System;
 using System.Collections.Generic;

@@ -16,15 +16,10 @@ using POSV.Utils;
 using POSV.Printer;
 using POSV.Entity;
 using POSV.Entity.Report;
-using POSV.Object;
-using POSV.Core.Converts;
-using POSV.Core.Enums;
 using POSV.Report;
 using POSV.Helper;
-using POSV.Globalization;
 using POSV.Payment;
 using NLog;
-using POSV.Utils.Logging;
 using POSV.Card;
 
 namespace POSV.Member

@@ -1,5 +1,4 @@
 using POSV.Bean;
-using POSV.Callback;
 using POSV.Card;
 using POSV.Component;
 using POSV.Utils;

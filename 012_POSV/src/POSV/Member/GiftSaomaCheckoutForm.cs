@@ -13,6 +13,7 @@ using POSV.ShoppingCart;
 using POSV.Payment;
 using POSV.Printer;
 using POSV.Utils;
+using WxPayAPI;
 
 namespace POSV.Member
 {

@@ -10,14 +10,9 @@ using NLog;
 using POSV.Bean;
 using POSV.Card;
 using POSV.Component;
-using POSV.Config;
-using POSV.Constants;
-using POSV.Core;
 using POSV.Entity;
 using POSV.Utils;
 using System.Reflection;
-using POSV.Entity.Asset;
-using POSV.Entity.Marketing;
 
 namespace POSV.Member
 {

@@ -1,12 +1,6 @@
-using POSV.AliPay;
-using POSV.CCBPay;
 using POSV.Entity;
 using POSV.Entity.Pormotion;
-using POSV.FuYouPay;
-using POSV.PayManager;
-using POSV.Recharge;
 using POSV.ShoppingCart;
-using POSV.Wechat.Interface;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using POSV.Component;
-using POSV.Core.Interface;
 
 namespace POSV.Member
 {
