@@ -16,15 +16,10 @@ using POSV.Utils;
 using POSV.Printer;
 using POSV.Entity;
 using POSV.Entity.Report;
-using POSV.Object;
-using POSV.Core.Converts;
-using POSV.Core.Enums;
 using POSV.Report;
 using POSV.Helper;
-using POSV.Globalization;
 using POSV.Payment;
 using NLog;
-using POSV.Utils.Logging;
 using POSV.Card;
 
 namespace POSV.Member
@@ -471,7 +466,7 @@ namespace POSV.Member
 			this.noTextBox.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
 			this.noTextBox.ForeColor = Color.Black;
 			this.noTextBox.ImeMode = ImeMode.On;
-			this.noTextBox.Keyboard = KeyboardType.Full;
+			this.noTextBox.Keyboard = KeyboardType.中文;
 			this.noTextBox.Location = new Point(431, 12);
 			this.noTextBox.Name = "noTextBox";
 			this.noTextBox.PreventEnterBeep = true;
