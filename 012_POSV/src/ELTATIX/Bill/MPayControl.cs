@@ -3,23 +3,20 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using POSV.ShoppingCart;
-using LOGGER = NLog.LogManager;
 using POSV.Component;
 using POSV.Utils;
 using POSV.MessageEvent;
 using System.ComponentModel;
-using POSV.Model;
+using POSV.Entity;
 using System.Threading;
 using POSV.PayApi;
 using WxPayAPI;
-using POSV.PayApi.WxPay;
 using POSV.Payment.CCB;
-using POSV.Komoxo.Alipay.Response;
-using POSV.Komoxo.Alipay;
+using Aop.Api.Response;
+using Aop.Api;
 using POSV.Payment.FuYou.Result;
 using POSV.Payment.DuoLaBao;
 using POSV.Payment.UPay;
-using POSV.Converts;
 using POSV.Payment.Saobei;
 using POSV.Payment.Saobei.Parameter;
 using POSV.Payment.Saobei.Result;
@@ -65,7 +62,7 @@ namespace POSV.Bill
         /// Chosen in VerifyInputValue from the pay mode's "channel" setting and read by the tick
         /// and accept handlers. Clear sets it to NONE, which matches no case in either switch.
         /// </summary>
-        private PayChannelEnum _payChannel = PayChannelEnum.微信支付;
+        private PayChannelEnum _payChannel = PayChannelEnum.原生支付;
 
         /// <summary>
         /// Result of the last OnKeyboardBefore. The accept key acts only when it is true.
@@ -228,10 +225,10 @@ namespace POSV.Bill
             {
                 switch (_payChannel)
                 {
-                    case PayChannelEnum.微信支付:
+                    case PayChannelEnum.原生支付:
                         QueryPayChannel_0();
                         break;
-                    case PayChannelEnum.银联商务:
+                    case PayChannelEnum.POS通交易:
                         QueryPayChannel_2();
                         break;
                     case PayChannelEnum.付呗支付:
@@ -243,16 +240,16 @@ namespace POSV.Bill
                     case PayChannelEnum.建行支付:
                         QueryPayChannel_CCB();
                         break;
-                    case PayChannelEnum.FUYOU:
+                    case PayChannelEnum.富有支付:
                         QueryPayChannel_FUYOU();
                         break;
-                    case PayChannelEnum.DuoLaBao:
+                    case PayChannelEnum.哆啦宝:
                         QueryPayChannel_DLB();
                         break;
-                    case PayChannelEnum.UPAY:
+                    case PayChannelEnum.银联商务:
                         QueryPayChannel_UPAY();
                         break;
-                    case PayChannelEnum.Saobei:
+                    case PayChannelEnum.扫呗支付:
                         // The Saobei poll runs on one tick in three. count goes 1 (query), 2
                         // (skip), then 3, which is reset to 0, so ticks 1, 4, 7 and so on query.
                         // QueryPayChannel_SAOBEI is what advances initValue, so its 60-step budget
@@ -274,7 +271,7 @@ namespace POSV.Bill
             }));
             // Logged after the channel call returns, once per tick, including skipped Saobei ticks
             // and the timeout tick.
-            LOGGER.GetCurrentClassLogger().Info("查询支付结果中....");
+            LOGGER.Info("查询支付结果中....");
         }
 
         #endregion
@@ -355,15 +352,15 @@ namespace POSV.Bill
                     SaveSaomaTicket(string.Format("{0}_{1}",_orderObject.StoreNo, _orderObject.TradeNo), txtPayCode.Text.Trim());
                     switch (_payChannel)
                     {
-                        case PayChannelEnum.微信支付: PayChannel_0();break;
-                        case PayChannelEnum.银联商务: PayChannel_2(); break;
+                        case PayChannelEnum.原生支付: PayChannel_0();break;
+                        case PayChannelEnum.POS通交易: PayChannel_2(); break;
                         case PayChannelEnum.付呗支付: PayChannel_Fubei(); break;
                         case PayChannelEnum.嗖嗖支付: PayChannel_SS(); break;
                         case PayChannelEnum.建行支付: PayChannel_CCB(); break;
-                        case PayChannelEnum.FUYOU: PayChannel_FUYOU(); break;
-                        case PayChannelEnum.DuoLaBao: PayChannel_DLB(); break;
-                        case PayChannelEnum.UPAY: PayChannel_UPAY(); break;
-                        case PayChannelEnum.Saobei: PayChannel_SAOBEI(); break;
+                        case PayChannelEnum.富有支付: PayChannel_FUYOU(); break;
+                        case PayChannelEnum.哆啦宝: PayChannel_DLB(); break;
+                        case PayChannelEnum.银联商务: PayChannel_UPAY(); break;
+                        case PayChannelEnum.扫呗支付: PayChannel_SAOBEI(); break;
                     }
                     break;
                 // Clearing first makes the simulated keys produce exactly "100" instead of
@@ -452,14 +449,14 @@ namespace POSV.Bill
                             }
                             // Completed even when a row already existed and nothing was written.
                             trans.Complete();
-                            LOGGER.GetCurrentClassLogger().Info("单号:[{0}]进行扫描支付,付款码{1}", busNo, authCode);
+                            LOGGER.Info("单号:[{0}]进行扫描支付,付款码{1}", busNo, authCode);
                         }
                     }
                 }
             }
             catch(Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex);
+                LOGGER.Error(ex);
             }
         }
 
@@ -489,7 +486,7 @@ namespace POSV.Bill
             }
             catch( Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex);
+                LOGGER.Error(ex);
             }
             return true;
         }
@@ -798,7 +795,7 @@ namespace POSV.Bill
                 // 设置选择的支付方式渠道信息
                 if (string.IsNullOrEmpty(appId))
                 {
-                    _payChannel = PayChannelEnum.微信支付;
+                    _payChannel = PayChannelEnum.原生支付;
                 }
                 else
                 {
@@ -813,10 +810,10 @@ namespace POSV.Bill
                         case "wxpay"://微信
                         case "subalipay"://支付宝蚂蚁微商平台
                         case "subwxpay"://微信服务商平台
-                            _payChannel = PayChannelEnum.微信支付;
+                            _payChannel = PayChannelEnum.原生支付;
                             break;
                         case "ylswpos": // 银联商务POST通平台
-                            _payChannel = PayChannelEnum.银联商务;
+                            _payChannel = PayChannelEnum.POS通交易;
                             break;
                         case "kszf":  //嗖嗖支付
                             _payChannel = PayChannelEnum.嗖嗖支付;
@@ -828,29 +825,29 @@ namespace POSV.Bill
                             _payChannel = PayChannelEnum.建行支付;
                             break;
                         case "fuyou":  //富友支付
-                            _payChannel = PayChannelEnum.FUYOU;
+                            _payChannel = PayChannelEnum.富有支付;
                             break;
                         case "duolabao":  //哆啦宝支付
-                            _payChannel = PayChannelEnum.DuoLaBao;
+                            _payChannel = PayChannelEnum.哆啦宝;
                             break;
                         case "upay":  //银联商务支付
-                            _payChannel = PayChannelEnum.UPAY;
+                            _payChannel = PayChannelEnum.银联商务;
                             break;
                         case "saobei":  //扫呗支付
-                            _payChannel = PayChannelEnum.Saobei;
+                            _payChannel = PayChannelEnum.扫呗支付;
                             break;
                         default:
                             break;
                     }
                 }
                 
-                LOGGER.GetCurrentClassLogger().Info("适配到支付渠道:{0}", _payChannel.ToString());
+                LOGGER.Info("适配到支付渠道:{0}", _payChannel.ToString());
                 switch (_payChannel)
                 {
                     // Only the native path rejects codes by mode number: modes other than 04 and
                     // 05 fail here. The gateway channels accept any mode, and most of them take
                     // the wallet type from No when charging.
-                    case PayChannelEnum.微信支付:
+                    case PayChannelEnum.原生支付:
                         switch (payMode.No)
                         {
                             case "04":
@@ -865,7 +862,7 @@ namespace POSV.Bill
                                 break;
                         }
                         break;
-                    case PayChannelEnum.银联商务:
+                    case PayChannelEnum.POS通交易:
                         success = VerifyChinaUmsPay(payCode, payMode);
                         break;
                     case PayChannelEnum.嗖嗖支付:
@@ -877,16 +874,16 @@ namespace POSV.Bill
                     case PayChannelEnum.建行支付:
                         success = VerifyCCBPay(payCode, payMode);
                         break;
-                    case PayChannelEnum.FUYOU:
+                    case PayChannelEnum.富有支付:
                         success = VerifyFUYOUPay(payCode, payMode);
                         break;
-                    case PayChannelEnum.DuoLaBao:
+                    case PayChannelEnum.哆啦宝:
                         success = VerifyDLBPay(payCode, payMode);
                         break;
-                    case PayChannelEnum.UPAY:
+                    case PayChannelEnum.银联商务:
                         success = VerifyUPAYPay(payCode, payMode);
                         break;
-                    case PayChannelEnum.Saobei:
+                    case PayChannelEnum.扫呗支付:
                         success = VerifySAOBEIPay(payCode, payMode);
                         break;
                 }
@@ -917,20 +914,20 @@ namespace POSV.Bill
                 // decides.
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 // Retry polls the same order number for another full budget and sends no new
                 // charge. The code box stays disabled. Cancel only restores the panel: no PayItem
                 // is added and the gateway outcome of the charge stays unconfirmed.
                 if (DialogResult.Retry == dialog.ShowDialog()){
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
                     txtPayCode.Enabled = false;
                     timer.Start();
                 }else{
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -1053,11 +1050,11 @@ namespace POSV.Bill
                 string mchId = body["mchid"].ToString();
                 string subMchId = body["submchid"].ToString();
                 string appSecret = body["appsecret"].ToString();
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]发起微信扣款[{1}]分", outTradeNoFormat, singnleFee);
+                LOGGER.Info("订单[{0}]发起微信扣款[{1}]分", outTradeNoFormat, singnleFee);
                 MicropayResult micropayResult = WxPayV3.MicroPay(new WxPayV3MicroPayRequestData(
                     appId, mchId, subMchId, appSecret, terminalId, storeId, storeName, locationId, terminalInfo, outTradeNoFormat,
                     singnleFee, currency, clientIp, attach, authCode, "MD5"));
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]微信扣款返回结果：{1}",outTradeNoFormat, JsonUtils.Serialize(micropayResult));
+                LOGGER.Info("订单[{0}]微信扣款返回结果：{1}",outTradeNoFormat, JsonUtils.Serialize(micropayResult));
                 // return_code reports the call itself and result_code the business outcome. Even
                 // when both are SUCCESS, the PayItem waits for a confirming query.
                 if ("SUCCESS".Equals(micropayResult.return_code))
@@ -1073,7 +1070,7 @@ namespace POSV.Bill
                         // 1. 支付结果未知（USERPAYING：用户输入密码状态等；
                         // SYSTEMERROR：微信端连接超时等；BANKERROR：银行端连接超时等）：
                         // 使用查询API、撤销API确认支付是否成功  2.支付失败：都是明确失败的（用户余额不足，账户异常等）
-                        LOGGER.GetCurrentClassLogger().Warn("订单[{0}]微信支付[{1}]分发生错误，错误代码:{2},错误描述:{3}", outTradeNoFormat, singnleFee, micropayResult.err_code, micropayResult.err_code_des);
+                        LOGGER.Warn("订单[{0}]微信支付[{1}]分发生错误，错误代码:{2},错误描述:{3}", outTradeNoFormat, singnleFee, micropayResult.err_code, micropayResult.err_code_des);
                         var errCode = WxPayErrCode.NONE;
                         // If err_code does not parse, TryParse leaves errCode at the enum's zero
                         // value.
@@ -1139,7 +1136,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("订单[{0}]微信支付[{1}]分,微信支付网络通信错误:{0}",  outTradeNoFormat, singnleFee,micropayResult.return_msg);
+                    LOGGER.Warn("订单[{0}]微信支付[{1}]分,微信支付网络通信错误:{0}",  outTradeNoFormat, singnleFee,micropayResult.return_msg);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, micropayResult.return_msg));
                 }
                 #endregion
@@ -1147,7 +1144,7 @@ namespace POSV.Bill
             catch (Exception ex)
             {
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "微信支付发生异常，开始确认支付结果"));
-                LOGGER.GetCurrentClassLogger().Error(ex, "微信支付发生异常");
+                LOGGER.Error(ex, "微信支付发生异常");
                 // 无论发生什么异常都要开启支付查询动作
                 isOK = true;
             }
@@ -1172,7 +1169,7 @@ namespace POSV.Bill
                 string outTradeNo = string.Format("{0}_{1}", _orderObject.StoreNo, _orderObject.TradeNo);
                 WxPayAPI.OrderQueryResult orderQueryResult= WxPayV3.OrderQuery(
                      new WxPayV3OrderQueryRequestData(appId, "", mchId, subMchId, "", terminalId, outTradeNo, appSecret, null));
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]微信（原生）查询支付结果：{1}", outTradeNo, JsonUtils.Serialize(orderQueryResult));
+                LOGGER.Info("订单[{0}]微信（原生）查询支付结果：{1}", outTradeNo, JsonUtils.Serialize(orderQueryResult));
                 if ("SUCCESS".Equals(orderQueryResult.return_code))
                 {
                     if ("SUCCESS".Equals(orderQueryResult.result_code))
@@ -1260,13 +1257,13 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("查询支付结果网络通信错误:{0}", orderQueryResult.return_msg);
+                    LOGGER.Warn("查询支付结果网络通信错误:{0}", orderQueryResult.return_msg);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, orderQueryResult.return_msg));
                 }
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "微信支付结果查询发生异常");
+                LOGGER.Error(ex, "微信支付结果查询发生异常");
             }
         }
 
@@ -1296,7 +1293,7 @@ namespace POSV.Bill
                 payItem.Memo = result.openid;
                 payItem.Subscribe = result.is_subscribe;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("微信支付<{0}>", result.result_code);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -1376,9 +1373,9 @@ namespace POSV.Bill
 
                 alipayTradeCloseRequest.BizContent = JsonUtils.Serialize(constom);
                 
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]发起支付宝（原生）支付:<{1}>", outTradeNoFormat, JsonUtils.Serialize(alipayTradeCloseRequest));
+                LOGGER.Info("订单[{0}]发起支付宝（原生）支付:<{1}>", outTradeNoFormat, JsonUtils.Serialize(alipayTradeCloseRequest));
                 Aop.Api.Response.AlipayTradePayResponse alipayTradeCloseResponse = m_aliClient.Execute(alipayTradeCloseRequest, string.Empty, appAuthToken);
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]收到支付宝（原生）支付结果:<{1}>", outTradeNoFormat, JsonUtils.Serialize(alipayTradeCloseResponse));
+                LOGGER.Info("订单[{0}]收到支付宝（原生）支付结果:<{1}>", outTradeNoFormat, JsonUtils.Serialize(alipayTradeCloseResponse));
                 if (!alipayTradeCloseResponse.IsError)
                 {
                     if ("10000".Equals(alipayTradeCloseResponse.Code) || "10003".Equals(alipayTradeCloseResponse.Code) || "20000".Equals(alipayTradeCloseResponse.Code))
@@ -1394,7 +1391,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex,"支付宝付款发生异常");
+                LOGGER.Error(ex,"支付宝付款发生异常");
                 if (ex.Message.Contains("私钥格式错误")){
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "支付宝私钥配置错误..."));
                     isOK = false;
@@ -1439,7 +1436,7 @@ namespace POSV.Bill
                 constom.Add("out_trade_no", outTradeNoFormat);
                 alipayTradeCloseRequest.BizContent = JsonUtils.Serialize(constom);
                 Aop.Api.Response.AlipayTradeQueryResponse alipayTradeCloseResponse = m_aliClient.Execute(alipayTradeCloseRequest, string.Empty, appAuthToken);
-                LOGGER.GetCurrentClassLogger().Info("支付宝（原生）查询订单[{0}]支付状态结果：<{1}>", outTradeNoFormat,JsonUtils.Serialize(alipayTradeCloseResponse));
+                LOGGER.Info("支付宝（原生）查询订单[{0}]支付状态结果：<{1}>", outTradeNoFormat,JsonUtils.Serialize(alipayTradeCloseResponse));
                 string outTradeStatus = alipayTradeCloseResponse.TradeStatus;
                 switch (outTradeStatus){
                     case "TRADE_SUCCESS":
@@ -1479,7 +1476,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "支付宝结果查询发生异常");
+                LOGGER.Error(ex, "支付宝结果查询发生异常");
             }
         }
 
@@ -1507,7 +1504,7 @@ namespace POSV.Bill
                 payItem.Memo = result.BuyerUserId;
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("支付宝付款<{0}>", result.TradeStatus);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -1568,9 +1565,9 @@ namespace POSV.Bill
                 authToken.PayMode = "CODE_SCAN";
                 authToken.PayCode = txtPayCode.Text.Trim();
 
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]发起银联商务POS通交易", outTradeNoFormat);
+                LOGGER.Info("订单[{0}]发起银联商务POS通交易", outTradeNoFormat);
                 Tuple<bool, string, Chinaums.PayResponse> payResult = ChinaUmsUtils.Instance.PostPay(url, appId, appKey, authToken);
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]收到银联商务POS通交易支付结果:<{1}>", outTradeNoFormat, JsonUtils.Serialize(payResult));
+                LOGGER.Info("订单[{0}]收到银联商务POS通交易支付结果:<{1}>", outTradeNoFormat, JsonUtils.Serialize(payResult));
 
                 PayStep2.Value = PayStep2.Maximum / 3; // 支付超时边框
                 if (payResult.Item1 && "00".Equals(payResult.Item3.ErrCode))
@@ -1588,7 +1585,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "银联商务POS通付款发生异常");
+                LOGGER.Error(ex, "银联商务POS通付款发生异常");
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "银联商务POS通付款发生异常..."));
                 // 无论发生什么异常都要开启支付查询动作
                 isOK = true;
@@ -1608,11 +1605,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -1621,7 +1618,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -1661,7 +1658,7 @@ namespace POSV.Bill
                     authToken.OriginalOrderId = orderId;
                 }
                 Tuple<bool, string, Chinaums.QueryResponse> queryResult = ChinaUmsUtils.Instance.PostQuery(url, appId, appKey, authToken);
-                LOGGER.GetCurrentClassLogger().Info("订单[{0}]银联商务POS通付款查询结果<{1}>",outTradeNoFormat, JsonUtils.Serialize(queryResult));
+                LOGGER.Info("订单[{0}]银联商务POS通付款查询结果<{1}>",outTradeNoFormat, JsonUtils.Serialize(queryResult));
                 if (queryResult.Item1)
                 {
                     string queryResCode = queryResult.Item3.QueryResCode;//交易状态码 0：成功 1：处理中 2：失败或者不存在
@@ -1712,7 +1709,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "POS通付款结果查询发生异常");
+                LOGGER.Error(ex, "POS通付款结果查询发生异常");
             }
         }
 
@@ -1735,7 +1732,7 @@ namespace POSV.Bill
                 payItem.Memo = result.ThirdPartyName;
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", result.ThirdPartyDiscountInstrution);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -1880,7 +1877,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "建行付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "建行付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 flag = false;
                 status = "N";
                 this.CCB_QRCodeType = "";
@@ -1903,11 +1900,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -1916,7 +1913,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
 
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
@@ -2023,7 +2020,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "建行付款结果查询发生异常");
+                LOGGER.Error(ex, "建行付款结果查询发生异常");
             }
         }
 
@@ -2046,7 +2043,7 @@ namespace POSV.Bill
                 payItem.Memo = _payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", queryResult.Result);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -2116,7 +2113,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "付呗支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "付呗支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "等待确认扣款结果..."));
                 // 无论发生什么异常都要开启支付查询动作
                 isOK = true;
@@ -2136,11 +2133,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -2149,7 +2146,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -2240,7 +2237,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "付呗付款结果查询发生异常");
+                LOGGER.Error(ex, "付呗付款结果查询发生异常");
             }
         }
 
@@ -2262,7 +2259,7 @@ namespace POSV.Bill
                 payItem.Memo = this._payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", result.Trade_state);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -2331,7 +2328,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "嗖嗖支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "嗖嗖支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 // 无论发生什么异常都要开启支付查询动作
                 isOK = true;
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "等待确认扣款结果..."));
@@ -2351,11 +2348,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -2364,7 +2361,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -2474,7 +2471,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "嗖嗖付款结果查询发生异常");
+                LOGGER.Error(ex, "嗖嗖付款结果查询发生异常");
             }
         }
 
@@ -2497,7 +2494,7 @@ namespace POSV.Bill
                 payItem.Memo = this._payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Empty;
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -2584,7 +2581,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "哆啦宝支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "哆啦宝支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 flag = false;
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "查不到支付状态,请使用手工核销功能..."));
             }
@@ -2604,11 +2601,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -2617,7 +2614,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
 
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
@@ -2706,7 +2703,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "哆啦宝付款结果查询发生异常");
+                LOGGER.Error(ex, "哆啦宝付款结果查询发生异常");
             }
         }
 
@@ -2733,7 +2730,7 @@ namespace POSV.Bill
                 payItem.Memo = this._payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", queryParam.Data.Status);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -2807,7 +2804,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "富有支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "富有支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 flag = false;
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "查不到支付状态,请使用手工核销功能..."));
             }
@@ -2827,11 +2824,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -2840,7 +2837,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -2931,7 +2928,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "富有支付付款结果查询发生异常");
+                LOGGER.Error(ex, "富有支付付款结果查询发生异常");
             }
         }
 
@@ -2958,7 +2955,7 @@ namespace POSV.Bill
                 payItem.Memo = this._payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", queryParam.Trans_stat);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -3040,7 +3037,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "银联支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "银联支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 flag = false;
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "查不到支付状态,请使用手工核销功能..."));
             }
@@ -3060,11 +3057,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -3073,7 +3070,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -3158,7 +3155,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "银联商务支付付款结果查询发生异常");
+                LOGGER.Error(ex, "银联商务支付付款结果查询发生异常");
             }
         }
 
@@ -3185,7 +3182,7 @@ namespace POSV.Bill
                 payItem.Memo = this._payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", queryParam.Trade_status);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -3279,7 +3276,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "扫呗支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
+                LOGGER.Error(ex, "扫呗支付订单[" + outTradeNoFormat + "]金额[" + total_amount + "]发生异常！");
                 flag = false;
                 this.SAOBEI_QRCodeType = "";
                 this.SAOBEI_OrderId = "";
@@ -3303,11 +3300,11 @@ namespace POSV.Bill
             {
                 timer.Stop();
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "查询支付结果超时"));
-                LOGGER.GetCurrentClassLogger().Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
+                LOGGER.Warn("查询支付结果超时,系统无法确认本单已经支付,订单号<{0}>", _orderObject.TradeNo);
                 DialogForm dialog = new DialogForm("支付结果", "没有查询到支付结果,系统无法确认本单已经支付", MessageBoxIcon.Warning, MessageBoxButtons.RetryCancel);
                 if (DialogResult.Retry == dialog.ShowDialog())
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动选择重新查询一次结果,订单号<{0}>", _orderObject.TradeNo);
                     MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "等待确认扣款状态"));
                     initValue = 10;
                     timeout = 60;
@@ -3316,7 +3313,7 @@ namespace POSV.Bill
                 }
                 else
                 {
-                    LOGGER.GetCurrentClassLogger().Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
+                    LOGGER.Warn("收银员手动放弃结果确认,订单号<{0}>", _orderObject.TradeNo);
                     txtPayCode.Text = string.Empty;
                     PayStep1.Value = 0;
                     PayStep2.Value = 0;
@@ -3404,7 +3401,7 @@ namespace POSV.Bill
             }
             catch (Exception ex)
             {
-                LOGGER.GetCurrentClassLogger().Error(ex, "银联商务支付付款结果查询发生异常");
+                LOGGER.Error(ex, "银联商务支付付款结果查询发生异常");
             }
         }
 
@@ -3431,7 +3428,7 @@ namespace POSV.Bill
                 payItem.Memo = this._payChannel.ToString();
                 payItem.Subscribe = string.Empty;
                 payItem.PayChannel = _payChannel;
-                payItem.Status = (int)PayedStatus.已付款;
+                payItem.Status = (int)OrderPaymentStatus.已付款;
                 payItem.StatusDesc = string.Format("{0}", queryParam.Trade_state);
                 _orderObject.Pays.Add(payItem);
                 billSummary1.Refresh(_orderObject);
@@ -3488,11 +3485,11 @@ namespace POSV.Bill
             txtPayCode.Text = string.Empty;
             txtPayCode.Enabled = true;
             _orderObject = null;
-            _payChannel = PayChannelEnum.NONE;
+            _payChannel = PayChannelEnum.无;
             if (timer != null) {
                 timer.Stop();
                 timer = null;
-                LOGGER.GetCurrentClassLogger().Info("释放查询任务");
+                LOGGER.Info("释放查询任务");
             }
         }
 

@@ -1,4 +1,3 @@
-using POSV.Component.Dialog;
 using POSV.Entity;
 using POSV.ShoppingCart;
 using System;
@@ -36,7 +35,7 @@ namespace POSV.Business {
       this._authz = authz;
       // The panel receives the same cart line, order, permission code and authorization tuple,
       // which may be null.
-      this.discountPanelEx = new DiscountPanelEx(keyCode, orderItem, orderObject, _permissionCode, AuthOperator.Discount, authz);
+      this.discountPanelEx = new DiscountPanelEx(keyCode, orderItem, orderObject, _permissionCode, AuthOperator.输入操作, authz);
       this.discountPanelEx.Dock = DockStyle.Fill;
       this.discountPanelEx.Location = new System.Drawing.Point(0, 0);
       this.discountPanelEx.Name = "discountPanelEx";
@@ -73,10 +72,10 @@ namespace POSV.Business {
         case "item":
           // Both cases raise the same Add event, and the key code tells the receiver whether Data
           // applies to one cart line or to the whole order.
-          OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Add, e.KeyCode, e.Data));
+          OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
           break;
         case "order":
-          OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Add, e.KeyCode, e.Data));
+          OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
           break;
       }
 

@@ -36,7 +36,7 @@ namespace POSV.Business
             // The editor becomes the panel's only child.
             this.mainPanel.Controls.Clear();
 
-            quantityPanelEx = new QuantityPanelEx(orderItem, permissionCode, AuthOperator.ChangePrice, _authz);
+            quantityPanelEx = new QuantityPanelEx(orderItem, permissionCode, AuthOperator.输入操作, _authz);
      
             quantityPanelEx.Dock = System.Windows.Forms.DockStyle.Fill;
             quantityPanelEx.Location = new System.Drawing.Point(0, 0);
@@ -68,7 +68,7 @@ namespace POSV.Business
         {
             // The accepted data is re-raised with its key code before closing, so listeners get it
             // while the form still exists.
-            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Default, e.KeyCode, e.Data));
+            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
             OnControlBoxCloseClick(sender, EventArgs.Empty);
         }
 

@@ -55,7 +55,7 @@ namespace POSV.Business
 
         #region Constructors
 
-        public QuantityPanelEx(OrderItem item, string permissionCode, AuthOperator auth = AuthOperator.Quantity, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+        public QuantityPanelEx(OrderItem item, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
             InitializeComponent();
 
@@ -95,7 +95,7 @@ namespace POSV.Business
                     {
                         _authz = e.Data as Tuple<decimal, decimal, List<string>, Worker>;
                         string memo = string.Format("操作由[{0},{1}]授权", _authz.Item4.No, _authz.Item4.Name);
-                        LogUtils.WriteLog(LogAction.OperateAuthc, memo, _authz.Item4.No, _orderItem.TradeNo);
+                        LogUtils.WriteLog(LogAction.授权操作, memo, _authz.Item4.No, _orderItem.TradeNo);
                         tabControl.SelectedTab = null;
                         tabControl.SelectedTab = tabInput;
                         ShowMessage(lblInfo, memo);
@@ -216,13 +216,13 @@ namespace POSV.Business
 
             switch (_auth)
             {
-                case AuthOperator.Quantity:
+                case AuthOperator.输入操作:
                     {
                         tabControl.SelectedTab = tabInput;
 
                         break;
                     }
-                case AuthOperator.Free:
+                case AuthOperator.授权操作:
                     {
                         tabControl.SelectedTab = tabAuthc;
                         break;
@@ -249,12 +249,12 @@ namespace POSV.Business
         {
             SuperTabItem tab = tabControl.SelectedTab;
 
-            AuthOperator enumValue = AuthOperator.None;
+            AuthOperator enumValue = AuthOperator.输入操作;
             Enum.TryParse(tab.Tag.ToString(), out enumValue);
 
             switch (enumValue)
             {
-                case AuthOperator.Quantity:
+                case AuthOperator.输入操作:
 
                     ActiveControl = txtQuantity;
                     txtQuantity.Multiline = false;
@@ -262,7 +262,7 @@ namespace POSV.Business
                     txtQuantity.SelectAll();
 
                     break;
-                case AuthOperator.Free:
+                case AuthOperator.授权操作:
 
                     ActiveControl = authPanel;
                     authPanel.SetFocus();

@@ -63,7 +63,7 @@ namespace POSV.Business
 
          // The change is reported through the accept path as a Flush before closing, so listeners
          // get the updated order item while the dialog still exists.
-         base.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Flush, e.KeyCode, e.Data));
+         base.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
          OnControlBoxCloseClick(sender, EventArgs.Empty);
       }
       private void OnCancelButtonClick(object sender, FlyoutEventArgs e)
@@ -99,7 +99,7 @@ namespace POSV.Business
                MessageEvent.MsgEvent.Send("spec:keyboard", KeyboardAction.Right, null);
                break;
             case System.Windows.Forms.Keys.Return:
-               MessageEvent.MsgEvent.Send("spec:keyboard", KeyboardAction.enter, null);
+               MessageEvent.MsgEvent.Send("spec:keyboard", KeyboardAction.Enter, null);
                break;
          }
          return base.ProcessCmdKey(ref msg, keyData);

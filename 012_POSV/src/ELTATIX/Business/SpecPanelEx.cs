@@ -99,7 +99,7 @@ namespace POSV.Business
                   }
 
                   break;
-               case KeyboardAction.enter:
+               case KeyboardAction.Enter:
                   if (_curr != null)
                   {
                      LOGGER.Info(">>>>>>" + _curr.Text);

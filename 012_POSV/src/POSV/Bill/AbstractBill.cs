@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using POSV.Component;
-using POSV.Core;
 using POSV.Entity;
 
 namespace POSV.Bill

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using POSV.Core;
 using POSV.Entity;
 using POSV.MessageEvent;
 using POSV.ShoppingCart;
@@ -45,6 +44,8 @@ namespace POSV.Bill
             _bills.Add("01", new CashControl());
             _bills.Add("02", new MCardControl());
             _bills.Add("00", new MPayControl());
+            // The combined-code tab (Alipay/WeChat codes told apart by prefix) is the scan-pay view.
+            _bills[Constant.HEMA_CODE] = _bills["00"];
         }
 
         protected virtual void OrderFinishedEventNotify(Object sender, MsgEventArgs args)

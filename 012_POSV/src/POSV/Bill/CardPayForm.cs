@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 using POSV.Component;
 using POSV.Entity;
-using POSV.Context;
-using POSV.Payment.Alipay;
-using POSV.Payment.UnionPay;
 using DevComponents.DotNetBar;
 using System.Threading.Tasks;
 using POSV.Card;
@@ -70,8 +67,8 @@ namespace POSV.Bill
                 if (task.Result.Item1)//扣款成功，发送消息到支付界面
                 {
                     //扣款成功,发送订单支付成功消息
-                    this._orderObject.OrderStatus = POSV.ShoppingCart.OrderStatus.PaySuccess;
-                    this._orderObject.PaymentStatus = POSV.ShoppingCart.OrderPaymentStatus.Paid;
+                    this._orderObject.OrderStatus = POSV.ShoppingCart.OrderStatus.已支付;
+                    this._orderObject.PaymentStatus = POSV.ShoppingCart.OrderPaymentStatus.已付款;
 
                     POSV.MessageEvent.MsgEvent.Send(Constant.ORDER_PAYMENT_NOTIFY, this._orderObject, null);
                     //退出窗口
@@ -268,7 +265,7 @@ namespace POSV.Bill
                         // At order level only cash and discount coupons are sent. Gift coupons are
                         // taken only from item promotions below, and other promotion types are
                         // skipped.
-                        if (ShoppingCart.PromotionType.CouponCash == item.PromotionType)
+                        if (ShoppingCart.PromotionType.电子代金券 == item.PromotionType)
                         {
                             Coupon coupon = new Coupon();
                             coupon.CouponId = item.CouponId;//抵用券编码
@@ -284,7 +281,7 @@ namespace POSV.Bill
                             promotionTotalAmount += Convert.ToInt32(item.DiscountAmount * 100);//使用券支付的总金额
                             coupons.Add(coupon);
                         }
-                        else if (ShoppingCart.PromotionType.CouponDiscount == item.PromotionType)
+                        else if (ShoppingCart.PromotionType.电子折扣券 == item.PromotionType)
                         {
                             Coupon coupon = new Coupon();
                             coupon.CouponId = item.CouponId;//抵用券编码
@@ -310,7 +307,7 @@ namespace POSV.Bill
                         {
                             foreach (var item in orderItem.Promotions)
                             {
-                                if (ShoppingCart.PromotionType.CouponGift == item.PromotionType)
+                                if (ShoppingCart.PromotionType.电子兑换券 == item.PromotionType)
                                 {
                                     Coupon coupon = new Coupon();
                                     coupon.CouponId = item.CouponId;//抵用券编码
@@ -331,9 +328,9 @@ namespace POSV.Bill
                 request.Coupon = coupons;
                 // Rounding is applied to each coupon, so the total is the sum of rounded cents.
                 request.CouponTotalAmount = promotionTotalAmount;//电子优惠券使用总金额
-                request.ShopNo = POSV.Context.Global.Instance.Authc.StoreNo;
-                request.WorkerNo = POSV.Context.Global.Instance.Worker.No;
-                request.PosNo = POSV.Context.Global.Instance.Authc.PosNo;
+                request.ShopNo = POSV.Global.Instance.Authc.StoreNo;
+                request.WorkerNo = POSV.Global.Instance.Worker.No;
+                request.PosNo = POSV.Global.Instance.Authc.PosNo;
 
                 //发起请求
                 var cardPayResult = CardUtils.CardTradePay(request);
@@ -363,7 +360,7 @@ namespace POSV.Bill
                             item.CardBeforeBalance = POSV.ShoppingCart.OrderUtils.ToRound(giftResult.PreAmount / 10000.00M);
                             item.CardAftAmount = POSV.ShoppingCart.OrderUtils.ToRound(giftResult.AftAmount / 10000.00M);
                         }
-                        item.Status = POSV.ShoppingCart.PayStatus.Paid;
+                        item.Status = (int)POSV.ShoppingCart.OrderPaymentStatus.已付款;
                         item.StatusDesc = cardPayResult.Item2;
                         // Local time, stored as a formatted string.
                         item.PayTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -388,7 +385,7 @@ namespace POSV.Bill
             //生成支付方式
             var payMode = POSV.ShoppingCart.OrderUtils.GetPayMode("02");
             var payItem = POSV.ShoppingCart.OrderUtils.ToPayItem(payMode);
-            payItem.TenantId = POSV.Context.Global.Instance.Authc.TenantId;
+            payItem.TenantId = POSV.Global.Instance.Authc.TenantId;
             payItem.OrderId = this._orderObject.Id;
             payItem.TradeNo = this._orderObject.TradeNo;
             payItem.PayNo = POSV.ShoppingCart.OrderUtils.Instance.GeneratePayNo();
@@ -412,7 +409,7 @@ namespace POSV.Bill
             payItem.Memo = "会员卡支付";
             payItem.Subscribe = string.Empty;
             // The item starts Unpaid and becomes Paid only after a successful CardTradePay.
-            payItem.Status = POSV.ShoppingCart.PayStatus.Unpaid;
+            payItem.Status = (int)POSV.ShoppingCart.OrderPaymentStatus.未付款;
             payItem.StatusDesc = "预下单成功,未扣款";
             this._orderObject.Pays.Add(payItem);
         }

@@ -1,5 +1,5 @@
 using DevComponents.DotNetBar;
-using POSV.PaymentMethod;
+using System;
 
 namespace POSV.Bill
 {
@@ -19,4 +19,17 @@ namespace POSV.Bill
     /// Handler for clicking delete on a payment row; sender is the object raising the event.
     /// </summary>
     public delegate void PaymentRowDeleteClickEventHandler(object sender, PaymentRowDeleteClickEventArgs e);
+
+    /// <summary>
+    /// 单据键盘事件数据,KeyCode为按键值(数字、"accept"、"clear"等)
+    /// </summary>
+    public class BillKeyboardEventArgs : EventArgs
+    {
+        public BillKeyboardEventArgs(string keyCode)
+        {
+            this.KeyCode = keyCode;
+        }
+
+        public string KeyCode { get; private set; }
+    }
 }

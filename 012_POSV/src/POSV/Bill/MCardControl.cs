@@ -15,7 +15,6 @@ using POSV.Utils;
 using POSV.Component;
 using POSV.MessageEvent;
 using POSV.Printer;
-using POSV.Property;
 using POSV.Payment;
 using POSV.ShoppingCart;
 
@@ -30,7 +29,7 @@ namespace POSV.Bill
         private MemberCardOperator _currentOperator = MemberCardOperator.会员刷卡;
 
 
-        private MemberCardReadType _currentReadCardType = MemberCardReadType.keyboard;
+        private MemberCardReadType _currentReadCardType = MemberCardReadType.磁条卡或IC卡;
         private MemberCardItem _currentCardItem = null;
         private MemberInfoQueryResponse _currentMemberInfo = null;
 
@@ -136,7 +135,7 @@ namespace POSV.Bill
             if (_currentOperator == MemberCardOperator.会员刷卡)
             {
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "请刷卡"));
-                if (_currentCardItem.ListReader.Contains(MemberCardReadType.keyboard) && _currentCardItem.ListType.Contains(MemberCardType.magic906))
+                if (_currentCardItem.ListReader.Contains(MemberCardReadType.磁条卡或IC卡) && _currentCardItem.ListType.Contains(MemberCardType.Mifare))
                 {
                     Task.Factory.StartNew(() =>
                     {
@@ -213,7 +212,7 @@ namespace POSV.Bill
 
                         lblBalance.Text = _currentCard.AvailableAmount.ToString();
                         lblPoint.Text = _currentCard.TotalPoint.ToString();
-                        if (_currentCard.IsNoPwd == 1 && _currentCardItem.PaymentType == 1 && _currentMemberInfo.GetWay != MemberCardNoType.phone)
+                        if (_currentCard.IsNoPwd == 1 && _currentCardItem.PaymentType == 1 && _currentMemberInfo.GetWay != MemberCardNoType.手机号)
                         {
                             lblFree.Text = String.Format("免密额度:{0}元/笔", _currentCard.NpAmount.ToString());
                         }
@@ -297,7 +296,7 @@ namespace POSV.Bill
 
             bool CashierMemberFunctionsPrior = Global.Instance.GlobalConfigBoolValue("CashierMemberFunctionsPrior", false);
 
-            if (_orderObject.Member != null && _currentCardItem.Function.Contains(MemberCardFunctions.memberconsumption))
+            if (_orderObject.Member != null && _currentCardItem.Function.Contains(MemberCardFunctions.会员储值及消费))
             {
                 _currentOperator = MemberCardOperator.会员消费;
                 tabCardRead.Visible = false;
@@ -342,7 +341,7 @@ namespace POSV.Bill
                             return false;
                         }
                         MemberCardNoType memberCardType = CardUtils.JudgeCardWay(POSV.Global.Instance.Worker.TenantId, cardNo);
-                        if (memberCardType == MemberCardNoType.none)
+                        if (memberCardType == MemberCardNoType.未知)
                         {
                             MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "无法识别的卡号,请确认"));
                             return false;
@@ -521,7 +520,7 @@ namespace POSV.Bill
                                 {
                                     String cardNo = this.txtCardNo.Text.Trim();
                                     MemberCardNoType memberCardType = CardUtils.JudgeCardWay(POSV.Global.Instance.Worker.TenantId, cardNo);
-                                    if (memberCardType == MemberCardNoType.none)
+                                    if (memberCardType == MemberCardNoType.未知)
                                     {
                                         MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "无法识别的卡号,请确认"));
                                         return;
@@ -531,22 +530,22 @@ namespace POSV.Bill
                                     request.Keyword = cardNo;
                                     switch (memberCardType)
                                     {
-                                        case MemberCardNoType.scancode:
+                                        case MemberCardNoType.电子卡号:
                                             {
                                                 request.Property = "scanCode";
                                                 break;
                                             }
-                                        case MemberCardNoType.card:
+                                        case MemberCardNoType.真实卡号:
                                             {
                                                 request.Property = "cardNo";
                                                 break;
                                             }
-                                        case MemberCardNoType.phone:
+                                        case MemberCardNoType.手机号:
                                             {
                                                 request.Property = "mobile";
                                                 break;
                                             }
-                                        case MemberCardNoType.surface:
+                                        case MemberCardNoType.卡面号:
                                             {
                                                 request.Property = "surfaceNo";
                                                 break;
@@ -589,22 +588,22 @@ namespace POSV.Bill
 
                                         if (null == this._orderObject.Member)
                                         {
-                                            if (_currentCardItem.Function.Contains(MemberCardFunctions.memberconsumption))
+                                            if (_currentCardItem.Function.Contains(MemberCardFunctions.会员储值及消费))
                                             {
                                                 _orderObject.Member = _currentMemberInfo;
                                                 List<OrderItem> Items = _orderObject.Items;
                                                 foreach (OrderItem itemp in Items)
                                                 {
-                                                    if (itemp != null && itemp.RowState == OrderRowState.Normal)
+                                                    if (itemp != null && itemp.RowState == OrderRowState.套餐主)
                                                     {
-                                                        if (Items.Find(x => (x.Group == itemp.Group && x.RowState == OrderRowState.Child)) != null
+                                                        if (Items.Find(x => (x.Group == itemp.Group && x.RowState == OrderRowState.套餐明)) != null
                                                             && (itemp.Promotions == null || itemp.Promotions.Count <= 0))
                                                         {
                                                             List<PromotionEntity> lstPromotion = PromotionEngine.Instance.CalItemPromotion(_orderObject, itemp);
                                                             if (lstPromotion.Count > 0)
                                                             {
-                                                                if (!lstPromotion.Exists(x => (x.Type == PromotionType.MEMBERPROM
-                                                                    || x.Type == PromotionType.MEMBERPROM_BRAND)))
+                                                                if (!lstPromotion.Exists(x => (x.Type == PromotionType.会员价
+                                                                    || x.Type == PromotionType.会员等级优惠)))
                                                                 {
                                                                     PromotionEntity pro = lstPromotion.OrderByDescending(x => x.DiscountAmount).ToList<PromotionEntity>()[0];
                                                                     BusinessUtils.Instance.ApplyItemFinePromotion(_orderObject, itemp, pro);
@@ -617,8 +616,8 @@ namespace POSV.Bill
                                                         List<PromotionEntity> lstPromotion = PromotionEngine.Instance.CalItemPromotion(_orderObject, itemp);
                                                         if (lstPromotion.Count > 0)
                                                         {
-                                                            if (!lstPromotion.Exists(x => (x.Type == PromotionType.MEMBERPROM
-                                                                || x.Type == PromotionType.MEMBERPROM_BRAND)))
+                                                            if (!lstPromotion.Exists(x => (x.Type == PromotionType.会员价
+                                                                || x.Type == PromotionType.会员等级优惠)))
                                                             {
                                                                 PromotionEntity pro = lstPromotion.OrderByDescending(x => x.DiscountAmount).ToList<PromotionEntity>()[0];
                                                                 BusinessUtils.Instance.ApplyItemFinePromotion(_orderObject, itemp, pro);
@@ -693,7 +692,7 @@ namespace POSV.Bill
                                     if (_currentCardItem.PaymentType == 0 ||
                                         _currentCard.IsNoPwd == 0 ||
                                         _currentCard.IsNoPwd == 1 && _currentCard.NpAmount < paying ||
-                                        _currentMemberInfo.GetWay == MemberCardNoType.phone)
+                                        _currentMemberInfo.GetWay == MemberCardNoType.手机号)
                                     {
                                         _currentOperator = MemberCardOperator.支付密码;
 

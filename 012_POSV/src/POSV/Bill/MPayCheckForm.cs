@@ -20,6 +20,7 @@ using POSV.ShoppingCart;
 using POSV.Utils;
 using System;
 using System.Collections.Generic;
+using WxPayAPI;
 using System.Drawing;
 using System.Linq;
 using System.Text;
@@ -158,7 +159,7 @@ namespace POSV.Bill
                 // Under the WxPay channel, the pay mode number chooses the provider query. "04"
                 // goes to the Alipay trade query and "05" to the WeChat order query. Any other
                 // number returns with no query and no message.
-                case PayChannelEnum.WxPay:
+                case PayChannelEnum.原生支付:
                     {
                         string no = this.CurrentPayMode.No;
                         if (no == "04")
@@ -172,28 +173,28 @@ namespace POSV.Bill
                         }
                         return;
                     }
-                case PayChannelEnum.ChinaUms:
+                case PayChannelEnum.POS通交易:
                     this.QueryChinaUmsPayResult(orderNo);
                     return;
-                case PayChannelEnum.FuBei:
+                case PayChannelEnum.付呗支付:
                     this.QueryFubeiPayResult(orderNo);
                     return;
-                case PayChannelEnum.SSPay:
+                case PayChannelEnum.嗖嗖支付:
                     this.QuerySSPayResult(orderNo);
                     return;
-                case PayChannelEnum.CCB:
+                case PayChannelEnum.建行支付:
                     this.QueryCCBPayResult(orderNo);
                     return;
-                case PayChannelEnum.FUYOU:
+                case PayChannelEnum.富有支付:
                     this.QueryFUYOUPayResult(orderNo);
                     return;
-                case PayChannelEnum.DLB:
+                case PayChannelEnum.哆啦宝:
                     this.QueryDLBPayResult(orderNo);
                     return;
-                case PayChannelEnum.UPAY:
+                case PayChannelEnum.银联商务:
                     this.QueryUPAYPayResult(orderNo);
                     return;
-                case PayChannelEnum.SAOBEI:
+                case PayChannelEnum.扫呗支付:
                     this.QuerySAOBEIPayResult(orderNo, serialNo);
                     return;
                 default:
@@ -1351,7 +1352,7 @@ namespace POSV.Bill
             this.txtReChargeNo.Font = new Font("宋体", 18F);
             this.txtReChargeNo.ForeColor = Color.Black;
             this.txtReChargeNo.ImeMode = ImeMode.NoControl;
-            this.txtReChargeNo.Keyboard = KeyboardType.NumberAndLetter;
+            this.txtReChargeNo.Keyboard = KeyboardType.英文;
             this.txtReChargeNo.Location = new Point(12, 7);
             this.txtReChargeNo.MaxLength = 128;
             this.txtReChargeNo.Name = "txtReChargeNo";

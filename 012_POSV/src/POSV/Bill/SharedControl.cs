@@ -205,7 +205,7 @@ namespace POSV.Bill
                     return;
                 }
             }
-            var item = payMode.ToPayItem();
+            var item = OrderUtils.ToPayItem(payMode);
             item.TenantId = Global.Instance.Authc.TenantId;
             item.OrderId = _orderObject.Id;
             item.TradeNo = _orderObject.TradeNo;

@@ -24,7 +24,7 @@ namespace POSV.Business
             _authz = authz;
             // The panel is built after InitializeComponent so it fills the already-laid-out client
             // area. A null authz is passed through unchanged.
-            bargainPanelEx = new BargainPanelEx(keyCode, orderItem, orderObject, permissionCode, AuthOperator.Query, authz);
+            bargainPanelEx = new BargainPanelEx(keyCode, orderItem, orderObject, permissionCode, AuthOperator.输入操作, authz);
             this.bargainPanelEx.Dock = System.Windows.Forms.DockStyle.Fill;
             this.bargainPanelEx.Location = new System.Drawing.Point(0, 0);
             this.bargainPanelEx.Name = "bargainPanelEx";
@@ -58,10 +58,10 @@ namespace POSV.Business
             switch (e.KeyCode)
             {
                 case "item":
-                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Transfer, e.KeyCode, e.Data));
+                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
                     break;
                 case "order":
-                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Transfer, e.KeyCode, e.Data));
+                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
                     break;
             }
             // Closing comes after the result is raised, so the caller gets the data first.

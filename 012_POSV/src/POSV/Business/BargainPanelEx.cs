@@ -90,7 +90,7 @@ namespace POSV.Business
 
                         string log = string.Format("操作由[{0},{1}]授权", _authz.Item4.No, _authz.Item4.Name);
 
-                        LogUtils.WriteLog( LogAction.授权, log , _authz.Item4.No, this._orderObject.TradeNo, 0, "", "");
+                        LogUtils.WriteLog( LogAction.授权操作, log , _authz.Item4.No, this._orderObject.TradeNo, 0, "", "");
 
                         // From here on the authorizer's rate is the limit. If a price still breaks
                         // it, the "else" branch of the checks reports it instead of asking for
@@ -252,7 +252,7 @@ namespace POSV.Business
                         item.OrderId = _orderItem.OrderId;
                         item.TradeNo = _orderItem.TradeNo;
                         item.ItemId = _orderItem.Id;
-                        item.PromotionType = PromotionType.单品议价;
+                        item.PromotionType = PromotionType.议价;
                         // Example: 85 / 100 gives a rate of 0.85, passed through
                         // OrderUtils.ToDiscountPrice. DiscountPrice keeps the exact amount
                         // entered.
@@ -336,7 +336,7 @@ namespace POSV.Business
                         order.OrderId = _orderObject.Id;
                         order.TradeNo = _orderObject.TradeNo;
                         order.ItemId = string.Empty;
-                        order.PromotionType = PromotionType.整单款额议价;
+                        order.PromotionType = PromotionType.整单议价;
                         // The rate is the new total over the old one. DiscountAmount is the
                         // difference, e.g. 200 - 185 = 15, and ReceivableAmount is 185.
                         order.DiscountRate = OrderUtils.ToRound(NewAmount / _orderObject.Amount);

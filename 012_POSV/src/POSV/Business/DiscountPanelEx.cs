@@ -42,7 +42,7 @@ namespace POSV.Business
             this.Height = this.Height - 30;
         }
 
-        public DiscountPanelEx(ModuleKeyCode keyCode, OrderItem orderItem, OrderObject orderObject, string permissionCode, AuthOperator auth = AuthOperator.Input, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+        public DiscountPanelEx(ModuleKeyCode keyCode, OrderItem orderItem, OrderObject orderObject, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
             : this()
         {
             _orderItem = orderItem;
@@ -86,7 +86,7 @@ namespace POSV.Business
                     {
                         _authz = e.Data as Tuple<decimal, decimal, List<string>, Worker>;
                         var desc = string.Format("操作由[{0},{1}]授权",_authz.Item4.No,_authz.Item4.Name);
-                        POSV.Utils.LogUtils.WriteLog(POSV.Utils.LogAction.OrderSale, desc, _authz.Item4.No, _orderObject.TradeNo);
+                        POSV.Utils.LogUtils.WriteLog(POSV.Utils.LogAction.授权操作, desc, _authz.Item4.No, _orderObject.TradeNo);
                         // After acceptance the authorizer's limit replaces the cashier's, and the
                         // authorizer is logged against this trade.
                         MaxDiscountRate = _authz.Item1;
@@ -109,14 +109,14 @@ namespace POSV.Business
                 // F11 keeps only the whole-order button, moved up to span the last two rows. F12
                 // keeps only the item button, stretched over two rows. Any other key code shows
                 // both.
-                case ModuleKeyCode.Key_F11:
+                case ModuleKeyCode.整单折扣:
                     this.tableLayoutPanel.Controls.Remove(touchButtonX13);
                     this.tableLayoutPanel.Controls.Remove(touchButtonX5);
                     this.tableLayoutPanel.Controls.Add(touchButtonX13, 3, 2);
                     this.tableLayoutPanel.SetRowSpan(touchButtonX13, 2);
                     this.touchButtonX13.Text = "确定";
                     break;
-                case ModuleKeyCode.Key_F12:
+                case ModuleKeyCode.单品折扣:
                     this.tableLayoutPanel.Controls.Remove(touchButtonX13);
                     this.tableLayoutPanel.SetRowSpan(touchButtonX5, 2);
                     this.touchButtonX5.Text = "确定";
@@ -131,10 +131,10 @@ namespace POSV.Business
             this.tabControl.SelectedTab = null;
             switch (_auth)
             {
-                case AuthOperator.Input:
+                case AuthOperator.输入操作:
                     this.tabControl.SelectedTab = tabInput;
                     break;
-                case AuthOperator.Authc:
+                case AuthOperator.授权操作:
                     this.tabControl.SelectedTab = tabAuthc;
                     break;
             }
@@ -243,7 +243,7 @@ namespace POSV.Business
                         promotion.OrderId = _orderItem.OrderId;
                         promotion.TradeNo = _orderItem.TradeNo;
                         promotion.ItemId = _orderItem.Id;
-                        promotion.PromotionType = PromotionType.Discount;
+                        promotion.PromotionType = PromotionType.折扣;
                         promotion.DiscountRate = NewDiscountRate;
                         promotion.Enabled = false;
                         OnAcceptButtonClick(new FlyoutEventArgs(FlyoutAction.Accept, e.Value, promotion));
@@ -294,7 +294,7 @@ namespace POSV.Business
                         promotion.OrderId = _orderObject.Id;
                         promotion.TradeNo = _orderObject.TradeNo;
                         promotion.ItemId = string.Empty;
-                        promotion.PromotionType = PromotionType.OrderDiscount;
+                        promotion.PromotionType = PromotionType.整单折扣;
                         promotion.DiscountRate = NewDiscountRate;
                         promotion.Amount = _orderObject.Amount;
                         // Whole-order discounts skip the minimum-price check. Amount 100 at 0.85
@@ -351,20 +351,20 @@ namespace POSV.Business
         private void OnTabChanged(object sender, SuperTabStripSelectedTabChangedEventArgs e)
         {
             var selected = this.tabControl.SelectedTab;
-            AuthOperator operat = AuthOperator.None;
+            AuthOperator operat = AuthOperator.输入操作;
             // Enum.TryParse writes the enum's zero value on failure, so the None initializer does
             // not survive a Tag that fails to parse.
             Enum.TryParse<AuthOperator>(selected.Tag.ToString(), out operat);
             switch (operat)
             {
-                case AuthOperator.Input:
+                case AuthOperator.输入操作:
                     this.ActiveControl = txtDiscount;
 
                     this.txtDiscount.Multiline = false;
                     this.txtDiscount.Focus();
                     this.txtDiscount.SelectAll();
                     break;
-                case AuthOperator.Authc:
+                case AuthOperator.授权操作:
                     this.ActiveControl = authPanel;
                     this.authPanel.SetFocus();
                     break;

@@ -35,7 +35,7 @@ namespace POSV.Business
 
             // The panel always gets this fixed AuthOperator code; authz may be null when the
             // caller passes none.
-            erectPanelEx = new ErectPanelEx(keyCode, orderItem, orderObject, permissionCode, AuthOperator.DP_YXFMSYS_TTSP_1831, _authz);
+            erectPanelEx = new ErectPanelEx(keyCode, orderItem, orderObject, permissionCode, AuthOperator.输入操作, _authz);
             erectPanelEx.Dock = DockStyle.Fill;
             erectPanelEx.Location = new Point(0, 0);
             erectPanelEx.Name = "erectPanelEx";
@@ -84,10 +84,10 @@ namespace POSV.Business
             switch (e.KeyCode)
             {
                 case "item":
-                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.UpdateErect, e.KeyCode, e.Data));
+                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
                     break;
                 case "order":
-                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.UpdateErect, e.KeyCode, e.Data));
+                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
                     break;
             }
             this.OnControlBoxCloseClick(sender, EventArgs.Empty);

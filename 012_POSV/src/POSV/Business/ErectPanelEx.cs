@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using POSV.Utils;
-using POSV.Emuns;
 using POSV.Entity;
 using POSV.Component;
 using POSV.ShoppingCart;
@@ -60,7 +59,7 @@ namespace POSV.Business
         /// applies without asking again.
         /// </summary>
         public ErectPanelEx(ModuleKeyCode keyCode, OrderItem orderItem, OrderObject orderObject, string permissionCode, 
-            AuthOperator auth = AuthOperator.Operator, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+            AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
             :this()
         {
             _orderItem = orderItem;
@@ -107,7 +106,7 @@ namespace POSV.Business
                             var message = string.Format("操作由[{0},{1}]授权", _authz.Item4.No, _authz.Item4.Name);
                             // The log entry uses _orderObject.TradeNo, so the order object must be
                             // set before an authorization is accepted.
-                            LogUtils.WriteLog(LogAction.AuthorizerFlushing, message, _authz.Item4.No, _orderObject.TradeNo, 0);
+                            LogUtils.WriteLog(LogAction.授权操作, message, _authz.Item4.No, _orderObject.TradeNo, 0);
 
                             //显示本次授权
                             this.MaxDiscountRate = _authz.Item1;
@@ -138,14 +137,14 @@ namespace POSV.Business
             // keeps its KeyCode, and the KeyCode alone decides what OnTouchClick builds.
             switch (_keyCode )
             {
-                case ModuleKeyCode.erectOrder:
+                case ModuleKeyCode.整单立减:
                     {
                         this.tableLayoutPanel.Controls.Remove(this.touchButtonX13);
                         this.tableLayoutPanel.SetRowSpan(this.touchButtonX5, 2);
                         this.touchButtonX5.Text = "确定";
                         break;
                     }
-                case ModuleKeyCode.erectItem:
+                case ModuleKeyCode.单品立减:
                     {
                         this.tableLayoutPanel.Controls.Remove(this.touchButtonX13);
                         this.tableLayoutPanel.Controls.Remove(this.touchButtonX5);
@@ -165,10 +164,10 @@ namespace POSV.Business
             this.tabControl.SelectedTab = null;
             switch (_auth)
             {
-                case AuthOperator.Operator:
+                case AuthOperator.输入操作:
                     this.tabControl.SelectedTab = this.tabInput;
                     break;
-                case AuthOperator.Authorizer:
+                case AuthOperator.授权操作:
                     this.tabControl.SelectedTab = this.tabAuthc;
                     break;
             }
@@ -199,7 +198,7 @@ namespace POSV.Business
                             OrderId = _orderItem.OrderId,
                             TradeNo = _orderItem.TradeNo,
                             ItemId = _orderItem.Id,
-                            PromotionType = PromotionType.ErectItemHand,
+                            PromotionType = PromotionType.立减,
                             DiscountAmount = this.NewAmount,
                             Enabled = false//指示为本地创建
                         };
@@ -215,7 +214,7 @@ namespace POSV.Business
                             OrderId = _orderItem.OrderId,
                             TradeNo = _orderItem.TradeNo,
                             ItemId = _orderItem.Id,
-                            PromotionType = PromotionType.ErectOrderHand,
+                            PromotionType = PromotionType.整单立减,
                             DiscountAmount = this.NewAmount,
                             Enabled = false//指示为本地创建
                         };
@@ -235,20 +234,20 @@ namespace POSV.Business
         private void OnTabChanged(object sender, SuperTabStripSelectedTabChangedEventArgs e)
         {
             var superTabControlItem = this.tabControl.SelectedTab;
-            AuthOperator authEnum = AuthOperator.Operator;
+            AuthOperator authEnum = AuthOperator.输入操作;
             // If the Tag does not parse, TryParse sets authEnum to the enum's zero value, not to
             // the initializer above.
             Enum.TryParse(superTabControlItem.Tag.ToString(), out authEnum);
             switch (authEnum)
             {
-                case AuthOperator.Operator:
+                case AuthOperator.输入操作:
                     this.ActiveControl = this.txtBargain;
                     this.txtBargain.Multiline = false;
                     
                     this.txtBargain.Focus();
                     this.txtBargain.SelectAll();
                     break;
-                case AuthOperator.Authorizer:
+                case AuthOperator.授权操作:
                     this.ActiveControl = this.authPanel;
                     this.authPanel.SetFocus();
                     break;

@@ -623,7 +623,7 @@ namespace POSV.Business
             this.makeControl.BackColor2 = "DimGray";
             this.makeControl.Columns = 4;
             this.makeControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.makeControl.FontSize = SystemFont.Default;
+            this.makeControl.FontSize = SystemFont.默认;
             this.makeControl.ItemHeight = 70;
             this.makeControl.ItemWidth = 90;
             this.makeControl.Location = new System.Drawing.Point(1, 178);

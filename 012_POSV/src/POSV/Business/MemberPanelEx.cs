@@ -14,7 +14,7 @@ namespace POSV.Business
 {
     public class MemberPanelEx : AbstractFlyoutPanelEx
     {
-        private MemberCardReadType _currentReadCardType = MemberCardReadType.MANUAL;
+        private MemberCardReadType _currentReadCardType = MemberCardReadType.手机号码;
         private MemberCardOperator _currentOperator = MemberCardOperator.会员刷卡;
         private MemberCard _currentCard = null;
         private MemberCardItem _currentCardItem = null;
@@ -88,7 +88,7 @@ namespace POSV.Business
                     // The config is read again on every refresh. The deserialized item and its
                     // lists are used without a null check.
                     _currentCardItem = JsonUtils.Deserialize<MemberCardItem>(Global.Instance.GlobalConfigStringValue("CashierMemberCard"));
-                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.READ_CARD) && _currentCardItem.ListType.Contains(MemberCardType.M1_CARD))
+                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.磁条卡或IC卡) && _currentCardItem.ListType.Contains(MemberCardType.Mifare))
                     {
                         //如果支持读取M1卡
                         Task.Factory.StartNew(() =>
@@ -223,7 +223,7 @@ namespace POSV.Business
                             string cardNo = txtCardNo.Text.Trim();
                             MemberCardNoType cardNoType = CardUtils.JudgeCardWay(Global.Instance.Worker.TenantId, cardNo);
                             // An unrecognised number stops here before any request is built.
-                            if (cardNoType == MemberCardNoType.UNKNOWN)
+                            if (cardNoType == MemberCardNoType.未知)
                             {
                                 ShowMessage(lblInfo, "无法识别的卡号,请确认", true);
                                 return;
@@ -235,8 +235,8 @@ namespace POSV.Business
                             // face numbers both need READ_CARD, and mobile numbers need MANUAL.
                             switch (cardNoType)
                             {
-                                case MemberCardNoType.QRCODE:
-                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.CODE_SCAN))
+                                case MemberCardNoType.电子卡号:
+                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.电子卡))
                                     {
                                         request.Property = "scanCode";
                                     }
@@ -246,8 +246,8 @@ namespace POSV.Business
                                         return;
                                     }
                                     break;
-                                case MemberCardNoType.CARD_NO:
-                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.READ_CARD))
+                                case MemberCardNoType.真实卡号:
+                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.磁条卡或IC卡))
                                     {
                                         request.Property = "cardNo";
                                     }
@@ -257,8 +257,8 @@ namespace POSV.Business
                                         return;
                                     }
                                     break;
-                                case MemberCardNoType.MOBILE:
-                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.MANUAL))
+                                case MemberCardNoType.手机号:
+                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.手机号码))
                                     {
                                         request.Property = "mobile";
                                     }
@@ -268,8 +268,8 @@ namespace POSV.Business
                                         return;
                                     }
                                     break;
-                                case MemberCardNoType.FACE_NO:
-                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.READ_CARD))
+                                case MemberCardNoType.卡面号:
+                                    if (_currentCardItem.ListReader.Contains(MemberCardReadType.磁条卡或IC卡))
                                     {
                                         request.Property = "surfaceNo";
                                     }
@@ -509,7 +509,7 @@ namespace POSV.Business
                 {
                     maxChangeTime = (nowTime - upTime) / 10000;
                 }
-                logger.Info("输入号码耗时======>" + maxChangeTime);
+                LOGGER.Info("输入号码耗时======>" + maxChangeTime);
             }
         }
 

@@ -78,7 +78,7 @@ namespace POSV.Business
                     LOGGER.Info("确定商品价格>>>>>{0}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     // The price goes to the caller before the form closes, so the caller reads it
                     // while the dialog still exists.
-                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Custom, e.Value, txtPrice.DecimalValue));
+                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.Value, txtPrice.DecimalValue));
                     LOGGER.Info("关闭窗口>>>>>{0}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     this.OnControlBoxCloseClick(sender, EventArgs.Empty);
   					break;

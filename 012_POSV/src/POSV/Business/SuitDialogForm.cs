@@ -78,7 +78,7 @@ namespace POSV.Business
         {
             // Each tile choice goes to the caller as an Add action carrying the rewritten row. The
             // dialog stays open so more groups can be changed.
-            this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Add, e.KeyCode, e.Data));
+            this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.KeyCode, e.Data));
         }
 
         private void OnCancelButtonClick(object sender, FlyoutEventArgs e)

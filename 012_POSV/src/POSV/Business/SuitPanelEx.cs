@@ -41,7 +41,7 @@ namespace POSV.Business
 
             _authz = authz;
 
-            var master = _selected.Find(x => x.RowState == OrderRowState.Select);
+            var master = _selected.Find(x => x.RowState == OrderRowState.套餐主);
             if (master != null)  
             {
                 this._master = ObjectUtils.Copy(master);
@@ -245,7 +245,7 @@ namespace POSV.Business
                 oldItem.KdsChupinFlag = productExt.KdsChupinFlag;
                 oldItem.KdsChupinQty = 0;
                 oldItem.KdsChupinTime = productExt.KdsChupinTime;
-                oldItem.RowState = OrderRowState.Add;
+                oldItem.RowState = OrderRowState.套餐明;
                 oldItem.SuitId = newItem.SuitId;
                 oldItem.SuitQuantity = newItem.Quantity;
                 oldItem.SuitAddPrice = newItem.AddPrice;
