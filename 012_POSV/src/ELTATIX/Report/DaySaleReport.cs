@@ -385,14 +385,14 @@ namespace POSV.Report
                     this.businessDic.Add("amount", $"{amount}");
                     this.lblAmount.Text = amount.ToString();
                     //优惠
-                    string discountAmountStr = dr["discountAmount"].GetString();
+                    string discountAmountStr = StringUtils.GetString(dr["discountAmount"]);
                     // The discount and malingAmount figures are kept as the text SQLite returned.
                     // The other headline figures go through GetDecimal.
                     this.lblPromotion.Text = discountAmountStr;
                     this.businessDic.Add("discountAmount", $"{discountAmountStr}");
                     //抹零
-                    string malingAmount = dr["malingAmount"].GetString();
-                    this.lblMaling.Text = dr["malingAmount"].GetString();
+                    string malingAmount = StringUtils.GetString(dr["malingAmount"]);
+                    this.lblMaling.Text = StringUtils.GetString(dr["malingAmount"]);
                     this.businessDic.Add("malingAmount", $"{malingAmount}");
                     //实收
                     decimal paidAmount = dr["paidAmount"].GetDecimal();
@@ -450,7 +450,7 @@ namespace POSV.Report
                 // on the payment's finishDate, not the order's.
                 if (dt.Rows.Count > 0)
                 {
-                    string overAmount = dt.Rows[0]["overAmount"].GetString();
+                    string overAmount = StringUtils.GetString(dt.Rows[0]["overAmount"]);
                     this.lblOverAmount.Text = overAmount;
                     this.businessDic.Add("overAmount", $"{overAmount}");
                 }
@@ -486,8 +486,8 @@ namespace POSV.Report
                 dt.Columns.Add(new DataColumn("promotionTypeName"));
                 foreach (DataRow row in dt.Rows)
                 {
-                    var promotionTypeStr = row["promotionType"].GetString();
-                    var planName = row["planName"].GetString();
+                    var promotionTypeStr = StringUtils.GetString(row["promotionType"]);
+                    var planName = StringUtils.GetString(row["planName"]);
 
                     if (!string.IsNullOrEmpty(planName))
                     {
@@ -546,12 +546,12 @@ namespace POSV.Report
                         switch (type)
                         {
                             case 1:
-                                string nonoperatingOut = row["money"].GetString();
+                                string nonoperatingOut = StringUtils.GetString(row["money"]);
                                 this.lblNonoperatingOut.Text = nonoperatingOut;
                                 this.businessDic.Add("nonoperatingOut", $"{nonoperatingOut}");
                                 break;
                             case 2:
-                                string nonoperatingIn = row["money"].GetString();
+                                string nonoperatingIn = StringUtils.GetString(row["money"]);
                                 this.lblNonoperatingIn.Text = nonoperatingIn;
                                 this.businessDic.Add("nonoperatingIn", $"{nonoperatingIn}");
                                 break;
@@ -709,7 +709,7 @@ namespace POSV.Report
                 dt.Columns.Add(new DataColumn("typeName"));
                 foreach (DataRow row in dt.Rows)
                 {
-                    var orderTypeStr = row["orderType"].GetString();
+                    var orderTypeStr = StringUtils.GetString(row["orderType"]);
                     // Enum.Parse throws on an orderType outside ShoppingCart.OrderType, and the
                     // outer catch then skips the remaining sections.
                     ShoppingCart.OrderType orderType = (ShoppingCart.OrderType)Enum.Parse(typeof(ShoppingCart.OrderType), orderTypeStr);
@@ -830,7 +830,7 @@ namespace POSV.Report
                 DataTable dtNew = dt.Clone();
                 foreach (DataRow row in dt.Rows)
                 {
-                    var typeIdNow = row["typeId"].GetString();
+                    var typeIdNow = StringUtils.GetString(row["typeId"]);
                     // A new typeId closes the previous category with its subtotal, then opens the
                     // new one with a ★★ header row.
                     if (typeIdNow != typeId)
@@ -855,7 +855,7 @@ namespace POSV.Report
                         }
 
                         DataRow drTypeName = dt.NewRow();
-                        drTypeName["productName"] = $"★★{row["typeName"].GetString()}";
+                        drTypeName["productName"] = $"★★{StringUtils.GetString(row["typeName"])}";
                         categorySeqList.Add(new Tuple<string, string, string, string, string>(
                                 string.Empty, $"{drTypeName["productName"]}", string.Empty, string.Empty, string.Empty));
                         dtNew.Rows.Add(drTypeName.ItemArray);
@@ -1174,7 +1174,7 @@ namespace POSV.Report
             }
             
             // The header object is added last, after the section flags have been put into it.
-            variableValues.Add(new VariableValue() { Key = "默认数据源", DataType = DataType.Object, Value = JsonUtils.Serialize(header) });
+            variableValues.Add(new VariableValue() { Key = "默认数据源", DataType = DataType.Simple, Value = JsonUtils.Serialize(header) });
 
             ShowToastNotify(this, "开始打印");
             // ret.Item2 is shown to the user as the result message of the print.

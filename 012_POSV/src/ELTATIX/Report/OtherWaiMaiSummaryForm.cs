@@ -235,7 +235,7 @@ namespace POSV.Report
                     childRow.CellStyles.Default.Background.Color1 = Color.AliceBlue;
                     // The size is in pixels, not points, so this is smaller than the 14pt tab
                     // font.
-                    childRow.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    childRow.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }

@@ -9,7 +9,6 @@ namespace POSV.Report
     using NLog;
     using POSV.Component;
     using POSV.Common;
-    using POSV.Report.BLL;
     using DevComponents.DotNetBar;
 
     public partial class SaleSummary : BusinessForm

@@ -98,7 +98,7 @@ namespace POSV.Shift
                 if (passwdChange)
                 {
 
-                    var hashPassword = BCrypt.HashPassword(numericTextBox3.Text);
+                    var hashPassword = BCrypt.Net.BCrypt.HashPassword(numericTextBox3.Text);
                     //同步更新本地Worker
                     using (var db = Global.Instance.OpenDataBase)
                     {

@@ -749,7 +749,7 @@ namespace POSV.Shift
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = KeyboardType.Number;
+            this.memoTextBox.Keyboard = KeyboardType.数字;
             this.memoTextBox.Location = new System.Drawing.Point(110, 650);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

@@ -14,7 +14,6 @@ using POSV.Utils;
 using POSV.ShoppingCart;
 using System.Reflection;
 using POSV.Entity;
-using POSV.Model;
 using POSV.Printer;
 using POSV.HandOver;
 using POSV.Helper;
@@ -1162,10 +1161,10 @@ namespace POSV.Shift
                 upHandoverObject.Id = IdWorkerUtils.Instance.NextId();
                 upHandoverObject.TenantId = handOverTicket.TenantId;
                 upHandoverObject.TradeNo = handOverTicket.No;
-                upHandoverObject.SyncStatus = (int)HandOverSyncStatus.NotUpLoad;
+                upHandoverObject.SyncStatus = 0;
                 upHandoverObject.HandOverTicket = handOverTicket;
 
-                upHandoverObject.PrintStatus = HandOverPrintStatus.NotPrint;
+                upHandoverObject.PrintStatus = HandOverPrintStatus.WAIT;
                 upHandoverObject.UploadErrors = 0;
                 upHandoverObject.PrintTimes = 0;
                 saveHandOverObject(upHandoverObject);
@@ -1182,7 +1181,7 @@ namespace POSV.Shift
                 // This setting is off unless configured.
                 var ticketCashierShiftPrint = Global.Instance.GlobalConfigBoolValue("CashierShiftPrint", false);
                 List<VariableValue> listResultValue = ShiftHelper.BuilderTicketVariable(handOverTicket, ticketCashierShiftPrint, false);
-                var result = ShiftHelper.PrinterTicket("交班汇总_通用模板", listResultValue, printKey: true,printTicket:false);
+                var result = ShiftHelper.PrinterTicket("交班汇总_通用模板", listResultValue, true, false);
 
                 ShowToastNotify(this, $"{result.Item2}");
                 Global.isHandOver = false;
@@ -1207,7 +1206,7 @@ namespace POSV.Shift
             try
             {
                 //默认为数字键盘
-                KeyboardType type = KeyboardType.Number;
+                KeyboardType type = KeyboardType.数字;
                 PropertyInfo property = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if (property != null)
                 {

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using POSV.Component;
-using POSV.Entity.Model;
 using POSV.Entity.Report;
 using POSV.Utils;
 using System.Drawing;
@@ -12,7 +11,6 @@ using POSV.Entity.ReportPrint;
 using System.Collections.Generic;
 using POSV.Printer;
 using NPoco.Expressions;
-using POSV.Entity.Constant;
 using System.Text;
 using NPoco;
 using System;
@@ -228,7 +226,7 @@ namespace POSV.Report
         if ("合计".Equals(payTypeNo))
         {
           aRow.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-          aRow.CellStyles.Default.Font = new Font("宋体", 14F, FontStyle.Bold, GraphicsUnit.Pixel);
+          aRow.CellStyles.Default.Font = new Font("宋体", 14F, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
         }
       }
     }

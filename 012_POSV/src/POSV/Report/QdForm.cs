@@ -79,11 +79,11 @@ namespace POSV.Report {
                 if (rows.Count > 0) {
                     GridRow row = new GridRow(new object[] { "合计", string.Empty, string.Empty, paidAmount, string.Empty, totalQuantity, string.Empty });
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                     rows.Add(row);
                 }
                 if (rows.Count > 0) {
-                    this.superGridControl1.PrimaryGrid.Rows.AddRange(rows);
+                    this.superGridControl1.PrimaryGrid.Rows.AddRange(rows.ToArray());
                 }
             } catch (Exception e) {
                 logger.Error(e, "获取取单列表异常");
@@ -145,7 +145,7 @@ namespace POSV.Report {
                 if (json != null) {
                     // The order is passed back first, then both this form and its owner are
                     // closed.
-                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.DotMatrixPrint, "取单", json.ToString()));
+                    this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "取单", json.ToString()));
                     this.OnCloseTouchClick(sender, e);
                 }
             }

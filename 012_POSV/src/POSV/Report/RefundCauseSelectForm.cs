@@ -82,7 +82,7 @@ namespace POSV.Report
             MetroTileItem item = sender as MetroTileItem;
             // A tap on a tile reports that tile's text and closes at once, without waiting for the
             // accept button.
-            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Ok, "printType", item.Text));
+            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "printType", item.Text));
             OnCloseTouchClick(this, null);
         }
 
@@ -112,7 +112,7 @@ namespace POSV.Report
                     if (item.Checked)
                     {
                         flag = true;
-                        OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Ok, "退款原因", item.Text));
+                        OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "退款原因", item.Text));
                         break;
                     }
                 }
@@ -127,7 +127,7 @@ namespace POSV.Report
             }
             else
             {
-                OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Ok, "退款原因", cause.Trim()));
+                OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "退款原因", cause.Trim()));
                 OnCloseTouchClick(sender, e);
             }
             

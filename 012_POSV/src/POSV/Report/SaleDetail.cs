@@ -9,7 +9,6 @@ using NPoco;
 using DevComponents.DotNetBar;
 using POSV.Component;
 using POSV.Entity;
-using POSV.Core;
 using POSV.Utils;
 using System.Security.Cryptography;
 using POSV.ShoppingCart;
@@ -144,7 +143,7 @@ namespace POSV.Report
                 // stored one.
                 if (!string.IsNullOrEmpty(info.OrgTradeNo))
                 {
-                    info.OrderStatus = ShoppingCart.OrderStatus.Refund;
+                    info.OrderStatus = (int)ShoppingCart.OrderStatus.已退单;
                 }
             }
             
@@ -434,7 +433,7 @@ namespace POSV.Report
                     // Order-level Recharge and Recharge2 promotions and item-level ProductCoupon
                     // promotions each count as coupon use and block the refund.
                     List<PromotionOrder> promotionlist = orderObject.Promotions
-                            .FindAll(x => x.PromotionType == ShoppingCart.PromotionType.Recharge || x.PromotionType == ShoppingCart.PromotionType.Recharge2).ToList();
+                            .FindAll(x => x.PromotionType == ShoppingCart.PromotionType.电子代金券 || x.PromotionType == ShoppingCart.PromotionType.电子折扣券).ToList();
                     if (promotionlist.Count > 0)
                         isCouponForPay = true;
                 }
@@ -445,7 +444,7 @@ namespace POSV.Report
                         if (item.Promotions != null)
                         {
                             List<PromotionItem> promotionList = item.Promotions
-                                .FindAll(x => x.PromotionType == PromotionType.ProductCoupon).ToList();
+                                .FindAll(x => x.PromotionType == PromotionType.商品优惠券).ToList();
                             if (promotionList.Count > 0)
                                 isCouponForPay = true;
                         }
@@ -547,14 +546,14 @@ namespace POSV.Report
                     }
 
                     // These four order types are refused before any copy or channel call is made.
-                    if (OrderType.CanyinSign.Equals(orderObject.OrderType)
-                        || OrderType.CanyinCar.Equals(orderObject.OrderType)
-                        || OrderType.MeituanSign.Equals(orderObject.OrderType)
-                        || OrderType.RetailSign.Equals(orderObject.OrderType))
+                    if (OrderType.微信点餐.Equals(orderObject.OrderType)
+                        || OrderType.饿了么.Equals(orderObject.OrderType)
+                        || OrderType.美团外卖.Equals(orderObject.OrderType)
+                        || OrderType.百度外卖.Equals(orderObject.OrderType))
                     {
                         return new Tuple<bool, string>(false, "只有 堂食、外带、餐桌 模式的单据的才能在此退单");
                     }
-                    else if (OrderType.Delivery.Equals(orderObject.OrderType)
+                    else if (OrderType.电话外卖.Equals(orderObject.OrderType)
                             && orderObject.Delivery != null
                             && orderObject.Delivery.Status == 2)
                     {
@@ -575,7 +574,7 @@ namespace POSV.Report
                     orderObjectCopy.SaleDate = nowStr;
                     orderObjectCopy.ShiftName = Global.Instance.BusinessPlanLog.Name;
                     orderObjectCopy.ShiftNo = Global.Instance.BusinessPlanLog.No;
-                    orderObjectCopy.OrderStatus = ShoppingCart.OrderStatus.Refund;
+                    orderObjectCopy.OrderStatus = ShoppingCart.OrderStatus.已退单;
                     orderObjectCopy.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     orderObjectCopy.CreateUser = Global.Instance.Worker.Name;
 
@@ -611,7 +610,7 @@ namespace POSV.Report
                     orderObjectCopy.ChangeAmount = Decimal.Zero - orderObject.ChangeAmount;
                     orderObjectCopy.InvoicedAmount = Decimal.Zero - orderObject.InvoicedAmount;
                     orderObjectCopy.SyncStatus = 0;
-                    orderObjectCopy.PrintStatus = ShoppingCart.OrderPrintStatus.None;
+                    orderObjectCopy.PrintStatus = ShoppingCart.OrderPrintStatus.不打印;
                     orderObjectCopy.AddPoint = Decimal.Zero - orderObject.AddPoint;
                     orderObjectCopy.UploadStatus = 0;
                     orderObjectCopy.UploadMessage = "";
@@ -625,10 +624,10 @@ namespace POSV.Report
                     // For deliveries the original is also marked Cancelled and Unpaid, and its
                     // sync state is reset. These changes reach the database only through the later
                     // update of the original.
-                    if (OrderType.Delivery.Equals(orderObjectCopy.OrderType))
+                    if (OrderType.电话外卖.Equals(orderObjectCopy.OrderType))
                     {
-                        orderObject.OrderStatus = ShoppingCart.OrderStatus.Cancelled;
-                        orderObject.PaymentStatus = OrderPaymentStatus.Unpaid;
+                        orderObject.OrderStatus = ShoppingCart.OrderStatus.已取消;
+                        orderObject.PaymentStatus = OrderPaymentStatus.未付款;
                         orderObject.SyncStatus = 0;
                         orderObject.UploadErrors = 0;
                         OrderDelivery delivery = orderObjectCopy.Delivery;
@@ -797,14 +796,14 @@ namespace POSV.Report
                                 this.ShowToastNotify(this, "正在进行支付宝退款...请勿关闭！", 30000);
                                 switch (item.PayChannel)
                                 {
-                                    case PayChannelEnum.Orange:
+                                    case PayChannelEnum.原生支付:
                                         Tuple<bool, string> tpi = AlipayApi.RefundAndQuery(AccountTypeEnum.SELF, item.OutTradeNo, item.Amount, orderObjectCopy.TradeNo, "正常退款", 60);
                                         if (!tpi.Item1)
                                         {
                                             return new Tuple<bool, string>(false, tpi.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Fubei:
+                                    case PayChannelEnum.付呗支付:
                                         // Missing keys in the channel parameters become empty
                                         // strings rather than failing here. The channel call then
                                         // receives them as they are.
@@ -839,7 +838,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, fubeiTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Sspay:
+                                    case PayChannelEnum.嗖嗖支付:
                                         Tuple<bool, string, Dictionary<string, string>> sspayTuple = SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                         string sypay_appid, sspay_appKey;
                                         if (sspayTuple.Item1)
@@ -877,7 +876,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, sspayTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.CCB:
+                                    case PayChannelEnum.建行支付:
                                         Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                         String gateway;
                                         String secretKey;
@@ -929,7 +928,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, ccbTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Fuyou:
+                                    case PayChannelEnum.富有支付:
                                         Tuple<bool, string, Dictionary<string, string>> fuyouTuple = FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string fuyou_publicKey;
                                         string fuyou_privateKey;
@@ -970,7 +969,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, fuyouTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Duolabao:
+                                    case PayChannelEnum.哆啦宝:
                                         Tuple<bool, string, Dictionary<string, string>> duolabaoTuple = DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string duolabao_accessKey;
                                         string duolabao_secretKey;
@@ -1007,7 +1006,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, duolabaoTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Upay:
+                                    case PayChannelEnum.银联商务:
                                         Tuple<bool, string, Dictionary<string, string>> upayTuple = UpayApi.GetUPAYParameter(AccountTypeEnum.SELF);
                                         String upay_merchant_id;
                                         String upay_terminal_id;
@@ -1045,7 +1044,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, upayTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Saobei:
+                                    case PayChannelEnum.扫呗支付:
                                         Tuple<bool, string, Dictionary<string, string>> saobeiTuple = SaobeiApi.GetSaobeiParameter(AccountTypeEnum.SELF);
                                         String saobei_merchant_no;
                                         String saobei_terminal_id;
@@ -1103,14 +1102,14 @@ namespace POSV.Report
                                 this.ShowToastNotify(this, "正在进行微信退款...时间很长，预计1-2分钟，请勿关闭！", 100000);
                                 switch (item.PayChannel)
                                 {
-                                    case PayChannelEnum.Orange:
+                                    case PayChannelEnum.原生支付:
                                         Tuple<bool, string> tpi = WeixinApi.RefundAndQuery(AccountTypeEnum.SELF, item.OutTradeNo, item.Amount, item.Amount, orderObjectCopy.TradeNo, "正常退款", 100);
                                         if (!tpi.Item1)
                                         {
                                             return new Tuple<bool, string>(false, tpi.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Fubei:
+                                    case PayChannelEnum.付呗支付:
                                         Tuple<bool, string, Dictionary<string, string>> fubeiTuple = FubeiApi.GetFubeiParameter(AccountTypeEnum.STORE);
                                         string appId_fb;
                                         string appSecret_fb;
@@ -1139,7 +1138,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, fubeiTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Sspay:
+                                    case PayChannelEnum.嗖嗖支付:
                                         Tuple<bool, string, Dictionary<string, string>> sspayTuple = SSPayApi.GetSSPayParameter(AccountTypeEnum.SELF);
                                         string sypay_appid, sspay_appKey;
                                         if (sspayTuple.Item1)
@@ -1172,7 +1171,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, sspayTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.CCB:
+                                    case PayChannelEnum.建行支付:
                                         Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
                                         String gateway;
                                         String secretKey;
@@ -1219,7 +1218,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, ccbTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Fuyou:
+                                    case PayChannelEnum.富有支付:
                                         Tuple<bool, string, Dictionary<string, string>> fuyouTuple = FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string fuyou_publicKey;
                                         string fuyou_privateKey;
@@ -1251,7 +1250,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, fuyouTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Duolabao:
+                                    case PayChannelEnum.哆啦宝:
                                         Tuple<bool, string, Dictionary<string, string>> duolabaoTuple = DuoLaBaoApi.GetDLBParameter(AccountTypeEnum.STORE);
                                         string duolabao_accessKey;
                                         string duolabao_secretKey;
@@ -1286,7 +1285,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, duolabaoTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Upay:
+                                    case PayChannelEnum.银联商务:
                                         Tuple<bool, string, Dictionary<string, string>> upayTuple = UpayApi.GetUPAYParameter(AccountTypeEnum.SELF);
                                         String upay_merchant_id;
                                         String upay_terminal_id;
@@ -1322,7 +1321,7 @@ namespace POSV.Report
                                             return new Tuple<bool, string>(false, upayTuple.Item2);
                                         }
                                         break;
-                                    case PayChannelEnum.Saobei:
+                                    case PayChannelEnum.扫呗支付:
                                         Tuple<bool, string, Dictionary<string, string>> saobeiTuple = SaobeiApi.GetSaobeiParameter(AccountTypeEnum.SELF);
                                         String saobei_merchant_no;
                                         String saobei_terminal_id;
@@ -1444,15 +1443,15 @@ namespace POSV.Report
                         // are on. The receipt is always printed.
                         bool allowTuidanChuda = Global.Instance.GlobalConfigBoolValue("KitchenAllowTuidanChuda", false);
                         List<PrintTypeEnum> printList = new List<PrintTypeEnum>();
-                        printList.Add(PrintTypeEnum.Ticket);
+                        printList.Add(PrintTypeEnum.小票);
                         if (allowTuidanChuda)
                         {
-                            printList.Add(PrintTypeEnum.Kitchen);
+                            printList.Add(PrintTypeEnum.厨打);
                         }
                         // 退单小票打印出品控制
                         if (Global.Instance.GlobalConfigBoolValue("KitchenAllowTuidanChupin", false))
                         {
-                            printList.Add(PrintTypeEnum.Made);
+                            printList.Add(PrintTypeEnum.出品);
                         }
                         // Printing runs on background tasks, and its result is ignored. The refund
                         // is reported complete whatever the printers do.
@@ -1523,7 +1522,7 @@ namespace POSV.Report
                 OrderObject orderObject = ShoppingCart.OrderUtils.getOrderObjectByTranNo(tradeNo);
                 // Tickets of type Elem, Meituan or Baidu are sent to the takeout page instead of
                 // being reprinted here.
-                if (orderObject != null && (orderObject.OrderType == OrderType.Elem || orderObject.OrderType == OrderType.Meituan || orderObject.OrderType == OrderType.Baidu))
+                if (orderObject != null && (orderObject.OrderType == OrderType.饿了么 || orderObject.OrderType == OrderType.美团外卖 || orderObject.OrderType == OrderType.百度外卖))
                 {
                     this.ShowToastNotify(this, "第三方外卖的单据请到外卖页补打！");
                     return;
@@ -1652,7 +1651,7 @@ namespace POSV.Report
                 {
                     switch (printType)
                     {
-                        case PrintTypeEnum.Ticket:
+                        case PrintTypeEnum.小票:
                             logger.Info(string.Format("收银员<{0}>补打订单小票<{1}>",Global.Instance.Worker.No,orderObject.TradeNo));
                             Task.Factory.StartNew(() => {
                                 List<VariableValue> variableValueList = null;
@@ -1660,7 +1659,7 @@ namespace POSV.Report
                                 // Refund tickets (PrintType 1) always use the cash-ticket
                                 // template.
                                 if(orderObject.PrintType == 0 &&
-                                    orderObject.OrderType == OrderType.Delivery){
+                                    orderObject.OrderType == OrderType.电话外卖){
                                     variableValueList =PrintHelper.BuilderDeliveryTicketVariable(orderObject);
                                 }else{
                                     variableValueList = PrintHelper.BuilderTicketVariable(orderObject);
@@ -1678,7 +1677,7 @@ namespace POSV.Report
 
                                 if (orderObject.PrintType == 0)
                                 {
-                                    if (orderObject.OrderType == OrderType.Delivery)
+                                    if (orderObject.OrderType == OrderType.电话外卖)
                                     {
                                         logger.Info(string.Format("开始打印电话外送小票<{0}>",orderObject.TradeNo));
                                         Tuple<bool, string> result = PrintHelper.PrinterTicket("电话外卖", variableValueList,
@@ -1706,35 +1705,35 @@ namespace POSV.Report
                                 
                             });
                             break;
-                        case PrintTypeEnum.Label:
+                        case PrintTypeEnum.标签:
                             logger.Info(string.Format("收银员<{0}>补打订单标签<{1}>",Global.Instance.Worker.No,orderObject.TradeNo));
                             Task.Factory.StartNew(() =>
                             {
                                 LabelPrintHelper.PrintOrderLabel(orderObject, true);
                             });
                             break;
-                        case PrintTypeEnum.Kitchen:
+                        case PrintTypeEnum.厨打:
                             logger.Info(string.Format("收银员<{0}>补打订单厨打<{1}>",Global.Instance.Worker.No,orderObject.TradeNo));
                             Task.Factory.StartNew(() =>
                             {
                                 ChuDaHelper.KitchenPrinter(orderObject, true);
                             });
                             break;
-                        case PrintTypeEnum.KitchenLabel:
+                        case PrintTypeEnum.厨打标签:
                             logger.Info(string.Format("收银员<{0}>补打订单厨打标签<{1}>",Global.Instance.Worker.No,orderObject.TradeNo));
                             Task.Factory.StartNew(() =>
                             {
                                 ChuDaHelper.KitchenLabelPrinter(orderObject, true);
                             });
                             break;
-                        case PrintTypeEnum.Made:
+                        case PrintTypeEnum.出品:
                             logger.Info(string.Format("收银员<{0}>补打订单出品<{1}>",Global.Instance.Worker.No,orderObject.TradeNo));
                             Task.Factory.StartNew(() =>
                             {
                                 ChuDaHelper.MadePrinter(orderObject, true);
                             });
                             break;
-                        case PrintTypeEnum.KdsMade:
+                        case PrintTypeEnum.厨显:
                             logger.Info(string.Format("收银员<{0}>补打订单厨显<{1}>",Global.Instance.Worker.No,orderObject.TradeNo));
                             Task.Factory.StartNew(() => {
                                 POSV.ServiceCenter.UploadSCNewOrder.UploadNewOrder2SC4KDS(orderObject);   

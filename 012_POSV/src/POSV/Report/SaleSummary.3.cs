@@ -14,10 +14,7 @@ using POSV.Entity.ReportPrint;
 using POSV.Helper;
 using POSV.Language;
 using POSV.Payment;
-using POSV.Print;
 using POSV.Printer;
-using POSV.Reports;
-using POSV.Reports.UI;
 using POSV.Utils;
 
 #endregion
@@ -176,7 +173,7 @@ namespace POSV.Report
                     (productName.Length>2 && productName.Substring(0,2).Equals("★★")))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }
@@ -194,7 +191,7 @@ namespace POSV.Report
                 if ("合计".Equals(typeName))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }
@@ -210,7 +207,7 @@ namespace POSV.Report
                 if ("合计".Equals(specName))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }
@@ -224,7 +221,7 @@ namespace POSV.Report
                 if ("合计".Equals(makeName))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }
@@ -238,7 +235,7 @@ namespace POSV.Report
                 if ("合计".Equals(name))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }
@@ -286,7 +283,7 @@ namespace POSV.Report
                     // result text.
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> variable = ReportHelper.BuilderDishVariable(printDish);
-                    var result = ReportHelper.PrinterTicket("单品汇总_通用模版", variable, true);
+                    var result = ReportHelper.PrinterTicket("单品汇总_通用模版", variable, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", result.Item2));
                     break;
 
@@ -318,7 +315,7 @@ namespace POSV.Report
                     printCategory.Items = cateItems;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> categoryVar = ReportHelper.BuilderCategoryVariable(printCategory);
-                    var categoryResult = ReportHelper.PrinterTicket("分类汇总_通用模版", categoryVar, true);
+                    var categoryResult = ReportHelper.PrinterTicket("分类汇总_通用模版", categoryVar, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", categoryResult.Item2));
                     break;
 
@@ -350,7 +347,7 @@ namespace POSV.Report
                     printSpec.Items = specItems;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> specVar = ReportHelper.BuilderSpecVariable(printSpec);
-                    var specResult = ReportHelper.PrinterTicket("规格分析_通用模版", specVar, true);
+                    var specResult = ReportHelper.PrinterTicket("规格分析_通用模版", specVar, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", specResult.Item2));
                     break;
 
@@ -382,7 +379,7 @@ namespace POSV.Report
                     printMake.Items = makeItems;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> makeVar = ReportHelper.BuilderMakeVariable(printMake);
-                    var makeResult = ReportHelper.PrinterTicket("做法分析_通用模版", makeVar, true);
+                    var makeResult = ReportHelper.PrinterTicket("做法分析_通用模版", makeVar, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", makeResult.Item2));
                     break;
 
@@ -415,7 +412,7 @@ namespace POSV.Report
                     printDiscount.Items = discountItems;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> discountVar = ReportHelper.BuilderDiscountVariable(printDiscount);
-                    var discountResult = ReportHelper.PrinterTicket("优惠明细_通用模版", discountVar, true);
+                    var discountResult = ReportHelper.PrinterTicket("优惠明细_通用模版", discountVar, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", discountResult.Item2));
                     break;
 
@@ -460,7 +457,7 @@ namespace POSV.Report
                     printBusiness.Items = businessItems;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> businessVar = ReportHelper.BuilderBusinessSummaryVariable(printBusiness);
-                    var businessResult = ReportHelper.PrinterTicket("营业分析_通用模版", businessVar, true);
+                    var businessResult = ReportHelper.PrinterTicket("营业分析_通用模版", businessVar, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", businessResult.Item2));
                     break;
                 // Types 7 and 8 pass their whole list as Items with no total-row split, so any
@@ -478,7 +475,7 @@ namespace POSV.Report
                     printYunSummary.Items = this.yunSummary;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> retailVar7 = ReportHelper.BuilderPrintSalesSummaryVariable(printYunSummary);
-                    var result7 = ReportHelper.PrinterTicket("销售分析_通用模版", retailVar7, true);
+                    var result7 = ReportHelper.PrinterTicket("销售分析_通用模版", retailVar7, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", result7.Item2));
                     break;
 
@@ -495,7 +492,7 @@ namespace POSV.Report
                     printLocalSummary.Items = localSummary;
                     this.ShowToastNotify(this, "开始打印");
                     List<VariableValue> retailVar = ReportHelper.BuilderPrintSalesSummaryVariable(printLocalSummary);
-                    var result8 = ReportHelper.PrinterTicket("销售分析_通用模版", retailVar, true);
+                    var result8 = ReportHelper.PrinterTicket("销售分析_通用模版", retailVar, true, false);
                     this.ShowToastNotify(this, String.Format("{0}", result8.Item2));
                     break;
             }

@@ -9,15 +9,10 @@ using DevComponents.DotNetBar.Keyboard;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using POSV;
-using POSV.Config;
 using POSV.Component;
-using POSV.Core;
-using POSV.Data.Sql;
 using POSV.Entity;
 using POSV.Language;
-using POSV.Print;
 using POSV.Printer;
-using POSV.Storage.Sql;
 using POSV.Utils;
 
 namespace POSV.Report
@@ -39,7 +34,7 @@ namespace POSV.Report
                 if ("合计".Equals(productName) || "小计".Equals(productName) || (productName.Length > 2 && productName.Substring(0, 2).Equals("★★")))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
         }
@@ -76,17 +71,17 @@ namespace POSV.Report
                 if ("小计".Equals(productName))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
                 else if ("∑合计".Equals(productName))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
                 else if (productName.ToString().Contains("★★"))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
             }
             

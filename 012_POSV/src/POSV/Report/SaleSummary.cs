@@ -9,7 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using NPoco;
-using POSV.Base;
 using POSV.Component;
 using POSV.Entity;
 using POSV.Entity.Report;

@@ -316,7 +316,7 @@ namespace POSV.Report
                 if ("合计".Equals(value))
                 {
                     row.CellStyles.Default.Background.Color1 = Color.AliceBlue;
-                    row.CellStyles.Default.Font = new Font("宋体", 14F, FontStyle.Bold, GraphicsUnit.Pixel);
+                    row.CellStyles.Default.Font = new Font("宋体", 14F, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                 }
 
             }
@@ -388,7 +388,7 @@ namespace POSV.Report
                         // the printer call.
                         ShowToastNotify(this, "开始打印");
                         List<VariableValue> variables = ReportHelper.BuilderTimeVariable(ticket);
-                        Tuple<bool, string> resultTuple = ReportHelper.PrinterTicket("时段分析_通用模版", variables, true);
+                        Tuple<bool, string> resultTuple = ReportHelper.PrinterTicket("时段分析_通用模版", variables, true, false);
                         this.ShowToastNotify(this, string.Format("{0}", resultTuple.Item2));
                         break;
                     }
@@ -420,7 +420,7 @@ namespace POSV.Report
                         ticket.Items = list;
                         ShowToastNotify(this, "开始打印");
                         List<VariableValue> variables = ReportHelper.BuilderTimeVariable(ticket);
-                        Tuple<bool, string> resultTuple = ReportHelper.PrinterTicket("时段分析_通用模版", variables, true);
+                        Tuple<bool, string> resultTuple = ReportHelper.PrinterTicket("时段分析_通用模版", variables, true, false);
                         this.ShowToastNotify(this, string.Format("{0}", resultTuple.Item2));
                         break;
                     }

@@ -409,7 +409,7 @@ namespace POSV.Shift
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = KeyboardType.CHINESE_TYPE;
+            this.memoTextBox.Keyboard = KeyboardType.中文;
             this.memoTextBox.Location = new System.Drawing.Point(107, 496);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

@@ -19,11 +19,8 @@ using POSV.Helper;
 using POSV.ShoppingCart;
 using NLog;
 
-using POSV.Core;
 
 using POSV.MessageEvent;
-using POSV.Template.Marketing;
-using POSV.Template.ShoppingCart;
 
 using DevComponents.DotNetBar.SuperGrid;
 
@@ -1251,7 +1248,7 @@ namespace POSV.Shift
                 // Global.isHaveUpLoadShift below flags that one is waiting.
                 upload.SyncStatus = 0;
                 upload.HandOverTicket = this.handOverTicket;
-                upload.PrintStatus = HandOverPrintStatus.UN;
+                upload.PrintStatus = HandOverPrintStatus.WAIT;
                 upload.UploadErrors = 0;
                 upload.PrintTimes = 0;
                 this.saveHandOverObject(upload);
@@ -1295,7 +1292,7 @@ namespace POSV.Shift
             {
                 // Uses the focused control's Keyboard property when it has one, otherwise the full
                 // keyboard.
-                KeyboardType type = KeyboardType.ALL_TYPE;
+                KeyboardType type = KeyboardType.中文;
                 if (this.ActiveControl.GetType().GetProperty("Keyboard") != null)
                 {
                     type = (KeyboardType)this.ActiveControl.GetType().GetProperty("Keyboard").GetValue(this.ActiveControl, null);

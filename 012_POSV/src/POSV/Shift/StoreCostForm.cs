@@ -597,7 +597,7 @@ namespace POSV.Shift
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 18F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = POSV.Component.KeyboardType.LowerKeyboard;
+            this.memoTextBox.Keyboard = POSV.KeyboardType.英文;
             this.memoTextBox.Location = new System.Drawing.Point(127, 63);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

@@ -283,7 +283,7 @@ namespace POSV.Shift
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 18F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = KeyboardType.Full;
+            this.memoTextBox.Keyboard = KeyboardType.中文;
             this.memoTextBox.Location = new System.Drawing.Point(136, 70);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using POSV.Core;
 using POSV.Component;
 using POSV.Entity;
 using POSV.Printer;
