@@ -96,6 +96,9 @@ namespace PosCloud
                 { "query.gift.card.detail", Card(QueryGiftCardDetail) },
                 { "sale.gift.card.record", Card(SaleGiftCardRecord) },
                 { "refund.gift.card.record", Card(RefundGiftCardRecord) },
+                { "upload.business.handover", UploadHandover },
+                { "upload.business.revenue", UploadRevenue },
+                { "store.sales.order.summary", SalesOrderSummary },
             };
             _opens = new Dictionary<string, Func<ApiRequest, JObject>>
             {

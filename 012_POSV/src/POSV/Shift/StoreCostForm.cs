@@ -140,6 +140,7 @@ namespace POSV.Shift
                 //备注
                 string memo = memoTextBox.Text;
                 StoreCostRevenue entity = new StoreCostRevenue();
+                entity.Id = IdWorkerUtils.Instance.NextId();
                 entity.TenantId = Global.Instance.BusinessPlanLog.TenantId;
                 entity.WorkId = Global.Instance.BusinessPlanLog.WorkerId;
                 entity.WorkNo = Global.Instance.BusinessPlanLog.WorkerNo;

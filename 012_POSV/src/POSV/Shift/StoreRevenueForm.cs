@@ -112,6 +112,7 @@ namespace POSV.Shift
                 string description = this.memoTextBox.Text;
 
                 StoreCostRevenue entity = new StoreCostRevenue();
+                entity.Id = IdWorkerUtils.Instance.NextId();
                 entity.TenantId = Global.Instance.BusinessPlanLog.TenantId;
                 entity.WorkId = Global.Instance.BusinessPlanLog.WorkerId;
                 entity.WorkNo = Global.Instance.BusinessPlanLog.WorkerNo;
