@@ -1,4 +1,4 @@
-// Stand-in for the cloud platform's store business methods: handover and cost/revenue uploads, and the sales summary over the uploaded orders.
+// Stand-in for the cloud platform's store business methods: handover and cost/revenue uploads, the sales summary over the uploaded orders, a cashier's password change.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -19,6 +19,24 @@ namespace PosCloud
         {
             var entry = Keep("costRevenues", r);
             return Entity(new JObject { ["id"] = entry["id"] });
+        }
+
+        /// <summary>A cashier's own password change: the old one (DES, as the till sends it) must match; the new one is kept hashed.</summary>
+        private JObject WorkerPasswdUpdate(ApiRequest r)
+        {
+            var workerNo = r.Required("workerNo");
+            var worker = Store.Table("workers").OfType<JObject>().FirstOrDefault(x => (string)x["no"] == workerNo);
+            if (worker == null)
+            {
+                return Fail("工号不存在");
+            }
+            if (!BCrypt.Net.BCrypt.Verify(DesDecrypt(r["passwd"]), (string)worker["passwd"]))
+            {
+                return Fail("原密码错误");
+            }
+            worker["passwd"] = BCrypt.Net.BCrypt.HashPassword(DesDecrypt(r.Required("newPasswd")));
+            Store.Save("workers");
+            return Entity(new JObject(), "密码修改成功");
         }
 
         private JObject Keep(string table, ApiRequest r)

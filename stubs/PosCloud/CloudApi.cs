@@ -99,6 +99,7 @@ namespace PosCloud
                 { "upload.business.handover", UploadHandover },
                 { "upload.business.revenue", UploadRevenue },
                 { "store.sales.order.summary", SalesOrderSummary },
+                { "pos.worker.passwd.update", Card(WorkerPasswdUpdate) },
             };
             _opens = new Dictionary<string, Func<ApiRequest, JObject>>
             {
