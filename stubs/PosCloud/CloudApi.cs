@@ -96,6 +96,10 @@ namespace PosCloud
                 { "query.gift.card.detail", Card(QueryGiftCardDetail) },
                 { "sale.gift.card.record", Card(SaleGiftCardRecord) },
                 { "refund.gift.card.record", Card(RefundGiftCardRecord) },
+                { "upload.business.handover", UploadHandover },
+                { "upload.business.revenue", UploadRevenue },
+                { "store.sales.order.summary", SalesOrderSummary },
+                { "pos.worker.passwd.update", Card(WorkerPasswdUpdate) },
             };
             _opens = new Dictionary<string, Func<ApiRequest, JObject>>
             {
