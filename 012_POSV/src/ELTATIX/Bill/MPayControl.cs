@@ -3438,6 +3438,16 @@ namespace POSV.Bill
 
         #endregion
         #region 业务处理
+        public override void SimulateKeyboard(BillKeyboardEventArgs e)
+        {
+            base.SimulateKeyboard(e);
+            OnKeyboardBefore(billKeyboard1, e);
+            if (PaymentVerify)
+            {
+                OnKeyboardAfter(billKeyboard1, e);
+            }
+        }
+
         /// <summary>
         /// Enter in the code box takes the same path as the accept key: validation first, then the
         /// charge only if validation passed.

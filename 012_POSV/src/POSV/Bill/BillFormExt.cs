@@ -46,7 +46,7 @@ namespace POSV
             var selected = payModes.Find(x => x.No == payNo) ?? OrderUtils.GetPayMode(payNo) ?? OrderUtils.GetDefaultPayMode();
             if (!payModes.Exists(x => x.No == selected.No)) payModes.Insert(0, selected);
 
-            this.topPanel.Text = string.Format("结账  单号:{0}  应收:{1:f2}", _orderObject.TradeNo, _orderObject.PaidAmount);
+            this.topPanel.Text = string.Format("结账  单号:{0}  应收:{1:f2}", _orderObject.TradeNo, _orderObject.ReceivableAmount);
             this.lblInfo.Text = string.Empty;
             billControl.RefreshUi(payModes, selected, _orderObject);
         }
@@ -60,12 +60,12 @@ namespace POSV
         private void PayMessageEventNotify(object sender, MsgEventArgs args)
         {
             var msg = args.Data as Tuple<bool, string>;
-            if (msg == null || !this.IsHandleCreated) return;
+            if (msg == null) return;
             _messageShown = true;
             Action act = () =>
             {
+                this.lblInfo.ForeColor = msg.Item1 ? System.Drawing.Color.Red : System.Drawing.Color.Black;
                 this.lblInfo.Text = msg.Item2;
-                if (msg.Item1) this.ShowToastNotify(this, msg.Item2);
             };
             if (this.InvokeRequired) this.BeginInvoke(act); else act();
         }
@@ -73,14 +73,16 @@ namespace POSV
         private void OnFinishClick(object sender, EventArgs e)
         {
             // The amount typed in the current pay view is taken first, as its accept key would.
+            if (_orderObject == null) return;
             _messageShown = false;
-            if (_orderObject.ReceivedAmount < _orderObject.PaidAmount)
+            if (_orderObject.ReceivedAmount < Due())
             {
                 billControl.SimulateKeyboard();
             }
             if (!FinishPayment() && !_messageShown)
             {
-                this.lblInfo.Text = string.Format("还需收款{0:f2}元,不能完成结账", _orderObject.PaidAmount - _orderObject.ReceivedAmount);
+                this.lblInfo.ForeColor = System.Drawing.Color.Red;
+                this.lblInfo.Text = string.Format("还需收款{0:f2}元,不能完成结账", Due() - _orderObject.ReceivedAmount);
             }
         }
 
@@ -89,7 +91,7 @@ namespace POSV
         /// </summary>
         private bool FinishPayment()
         {
-            if (_orderObject == null || _orderObject.ReceivedAmount < _orderObject.PaidAmount)
+            if (_orderObject == null || _orderObject.ReceivedAmount < Due())
             {
                 return false;
             }
@@ -101,6 +103,14 @@ namespace POSV
             MsgEvent.Send(Constant.ORDER_PAYMENT_NOTIFY, order);
             MsgEvent.Send(Constant.ORDER_PAYMENT_FINISHED, order);
             return true;
+        }
+
+        /// <summary>
+        /// 应付:应收减抹零(同PaidAmount,PaidAmount只在读过应收后才是当前值)
+        /// </summary>
+        private decimal Due()
+        {
+            return _orderObject.ReceivableAmount - _orderObject.MalingAmount;
         }
 
         private void OnCloseClick(object sender, EventArgs e)

@@ -1,0 +1,142 @@
+using Newtonsoft.Json.Linq;
+using POSV.Bean;
+using POSV.Entity;
+using POSV.MessageEvent;
+using POSV.ShoppingCart;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // The bill form: cash with change, a short payment refused, a WeChat scan paid against the gateway stand-in.
+    public class BillTests : IDisposable
+    {
+        private readonly List<OrderObject> _notified = new List<OrderObject>();
+        private readonly BillFormExt _bill;
+
+        public BillTests()
+        {
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            string script;
+            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                db.Execute("delete from [pos_paymode]");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag],[pbody]) values ('50005','880001','05','微信',1,1,1,@0)",
+                    "{\"channel\":\"wxpay\",\"appid\":\"wx0001\",\"mchid\":\"1900001\",\"submchid\":\"\",\"appsecret\":\"key0001\"}");
+            }
+            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
+            Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
+            Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
+            MsgEvent.Receive(Constant.ORDER_PAYMENT_NOTIFY, OnNotify);
+            _bill = new BillFormExt();
+        }
+
+        public void Dispose()
+        {
+            MsgEvent.RemoveListener(Constant.ORDER_PAYMENT_NOTIFY, OnNotify);
+            _bill.Dispose();
+        }
+
+        private void OnNotify(object sender, MsgEventArgs e) { _notified.Add((OrderObject)e.Data); }
+
+        private static OrderObject Order()
+        {
+            var order = BusinessUtils.Instance.NewOrderObject();
+            order.TradeNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            order.Maps = new ObservableCollection<OrderItem>();
+            foreach (var p in new[] { new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", Price = 18 }, new ProductExt { Id = "40003", SpecId = "s40003", No = "0201", Name = "柠檬茶", TypeId = "30002", Price = 8 } })
+            {
+                var item = BusinessUtils.Instance.NewOrderItem(order, p);
+                item.Quantity = 1;
+                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, p, item)) order.Maps.Add(row);
+            }
+            return order;
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private Control PayView(string key) { return (Control)((IDictionary)Field(Field(_bill, "billControl"), "_bills"))[key]; }
+
+        private void Finish() { ((Button)_bill.Controls.Find("buttonFinish", true)[0]).PerformClick(); }
+
+        [Fact]
+        public void Cash_short_of_the_total_is_refused_and_cash_over_it_pays_with_change()
+        {
+            _bill.RefreshUi("01", Order());
+            _bill.Show();
+            var cash = (TextBox)Field(PayView("01"), "txtCash");
+            cash.Text = "10";
+            Finish();
+            Assert.Empty(_notified);
+            Assert.Contains("16.00", ((Label)Field(_bill, "lblInfo")).Text);
+
+            cash.Text = "20";
+            Finish();
+            var order = Assert.Single(_notified);
+            Assert.Equal(26m, order.PaidAmount);
+            Assert.Equal(30m, order.ReceivedAmount);
+            Assert.Equal(4m, order.ChangeAmount);
+            Assert.False(_bill.Visible);
+        }
+
+        [Fact]
+        public void WeChat_scan_pays_the_order_against_the_gateway_stand_in()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
+            var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
+            var server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
+            Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", "http://127.0.0.1:" + port);
+            try
+            {
+                server.StandardOutput.ReadLine();
+                _bill.RefreshUi("05", Order());
+                _bill.Show();
+                var code = (Control)Field(PayView(Constant.HEMA_CODE), "txtPayCode");
+                code.Text = "1345";
+                Finish();
+                Assert.Equal("支付码不合法或尚未适配...", ((Label)Field(_bill, "lblInfo")).Text);
+
+                code.Text = "134567890123456789";
+                Finish();
+                var watch = Stopwatch.StartNew();
+                while (_notified.Count == 0 && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var order = Assert.Single(_notified);
+                var pay = Assert.Single(order.Pays);
+                Assert.Equal("05", pay.No);
+                Assert.Equal(26m, pay.PaidAmount);
+                Assert.Equal("0001_" + order.TradeNo, pay.OutTradeNo);
+                Assert.False(string.IsNullOrEmpty(pay.TradeVoucherNo));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null);
+                server.Kill();
+            }
+        }
+    }
+}
