@@ -140,6 +140,7 @@ namespace POSV.Shift
                 //备注
                 string memo = memoTextBox.Text;
                 StoreCostRevenue entity = new StoreCostRevenue();
+                entity.Id = IdWorkerUtils.Instance.NextId();
                 entity.TenantId = Global.Instance.BusinessPlanLog.TenantId;
                 entity.WorkId = Global.Instance.BusinessPlanLog.WorkerId;
                 entity.WorkNo = Global.Instance.BusinessPlanLog.WorkerNo;
@@ -597,7 +598,7 @@ namespace POSV.Shift
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 18F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = POSV.Component.KeyboardType.LowerKeyboard;
+            this.memoTextBox.Keyboard = POSV.KeyboardType.英文;
             this.memoTextBox.Location = new System.Drawing.Point(127, 63);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";
