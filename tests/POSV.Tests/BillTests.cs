@@ -1,4 +1,3 @@
-using Newtonsoft.Json.Linq;
 using POSV.Bean;
 using POSV.Entity;
 using POSV.MessageEvent;
@@ -8,9 +7,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -18,28 +14,23 @@ using Xunit;
 namespace POSV.Tests
 {
     // The bill form: cash with change, a short payment refused, a WeChat scan paid against the gateway stand-in.
+    [Collection("pos")]
     public class BillTests : IDisposable
     {
         private readonly List<OrderObject> _notified = new List<OrderObject>();
         private readonly BillFormExt _bill;
+        private readonly TestPos _pos;
 
-        public BillTests()
+        public BillTests(TestPos pos)
         {
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            string script;
-            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
-            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            _pos = pos;
             using (var db = Global.Instance.OpenDataBase)
             {
-                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
                 db.Execute("delete from [pos_paymode]");
                 db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
                 db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag],[pbody]) values ('50005','880001','05','微信',1,1,1,@0)",
                     "{\"channel\":\"wxpay\",\"appid\":\"wx0001\",\"mchid\":\"1900001\",\"submchid\":\"\",\"appsecret\":\"key0001\"}");
             }
-            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
-            Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
-            Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
             MsgEvent.Receive(Constant.ORDER_PAYMENT_NOTIFY, OnNotify);
             _bill = new BillFormExt();
         }
@@ -103,17 +94,9 @@ namespace POSV.Tests
         [Fact]
         public void WeChat_scan_pays_the_order_against_the_gateway_stand_in()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
-            var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
-            var server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
-            Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", "http://127.0.0.1:" + port);
+            Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", _pos.Url);
             try
             {
-                server.StandardOutput.ReadLine();
                 _bill.RefreshUi("05", Order());
                 _bill.Show();
                 var code = (Control)Field(PayView(Constant.HEMA_CODE), "txtPayCode");
@@ -135,7 +118,6 @@ namespace POSV.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null);
-                server.Kill();
             }
         }
     }

@@ -1,89 +1,19 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Resources;
-using Newtonsoft.Json.Linq;
 using POSV.Bean;
 using POSV.Card;
 using POSV.Entity;
-using POSV.HttpApi;
 using POSV.Utils;
 using Xunit;
 
 namespace POSV.Tests
 {
     // CardUtils against the cloud stand-in, on a fresh database registered the way RegisterUIControl does it.
-    public class CardTests : IClassFixture<CardTests.Cloud>
+    [Collection("pos")]
+    public class CardTests
     {
-        public class Cloud : IDisposable
-        {
-            private readonly Process _server;
-
-            public Cloud()
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
-                var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-                string script;
-                using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
-                using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
-                using (var db = Global.Instance.OpenDataBase)
-                {
-                    foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
-                    // Endpoints and keys as a new database has them.
-                    db.Execute("delete from [pos_apis]");
-                    db.Execute("delete from [pos_urls]");
-                    foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
-                    db.Execute("update [pos_urls] set [protocol] = 'http', [url] = @0, [enable] = 1 where [apiType] in ('Business', 'Card')", "127.0.0.1:" + port);
-                }
-                OpenApiUtils.Instance.Refresh();
-
-                _server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
-                _server.StandardOutput.ReadLine();
-                try
-                {
-                    Register();
-                }
-                catch (Exception)
-                {
-                    _server.Kill();
-                    throw;
-                }
-            }
-
-            // The keys of the poll code go to the Business and Card rows, as RegisterUIControl saves them.
-            private static void Register()
-            {
-                var pollCode = PosApi.ValidatePollCode("880001", "123456").Item3;
-                var authc = PosApi.PosRegister(new Authc { Id = IdWorkerUtils.Instance.NextId() }, pollCode).Item3;
-                using (var db = Global.Instance.OpenDataBase)
-                {
-                    const string keys = "update [pos_apis] set [tenantId] = @0, [appKey] = @1, [appSecret] = @2 where [apiType] = @3";
-                    db.Execute(keys, authc.TenantId, pollCode.Response.AppKey, pollCode.Response.AppSecret, ApiType.Business.ToString());
-                    db.Execute(keys, authc.TenantId, pollCode.CardAuth.AppKey, pollCode.CardAuth.AppSecret, ApiType.Card.ToString());
-                }
-                OpenApiUtils.Instance.Refresh();
-                Global.Instance.Authc = authc;
-            }
-
-            public void Dispose()
-            {
-                _server.Kill();
-            }
-        }
-
         private const string Li = "8800010000000001", Wang = "8800010000000002";
-
-        public CardTests(Cloud cloud)
-        {
-        }
 
         private static MemberCard Query(string cardNo)
         {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using POSV.Bean;
 using POSV.Entity;
 using POSV.Entity.Pormotion;
@@ -13,12 +12,10 @@ using System.Linq;
 using System.Text;
 using Xunit;
 
-// The program keeps its state in the Global singleton and one database file, so tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace POSV.Tests
 {
     // The cart's totals, saving an order and the kitchen plans, on a database made by the program's own upgrade script.
+    [Collection("pos")]
     public class CartTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "posv-cart-" + Guid.NewGuid().ToString("N"));
@@ -28,19 +25,11 @@ namespace POSV.Tests
         public CartTests()
         {
             Environment.SetEnvironmentVariable("POSV_PRINTER_OUT", _dir);
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            string script;
-            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
-            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
             using (var db = Global.Instance.OpenDataBase)
             {
-                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
                 db.Execute("delete from [pos_order_item]; delete from [pos_order_pay]; delete from [pos_order]; delete from [pos_promotion_task];");
                 db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
             }
-            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
-            Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
-            Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
         }
 
         public void Dispose()

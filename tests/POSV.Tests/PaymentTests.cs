@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -22,8 +21,16 @@ using Xunit;
 
 namespace POSV.Tests
 {
+    [Collection("pos")]
     public class PaymentTests
     {
+        private readonly TestPos _pos;
+
+        public PaymentTests(TestPos pos)
+        {
+            _pos = pos;
+        }
+
         private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -31,11 +38,6 @@ namespace POSV.Tests
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
-        }
-
-        private static bool Connects(int port)
-        {
-            try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
         }
 
         private static string Hex(HashAlgorithm hash, string text, string format)
@@ -143,30 +145,17 @@ namespace POSV.Tests
         [Fact]
         public void Saobei_pay_query_and_one_refund_against_the_gateway_stand_in()
         {
-            var port = FreePort();
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
-            var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
-            var server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
-            try
-            {
-                server.StandardOutput.ReadLine();
-                for (int i = 0; i < 50 && !Connects(port); i++) System.Threading.Thread.Sleep(100);
-                var url = "http://127.0.0.1:" + port;
-                var trace = "S01_" + Guid.NewGuid().ToString("N");
-                Assert.False(SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "", Total_fee = "3800" }).Item1);
-                var pay = SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "134567890123456789", Total_fee = "3800" });
-                Assert.True(pay.Item1);
-                var query = SaobeiUtils.SaobeiQuery("852000", "T01", "KEY", url, new SaobeiQueryParam { Pay_type = "010", Pay_trace = trace });
-                Assert.Equal("SUCCESS", query.Item3.Trade_state);
-                Assert.Equal("3800", query.Item3.Total_fee);
-                var refund = new SaobeiRefundParam { Pay_type = "010", Out_trade_no = pay.Item3.Out_trade_no, Refund_fee = "3800" };
-                Assert.True(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
-                Assert.False(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
-            }
-            finally
-            {
-                server.Kill();
-            }
+            var url = _pos.Url;
+            var trace = "S01_" + Guid.NewGuid().ToString("N");
+            Assert.False(SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "", Total_fee = "3800" }).Item1);
+            var pay = SaobeiUtils.SaobeiPayment("852000", "T01", "KEY", url, new SaobeiPaymentParam { Pay_type = "010", Terminal_trace = trace, Auth_no = "134567890123456789", Total_fee = "3800" });
+            Assert.True(pay.Item1);
+            var query = SaobeiUtils.SaobeiQuery("852000", "T01", "KEY", url, new SaobeiQueryParam { Pay_type = "010", Pay_trace = trace });
+            Assert.Equal("SUCCESS", query.Item3.Trade_state);
+            Assert.Equal("3800", query.Item3.Total_fee);
+            var refund = new SaobeiRefundParam { Pay_type = "010", Out_trade_no = pay.Item3.Out_trade_no, Refund_fee = "3800" };
+            Assert.True(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
+            Assert.False(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
         }
     }
 }

@@ -1,97 +1,23 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using Newtonsoft.Json.Linq;
 using POSV.Card;
-using POSV.Entity;
-using POSV.HttpApi;
 using POSV.Stock;
-using POSV.Utils;
 using Xunit;
 
 namespace POSV.Tests
 {
     // Stock tickets through StockUtils against the cloud stand-in, on a terminal registered the way the program registers.
-    [Collection("posv2.s3db")]
-    public class StockTests : IClassFixture<StockTests.RegisteredPos>
+    [Collection("pos")]
+    public class StockTests
     {
-        public class RegisteredPos : IDisposable
-        {
-            private readonly Process _server;
-
-            public RegisteredPos()
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                var native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libe_sqlite3.so");
-                if (!File.Exists(native))
-                {
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "libe_sqlite3.so"), native);
-                }
-                // A fresh database from the program's own upgrade script, its endpoint rows pointed at the stand-in.
-                var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data\\posv2.s3db");
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
-                File.Delete(file);
-                string script;
-                using (var reader = new StreamReader(typeof(StockUtils).Assembly.GetManifestResourceStream("POSV.data.db_100.txt")))
-                {
-                    script = reader.ReadToEnd();
-                }
-                using (var connection = new SQLiteConnection("Data Source=" + file))
-                {
-                    connection.Open();
-                    foreach (var sql in JObject.Parse(script)["global"]["all"].Select(x => (string)x).Concat(new[] { "update [pos_urls] set [url] = @url" }))
-                    {
-                        using (var command = new SQLiteCommand(sql, connection))
-                        {
-                            command.Parameters.AddWithValue("@url", "127.0.0.1:" + port);
-                            command.ExecuteNonQuery();
-                        }
-                    }
-                }
-                OpenApiUtils.Instance.Refresh();
-
-                var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
-                var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
-                _server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
-                _server.StandardOutput.ReadLine();
-                for (var i = 0; i < 50; i++)
-                {
-                    try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { Thread.Sleep(200); }
-                }
-
-                var pollCode = PosApi.ValidatePollCode("880001", "123456").Item3;
-                var authc = PosApi.PosRegister(new Authc { CompterName = "test" }, pollCode).Item3;
-                using (var db = Global.Instance.OpenDataBase)
-                {
-                    db.Execute("update [pos_apis] set [tenantId] = @0, [appKey] = @1, [appSecret] = @2 where [apiType] = @3",
-                        authc.TenantId, pollCode.Response.AppKey, pollCode.Response.AppSecret, ApiType.Business.ToString());
-                }
-                OpenApiUtils.Instance.Refresh();
-                Global.Instance.Authc = authc;
-            }
-
-            public void Dispose()
-            {
-                _server.Kill();
-            }
-        }
-
         private const string Storage = "70001";
         private static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
         private static readonly string Tonight = DateTime.Today.ToString("yyyy-MM-dd 23:59:59");
 
         private readonly string _storeId;
 
-        public StockTests(RegisteredPos pos)
+        public StockTests()
         {
             _storeId = Global.Instance.Authc.StoreId;
         }

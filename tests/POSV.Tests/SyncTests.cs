@@ -14,8 +14,16 @@ using Xunit;
 namespace POSV.Tests
 {
     // FastDownloadApi fills the SQL queue that FastDownloading saves in one transaction.
+    [Collection("pos")]
     public class SyncTests
     {
+        private readonly TestPos _pos;
+
+        public SyncTests(TestPos pos)
+        {
+            _pos = pos;
+        }
+
         private static readonly JObject[] Types =
         {
             new JObject { ["id"] = "t1", ["no"] = "01", ["name"] = "热饮" },
@@ -76,7 +84,7 @@ namespace POSV.Tests
 
         private static readonly byte[] Image = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
 
-        private static void WithCloud(Action<List<string>> test)
+        private void WithCloud(Action<List<string>> test)
         {
             var requests = new List<string>();
             var port = 0;
@@ -85,13 +93,14 @@ namespace POSV.Tests
             var authc = Global.Instance.Authc;
             try
             {
-                NewDatabase(port);
+                TestPos.PointUrlsAt(port);
                 Global.Instance.Authc = new Authc { TenantId = "tenant1", StoreId = "store1" };
                 test(requests);
             }
             finally
             {
                 Global.Instance.Authc = authc;
+                TestPos.PointUrlsAt(_pos.Port);
                 listener.Stop();
             }
         }
@@ -133,21 +142,6 @@ namespace POSV.Tests
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
             }
-        }
-
-        // The program's own upgrade script, with the Business endpoint pointed at the fake.
-        private static void NewDatabase(int port)
-        {
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            string script;
-            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
-            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
-            using (var db = Global.Instance.OpenDataBase)
-            {
-                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
-                db.Execute("update [pos_urls] set [protocol] = 'http', [url] = @0, [enable] = 1 where [apiType] = 'Business'", "127.0.0.1:" + port);
-            }
-            OpenApiUtils.Instance.Refresh();
         }
 
         // A port below the kernel's ephemeral range, so it can't be one another test has just been

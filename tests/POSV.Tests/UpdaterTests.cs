@@ -1,11 +1,7 @@
 extern alias updater;
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using POSV.LoadBalance;
 using Xunit;
@@ -14,38 +10,21 @@ using Updater = updater::AutoUpdater;
 namespace POSV.Tests
 {
     // The updater asks the cloud stand-in for a newer POSV, downloads its package and unpacks it.
-    public class UpdaterTests : IClassFixture<UpdaterTests.Cloud>
+    [Collection("pos")]
+    public class UpdaterTests : IDisposable
     {
-        public class Cloud : IDisposable
-        {
-            public string Data { get; } = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
-            private readonly Process _server;
+        private readonly TestPos _cloud;
 
-            public Cloud()
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
-                _server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, Data)) { UseShellExecute = false, RedirectStandardOutput = true });
-                _server.StandardOutput.ReadLine();
-                File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerUrls.json"),
-                    "[{\"id\":\"1\",\"protocol\":\"http\",\"url\":\"127.0.0.1:" + port + "\",\"memo\":\"test\"}]");
-            }
-
-            public void Dispose()
-            {
-                _server.Kill();
-                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerUrls.json"));
-            }
-        }
-
-        private readonly Cloud _cloud;
-
-        public UpdaterTests(Cloud cloud)
+        public UpdaterTests(TestPos cloud)
         {
             _cloud = cloud;
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerUrls.json"),
+                "[{\"id\":\"1\",\"protocol\":\"http\",\"url\":\"127.0.0.1:" + cloud.Port + "\",\"memo\":\"test\"}]");
+        }
+
+        public void Dispose()
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerUrls.json"));
         }
 
         [Fact]
