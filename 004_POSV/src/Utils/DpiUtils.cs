@@ -25,5 +25,20 @@ namespace POSV.Utils
         {
             return MillimetersToDots(printerDpi, width) / HALF_CHAR_DOTS;
         }
+
+        /// <summary>屏幕水平DPI</summary>
+        public static float GetScreenDpi()
+        {
+            using (var g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+            {
+                return g.DpiX;
+            }
+        }
+
+        /// <summary>毫米换算为屏幕像素</summary>
+        public static int MillimetersToPixels(int millimeters)
+        {
+            return (int)Math.Round(millimeters * GetScreenDpi() / 25.4);
+        }
     }
 }

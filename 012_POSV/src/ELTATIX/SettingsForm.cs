@@ -76,7 +76,7 @@ namespace POSV
                 switch (tag)
                 {
                     case SettingContent.收银界面设置:
-                        setting = new LayoutSettings() { Dock = DockStyle.Fill };
+                        setting = new Component.LayoutSettings() { Dock = DockStyle.Fill };
                         break;
                     case SettingContent.收银功能设置:
                         setting = new CategorySettings() { Dock = DockStyle.Fill };
@@ -207,7 +207,7 @@ namespace POSV
         {
             try
             {
-                var keyboard = KeyboardType.Normal;
+                var keyboard = KeyboardType.英文;
                 // A null ActiveControl throws here and lands in the catch, so no keyboard opens.
                 // Only a Keyboard property of type KeyboardType casts cleanly.
                 var prop = this.ActiveControl.GetType().GetProperty("Keyboard");

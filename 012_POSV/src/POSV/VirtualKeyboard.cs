@@ -14,7 +14,7 @@ namespace POSV
         const int MA_NOACTIVATE = 0x0003;
         const int WS_EX_NOACTIVATE = 0x08000000;
 
-        KeyboardType _defaultKeyboardType = KeyboardType.English;
+        KeyboardType _defaultKeyboardType = KeyboardType.英文;
         public VirtualKeyboard(KeyboardType keyboardType)
         {
             InitializeComponent();
@@ -34,13 +34,13 @@ namespace POSV
                 this._defaultKeyboardType = (KeyboardType)args.Data;
                 switch(_defaultKeyboardType)
                 {
-                    case KeyboardType.English:
+                    case KeyboardType.英文:
                         chkEnglish.Checked = true;
                         break;
-                    case KeyboardType.Chinese:
+                    case KeyboardType.中文:
                         chkChinese.Checked = true;
                         break;
-                    case KeyboardType.Number:
+                    case KeyboardType.数字:
                         chkNumber.Checked = true;
                         break;
                 }
@@ -60,13 +60,13 @@ namespace POSV
             this.topPanel.MouseDown += new MouseEventHandler(OnTitleMouseDown);
             switch(_defaultKeyboardType)
             {
-                case KeyboardType.English:
+                case KeyboardType.英文:
                     chkEnglish.Checked = true;
                     break;
-                case KeyboardType.Chinese:
+                case KeyboardType.中文:
                     chkChinese.Checked = true;
                     break;
-                case KeyboardType.Number:
+                case KeyboardType.数字:
                     chkNumber.Checked = true;
                     break;
             }
@@ -134,13 +134,13 @@ namespace POSV
             CheckBoxX checkbox = sender as CheckBoxX;
             if(checkbox.Checked)
             {
-                KeyboardType keyboardType = KeyboardType.Chinese;
+                KeyboardType keyboardType = KeyboardType.中文;
                 // TryParse always overwrites keyboardType. On failure it holds the enum's zero
                 // value, so each Tag must match a KeyboardType name.
                 Enum.TryParse(checkbox.Tag.ToString(), out keyboardType);
                 switch(keyboardType)
                 {
-                    case KeyboardType.Chinese:
+                    case KeyboardType.中文:
                         //显示中文输入法切换按钮
                         lblInputLanguage.Visible = true;
                         //切换输入法
@@ -148,7 +148,7 @@ namespace POSV
                         //面板设置为English
                         keyboardControl.Keyboard = Keyboard.CreateDefaultKeyboard();
                         break;
-                    case KeyboardType.English:
+                    case KeyboardType.英文:
                         //隐藏中文输入法切换按钮
                         lblInputLanguage.Visible = false;
                         //切换输入法
@@ -157,7 +157,7 @@ namespace POSV
                         keyboardControl.Keyboard = Keyboard.CreateDefaultKeyboard();
                         break;
                     // The input language is left as it was.
-                    case KeyboardType.Number:
+                    case KeyboardType.数字:
                         //隐藏中文输入法切换按钮
                         lblInputLanguage.Visible = false;
                         //面板设置为Number

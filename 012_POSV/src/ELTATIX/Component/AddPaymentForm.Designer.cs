@@ -317,7 +317,7 @@ namespace POSV.Component
         private DevComponents.DotNetBar.ButtonX ButtonClose;
         private DevComponents.DotNetBar.ButtonX ButtonOK;
         private DoubleBufferPanelX buttonPanel;
-        private POSV.ControlBox controlBox;
+        private POSV.Component.ControlBox controlBox;
         private DoubleBufferPanelX bottomPanel;
         private DoubleBufferPanelX mainPanel;
     }

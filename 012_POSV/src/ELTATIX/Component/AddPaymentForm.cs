@@ -66,7 +66,7 @@ namespace POSV.Component
                     {
                         //F8功能保存为自定义支付
                         F8LIST = db.Query<Resources>("where [group] = @0 and [keycode] = @1 and [keydata] = @2",
-                           ResourcesGroup.HotKey.ToString(), "自定义支付", paymode.No).ToList();
+                           ResourcesGroup.结账类.ToString(), "自定义支付", paymode.No).ToList();
                     }
                     if (F8LIST.Count > 0)
                     {
@@ -86,7 +86,7 @@ namespace POSV.Component
                     // not carried over.
                     f8.Id = IdWorkerUtils.Instance.NextId();
                     f8.TenantId = Global.Instance.Authc.TenantId;
-                    f8.Group = ResourcesGroup.HotKey.ToString();
+                    f8.Group = ResourcesGroup.结账类.ToString();
                     f8.Name = paymode.Name;
                     f8.KeyCode = "自定义支付";
                     f8.KeyData = paymode.No;

@@ -197,11 +197,11 @@ namespace POSV.Component
             //开启插卡会员
             List<POSV.Bean.MemberCardReadType> readerList = new List<POSV.Bean.MemberCardReadType>();
             if (checkBoxX13.Checked)
-                readerList.Add(POSV.Bean.MemberCardReadType.INSERT_CARD);
+                readerList.Add(POSV.Bean.MemberCardReadType.磁条卡或IC卡);
             if (checkBoxX14.Checked)
-                readerList.Add(POSV.Bean.MemberCardReadType.SWIPE_CARD);
+                readerList.Add(POSV.Bean.MemberCardReadType.手机号码);
             if (checkBoxX15.Checked)
-                readerList.Add(POSV.Bean.MemberCardReadType.INPUT_CARD);
+                readerList.Add(POSV.Bean.MemberCardReadType.电子卡);
             memberCard.ListReader = readerList;
 
             strValue = "";
@@ -214,18 +214,18 @@ namespace POSV.Component
 
             List<POSV.Bean.MemberCardType> listType = new List<POSV.Bean.MemberCardType>();
             if (checkBoxX38.Checked)
-                listType.Add(POSV.Bean.MemberCardType.CASH);
+                listType.Add(POSV.Bean.MemberCardType.Magnetic);
             if (checkBoxX39.Checked)
-                listType.Add(POSV.Bean.MemberCardType.TICKET);
+                listType.Add(POSV.Bean.MemberCardType.Mifare);
             memberCard.ListType = listType;
 
             List<POSV.Bean.MemberCardFunctions> listMemberCardFunctions = new List<POSV.Bean.MemberCardFunctions>();
             if (checkBoxX27.Checked)
-                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.APP_POINT);
+                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.会员价优惠);
             if (checkBoxX30.Checked)
-                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.PRODUCT_DISCOUNT);
+                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.会员积分及兑换);
             if (checkBoxX34.Checked)
-                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.POINT_EXCHANGE);
+                listMemberCardFunctions.Add(POSV.Bean.MemberCardFunctions.会员储值及消费);
             memberCard.Function = listMemberCardFunctions;
 
             if (checkBoxX28.Checked)
@@ -242,7 +242,7 @@ namespace POSV.Component
                 _newValue["CashierMemberCard"] = strValue;
             }
 
-            POSV.AdditionalType additionalType = POSV.AdditionalType.NONE;
+            POSV.AdditionalType additionalType = POSV.AdditionalType.不填充;
             // If parsing fails, TryParse sets the out value to the enum's zero value, not to the
             // NONE it was initialised with.
             Enum.TryParse(cmbAdditional.SelectedItem.ToString(), out additionalType);
@@ -253,7 +253,7 @@ namespace POSV.Component
                 _newValue["CashierAdditional"] = strValue;
             }
 
-            POSV.ProductOrderType productOrderType = POSV.ProductOrderType.MatrixInput;
+            POSV.ProductOrderType productOrderType = POSV.ProductOrderType.不排序;
             // As above, a failed parse yields the enum's zero value rather than MatrixInput.
             Enum.TryParse(cmbProductOrder.SelectedItem.ToString(), out productOrderType);
             strValue = productOrderType.ToString();

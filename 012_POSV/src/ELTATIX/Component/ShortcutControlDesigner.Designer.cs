@@ -26,7 +26,7 @@ namespace POSV.Component
         private MetroTileItem _selectedItem;
         private List<ShortcutMenu> _oldValue;
         private int MenuMaxCount = 24;
-        private ModuleArea _selectedArea = ModuleArea.Home;
+        private ModuleArea _selectedArea = ModuleArea.快捷区;
 
         private readonly Size DefaultTileItemSize = new Size(DefaultWidth, DefaultHeight);
         private static int DefaultWidth = 55;
@@ -63,7 +63,7 @@ namespace POSV.Component
 
             using (var repository = Global.Instance.OpenDataBase)
             {
-                _resourceDataSource = repository.Query<Resources>("where [group] == @0", ResourcesGroup.ShortcutResources.ToString()).ToList();
+                _resourceDataSource = repository.Query<Resources>("where [group] == @0", ResourcesGroup.快捷类.ToString()).ToList();
             }
             if (_resourceDataSource == null)
             {
@@ -123,7 +123,7 @@ namespace POSV.Component
 
             comboBoxFontSize.DataSource = Enum.GetNames(typeof(ModuleFont));
 
-            ModuleFont defaultFontSize = ModuleFont.Normal;
+            ModuleFont defaultFontSize = ModuleFont.正常;
             comboBoxFontSize.SelectedIndex = comboBoxFontSize.FindString(defaultFontSize.ToString());
 
             //重新绑定菜单
@@ -220,7 +220,7 @@ namespace POSV.Component
             }
             else
             {
-                ResourceSelectedNotify(ModuleAction.Remove, btn.Tag as Resources);
+                ResourceSelectedNotify(ModuleAction.Delete, btn.Tag as Resources);
             }
         }
         #endregion
@@ -232,20 +232,20 @@ namespace POSV.Component
         private Font GetFont(string fontSize)
         {
             Font font = Constant.DEFAULT_FONT;
-            ModuleFont moduleFont = ModuleFont.Normal;
+            ModuleFont moduleFont = ModuleFont.正常;
             Enum.TryParse(fontSize, out moduleFont ); 
             switch (moduleFont)
             {
-                case ModuleFont.Normal:
+                case ModuleFont.正常:
                     font = Constant.DEFAULT_FONT;
                     break;
-                case ModuleFont.Small:
+                case ModuleFont.小字:
                     font = Constant.NORMAL_FONT;
                     break;
-                case ModuleFont.Default:
+                case ModuleFont.默认:
                     font = Constant.SMALL_FONT;
                     break;
-                case ModuleFont.Big:
+                case ModuleFont.大字:
                     font = Constant.BIG_FONT;
                     break;
             }
@@ -282,7 +282,7 @@ namespace POSV.Component
             result.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
             switch (action)
             {
-                case ModuleAction.Remove:
+                case ModuleAction.Delete:
                     _dataSource.RemoveAll(x => x.ParentId == parent.Id && x.ResourceId == resources.Id);
                     break;
                 case ModuleAction.Add:
@@ -303,7 +303,7 @@ namespace POSV.Component
                             Color1 = ColorTranslator.ToHtml(comboBoxColor1.Color),
                             Color2 = ColorTranslator.ToHtml(comboBoxColor2.Color),
                             Color3 = ColorTranslator.ToHtml(comboBoxColor3.Color),
-                            FontSize = ModuleFont.Normal.ToString(),
+                            FontSize = ModuleFont.正常.ToString(),
                             Enable = 1,
                             Icon = "\uF023",
                             ResourceId = resources.Id
@@ -462,7 +462,7 @@ namespace POSV.Component
                 comboBoxColor2.Color = Color.Tan;
                 comboBoxColor3.Color = Color.Black;
 
-                ModuleFont defaultFontSize = ModuleFont.Normal;
+                ModuleFont defaultFontSize = ModuleFont.正常;
                 comboBoxFontSize.SelectedIndex = comboBoxFontSize.FindString(defaultFontSize.ToString());
                 return;
             }
@@ -586,7 +586,7 @@ namespace POSV.Component
             var textBoxX = sender as TextBoxX;
             switch (_selectedArea)
             {
-                case ModuleArea.Home:
+                case ModuleArea.快捷区:
                     {
                         var module = (_selectedItem.Tag as ShortcutMenu);
 
@@ -652,11 +652,11 @@ namespace POSV.Component
             }
             switch (_selectedArea)
             {
-                case ModuleArea.Home:
+                case ModuleArea.快捷区:
                     {
                         var current = _selectedItem.Tag as ShortcutMenu;
                         var items = _dataSource.FindAll(x => x.ParentId == current.ParentId
-                            && ModuleArea.Home.ToString().Equals(x.Area));
+                            && ModuleArea.快捷区.ToString().Equals(x.Area));
                         items.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
 
                         if (current.OrderNo > 0)
@@ -686,11 +686,11 @@ namespace POSV.Component
             }
             switch (_selectedArea)
             {
-                case ModuleArea.Home:
+                case ModuleArea.快捷区:
                     {
                         var current = _selectedItem.Tag as ShortcutMenu;
                         var items = _dataSource.FindAll(x => x.ParentId == current.ParentId
-                              && ModuleArea.Home.ToString().Equals(x.Area));
+                              && ModuleArea.快捷区.ToString().Equals(x.Area));
                         items.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
                         if (current.OrderNo + 1 < items.Count())
                         {

@@ -1,8 +1,6 @@
 using NPoco;
-using POSV.Core;
 using POSV.Entity;
 using POSV.Language;
-using POSV.Plugins;
 using System.Drawing;
 using System.Windows.Forms;
 

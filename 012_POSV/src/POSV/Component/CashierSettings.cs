@@ -300,7 +300,7 @@ namespace POSV.Component
             // the two dictionaries begin each load in step.
             _oldValue.Clear();
 
-            _oldValue = data.Copy();
+            _oldValue = ObjectUtils.Copy(data);
 
             _newValue.Clear();
 
@@ -528,15 +528,15 @@ namespace POSV.Component
 
                 cardItem.Enable = true;
                 
-                cardItem.DefaultType = MemberCardReadType.MANUAL;
+                cardItem.DefaultType = MemberCardReadType.手机号码;
                 List<MemberCardReadType> lstReaders = new List<MemberCardReadType>();
-                lstReaders.Add(MemberCardReadType.XINHANG);
-                lstReaders.Add(MemberCardReadType.MANUAL);
-                lstReaders.Add(MemberCardReadType.TIANQI);
+                lstReaders.Add(MemberCardReadType.磁条卡或IC卡);
+                lstReaders.Add(MemberCardReadType.手机号码);
+                lstReaders.Add(MemberCardReadType.电子卡);
                 cardItem.ListReader = lstReaders;
 
                 List<MemberCardType> lstCardTypes = new List<MemberCardType>();
-                lstCardTypes.Add(MemberCardType.HALF_DEDUCT);
+                lstCardTypes.Add(MemberCardType.Mifare);
                 cardItem.ListType = lstCardTypes;
 
                 cardItem.PaymentType = 1;
@@ -549,9 +549,9 @@ namespace POSV.Component
             {
                 switch (read)
                 {
-                    case MemberCardReadType.MANUAL: checkBoxX14.Checked = true; break;
-                    case MemberCardReadType.TIANQI: checkBoxX15.Checked = true; break;
-                    case MemberCardReadType.XINHANG: checkBoxX13.Checked = true; break;
+                    case MemberCardReadType.手机号码: checkBoxX14.Checked = true; break;
+                    case MemberCardReadType.电子卡: checkBoxX15.Checked = true; break;
+                    case MemberCardReadType.磁条卡或IC卡: checkBoxX13.Checked = true; break;
                 }
             }
 
@@ -559,19 +559,19 @@ namespace POSV.Component
             {
                 switch (item)
                 {
-                    case MemberCardType.WHOLE_RETURN: checkBoxX38.Checked = true; break;
-                    case MemberCardType.HALF_DEDUCT: checkBoxX39.Checked = true; break;
+                    case MemberCardType.Magnetic: checkBoxX38.Checked = true; break;
+                    case MemberCardType.Mifare: checkBoxX39.Checked = true; break;
                     default: break;
                 }
             }
 
-            foreach (var item in cardItem.Function)
+            foreach (var item in cardItem.Function ?? new List<MemberCardFunctions>())
             {
                 switch (item)
                 {
-                    case MemberCardFunctions.CONSUME: checkBoxX27.Checked = true; break;
-                    case MemberCardFunctions.TOP: checkBoxX30.Checked = true; break;
-                    case MemberCardFunctions.RETURN_POINTS: checkBoxX34.Checked = true; break;
+                    case MemberCardFunctions.会员价优惠: checkBoxX27.Checked = true; break;
+                    case MemberCardFunctions.会员积分及兑换: checkBoxX30.Checked = true; break;
+                    case MemberCardFunctions.会员储值及消费: checkBoxX34.Checked = true; break;
                     default:break;
                 }
             }

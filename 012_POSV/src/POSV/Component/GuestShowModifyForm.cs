@@ -17,8 +17,8 @@ namespace POSV.Component
                 // Null or empty input leaves every field at its designer default.
                 if (!String.IsNullOrEmpty(paramStr))
                 {
-                    GuestShowParameter gs =
-                        JsonUtils.Deserialize<GuestShowParameter>(paramStr);
+                    Bean.GuestShowParameter gs =
+                        JsonUtils.Deserialize<Bean.GuestShowParameter>(paramStr);
                     if (gs != null)
                     {
                         nameCom.Text = gs.Name;
@@ -68,7 +68,7 @@ namespace POSV.Component
 
         private void OnSubmitTouchClick(object sender, TouchEventArgs e)
         {
-            GuestShowParameter gs = new GuestShowParameter();
+            Bean.GuestShowParameter gs = new Bean.GuestShowParameter();
             gs.Name = nameCom.Text;
             gs.Baud = StringUtils.GetInt(baudCom.Text);
             // The combo text must name a SerialPortCheckType member; otherwise Enum.Parse throws

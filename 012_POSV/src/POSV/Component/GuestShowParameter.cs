@@ -346,15 +346,15 @@ namespace POSV.Component
                 // whole sequence takes about four seconds.
                 Task.Factory.StartNew(() =>
                 {
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.WELCOME, "1111.11");
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Price, "1111.11");
                     System.Threading.Thread.Sleep(1000);
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.LAST, "8888.88");
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Total, "8888.88");
                     System.Threading.Thread.Sleep(1000);
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.TOTAL, "6666.66");
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Recive, "6666.66");
                     System.Threading.Thread.Sleep(1000);
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.ALL, "0.01");
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Change, "0.01");
                     System.Threading.Thread.Sleep(1000);
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.CLICK, "");
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Clear, "");
                 });
             }
             catch (Exception ex)

@@ -10,7 +10,6 @@ using POSV.Bean;
 using POSV.Entity;
 using POSV.Utils;
 using System.Linq;
-using POSV.Core;
 using POSV.Helper;
 
 namespace POSV.Component

@@ -98,7 +98,7 @@ namespace POSV.Component
                         foreach (ModuleMenu dy in _dataSource.FindAll(m => m.KeyCode == code.ToString()))
                         {
                             MenuTileNotifyType type = x.Item2;
-                            if (type == MenuTileNotifyType.Notify)
+                            if (type == MenuTileNotifyType.数量)
                             {
                                 string key = dy.ParentId;
                                 // A count of "0" is treated as no badge. Values are concatenated
@@ -140,7 +140,7 @@ namespace POSV.Component
                 MenuTileNotifyType type = data.Item2;
                 switch (type)
                 {
-                    case MenuTileNotifyType.Notify:
+                    case MenuTileNotifyType.数量:
                         // "0" and empty both clear the badge instead of showing a zero.
                         if (value == "0" || string.IsNullOrEmpty(value))
                         {
@@ -161,7 +161,7 @@ namespace POSV.Component
                             item.NotificationMarkText = value;
                         }
                         break;
-                    case MenuTileNotifyType.Title:
+                    case MenuTileNotifyType.名称:
                         item.Text = value;
                         break;
                 }
@@ -358,22 +358,22 @@ namespace POSV.Component
         private Font GetFont(string fontSize)
         {
             Font font = Constant.DEFAULT_FONT;
-            ModuleFont mFont = ModuleFont.Default;
+            ModuleFont mFont = ModuleFont.默认;
             // An unknown or empty FontSize makes TryParse yield the enum's zero value. Values
             // outside the listed cases keep DEFAULT_FONT.
             Enum.TryParse<ModuleFont>(fontSize,out mFont);
             switch (mFont)
             {
-                case ModuleFont.Default:
+                case ModuleFont.默认:
                     font = Constant.DEFAULT_FONT;
                     break;
-                case ModuleFont.Normal:
+                case ModuleFont.正常:
                     font = Constant.NORMAL_FONT;
                     break;
-                case ModuleFont.Small:
+                case ModuleFont.小字:
                     font = Constant.SMALL_FONT;
                     break;
-                case ModuleFont.Big:
+                case ModuleFont.大字:
                     font = Constant.BIG_FONT;
                     break;
                 default:
@@ -391,7 +391,7 @@ namespace POSV.Component
             container.TitleStyle.Class = "MetroTileGroupTitle";
             // Only root entries of the Main area become main tiles. Area is compared
             // case-sensitively with the enum name.
-            List<ModuleMenu> mains = this._dataSource.FindAll(x => string.IsNullOrEmpty(x.ParentId) && ModuleArea.Main.ToString().Equals(x.Area));
+            List<ModuleMenu> mains = this._dataSource.FindAll(x => string.IsNullOrEmpty(x.ParentId) && ModuleArea.主菜单.ToString().Equals(x.Area));
             mains.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
             int index = 0;
             MetroTileItem firstItem = null;
@@ -464,10 +464,10 @@ namespace POSV.Component
             ModuleLayout layout = (ModuleLayout)parent.Layout;
             switch (layout)
             {
-                case ModuleLayout.FreshLayout:
+                case ModuleLayout.清新布局:
                     FreshLayoutSubMenuItemPanel(parent);
                     break;
-                case ModuleLayout.ClassicLayout:
+                case ModuleLayout.经典布局:
                     ClassicLayoutSubMenuItemPanel(parent);
                     break;
                 default:
@@ -665,24 +665,24 @@ namespace POSV.Component
         {
             item.TileStyle.BorderWidth = 1;
             item.TileStyle.CornerDiameter = 6;
-            var showMenuStyle = POSV.Global.Instance.GlobalConfigStringValue("show_menu_style", CornerType.SemicircularCorners.ToString());
-            CornerType ct = CornerType.RightAngleCorner;
+            var showMenuStyle = POSV.Global.Instance.GlobalConfigStringValue("show_menu_style", CornerType.圆角.ToString());
+            CornerType ct = CornerType.默认;
             // On a failed parse TryParse sets ct to the enum's zero value, not to the
             // RightAngleCorner assigned above. The setting is read again for every tile.
             Enum.TryParse<CornerType>(showMenuStyle, out ct);
             switch (ct)
             {
-                case CornerType.RightAngleCorner:
+                case CornerType.默认:
                     item.TileStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
                     break;
-                case CornerType.SemicircularCorners:
+                case CornerType.圆角:
                     item.TileStyle.CornerType = DevComponents.DotNetBar.eCornerType.Rounded;
                     // Rounded tiles get a border in the fill colour so the border blends into the
                     // tile. The other styles keep or set a transparent border.
                     item.TileStyle.BorderColor = ColorTranslator.FromHtml(entity.Color1);
                     item.TileStyle.BorderColor2 = ColorTranslator.FromHtml(entity.Color1);
                     break;
-                case CornerType.Special:
+                case CornerType.棱角:
                     item.TileStyle.CornerType = DevComponents.DotNetBar.eCornerType.Diagonal;
                     item.TileStyle.BorderColor = Color.Transparent;
                     item.TileStyle.BorderColor2 = Color.Transparent;
@@ -700,7 +700,7 @@ namespace POSV.Component
             container.TitleStyle.Class = "MetroTileGroupTitle";
             // Checkout, tools and keypad tiles come only from child entries of their area. A tile
             // is checked only when its Id matches module, and RefreshUi passes null.
-            List<ModuleMenu> bills = this._dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId) && ModuleArea.BillSection.ToString().Equals(x.Area));
+            List<ModuleMenu> bills = this._dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId) && ModuleArea.结账区.ToString().Equals(x.Area));
             bills.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
             foreach (ModuleMenu item in bills)
             {
@@ -738,7 +738,7 @@ namespace POSV.Component
             container.MultiLine = true;
             container.ItemSpacing = 0;
             container.TitleStyle.Class = "MetroTileGroupTitle";
-            List<ModuleMenu> main = this._dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId) && ModuleArea.Tools.ToString().Equals(x.Area));
+            List<ModuleMenu> main = this._dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId) && ModuleArea.工具区.ToString().Equals(x.Area));
             main.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
             foreach (ModuleMenu item in main)
             {
@@ -782,7 +782,7 @@ namespace POSV.Component
             container.MultiLine = true;
             container.ItemSpacing = 0;
             container.TitleStyle.Class = "MetroTileGroupTitle";
-            List<ModuleMenu> main = this._dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId) && ModuleArea.Keyboard.ToString().Equals(x.Area));
+            List<ModuleMenu> main = this._dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId) && ModuleArea.键盘区.ToString().Equals(x.Area));
             main.Sort((x, y) => { return x.OrderNo.CompareTo(y.OrderNo); });
             foreach (ModuleMenu item in main)
             {
@@ -827,11 +827,11 @@ namespace POSV.Component
             // again below, which also triggers the colour change.
             itemSelected.Checked = false;
             ModuleMenu module = itemSelected.Tag as ModuleMenu;
-            ModuleArea area = ModuleArea.Main;
+            ModuleArea area = ModuleArea.主菜单;
             // An unparsable Area yields the enum's zero value, and only a result of Main is
             // treated as a main tile.
             Enum.TryParse<ModuleArea>(module.Area, out area);
-            if (area == ModuleArea.Main)
+            if (area == ModuleArea.主菜单)
             {
                 itemSelected.Checked = true;
                 BuilderSubMenuItemPanel(module);
@@ -841,7 +841,7 @@ namespace POSV.Component
                 new MsgEntity
                 {
                     Subject = "menutitle:notify",
-                    Operate = POSV.MsgCenter.MsgEntityOperate.Normal
+                    Operate = POSV.MsgCenter.MsgEntityOperate.请求
                 }, null);
             }
             else

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using NPoco;
-using POSV.Component.Command;
 using POSV.Entity;
 using Font = System.Drawing.Font;
 
@@ -212,22 +211,22 @@ namespace POSV.Component
             Enum.TryParse(fontSize, out temp);
             switch (temp)
             {
-                case ModuleFont.Default:
+                case ModuleFont.默认:
                     {
                         font = Constant.DEFAULT_FONT;
                     }
                     break;
-                case ModuleFont.Normal:
+                case ModuleFont.正常:
                     {
                         font = Constant.NORMAL_FONT;
                     }
                     break;
-                case ModuleFont.Small:
+                case ModuleFont.小字:
                     {
                         font = Constant.SMALL_FONT;
                     }
                     break;
-                case ModuleFont.Big:
+                case ModuleFont.大字:
                     {
                         font = Constant.BIG_FONT;
                     }

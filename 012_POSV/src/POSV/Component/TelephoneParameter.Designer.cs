@@ -291,7 +291,7 @@ namespace POSV.Component
             this.txtAreaCode.DisabledBackColor = System.Drawing.Color.White;
             this.txtAreaCode.Font = new System.Drawing.Font("宋体", 15F);
             this.txtAreaCode.ForeColor = System.Drawing.Color.Black;
-            this.txtAreaCode.Keyboard = KeyboardType.Number;
+            this.txtAreaCode.Keyboard = KeyboardType.数字;
             this.txtAreaCode.Location = new System.Drawing.Point(383, 15);
             this.txtAreaCode.MaxLength = 128;
             this.txtAreaCode.Multiline = true;
@@ -314,7 +314,7 @@ namespace POSV.Component
             this.txtPrefix.DisabledBackColor = System.Drawing.Color.White;
             this.txtPrefix.Font = new System.Drawing.Font("宋体", 15F);
             this.txtPrefix.ForeColor = System.Drawing.Color.Black;
-            this.txtPrefix.Keyboard = KeyboardType.Number;
+            this.txtPrefix.Keyboard = KeyboardType.数字;
             this.txtPrefix.Location = new System.Drawing.Point(138, 15);
             this.txtPrefix.MaxLength = 128;
             this.txtPrefix.Multiline = true;

@@ -364,7 +364,7 @@ namespace POSV.Component
 
             switch (name)
             {
-                case SteelyardBrandEnum.BASHAN:
+                case SteelyardBrandEnum.顶尖PS1X:
                     {
                         Thread.Sleep(1000);
                         SteelyardParam param = new SteelyardParam();
@@ -392,8 +392,8 @@ namespace POSV.Component
                         MsgEvent.Send("currentSteelyardStatus:change", "start");
                     }
                     break;
-                case SteelyardBrandEnum.YATELEC_CY:
-                case SteelyardBrandEnum.YATELEC_PW:
+                case SteelyardBrandEnum.凯士PRPLUS404:
+                case SteelyardBrandEnum.凯士PRPLUS216:
                     {
                         // This box is modal and must be dismissed before the port is opened. The
                         // scale is read during the following 5 seconds.
@@ -427,7 +427,7 @@ namespace POSV.Component
                                     serialBytes = serialBytes.Concat(buffer).ToArray();
 
 
-                                    if (name == SteelyardBrandEnum.YATELEC_CY)
+                                    if (name == SteelyardBrandEnum.凯士PRPLUS404)
                                     {
                                         // Only an exact total of 25 bytes counts as a complete
                                         // frame. The three fields are bytes 2–7, 10–15 and 18 to
@@ -441,7 +441,7 @@ namespace POSV.Component
                                             isSucc = true;
                                         }
                                     }
-                                    else if (name == SteelyardBrandEnum.YATELEC_PW)
+                                    else if (name == SteelyardBrandEnum.凯士PRPLUS216)
                                     {
                                         // C7 Gross  00000.00  kg 95   正行
                                         // C7   -   0000.00  kg      倒行
@@ -482,8 +482,8 @@ namespace POSV.Component
                         }
                     }
                     break;
-                case SteelyardBrandEnum.KELI_K2:
-                case SteelyardBrandEnum.KELI_5E:
+                case SteelyardBrandEnum.龙飞C2:
+                case SteelyardBrandEnum.龙飞C3:
                     {
                         try
                         {
