@@ -553,7 +553,7 @@ namespace POSV.Component
             var printerToolTip = cmb.Text;
 
             int index = Array.IndexOf(Global.Instance.AvailablePrinters.ToArray(), selected.Data["driver"]);
-            cmbDriverPrinter.SelectedIndex = index < 0 ? 0 : index;
+            cmbDriverPrinter.SelectedIndex = index < 0 && cmbDriverPrinter.Items.Count > 0 ? 0 : index;
 
             index = Array.IndexOf(POSV.Constant.COM_PORT_NAME_VALUE, selected.Data["port"]);
             cmbSerialPort.SelectedIndex = index < 0 ? 0 : index;

@@ -423,7 +423,7 @@ namespace POSV.Component
             // Detail edits that were not saved are replaced, and any value not found in its list
             // falls back to the first entry.
             int index = Array.IndexOf(Global.Instance.AvailablePrinters.ToArray(), printer.Data["driver"]);
-            cmbDriverPrinter.SelectedIndex = index < 0 ? 0 : index;
+            cmbDriverPrinter.SelectedIndex = index < 0 && cmbDriverPrinter.Items.Count > 0 ? 0 : index;
             index = Array.IndexOf(Constant.COM_PORT_NAME_VALUE, printer.Data["port"]);
             cmbSerialPort.SelectedIndex = index < 0 ? 0 : index;
             index = Array.IndexOf(Constant.COM_PORT_BAUD_VALUE, printer.Data["baud"]);

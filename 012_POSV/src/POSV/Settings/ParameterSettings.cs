@@ -98,23 +98,6 @@ namespace POSV.Component
         }
     }
 
-    public class ModuleSettings : ParameterSettings
-    {
-        public ModuleSettings() : base("操作功能配置,可添加自定义支付和自定义优惠")
-        {
-            var menuControl = new MenuControl();
-            AddParameter("功能菜单", menuControl);
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48 };
-            var buttonPay = new ButtonX { Text = "添加自定义支付", Size = new Size(150, 40), ColorTable = eButtonColor.OrangeWithBackground };
-            var buttonResource = new ButtonX { Text = "自定义优惠", Size = new Size(150, 40), ColorTable = eButtonColor.OrangeWithBackground };
-            buttonPay.Click += (o, e) => new AddPaymentForm().ShowDialog(this);
-            buttonResource.Click += (o, e) => new AddResourceForm().ShowDialog(this);
-            panel.Controls.Add(buttonPay);
-            panel.Controls.Add(buttonResource);
-            menuControl.Parent.Controls.Add(panel);
-        }
-    }
-
     public class PeripheralSettings : ParameterSettings
     {
         public PeripheralSettings() : base("外设参数配置,修改后请点击应用")
@@ -140,14 +123,6 @@ namespace POSV.Component
         {
             AddParameter("标签打印机", new LabelPrinterParameter());
             AddParameter("标签设计", new LabelDesignParameter());
-        }
-    }
-
-    public class WeightSettings : ParameterSettings
-    {
-        public WeightSettings() : base("电子秤配置,修改后请点击应用")
-        {
-            AddParameter("电子秤", new WeightParameter());
         }
     }
 

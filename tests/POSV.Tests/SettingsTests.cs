@@ -1,0 +1,90 @@
+using Newtonsoft.Json.Linq;
+using POSV.Component;
+using POSV.Entity;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // Settings pages on a database made by the program's own upgrade script: what a page reports as changed, saved to pos_config and read back.
+    public class SettingsTests
+    {
+        public SettingsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            string script;
+            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                db.Execute("delete from [pos_config] where [group] in ('layout','device')");
+            }
+            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
+            Global.Instance.ReloadConfig();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // Shows the parameter control and pumps messages until it has loaded its group (it loads off the UI thread).
+        private static Form Show(Control parameter)
+        {
+            var form = new Form();
+            form.Controls.Add(parameter);
+            form.Show();
+            var until = DateTime.Now.AddSeconds(10);
+            while (!Field<bool>(parameter, "_inited") && DateTime.Now < until) Application.DoEvents();
+            Assert.True(Field<bool>(parameter, "_inited"));
+            return form;
+        }
+
+        [Fact]
+        public void LayoutThemeChangedIsListedSavedAndParsedByTheReader()
+        {
+            var layout = new LayoutParameter();
+            using (Show(layout))
+            {
+                Assert.Empty(layout.NewChanged());
+                Field<CheckBox>(layout, "teaCom").Checked = true;
+                var changed = layout.NewChanged();
+                var config = Assert.Single(changed);
+                Assert.Equal("layout", config.Group);
+                Assert.Equal("layout_theme", config.Keys);
+                Assert.True(layout.SaveChanged(changed).Item1);
+            }
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                Assert.Equal("茶饮", db.ExecuteScalar<string>("select [values] from [pos_config] where [group] = 'layout' and [keys] = 'layout_theme'"));
+            }
+            Global.Instance.ReloadConfig("layout");
+            Assert.True(Enum.TryParse(Global.Instance.GlobalConfigStringValue("layout_theme", ThemeEnum.快餐.ToString()), out ThemeEnum theme));
+            Assert.Equal(ThemeEnum.茶饮, theme);
+        }
+
+        [Fact]
+        public void ServiceCenterWithPortZeroIsRefused()
+        {
+            var center = new ServiceCenterParameter();
+            using (Show(center))
+            {
+                Field<DevComponents.DotNetBar.Controls.SwitchButton>(center, "enableServiceCenter").Value = true;
+                Field<DevComponents.Editors.IpAddressInput>(center, "txtIpAddressInput").Value = "127.0.0.1";
+                Field<DevComponents.Editors.IntegerInput>(center, "txtPortInput").Value = 0;
+                var changed = center.NewChanged();
+                Assert.Contains(changed, x => x.Keys == "ServiceCenterEnable" && x.Values == "1");
+                Assert.True(center.SaveChanged(changed).Item1);
+            }
+            var state = Global.Instance.EnableServiceCenter;
+            Assert.False(state.Item1);
+            Assert.Equal("消息中心参数配置不正确!", state.Item2);
+            Assert.Equal(new Tuple<bool, bool>(true, false), Global.Instance.MessageCenterOnline);
+        }
+    }
+}
