@@ -1,8 +1,6 @@
-using Newtonsoft.Json.Linq;
 using POSV.Component;
 using POSV.Entity;
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,20 +9,15 @@ using Xunit;
 namespace POSV.Tests
 {
     // Settings pages on a database made by the program's own upgrade script: what a page reports as changed, saved to pos_config and read back.
+    [Collection("pos")]
     public class SettingsTests
     {
         public SettingsTests()
         {
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            string script;
-            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
-            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
             using (var db = Global.Instance.OpenDataBase)
             {
-                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
                 db.Execute("delete from [pos_config] where [group] in ('layout','device')");
             }
-            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
             Global.Instance.ReloadConfig();
         }
 
