@@ -50,10 +50,10 @@ namespace POSV
             var result = true;
             var message = "权限校验成功";
 
-            // Unless the CashierAutoLockDisable setting is true, this returns false and neither
-            // runs the action nor shows a dialog.
+            // A worker without the permission is refused unless the CashierAutoLockDisable setting
+            // (pop up the approval when the cashier lacks a permission) is true.
             var cashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
-            if (result && !cashierAutoLockDisable)
+            if (result && !cashierAutoLockDisable && !Global.Instance.HasPermission(permissionCode))
             {
                 message = "您目前没有操作该功能的权限!";
                 result = false;
@@ -103,7 +103,7 @@ namespace POSV
             var message = "权限校验成功";
 
             var cashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
-            if (result && !cashierAutoLockDisable)
+            if (result && !cashierAutoLockDisable && !Global.Instance.HasPermission(permissionCode))
             {
                 message = "您目前没有操作该功能的权限!";
                 result = false;

@@ -43,6 +43,15 @@ namespace POSV
     /// </summary>
     public class AbstractFlyoutPanelEx : BaseUserControl
     {
+        protected POSV.Component.FlyoutPanelEx flyoutPanelEx;
+
+        public AbstractFlyoutPanelEx()
+        {
+            this.flyoutPanelEx = new POSV.Component.FlyoutPanelEx();
+            this.flyoutPanelEx.Dock = DockStyle.Fill;
+            this.Controls.Add(this.flyoutPanelEx);
+        }
+
         public event FlyoutEventHandler AcceptButtonClick;
 
         public event FlyoutEventHandler CancelButtonClick;

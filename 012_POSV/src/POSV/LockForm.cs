@@ -113,7 +113,10 @@ namespace POSV
         public void TimerStart()
         {
             if (!_isStart)
+            {
                 this._timer.Start();
+                _isStart = true;
+            }
         }
 
         /// <summary>
@@ -153,7 +156,7 @@ namespace POSV
             if (Global.Instance.Worker != null)
             {
                 // 密码检验验证
-                if (BCrypt.Verify(this.txtPasswd.Text.Trim(), Global.Instance.Worker.Passwd))
+                if (BCrypt.Net.BCrypt.Verify(this.txtPasswd.Text.Trim(), Global.Instance.Worker.Passwd))
                 {
                     // On a modal form, setting DialogResult starts a close, which OnFormClosing
                     // then allows.

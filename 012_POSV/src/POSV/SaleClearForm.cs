@@ -8,12 +8,9 @@ using System.Collections.Generic;
 using NPoco;
 using POSV.Bean;
 using POSV.Entity;
-using POSV.DAO;
 using POSV.Common;
 using POSV.Utils;
 using POSV.Component;
-using POSV.Core;
-using POSV.Core.Message;
 using SuperGrid = DevComponents.DotNetBar.SuperGrid;
 namespace POSV {
     public class SaleClearForm : BusinessForm {
@@ -448,7 +445,7 @@ namespace POSV {
             this.productControl.BackColor2 = "DimGray";
             this.productControl.Columns = 1;
             this.productControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productControl.FontSize = SystemFont.Default;
+            this.productControl.FontSize = SystemFont.默认;
             this.productControl.ItemHeight = 70;
             this.productControl.ItemWidth = 90;
             this.productControl.Location = new System.Drawing.Point(2, 92);
@@ -457,14 +454,14 @@ namespace POSV {
             this.productControl.PagerColor1 = "DimGray";
             this.productControl.PagerColor2 = "DimGray";
             this.productControl.SaleClearColor = null;
-            this.productControl.SaleClearFont = SystemFont.Default;
+            this.productControl.SaleClearFont = SystemFont.默认;
             this.productControl.SaleClearNotifyColor = null;
             this.productControl.SaleClearTextColor = null;
             this.productControl.SaleStopColor = null;
             this.productControl.SelBackColor = null;
-            this.productControl.SelProductFont = SystemFont.Default;
+            this.productControl.SelProductFont = SystemFont.默认;
             this.productControl.SelTextColor = null;
-            this.productControl.ShowType = POSV.Bean.ProductShowType.Text;
+            this.productControl.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.productControl.Size = new System.Drawing.Size(512, 382);
             this.productControl.TabIndex = 63;
             this.productControl.TextColor = "White";
@@ -525,7 +522,7 @@ namespace POSV {
             this.txtSearch.Font = new System.Drawing.Font("宋体", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtSearch.ForeColor = System.Drawing.Color.Black;
             this.txtSearch.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtSearch.Keyboard = KeyboardType.Character;
+            this.txtSearch.Keyboard = KeyboardType.英文;
             this.txtSearch.Location = new System.Drawing.Point(58, 2);
             this.txtSearch.MaxLength = 24;
             this.txtSearch.Multiline = true;
@@ -582,14 +579,14 @@ namespace POSV {
             this.categoryControl.MainCategoryBackColor2 = "DimGray";
             this.categoryControl.MainCategoryCode = false;
             this.categoryControl.MainCategoryColumns = 1;
-            this.categoryControl.MainCategoryFont = SystemFont.Default;
+            this.categoryControl.MainCategoryFont = SystemFont.默认;
             this.categoryControl.MainCategoryItemHeight = 45;
             this.categoryControl.MainCategoryRows = 1;
             this.categoryControl.MainCategorySelectedColor = "DimGray";
             this.categoryControl.MainCategoryTextColor = "White";
             this.categoryControl.MainCustomItemWidth = 80;
             this.categoryControl.Name = "categoryControl";
-            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.Main;
+            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.系统默认;
             this.categoryControl.Size = new System.Drawing.Size(512, 90);
             this.categoryControl.SubAutoItemWidth = true;
             this.categoryControl.SubAutoPager = true;
@@ -597,7 +594,7 @@ namespace POSV {
             this.categoryControl.SubCategoryBackColor2 = "DimGray";
             this.categoryControl.SubCategoryCode = false;
             this.categoryControl.SubCategoryColumns = 1;
-            this.categoryControl.SubCategoryFont = SystemFont.Default;
+            this.categoryControl.SubCategoryFont = SystemFont.默认;
             this.categoryControl.SubCategoryItemHeight = 45;
             this.categoryControl.SubCategoryRows = 1;
             this.categoryControl.SubCategorySelectedColor = "DimGray";

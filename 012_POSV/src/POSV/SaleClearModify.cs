@@ -256,8 +256,9 @@ namespace POSV
                                 {
                                     SaleClearUtils.Instance.Maps[this._saleClear.ProductId] = this._saleClear;
                                 }
+                                POSV.MessageEvent.MsgEvent.Send("sale:clear:changed", this._saleClear);
 
-                                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Save, "accept", this._saleClear));
+                                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "accept", this._saleClear));
                                 this.OnControlBoxCloseClick(sender, EventArgs.Empty);
                             }
                         }

@@ -33,11 +33,11 @@ namespace POSV
         private static int PICFULLSCREENSECOND = 5;//图片全屏显示间隔 秒
         private static int PICLUNBOINTERVAL = 5; //图片轮播间隔 秒
         private static ImageSizeModeEnum IMAGESIZEMODE = ImageSizeModeEnum.图片原样居中;//图片显示模式
-        private static SystemFont TXTFONT = SystemFont.Font3;
+        private static SystemFont TXTFONT = SystemFont.正常;
         private static Color TXTCOLOR = System.Drawing.Color.Blue;//字体颜色
         private static Color TXTBGCOLOR = System.Drawing.Color.White;//字体背景色
-        private static ShowPositionEnum TXTSHOWPOSITION = ShowPositionEnum.靠上;//文字显示位置
-        private static SpeedEnum TXTSPEED = SpeedEnum.快速1;//跑字速度
+        private static ShowPositionEnum TXTSHOWPOSITION = ShowPositionEnum.顶部;//文字显示位置
+        private static SpeedEnum TXTSPEED = SpeedEnum.快;//跑字速度
         private static Boolean SHOWPRODUCTIMAGE = true; //展示商品图片
 
         private int _fullScreenSecond = PICFULLSCREENSECOND;
@@ -121,7 +121,7 @@ namespace POSV
         /// </summary>
         private void GridControlRowGetDetailHeight(object sender, GridGetDetailRowHeightEventArgs e)
         {
-            GridRow row = e.GridRow;
+            GridRow row = e.GridRow as GridRow;
             if (row != null)
             {
                 OrderItem orderItem = row.Tag as OrderItem;
@@ -317,7 +317,7 @@ namespace POSV
                 }
                 else
                 {
-                    pictureBox1.Image = Resources.jwydImage;
+                    pictureBox1.Image = POSV.Properties.Resources.jwydImage;
                 }
 
             }
@@ -392,28 +392,28 @@ namespace POSV
                 int interval = 100;
                 switch (TXTSPEED)
                 {
-                    case SpeedEnum.慢速1:
+                    case SpeedEnum.极快:
                         interval = 20;
                         break;
-                    case SpeedEnum.中等:
+                    case SpeedEnum.特快:
                         interval = 100;
                         break;
-                    case SpeedEnum.快速1:
+                    case SpeedEnum.快:
                         interval = 200;
                         break;
-                    case SpeedEnum.快速2:
+                    case SpeedEnum.普通:
                         interval = 300;
                         break;
-                    case SpeedEnum.快速3:
+                    case SpeedEnum.慢:
                         interval = 400;
                         break;
-                    case SpeedEnum.快速4:
+                    case SpeedEnum.特慢:
                         interval = 700;
                         break;
-                    case SpeedEnum.快速5:
+                    case SpeedEnum.极慢:
                         interval = 1000;
                         break;
-                    case SpeedEnum.禁用:
+                    case SpeedEnum.静止:
                         interval = 0;
                         break;
                 }
@@ -472,16 +472,16 @@ namespace POSV
             Font font = Constant.DEFAULT_FONT;
             switch (fontSize)
             {
-                case SystemFont.Font1:
+                case SystemFont.默认:
                     font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                     break;
-                case SystemFont.Font3:
+                case SystemFont.正常:
                     font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                     break;
-                case SystemFont.Font2:
+                case SystemFont.小字:
                     font = new System.Drawing.Font("宋体", 10.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                     break;
-                case SystemFont.Font4:
+                case SystemFont.大字:
                     font = new System.Drawing.Font("宋体", 25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                     break;
             }
@@ -705,7 +705,7 @@ namespace POSV
                 // finished.
                 fullScreenTimer.Stop();
                 // A product-image message leaves the order panel as it is.
-                if (message.Item1 != ViceNotifyType.SHOW_PRODUCT_IMAGE)
+                if (message.Item1 != ViceNotifyType.FINISHEDORDER)
                 {
                     this.doubleBufferPanelX1.Visible = true;//显示订单项
                 }
@@ -719,23 +719,23 @@ namespace POSV
                     case ViceNotifyType.ADDORDERITEM://新增订单项
                         AddOrderItem(data);
                         break;
-                    case ViceNotifyType.CLEARALLORDERITEM://点击清空价格事件处理
+                    case ViceNotifyType.CLEARALLITEMS://点击清空价格事件处理
                         ClearOrderRow();
                         break;
-                    case ViceNotifyType.DELETEORDERITEM://删除订单项
+                    case ViceNotifyType.DELETESINGLEITEM://删除订单项
                         DeleteSingleItem(data);
                         break;
                     // ORDER only stores the order; RefreshUi below repaints the totals.
-                    case ViceNotifyType.ORDER://订单消息通知处理
+                    case ViceNotifyType.CREATEORDER://订单消息通知处理
                         _orderObject = data as OrderObject;
                         break;
-                    case ViceNotifyType.UPDATENOTITEM://菜品数量发生变化订单项处理
+                    case ViceNotifyType.UPDATEORDERITEM://菜品数量发生变化订单项处理
                         UpdateOrderItem(data);
                         break;
-                    case ViceNotifyType.UPDATEALLNOTITEM://批量修改菜品数量发生变化订单项处理
+                    case ViceNotifyType.UPDATEORDERALLITEM://批量修改菜品数量发生变化订单项处理
                         UpdateAllGridRow();
                         break;
-                    case ViceNotifyType.REFRESHGRID://刷新
+                    case ViceNotifyType.BATCHADDORDERITEM://刷新
                         _orderObject = data as OrderObject;
                         ShowOrderItem(_orderObject);
                         break;
@@ -871,7 +871,7 @@ namespace POSV
             panel.Rows.Clear();
             if (rows.Count > 0)
             {
-                panel.Rows.AddRange(rows);
+                panel.Rows.AddRange(rows.ToArray());
                 panel.SetActiveRow(rows.Last());//原先有激活项
                 panel.ClearSelectedRows();//取消所有选中项
                 panel.SetSelected(rows.Last(), true);

@@ -306,7 +306,7 @@ namespace POSV.Component
                     // these reserved names.
                     case "__PREV__":
                         {
-                            item.Image = Resources.left;
+                            item.Image = POSV.Properties.Resources.left;
                             item.ImageTextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                             item.TileStyle.BackColor = System.Drawing.Color.DimGray;
                             item.TileStyle.BackColor2 = System.Drawing.Color.DimGray;
@@ -316,7 +316,7 @@ namespace POSV.Component
                         }
                     case "__NEXT__":
                         {
-                            item.Image = Resources.right;
+                            item.Image = POSV.Properties.Resources.right;
                             item.ImageTextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                             item.TileStyle.BackColor = System.Drawing.Color.DimGray;
                             item.TileStyle.BackColor2 = System.Drawing.Color.DimGray;

@@ -9,7 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using POSV.MessageEvent;
 using POSV.Entity;
-using POSV.Core;
 using POSV.ShoppingCart;
 using POSV.Common;
 using POSV.Utils;

@@ -232,16 +232,16 @@ namespace POSV.Component
             Font _fontSize = Constant.DEFAULT_FONT;
             switch (fontSize)
             {
-                case SystemFont.DEFAULT:
+                case SystemFont.默认:
                     _fontSize = Constant.DEFAULT_FONT;
                     break;
-                case SystemFont.NORMAL:
+                case SystemFont.正常:
                     _fontSize = Constant.NORMAL_FONT;
                     break;
-                case SystemFont.SMALL:
+                case SystemFont.小字:
                     _fontSize = Constant.SMALL_FONT;
                     break;
-                case SystemFont.BIG:
+                case SystemFont.大字:
                     _fontSize = Constant.BIG_FONT;
                     break;
             }
@@ -283,10 +283,10 @@ namespace POSV.Component
 
             switch (CategoryCornerType)
             {
-                case CornerType.Circle:
+                case CornerType.默认:
                     button.TileStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
                     break;
-                case CornerType.Arc:
+                case CornerType.圆角:
                     //弧形
                     button.TileStyle.CornerType = DevComponents.DotNetBar.eCornerType.Rounded;
                     // For Arc, the border takes the tile colour so the rounded outline matches the
@@ -294,7 +294,7 @@ namespace POSV.Component
                     button.TileStyle.BorderColor = ColorTranslator.FromHtml(_backColor1);
                     button.TileStyle.BorderColor2 = ColorTranslator.FromHtml(_backColor1);
                     break;
-                case CornerType.Corner:
+                case CornerType.棱角:
                     button.TileStyle.CornerType = DevComponents.DotNetBar.eCornerType.Diagonal;
                     break;
                 default:

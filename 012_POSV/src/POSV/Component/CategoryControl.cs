@@ -51,9 +51,9 @@ namespace POSV.Component
         /// <summary>
         /// Both bars are shown until a template says otherwise.
         /// </summary>
-        private CategoryShowType _showCagegoryType = CategoryShowType.DEFAULT;
+        private CategoryShowType _showCagegoryType = CategoryShowType.系统默认;
         [Category("品类控件"), DisplayName("显示样式"), Browsable(true)]
-        public CornerType CategoryCornerType { get; set; } = CornerType.RORMAL;
+        public CornerType CategoryCornerType { get; set; } = CornerType.默认;
 
         public CategoryControl()
         {
@@ -102,13 +102,13 @@ namespace POSV.Component
             // their item height.
             switch (ShowCagegoryType)
             {
-                case CategoryShowType.ALL:
+                case CategoryShowType.仅显示全部大类:
                     Height = SubCategoryRows * SubCategoryItemHeight;
                     break;
-                case CategoryShowType.SUB:
+                case CategoryShowType.仅显示全部小类:
                     Height = SubCategoryRows * SubCategoryItemHeight;
                     break;
-                case CategoryShowType.DEFAULT:
+                case CategoryShowType.系统默认:
                     // For example, 2 main rows of 45 plus 1 sub row of 40 gives 130.
                     Height = MainCategoryRows * MainCategoryItemHeight + SubCategoryRows * SubCategoryItemHeight;
                     break;
@@ -194,13 +194,13 @@ namespace POSV.Component
                     pt.Products = 99999;
                     switch (ShowCagegoryType)
                     {
-                        case CategoryShowType.ALL:
-                        case CategoryShowType.DEFAULT:
+                        case CategoryShowType.仅显示全部大类:
+                        case CategoryShowType.系统默认:
                             // In these modes the entry is picked up by the empty-ParentId filter,
                             // so a Path of the Id alone is enough.
                             pt.Path = pt.Id;
                             break;
-                        case CategoryShowType.SUB:
+                        case CategoryShowType.仅显示全部小类:
                             // Writing the Id twice with a comma makes the Path length Id.Length *
                             // 2 + 1. That lets the all entry pass the sub-category filter in
                             // BindAllSubCategory.
@@ -268,13 +268,13 @@ namespace POSV.Component
             // 模式对应数据
             switch (ShowCagegoryType)
             {
-                case CategoryShowType.ALL:
+                case CategoryShowType.仅显示全部大类:
                     BindAllCategory();
                     break;
-                case CategoryShowType.SUB:
+                case CategoryShowType.仅显示全部小类:
                     BindAllSubCategory();
                     break;
-                case CategoryShowType.DEFAULT:
+                case CategoryShowType.系统默认:
                     BindDefaultCategory();
                     break;
             }
@@ -285,7 +285,7 @@ namespace POSV.Component
             // 模式对应UI
             switch (ShowCagegoryType)
             {
-                case CategoryShowType.ALL:
+                case CategoryShowType.仅显示全部大类:
                     mainCategory.Visible = false;
                     // Both bars dock to the top, so a zero-height main bar lets the sub bar move
                     // up to the top edge.
@@ -308,7 +308,7 @@ namespace POSV.Component
                     subCategory.ItemHeight = MainCategoryItemHeight;
                     Height = MainCategoryRows * MainCategoryItemHeight;
                     break;
-                case CategoryShowType.SUB:
+                case CategoryShowType.仅显示全部小类:
                     mainCategory.Visible = false;
                     mainCategory.Height = 0;
                     subCategory.Visible = true;
@@ -327,7 +327,7 @@ namespace POSV.Component
                     subCategory.ItemHeight = SubCategoryItemHeight;
                     Height = SubCategoryRows * SubCategoryItemHeight;
                     break;
-                case CategoryShowType.DEFAULT:
+                case CategoryShowType.系统默认:
                     mainCategory.Visible = true;
                     mainCategory.Height = MainCategoryRows * MainCategoryItemHeight;
                     subCategory.Visible = true;

@@ -123,7 +123,7 @@ namespace POSV.Component
                     // The caller gets the code as typed, paired with the promotion given to the
                     // constructor.
                     var tuple = new Tuple<string, PromotionEntity>(txtCode.Text, _promotionEntity);
-                    OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.SubmitClick, e.Value, tuple));
+                    OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.Value, tuple));
                     // Closes the parent as well as this dialog, so a redeemed code ends both. It
                     // runs after the accept event, so handlers still see an open form.
                     OnCloseClick(this, EventArgs.Empty);
@@ -162,7 +162,7 @@ namespace POSV.Component
                         if (result != null && result.Item1)
                         {
                             Tuple<string, PromotionEntity> tuple = new Tuple<string, PromotionEntity>(txtCode.Text, _promotionEntity);
-                            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.SubmitClick, e.Value, tuple));
+                            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, e.Value, tuple));
                             OnCloseClick(this, EventArgs.Empty);
                         }
                         else

@@ -11,7 +11,6 @@ using POSV.Utils;
 using POSV.Entity;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using POSV.Global;
 using POSV.ShoppingCart;
 using POSV.Entity.Pormotion;
 using POSV.Card;
@@ -45,11 +44,11 @@ namespace POSV.Component
             // Card types other than cash, promotion and gift are ignored.
             switch (entity.CardType)
             {
-                case MemberCouponType.TYPE_CASH:
-                case MemberCouponType.TYPE_PROMOTION:
+                case MemberCouponType.CASH:
+                case MemberCouponType.DISCOUNT:
                     CouponClick?.Invoke(this, e);
                     break;
-                case MemberCouponType.TYPE_GIFT:
+                case MemberCouponType.GIFT:
                     ConsumeGiftCoupon(entity, e);
                     break;
             }
@@ -73,7 +72,7 @@ namespace POSV.Component
         {
             // GiftType 1 is consumed on the server right away and a slip is printed. GiftType 2 is
             // only handed to CouponClick for the caller to apply to the order.
-            if (coupon.CardType == MemberCouponType.TYPE_GIFT && coupon.GiftType == 1)
+            if (coupon.CardType == MemberCouponType.GIFT && coupon.GiftType == 1)
             {
                 CouponGift Gift = JsonUtils.Deserialize<CouponGift>(coupon.Gift);
                 if (Gift != null)
@@ -99,7 +98,7 @@ namespace POSV.Component
 
 
                             //修改优惠券状态
-                            coupon.ErrorType = (int)MemberCouponStatus.Used;
+                            coupon.ErrorType = (int)MemberCouponStatus.已使用;
                             MsgEvent.Send("memberCoupon:changed", new Tuple<ElectronCoupon, bool>(coupon, true), null);
                             var dlgOk = new DialogForm("核销兑换券提醒", string.Format("核销电子券<{0}>成功！", coupon.Title), MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                             dlgOk.ShowDialog(this);
@@ -117,7 +116,7 @@ namespace POSV.Component
                     dlgErr.ShowDialog(this);
                 }
             }
-            else if (coupon.CardType == MemberCouponType.TYPE_GIFT && coupon.GiftType == 2)//此处为核销商品券
+            else if (coupon.CardType == MemberCouponType.GIFT && coupon.GiftType == 2)//此处为核销商品券
             {
                 var productGifts = JsonUtils.Deserialize<List<CouponProductGift>>(coupon.Gift);
                 if (productGifts != null)
@@ -126,7 +125,7 @@ namespace POSV.Component
                     // A product coupon already in use asks to cancel, otherwise it asks to
                     // consume. The same event is raised in both cases, so the subscriber decides
                     // which action to take from the coupon's state.
-                    if (coupon.ErrorType == (int)MemberCouponStatus.Using)
+                    if (coupon.ErrorType == (int)MemberCouponStatus.使用中)
                     {
                         mess = string.Format("取消核销<{0}>？", coupon.Title);
                     }
@@ -236,7 +235,7 @@ namespace POSV.Component
         /// <returns></returns>
         private Tuple<bool, MemberCouponStatus, string> CheckCouponValid(ElectronCoupon coupon)
         {
-            MemberCouponStatus status = MemberCouponStatus.Valid;
+            MemberCouponStatus status = MemberCouponStatus.可用;
             bool valid = true;
             string errInfo = String.Empty;
             // Status 1 is the only state that gets date, weekday and spend checks. 2 maps to used,
@@ -253,12 +252,12 @@ namespace POSV.Component
                     valid = false;
                     if (saleDate.CompareTo(beginTime) < 0)
                     {
-                        status = MemberCouponStatus.NotValid;
+                        status = MemberCouponStatus.未生效;
                         errInfo = "未到可用时间";
                     }
                     else
                     {
-                        status = MemberCouponStatus.Expired;
+                        status = MemberCouponStatus.已过期;
                         errInfo = "已过期";
                     }
                 }
@@ -273,20 +272,20 @@ namespace POSV.Component
                         if (!coupon.TimeLimit.Contains(week))
                         {
                             valid = false;
-                            status = MemberCouponStatus.NotValid;
+                            status = MemberCouponStatus.未生效;
                             errInfo = "不在可用时段内";
                         }
                     }
                     if (valid)
                     {
                         //再分析券组合规则 
-                        if (coupon.CardType == MemberCouponType.TYPE_CASH)
+                        if (coupon.CardType == MemberCouponType.CASH)
                         {//抵现券，应该扣除优惠后金额大于抵用金额
                             // A cash coupon's minimum spend is checked only against live rows with
                             // no discount flag that carry no promotion, or just this coupon's own
                             // promotion. Rows that have a live child row are left out, so only the
                             // lowest rows of a hierarchy are summed.
-                            decimal comAmt = _orderObject.Items.FindAll(x => x.RowState != OrderRowState.Deleted && (x.Promotions.Count == 0 || (x.Promotions.Count == 1 && x.Promotions[0].PlanNo == coupon.Code)) && x.DiscountFlag == 0 && !_orderObject.Items.Exists(y => y.RowState != OrderRowState.Deleted && y.ParentId == x.Id)).Sum(x => x.Amount);
+                            decimal comAmt = _orderObject.Items.FindAll(x => (x.Promotions.Count == 0 || (x.Promotions.Count == 1 && x.Promotions[0].PlanNo == coupon.Code)) && x.DiscountFlag == 0 && !_orderObject.Items.Exists(y => y.ParentId == x.Id)).Sum(x => x.Amount);
                             if (coupon.LeastCost > 0)
                             {
                                 // LeastCost is in cents; 5000 becomes 50.00.
@@ -295,16 +294,16 @@ namespace POSV.Component
                                 if (comAmt < leastOCst)
                                 {
                                     valid = false;
-                                    status = MemberCouponStatus.LessThanLeastCost;
+                                    status = MemberCouponStatus.未达最低消费额;
                                     errInfo = "未达最低消费额";
                                 }
                             }
                         }
-                        else if (coupon.CardType == MemberCouponType.TYPE_PROMOTION)
+                        else if (coupon.CardType == MemberCouponType.DISCOUNT)
                         {//优惠券时，应该是整单类型
                             // A promotion coupon is measured against the whole live order amount,
                             // whatever promotions the rows already have.
-                            decimal orderAmount = _orderObject.Items.FindAll(x => x.RowState != OrderRowState.Deleted && !_orderObject.Items.Exists(y => y.RowState != OrderRowState.Deleted && y.ParentId == x.Id)).Sum(x => x.Amount);
+                            decimal orderAmount = _orderObject.Items.FindAll(x => !_orderObject.Items.Exists(y => y.ParentId == x.Id)).Sum(x => x.Amount);
                             if (coupon.LeastCost > 0)
                             {
                                 decimal leastOCst = (decimal)coupon.LeastCost / 100;
@@ -312,12 +311,12 @@ namespace POSV.Component
                                 if (orderAmount < leastOCst)
                                 {
                                     valid = false;
-                                    status = MemberCouponStatus.LessThanLeastCost;
+                                    status = MemberCouponStatus.未达最低消费额;
                                     errInfo = "未达最低消费额";
                                 }
                             }
                         }
-                        else if (coupon.CardType == MemberCouponType.TYPE_GIFT)
+                        else if (coupon.CardType == MemberCouponType.GIFT)
                         {
                             //礼物券 找出满足条件的明细项
                             //首先判断是否单品优惠刷入
@@ -332,7 +331,7 @@ namespace POSV.Component
                             List<OrderItem> validItems = new List<OrderItem>();
                             if (exist)
                             {
-                                validItems = _orderObject.Items.FindAll(x => x.RowState != OrderRowState.Deleted && !_orderObject.Items.Exists(y => y.RowState != OrderRowState.Deleted && y.ParentId == x.Id));
+                                validItems = _orderObject.Items.FindAll(x => !_orderObject.Items.Exists(y => y.ParentId == x.Id));
                             }
                             else
                             {
@@ -340,7 +339,7 @@ namespace POSV.Component
                                 // promotions, if any, are all item or coupon types. If any row,
                                 // deleted or not, already carries this coupon's plan, every live
                                 // leaf row counts.
-                                validItems = _orderObject.Items.FindAll(x => x.RowState != OrderRowState.Deleted && (x.Promotions.Count == 0 || (x.Promotions.Count > 0 && x.Promotions.FindAll(y => (y.PromotionType != PromotionType.TYPE_ITEM && y.PromotionType != PromotionType.TYPE_COUPON)).Count <= 0)) && !_orderObject.Items.Exists(y => y.RowState != OrderRowState.Deleted && y.ParentId == x.Id));
+                                validItems = _orderObject.Items.FindAll(x => (x.Promotions.Count == 0 || (x.Promotions.Count > 0 && x.Promotions.FindAll(y => (y.PromotionType != PromotionType.商品促销 && y.PromotionType != PromotionType.电子兑换券)).Count <= 0)) && !_orderObject.Items.Exists(y => y.ParentId == x.Id));
                             }
                             decimal itemAmount = validItems.Sum(x => x.Amount);
                             if (coupon.LeastCost > 0)
@@ -349,7 +348,7 @@ namespace POSV.Component
                                 if (itemAmount < leastOCst)
                                 {
                                     valid = false;
-                                    status = MemberCouponStatus.LessThanLeastCost;
+                                    status = MemberCouponStatus.未达最低消费额;
                                     errInfo = "未达最低消费额";
                                 }
                             }
@@ -360,14 +359,14 @@ namespace POSV.Component
                         {
                             //状态验证
                             valid = true;
-                            status = MemberCouponStatus.Valid;
+                            status = MemberCouponStatus.可用;
                             errInfo = "可用";
                             //如果是正在使用的优惠券则显示使用中，根据促销计划
                             if (_orderObject.Promotions != null && _orderObject.Promotions.Exists(x => x.PlanNo == coupon.Code))
                             {
-                                status = MemberCouponStatus.Using;
+                                status = MemberCouponStatus.使用中;
                                 PromotionOrder order = _orderObject.Promotions.Find(x => x.PlanNo == coupon.Code);
-                                coupon.RealMoney = (order.DiscountAmount).ToRound();
+                                coupon.RealMoney = OrderUtils.ToRound(order.DiscountAmount);
                                 errInfo = "使用中";
                             }
                             //如果是正在使用的优惠券则显示使用中，根据促销明细
@@ -376,13 +375,13 @@ namespace POSV.Component
                             {
                                 if (item.Promotions != null && item.Promotions.Exists(x => x.PlanNo == coupon.Code))
                                 {
-                                    status = MemberCouponStatus.Using;
+                                    status = MemberCouponStatus.使用中;
                                     List<PromotionItem> itemList = item.Promotions.FindAll(x => x.PlanNo == coupon.Code);
                                     if (itemList != null && itemList.Count > 0)
                                     {
                                         // Each row's discount for this coupon is rounded before it
                                         // is added, so the total is a sum of rounded row values.
-                                        discountAmount = discountAmount + itemList.Sum(x => x.DiscountAmount).ToRound();
+                                        discountAmount = discountAmount + OrderUtils.ToRound(itemList.Sum(x => x.DiscountAmount));
                                     }
                                     errInfo = "使用中";
                                 }
@@ -395,19 +394,19 @@ namespace POSV.Component
             else if (coupon.Status == 2)
             {
                 valid = false;
-                status = MemberCouponStatus.Used;
+                status = MemberCouponStatus.已使用;
                 errInfo = "已使用";
             }
             else if (coupon.Status == 3)
             {
                 valid = false;
-                status = MemberCouponStatus.Expired;
+                status = MemberCouponStatus.已过期;
                 errInfo = "已过期";
             }
             else
             {
                 valid = false;
-                status = MemberCouponStatus.Unknown;
+                status = MemberCouponStatus.未知;
                 errInfo = "券状态未知";
             }
             return new Tuple<bool, MemberCouponStatus, string>(valid, status, errInfo);

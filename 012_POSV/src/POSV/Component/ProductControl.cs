@@ -77,7 +77,7 @@ namespace POSV.Component
                 // colours. PageNumber is kept.
                 Global.Instance.ReloadConfig("product");
                 this.RefreshUi(item);
-                this.BindDataSource(this._dataSource, KeyboardAction.StartPage);
+                this.BindDataSource(this._dataSource, KeyboardAction.None);
             }
         }
 
@@ -188,7 +188,7 @@ namespace POSV.Component
                         }
                         break;
 
-                    case KeyboardAction.FirstPage:
+                    case KeyboardAction.Search:
                         if (this.itemPanel.Items.Count > 0)
                         {
                             ItemContainer firstContainer = this.itemPanel.Items[0] as ItemContainer;
@@ -228,7 +228,7 @@ namespace POSV.Component
 
         public ProductControl()
         {
-            this._showType = POSV.Bean.ProductShowType.TextAndPrice;
+            this._showType = POSV.Bean.ProductShowType.全称和零售价;
             this._itemHeight = 70;
             this._itemWidth = 90;
             this._backColor1 = ColorTranslator.ToHtml(Color.DimGray);
@@ -238,7 +238,7 @@ namespace POSV.Component
             this._pagerColor2 = ColorTranslator.ToHtml(Color.DimGray);
             this._autoPager = true;
             this._columns = 1;
-            this.ProductCornerType = POSV.Bean.CornerType.Rect;
+            this.ProductCornerType = POSV.Bean.CornerType.圆角;
             this.InitializeComponent();
             base.BackColor = Color.Transparent;
             // Subscriptions start at construction, before OnLoad has applied the configured
@@ -248,7 +248,7 @@ namespace POSV.Component
             MsgEvent.Receive("product:keyboard", new EventHandler<POSV.MessageEvent.MsgEventArgs>(this.ProductKeyboardEventNotify), null);
         }
 
-        public void BindDataSource(List<ProductExt> dataSource, KeyboardAction action = KeyboardAction.StartPage)
+        public void BindDataSource(List<ProductExt> dataSource, KeyboardAction action = KeyboardAction.None)
         {
             this._dataSource = dataSource;
             this._action = action;
@@ -311,13 +311,13 @@ namespace POSV.Component
                     default:
                         switch (this.ShowType)
                         {
-                            case POSV.Bean.ProductShowType.Image:
-                            case POSV.Bean.ProductShowType.ImageAndText:
+                            case POSV.Bean.ProductShowType.品项全称:
+                            case POSV.Bean.ProductShowType.品项简称:
                                 item.Text = ext.Name;
                                 break;
 
-                            case POSV.Bean.ProductShowType.TextAndPrice:
-                            case POSV.Bean.ProductShowType.ImageTextAndPrice:
+                            case POSV.Bean.ProductShowType.全称和零售价:
+                            case POSV.Bean.ProductShowType.简称和零售价:
                                 item.TitleText = string.Concat(new object[] { ext.Price });
                                 item.Text = ext.Name;
                                 break;
@@ -454,14 +454,14 @@ namespace POSV.Component
             }; //新增菜品模板
             switch (this.ShowType)
             {
-                case POSV.Bean.ProductShowType.Image:
-                case POSV.Bean.ProductShowType.ImageAndText:
+                case POSV.Bean.ProductShowType.品项全称:
+                case POSV.Bean.ProductShowType.品项简称:
                     tile.TileStyle.TextAlignment = eStyleTextAlignment.Center;
                     tile.TileStyle.TextLineAlignment = eStyleTextAlignment.Center;
                     break;
 
-                case POSV.Bean.ProductShowType.TextAndPrice:
-                case POSV.Bean.ProductShowType.ImageTextAndPrice:
+                case POSV.Bean.ProductShowType.全称和零售价:
+                case POSV.Bean.ProductShowType.简称和零售价:
                     tile.TileStyle.TextAlignment = eStyleTextAlignment.Center;
                     tile.TileStyle.TextLineAlignment = eStyleTextAlignment.Near;
                     tile.TitleTextAlignment = ContentAlignment.BottomCenter;
@@ -475,21 +475,21 @@ namespace POSV.Component
             tile.TileStyle.BorderColor2 = Color.Transparent;
             tile.TileStyle.BorderWidth = 1;
             tile.TileStyle.CornerDiameter = 8;
-            // Corner mapping as the code has it: Circle gives square corners, Rect gives rounded
-            // corners with a border in BackColor1, and RightAngle gives diagonal corners.
+            // Corner mapping as the code has it: 默认 gives square corners, 圆角 gives rounded
+            // corners with a border in BackColor1, and 棱角 gives diagonal corners.
             switch (this.ProductCornerType)
             {
-                case POSV.Bean.CornerType.Circle:
+                case POSV.Bean.CornerType.默认:
                     tile.TileStyle.CornerType = eCornerType.Square;
                     break;
 
-                case POSV.Bean.CornerType.Rect:
+                case POSV.Bean.CornerType.圆角:
                     tile.TileStyle.CornerType = eCornerType.Rounded;
                     tile.TileStyle.BorderColor = ColorTranslator.FromHtml(this.BackColor1);
                     tile.TileStyle.BorderColor2 = ColorTranslator.FromHtml(this.BackColor1);
                     break;
 
-                case POSV.Bean.CornerType.RightAngle:
+                case POSV.Bean.CornerType.棱角:
                     tile.TileStyle.CornerType = eCornerType.Diagonal;
                     break;
             }
@@ -544,7 +544,7 @@ namespace POSV.Component
                         // which ListPager shows as the first page.
                         int.TryParse(tag.Memo, out num);
                         this.PageNumber = num;
-                        this.BindDataSource(this._dataSource, KeyboardAction.StartPage);
+                        this.BindDataSource(this._dataSource, KeyboardAction.None);
                         return;
                     }
                     if (name == "__NEXT__")
@@ -552,7 +552,7 @@ namespace POSV.Component
                         int num2;
                         int.TryParse(tag.Memo, out num2);
                         this.PageNumber = num2;
-                        this.BindDataSource(this._dataSource, KeyboardAction.StartPage);
+                        this.BindDataSource(this._dataSource, KeyboardAction.None);
                         return;
                     }
                 }

@@ -9,7 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using POSV.Bean;
 using POSV.Entity;
-using POSV.Entity.Core;
 using POSV.Entity.Stock;
 using POSV.MessageEvent;
 using POSV.Properties;
@@ -39,7 +38,7 @@ namespace POSV.Component
         private static extern bool SetCursorPos(int x, int y);
 
         #region 样式和模型
-        private ProductShowType _showType = ProductShowType.Image;
+        private ProductShowType _showType = ProductShowType.品项全称;
         #endregion
 
         #region 样式和模型
@@ -53,7 +52,7 @@ namespace POSV.Component
         private string _pagerColor2 = ColorTranslator.ToHtml(Color.DimGray);
         private bool _autoPager = true;
         private int _columns = 1;
-        public CornerType ProductCornerType { get; set; } = CornerType.Rounded;
+        public CornerType ProductCornerType { get; set; } = CornerType.圆角;
         #endregion
 
         #region 构造函数
@@ -179,7 +178,7 @@ namespace POSV.Component
                         }
                         break;
 
-                    case KeyboardAction.TAB:
+                    case KeyboardAction.Search:
                         if (itemPanel.Items.Count > 0)
                         {
                             ItemContainer container = itemPanel.Items[0] as ItemContainer;
@@ -347,17 +346,17 @@ namespace POSV.Component
             item.TileStyle.CornerDiameter = 8;
             switch (ProductCornerType)
             {
-                case CornerType.None:
+                case CornerType.默认:
                     item.TileStyle.CornerType = eCornerType.Square;
                     break;
                 // Rounded tiles take a border in BackColor1 so the edge matches the fill. Square
                 // and diagonal tiles keep the transparent border.
-                case CornerType.Rounded:
+                case CornerType.圆角:
                     item.TileStyle.CornerType = eCornerType.Rounded;
                     item.TileStyle.BorderColor = ColorTranslator.FromHtml(BackColor1);
                     item.TileStyle.BorderColor2 = ColorTranslator.FromHtml(BackColor1);
                     break;
-                case CornerType.Rhombus:
+                case CornerType.棱角:
                     item.TileStyle.CornerType = eCornerType.Diagonal;
                     break;
             }
@@ -464,13 +463,13 @@ namespace POSV.Component
                 switch (entity.ProductName)
                 {
                     case "__PREV__":
-                        item.Image = Resources.left; //点击上一页
+                        item.Image = POSV.Properties.Resources.left; //点击上一页
                         item.ImageTextAlignment = ContentAlignment.MiddleCenter;
                         item.TileStyle.BackColor = ColorTranslator.FromHtml(PagerColor1);
                         item.TileStyle.BackColor2 = ColorTranslator.FromHtml(PagerColor2);
                         break;
                     case "__NEXT__":
-                        item.Image = Resources.right; //点击下一页
+                        item.Image = POSV.Properties.Resources.right; //点击下一页
                         item.ImageTextAlignment = ContentAlignment.MiddleCenter;
                         item.TileStyle.BackColor = ColorTranslator.FromHtml(PagerColor1);
                         item.TileStyle.BackColor2 = ColorTranslator.FromHtml(PagerColor2);

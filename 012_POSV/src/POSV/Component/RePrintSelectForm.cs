@@ -46,12 +46,12 @@ namespace POSV.Component
 			itemContainer.ItemSpacing = 0;
 			itemContainer.LayoutOrientation = eOrientation.Horizontal;
 			MetroTileItem mtile = this.GetItemTemplate();
-			mtile.Text = PrintTypeEnum.Bill.ToString();
+			mtile.Text = PrintTypeEnum.小票.ToString();
 			itemContainer.SubItems.Add(mtile);
 			if (Global.Instance.GlobalConfigBoolValue("LabelPrintOnSale", false))
 			{
 				mtile = this.GetItemTemplate();
-				mtile.Text = PrintTypeEnum.Label.ToString();
+				mtile.Text = PrintTypeEnum.标签.ToString();
 				itemContainer.SubItems.Add(mtile);
 				flag = false;
 			}
@@ -59,17 +59,17 @@ namespace POSV.Component
 			if (Global.Instance.GlobalConfigBoolValue("KitchenAllowChuda", false))
 			{
 				mtile = this.GetItemTemplate();
-				mtile.Text = PrintTypeEnum.Chuda.ToString();
+				mtile.Text = PrintTypeEnum.厨打.ToString();
 				itemContainer.SubItems.Add(mtile);
 				mtile = this.GetItemTemplate();
-				mtile.Text = PrintTypeEnum.ChudaLabel.ToString();
+				mtile.Text = PrintTypeEnum.出品.ToString();
 				itemContainer.SubItems.Add(mtile);
 				flag = false;
 			}
 			if (Global.Instance.GlobalConfigBoolValue("KitchenAllowChudaLabel", false))
 			{
 				mtile = this.GetItemTemplate();
-				mtile.Text = PrintTypeEnum.PreChudaLabel.ToString();
+				mtile.Text = PrintTypeEnum.厨打标签.ToString();
 				itemContainer.SubItems.Add(mtile);
 				flag = false;
 			}
@@ -115,7 +115,7 @@ namespace POSV.Component
 			MetroTileItem metroTileItem = sender as MetroTileItem;
 			// The tile text is the PrintTypeEnum name, and that string is what the caller gets as
 			// "printType". Tile text must stay the bare enum name.
-			this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.SubmitClose, "printType", metroTileItem.Text));
+			this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "printType", metroTileItem.Text));
 			this.OnCloseTouchClick(this, null);
 		}
 

@@ -225,7 +225,7 @@ namespace POSV.Template.Component
                 {
                     case "__PREV__":
 
-                        metroTileItem.Image = Resources.left;
+                        metroTileItem.Image = POSV.Properties.Resources.left;
 
                         metroTileItem.ImageTextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
 
@@ -240,7 +240,7 @@ namespace POSV.Template.Component
                         break;
                     case "__NEXT__":
 
-                        metroTileItem.Image = Resources.right;
+                        metroTileItem.Image = POSV.Properties.Resources.right;
 
                         metroTileItem.ImageTextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
 
