@@ -12,7 +12,7 @@ namespace POSV.ShoppingCart
     /// <summary>
     /// 订单金额取整、支付方式、单号生成与订单本地保存
     /// </summary>
-    public class OrderUtils
+    public partial class OrderUtils
     {
         private static Logger logger = LogManager.GetCurrentClassLogger();
 
@@ -157,15 +157,6 @@ namespace POSV.ShoppingCart
             }
         }
 
-        /// <summary>有未上传订单的营业日(yyyy-MM-dd)</summary>
-        public static List<string> GetUnUpLoadDay()
-        {
-            using (var db = Global.Instance.OpenDataBase)
-            {
-                return db.Fetch<string>("select distinct substr(saleDate, 1, 10) from pos_order where syncStatus = 0");
-            }
-        }
-
         /// <summary>按单号读取本地订单及明细、做法、优惠、支付、外送,没有返回null</summary>
         public static OrderObject getOrderObjectByTranNo(string tradeNo)
         {
@@ -265,10 +256,16 @@ namespace POSV.ShoppingCart
         }
 
         /// <summary>
-        /// 在一个事务中保存订单及明细、做法、优惠、支付、外送和耗料;返回false表示保存成功
+        /// 在一个事务中保存订单及明细、做法、优惠、支付、外送和耗料;返回false表示保存成功。
+        /// 练习模式的订单不入库,不上传
         /// </summary>
         public bool SaveOrderObject(OrderObject order)
         {
+            if (Global.Instance.IsStudyMode())
+            {
+                logger.Info("练习模式,订单<{0}>不保存", order.TradeNo);
+                return false;
+            }
             try
             {
                 var items = order.Items ?? new List<OrderItem>();
