@@ -38,6 +38,7 @@ namespace POSV.Component
                 Close();
             };
             Controls.Add(calendar);
+            calendar.Font = new Font("宋体", 10.5F);
             ClientSize = calendar.Size;
         }
 

@@ -46,32 +46,4 @@ namespace POSV.Business
             Close();
         }
     }
-
-    /// <summary>
-    /// The layout the sale-screen dialogs share: a 50-high top strip with the line's name and a
-    /// close button, and the panel filling the rest.
-    /// </summary>
-    internal static class DialogLayout
-    {
-        public static void Build(Form form, DoubleBufferPanelX topPanel, DevComponents.DotNetBar.ButtonX close, Control panel, string title)
-        {
-            var font = new Font("宋体", 15.75F, FontStyle.Regular, GraphicsUnit.Point, 134);
-            topPanel.Dock = DockStyle.Top;
-            topPanel.Height = 50;
-            topPanel.Font = font;
-            topPanel.Padding = new Padding(2);
-            topPanel.Text = title;
-            close.Dock = DockStyle.Right;
-            close.Width = 160;
-            close.Font = font;
-            close.BackColor = Color.SaddleBrown;
-            close.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            close.TextColor = Color.White;
-            close.Text = "关闭";
-            topPanel.Controls.Add(close);
-            form.ClientSize = new Size(Math.Max(panel.Width, 400), panel.Height + topPanel.Height);
-            form.Controls.Add(panel);
-            form.Controls.Add(topPanel);
-        }
-    }
 }
