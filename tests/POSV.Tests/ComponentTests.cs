@@ -1,0 +1,97 @@
+using Newtonsoft.Json.Linq;
+using POSV.Component;
+using POSV.Entity;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // The permission gate and the screen lock, on a database made by the program's own upgrade script.
+    public class ComponentTests : IDisposable
+    {
+        public ComponentTests()
+        {
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            string script;
+            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+            }
+            AutoLock(false);
+        }
+
+        public void Dispose()
+        {
+            AutoLock(false);
+        }
+
+        private static void AutoLock(bool on)
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("insert or replace into [pos_config] ([id],[group],[keys],[values]) values (@0,@1,@0,@2)", "CashierAutoLockDisable", "cashier", on ? "1" : "0");
+            }
+            Global.Instance.ReloadConfig();
+        }
+
+        private static void Cashier(params string[] permissions)
+        {
+            Global.Instance.Worker = new Worker { Id = "w2", No = "00002", Name = "收银员", Passwd = BCrypt.Net.BCrypt.HashPassword("1234"), Permission = permissions.ToList() };
+        }
+
+        [Fact]
+        public void CheckAuthz_runs_the_action_for_a_worker_who_holds_the_permission_with_auto_approval_off()
+        {
+            Cashier("10007");
+            var ran = false;
+            var result = AuthzUtils.Instance.CheckAuthz(null, "单品折扣", "10007", () => ran = true);
+            Assert.True(result.Item1);
+            Assert.True(ran);
+
+            Tuple<decimal, decimal, List<string>, Worker> authz = Tuple.Create(1m, 1m, new List<string>(), new Worker());
+            result = AuthzUtils.Instance.CheckAuthz(null, ModuleKeyCode.None, "10007", null, t => authz = t);
+            Assert.True(result.Item1);
+            Assert.Null(authz);
+        }
+
+        [Fact]
+        public void CheckAuthz_refuses_a_worker_without_the_permission_while_auto_approval_is_off()
+        {
+            Cashier("10001");
+            var ran = false;
+            var result = AuthzUtils.Instance.CheckAuthz(null, "单品折扣", "10007", () => ran = true);
+            Assert.False(result.Item1);
+            Assert.Equal("您目前没有操作该功能的权限!", result.Item2);
+            Assert.False(ran);
+        }
+
+        [Fact]
+        public void LockForm_unlocks_only_with_the_workers_password()
+        {
+            Cashier();
+            using (var form = new LockForm())
+            {
+                var handle = form.Handle;
+                var passwd = form.Controls.Find("txtPasswd", true).Single();
+                var accept = form.Controls.Find("touchButtonX5", true).OfType<TouchButtonX>().Single(x => x.KeyCode == "accept");
+                var click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                passwd.Text = "9999";
+                click.Invoke(accept, new object[] { EventArgs.Empty });
+                Assert.Equal(DialogResult.Cancel, form.DialogResult);
+
+                passwd.Text = "1234";
+                click.Invoke(accept, new object[] { EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                form.TimerStop();
+            }
+        }
+    }
+}
