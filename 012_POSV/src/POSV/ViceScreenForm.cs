@@ -383,7 +383,7 @@ namespace POSV
                 ((PanelEx)txtPanel).Style.BackColor1.Color = TXTBGCOLOR;
                 ((PanelEx)txtPanel).Style.BackColor2.Color = TXTBGCOLOR;
 
-                // Height follows the caption font: Font3 at 15 gives 35, and Font2 at 10.75
+                // Height follows the caption font: 正常 at 15 gives 35, and 小字 at 10.75
                 // truncates to 10 and gives 30.
                 this.txtPanel.Height = (int)(txtLabel.Font.Size) + 20;
                 this.txtPanel.Visible = true;
@@ -418,7 +418,7 @@ namespace POSV
                         break;
                 }
              
-                // 禁用 maps to 0, which stops and drops any running caption timer instead of
+                // 静止 maps to 0, which stops and drops any running caption timer instead of
                 // creating one.
                 if (interval != 0)
                 {
@@ -435,7 +435,7 @@ namespace POSV
                         this.Invoke(new Action(() =>
                         {
                             // Each tick moves the caption left by its font size in whole units.
-                            // With Font3 (15) at 快速1 (200 ms) that is 15 pixels every 200 ms. Once
+                            // With 正常 (15) at 快 (200 ms) that is 15 pixels every 200 ms. Once
                             // the label's right edge passes 0, it re-enters from the panel's right
                             // edge.
                             txtLabel.Left -= (int)txtLabel.Font.Size;
