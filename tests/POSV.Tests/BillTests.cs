@@ -31,6 +31,7 @@ namespace POSV.Tests
                 db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag],[pbody]) values ('50005','880001','05','微信',1,1,1,@0)",
                     "{\"channel\":\"wxpay\",\"appid\":\"wx0001\",\"mchid\":\"1900001\",\"submchid\":\"\",\"appsecret\":\"key0001\"}");
             }
+            TestPos.OnShift();
             MsgEvent.Receive(Constant.ORDER_PAYMENT_NOTIFY, OnNotify);
             _bill = new BillFormExt();
         }

@@ -30,6 +30,7 @@ namespace POSV.Tests
                 db.Execute("delete from [pos_order_item]; delete from [pos_order_pay]; delete from [pos_order]; delete from [pos_promotion_task];");
                 db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
             }
+            TestPos.OnShift();
         }
 
         public void Dispose()

@@ -1,9 +1,7 @@
-using Newtonsoft.Json.Linq;
 using POSV.Component;
 using POSV.Entity;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,18 +10,11 @@ using Xunit;
 namespace POSV.Tests
 {
     // The permission gate and the screen lock, on a database made by the program's own upgrade script.
+    [Collection("pos")]
     public class ComponentTests : IDisposable
     {
         public ComponentTests()
         {
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            string script;
-            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
-            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
-            using (var db = Global.Instance.OpenDataBase)
-            {
-                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
-            }
             AutoLock(false);
         }
 

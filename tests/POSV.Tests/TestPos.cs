@@ -23,7 +23,7 @@ namespace POSV.Tests
     {
     }
 
-    // One cloud stand-in, and a fresh database registered against it the way RegisterUIControl registers, with a cashier on shift.
+    // One cloud stand-in, and a fresh database registered against it the way RegisterUIControl registers.
     public class TestPos : IDisposable
     {
         private Process _server;
@@ -42,8 +42,6 @@ namespace POSV.Tests
                 NewDatabase();
                 PointUrlsAt(Port);
                 Register();
-                Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
-                Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
             }
             catch (Exception)
             {
@@ -125,6 +123,13 @@ namespace POSV.Tests
             }
             OpenApiUtils.Instance.Refresh();
             Global.Instance.Authc = register.Item3;
+        }
+
+        /// <summary>Cashier 00002 of the seed on shift B1, as after login; tests that sell call it, since others set their own worker.</summary>
+        public static void OnShift()
+        {
+            Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
+            Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
         }
 
         public void Dispose()
