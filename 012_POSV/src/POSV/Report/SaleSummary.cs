@@ -13,7 +13,6 @@ using POSV.Component;
 using POSV.Entity;
 using POSV.Entity.Report;
 using POSV.Template;
-using POSV.Business;
 using POSV.Utils;
 
 namespace POSV.Report
