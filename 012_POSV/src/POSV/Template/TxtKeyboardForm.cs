@@ -16,7 +16,7 @@ namespace POSV.Template
 
         public TxtKeyboardForm(string text)
         {
-            this.Size = new Size(800, 380);
+            this.ClientSize = new Size(800, 380);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.txtInput.Font = new Font("宋体", 18F);
             this.txtInput.SetBounds(10, 10, 560, 36);
@@ -24,8 +24,8 @@ namespace POSV.Template
             var btnOk = new Button { Text = "确定", Bounds = new Rectangle(580, 10, 100, 36) };
             var btnCancel = new Button { Text = "取消", Bounds = new Rectangle(690, 10, 100, 36) };
             var keyboard = new KeyboardControl { Bounds = new Rectangle(10, 56, 780, 314), IsTopBarVisible = false };
-            btnOk.Click += (o, e) => Close(NotifyAction.Accept);
-            btnCancel.Click += (o, e) => Close(NotifyAction.Cancel);
+            btnOk.Click += (o, e) => Finish(NotifyAction.Accept);
+            btnCancel.Click += (o, e) => Finish(NotifyAction.Cancel);
             this.Controls.AddRange(new Control[] { txtInput, btnOk, btnCancel, keyboard });
         }
 
@@ -36,7 +36,7 @@ namespace POSV.Template
             this.txtInput.SelectionStart = this.txtInput.TextLength;
         }
 
-        private void Close(NotifyAction action)
+        private void Finish(NotifyAction action)
         {
             this.NotifyChanged?.Invoke(this, new NotifyEventArgs(action, this.txtInput.Text));
             this.Close();
