@@ -96,6 +96,17 @@ namespace POSV.Utils
         /// <param name="key"></param>
         public static void SendKey(VirtualKeyCode key)
         {
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+            {
+                // No user32 under Mono: the key goes to the focused control through SendKeys.
+                SendKeys.SendWait(key >= VirtualKeyCode.VK_0 && key <= VirtualKeyCode.VK_9 ? ((char)key).ToString() : key switch
+                {
+                    VirtualKeyCode.DECIMAL or VirtualKeyCode.OEM_PERIOD => ".", VirtualKeyCode.SUBTRACT => "-", VirtualKeyCode.SPACE => " ",
+                    VirtualKeyCode.BACK => "{BACKSPACE}", VirtualKeyCode.RETURN => "{ENTER}", VirtualKeyCode.ESCAPE => "{ESC}",
+                    VirtualKeyCode.PRIOR => "{PGUP}", VirtualKeyCode.NEXT => "{PGDN}", _ => "{" + key + "}"
+                });
+                return;
+            }
             // Every key is sent with the extended-key flag, both on press and on release.
             keybd_event((byte)key, 0, KEYEVENTF_EXTENDEDKEY, 0);
             keybd_event((byte)key, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
