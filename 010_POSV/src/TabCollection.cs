@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using POSV.App;
 using POSV.Component;
-using POSV.Data;
-using POSV.Data.Entity;
 using POSV.Properties;
 using POSV.Template;
-using POSV.UI;
-using POSV.Util;
 using DevComponents.DotNetBar.Controls;
 
 namespace POSV

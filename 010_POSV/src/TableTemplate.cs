@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using POSV.Component;
-using POSV.Core;
 using POSV.Entity;
 using POSV.MessageEvent;
 using POSV.Tabs;
@@ -114,6 +113,7 @@ namespace POSV
                 if (args.Data is Table) //table
                 {
                     var table = args.Data as Table;
+                    this._dishMenuItem.Table = table;
                     this._mainControlBox.IconBox = true;
                     var tabItem = this.tabControl.SelectedTab;
                     var controlPanel = (this.tabControl.SelectedPanel);

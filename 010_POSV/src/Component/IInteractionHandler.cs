@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using POSV.Control;
-using POSV.Data;
-using POSV.Data.Entity;
 
 namespace POSV.Component
 {

@@ -203,7 +203,7 @@ namespace POSV.Component
         {
             // Action is recorded before the handlers run, so a CloseClick handler can read it. It
             // is updated even when nobody is subscribed.
-            _eventAction = ControlBoxEventAction.CloseClick;
+            _eventAction = ControlBoxEventAction.Closed;
             CloseClick?.Invoke(this, e);
         }
 
@@ -214,7 +214,7 @@ namespace POSV.Component
         protected virtual void OnMinimizedClick(EventArgs e)
         {
             // Set before raising the event so that handlers see MinimizedClick in Action.
-            _eventAction = ControlBoxEventAction.MinimizedClick;
+            _eventAction = ControlBoxEventAction.Minimized;
             MinimizedClick?.Invoke(this, e);
         }
 
@@ -240,7 +240,7 @@ namespace POSV.Component
         protected virtual void OnIconClick(EventArgs e)
         {
             // Set before raising the event so that handlers see IconClick in Action.
-            _eventAction = ControlBoxEventAction.IconClick;
+            _eventAction = ControlBoxEventAction.Icon;
             IconClick?.Invoke(this, e);
         }
 

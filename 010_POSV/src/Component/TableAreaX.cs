@@ -63,7 +63,7 @@ namespace POSV.Component
         /// <summary>
         ///     圆角类型
         /// </summary>
-        public CornerType TableAreaCornerType { get; set; } = CornerType.Round;
+        public CornerType TableAreaCornerType { get; set; } = CornerType.圆角;
 
         /// <summary>
         ///     构造函数
@@ -240,13 +240,13 @@ namespace POSV.Component
             // it.
             switch (this.TableAreaCornerType)
             {
-                case CornerType.Square:
+                case CornerType.默认:
                     itemTemplate.TileStyle.CornerType = eCornerType.Square;
                     break;
-                case CornerType.Round:
+                case CornerType.圆角:
                     itemTemplate.TileStyle.CornerType = eCornerType.Rounded;
                     break;
-                case CornerType.ExtremeRound:
+                case CornerType.棱角:
                     itemTemplate.TileStyle.CornerType = eCornerType.Diagonal;
                     break;
             }

@@ -27,7 +27,7 @@ namespace POSV.Component {
         public int ItemHeight { get; set; } = 70;
         public int ItemWidth { get; set; } = 92;
         public int Columns { get; set; } = 8;
-        public SystemFont FontSize { get; set; } = SystemFont.Fornt19;
+        public SystemFont FontSize { get; set; } = SystemFont.大字;
         public string BackColor0 { get; set; } = ColorTranslator.ToHtml(Color.Green);
         public string BackColor1 { get; set; } = ColorTranslator.ToHtml(Color.OrangeRed);
         public string PagerColor { get; set; } = ColorTranslator.ToHtml(Color.Green);
@@ -100,13 +100,13 @@ namespace POSV.Component {
                 // Pager tiles are told apart from real tables only by these reserved names.
                 switch (tb.Name) {
                     case "__PREV__":
-                        metroTileItem.Image = Resources.left;
+                        metroTileItem.Image = Properties.Resources.left;
                         metroTileItem.ImageTextAlignment = ContentAlignment.MiddleCenter;
                         metroTileItem.TileStyle.BackColor = ColorTranslator.FromHtml(PagerColor);
                         metroTileItem.TileStyle.BackColor2 = ColorTranslator.FromHtml(PagerColor);
                         break;
                     case "__NEXT__":
-                        metroTileItem.Image = Resources.right;
+                        metroTileItem.Image = Properties.Resources.right;
                         metroTileItem.ImageTextAlignment = ContentAlignment.MiddleCenter;
                         metroTileItem.TileStyle.BackColor = ColorTranslator.FromHtml(PagerColor);
                         metroTileItem.TileStyle.BackColor2 = ColorTranslator.FromHtml(PagerColor);
@@ -144,7 +144,7 @@ namespace POSV.Component {
                 return;
             
             switch (entity.TableExt.TableStatus) {
-                case TableStatus.Normal:
+                case TableStatus.空闲:
                     item.TileStyle.TextColor = ColorTranslator.FromHtml(TextColor0);
                     item.TileStyle.BackColor = ColorTranslator.FromHtml(BackColor0);
                     item.TileStyle.BackColor2 = ColorTranslator.FromHtml(BackColor0);
@@ -153,7 +153,7 @@ namespace POSV.Component {
                     item.TitleText = entity.Name;
                     item.Text = $"可供{entity.Number}人";
                     break;
-                case TableStatus.Opened:
+                case TableStatus.在用:
                     item.TileStyle.TextColor = ColorTranslator.FromHtml(TextColor1);
                     item.TileStyle.BackColor = ColorTranslator.FromHtml(BackColor1);
                     item.TileStyle.BackColor2 = ColorTranslator.FromHtml(BackColor1);

@@ -677,7 +677,7 @@ namespace POSV.Forms {
             this.txtMemo.Font = new System.Drawing.Font("宋体", 15F);
             this.txtMemo.ForeColor = System.Drawing.Color.Black;
             this.txtMemo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtMemo.Keyboard = POSV.Component.KeyboardType.Chinese;
+            this.txtMemo.Keyboard = POSV.KeyboardType.中文;
             this.txtMemo.Location = new System.Drawing.Point(118, 349);
             this.txtMemo.MaxLength = 32;
             this.txtMemo.Multiline = true;
@@ -697,7 +697,7 @@ namespace POSV.Forms {
             this.txtServicer.DisabledBackColor = System.Drawing.Color.White;
             this.txtServicer.Font = new System.Drawing.Font("宋体", 15F);
             this.txtServicer.ForeColor = System.Drawing.Color.Black;
-            this.txtServicer.Keyboard = POSV.Component.KeyboardType.Number;
+            this.txtServicer.Keyboard = POSV.KeyboardType.数字;
             this.txtServicer.Location = new System.Drawing.Point(118, 238);
             this.txtServicer.MaxLength = 5;
             this.txtServicer.Multiline = true;
@@ -750,7 +750,7 @@ namespace POSV.Forms {
             this.txtAliasName.Font = new System.Drawing.Font("宋体", 15F);
             this.txtAliasName.ForeColor = System.Drawing.Color.Black;
             this.txtAliasName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtAliasName.Keyboard = POSV.Component.KeyboardType.Chinese;
+            this.txtAliasName.Keyboard = POSV.KeyboardType.中文;
             this.txtAliasName.Location = new System.Drawing.Point(118, 297);
             this.txtAliasName.MaxLength = 16;
             this.txtAliasName.Multiline = true;

@@ -61,7 +61,7 @@ namespace POSV.Forms
                 TableExt table = new TableExt();
                 table.Id = IdWorkerUtils.Instance.NextId();
                 table.TableId = this._table.Id;
-                table.TableStatus = TableStatus.Occupied;
+                table.TableStatus = TableStatus.在用;
                 table.OpenTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 table.OpenUser = Global.Instance.Worker.No;
                 // A blank field falls back to the table's Number; otherwise the typed value is
@@ -82,7 +82,7 @@ namespace POSV.Forms
                 // error is logged but the dialog still closes, since the row is already saved.
                 isSuccess = true;
                 this._table.TableExt = table;
-                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Data, "accept", this._table));
+                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "accept", this._table));
             }
             catch (Exception ex)
             {

@@ -76,7 +76,7 @@ namespace POSV.Tabs
             this.productControl.BackColor2 = "DimGray";
             this.productControl.Columns = 1;
             this.productControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productControl.FontSize = SystemFont.Default;
+            this.productControl.FontSize = SystemFont.默认;
             this.productControl.ItemHeight = 70;
             this.productControl.ItemWidth = 90;
             this.productControl.Location = new System.Drawing.Point(1, 91);
@@ -84,16 +84,16 @@ namespace POSV.Tabs
             this.productControl.PageNumber = 0;
             this.productControl.PagerColor1 = "DimGray";
             this.productControl.PagerColor2 = "DimGray";
-            this.productControl.ProductCornerType = POSV.Bean.CornerType.Round;
+            this.productControl.ProductCornerType = POSV.Bean.CornerType.圆角;
             this.productControl.SaleClearColor = null;
-            this.productControl.SaleClearFont = SystemFont.Default;
+            this.productControl.SaleClearFont = SystemFont.默认;
             this.productControl.SaleClearNotifyColor = null;
             this.productControl.SaleClearTextColor = null;
             this.productControl.SaleStopColor = null;
             this.productControl.SelBackColor = null;
-            this.productControl.SelProductFont = SystemFont.Default;
+            this.productControl.SelProductFont = SystemFont.默认;
             this.productControl.SelTextColor = null;
-            this.productControl.ShowType = POSV.Bean.ProductShowType.Text;
+            this.productControl.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.productControl.Size = new System.Drawing.Size(475, 480);
             this.productControl.TabIndex = 61;
             this.productControl.TextColor = "White";
@@ -123,7 +123,7 @@ namespace POSV.Tabs
             // 
             this.categoryControl.AutoSize = true;
             this.categoryControl.BackColor = System.Drawing.Color.Transparent;
-            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.Square;
+            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.默认;
             this.categoryControl.Dock = System.Windows.Forms.DockStyle.Top;
             this.categoryControl.Location = new System.Drawing.Point(0, 0);
             this.categoryControl.MainAutoItemWidth = true;
@@ -132,14 +132,14 @@ namespace POSV.Tabs
             this.categoryControl.MainCategoryBackColor2 = "DimGray";
             this.categoryControl.MainCategoryCode = false;
             this.categoryControl.MainCategoryColumns = 1;
-            this.categoryControl.MainCategoryFont = SystemFont.Default;
+            this.categoryControl.MainCategoryFont = SystemFont.默认;
             this.categoryControl.MainCategoryItemHeight = 45;
             this.categoryControl.MainCategoryRows = 1;
             this.categoryControl.MainCategorySelectedColor = "DimGray";
             this.categoryControl.MainCategoryTextColor = "White";
             this.categoryControl.MainCustomItemWidth = 80;
             this.categoryControl.Name = "categoryControl";
-            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.OnlyMain;
+            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.仅显示全部大类;
             this.categoryControl.Size = new System.Drawing.Size(475, 90);
             this.categoryControl.SubAutoItemWidth = true;
             this.categoryControl.SubAutoPager = true;
@@ -147,7 +147,7 @@ namespace POSV.Tabs
             this.categoryControl.SubCategoryBackColor2 = "DimGray";
             this.categoryControl.SubCategoryCode = false;
             this.categoryControl.SubCategoryColumns = 1;
-            this.categoryControl.SubCategoryFont = SystemFont.Default;
+            this.categoryControl.SubCategoryFont = SystemFont.默认;
             this.categoryControl.SubCategoryItemHeight = 45;
             this.categoryControl.SubCategoryRows = 1;
             this.categoryControl.SubCategorySelectedColor = "DimGray";

@@ -30,6 +30,18 @@ namespace POSV.Tabs
             categoryControl.CategoryCheckedChanged += new CategoryEventHandler(OnCategoryCheckedChanged);
         }
         /// <summary>
+        /// 点单的桌台,菜单标题显示桌名和人数
+        /// </summary>
+        public Table Table
+        {
+            get { return _table; }
+            set
+            {
+                _table = value;
+                leftContainer.Text = value == null ? "菜单" : string.Format("{0} {1}人", value.Name, value.TableExt == null ? value.Number : value.TableExt.TableNumber);
+            }
+        }
+        /// <summary>
         /// Nothing is queried in design mode, so the designer can open the control without a
         /// database.
         /// </summary>
@@ -75,14 +87,14 @@ namespace POSV.Tabs
                 // example, Path "01" gives "01%", which matches typePath "01" and "0102".
                 args = new object[] { node.Path + "%" };
             }
-            PreLoadProduct(sql, KeyboardAction.Keep, args);
+            PreLoadProduct(sql, KeyboardAction.None, args);
         }
 
         /// <summary>
         /// The connection is closed before binding. Any failure is logged and swallowed, so the
         /// grid keeps its previous list.
         /// </summary>
-        private void PreLoadProduct(string sql, KeyboardAction action = KeyboardAction.Keep, params object[] args)
+        private void PreLoadProduct(string sql, KeyboardAction action = KeyboardAction.None, params object[] args)
         {
             try
             {

@@ -161,7 +161,7 @@ namespace POSV.Tabs
             this.touchLabelExt16.SymbolColor = System.Drawing.Color.SteelBlue;
             this.touchLabelExt16.SymbolSize = 24F;
             this.touchLabelExt16.TabIndex = 44;
-            this.touchLabelExt16.Tag = "品类显示样式";
+            this.touchLabelExt16.Tag = "CategoryDisplay";
             this.touchLabelExt16.Text = "品类显示";
             this.touchLabelExt16.TextAlignment = System.Drawing.StringAlignment.Center;
             this.touchLabelExt16.TouchClick += new System.EventHandler(this.OnSettingActionTouchClick);

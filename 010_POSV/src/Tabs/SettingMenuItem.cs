@@ -1,14 +1,10 @@
 using DevComponents.DotNetBar;
-using POSV.Cache;
-using POSV.Common.Model;
-using POSV.Common.Settings;
-using POSV.Common.UI;
-using POSV.Common.Util;
+using POSV.Bean;
 using POSV.Component;
 using POSV.Entity;
-using POSV.Language.View;
+using POSV.MessageEvent;
+using POSV.Utils;
 using POSV.Properties;
-using POSV.UI;
 using System;
 using System.ComponentModel;
 using System.Timers;
@@ -38,7 +34,28 @@ namespace POSV.Tabs
             Enum.TryParse<SettingAction>(label.Tag != null ? label.Tag.ToString() : SettingAction.None.ToString(), out action);
             switch (action)
             {
+                case SettingAction.CategoryDisplay:
+                    ChangeCategoryDisplay();
+                    break;
             }
+        }
+
+        /// <summary>
+        /// 品类显示样式:依次切换大类/系统默认/小类,存入category_json_template,品类栏收到category:changed后重排
+        /// </summary>
+        private void ChangeCategoryDisplay()
+        {
+            string json = Global.Instance.GlobalConfigStringValue("category_json_template");
+            CategoryItem item = string.IsNullOrEmpty(json) ? new CategoryItem() : JsonUtils.Deserialize<CategoryItem>(json);
+            item.ShowType = (CategoryShowType)(((int)item.ShowType + 1) % 3);
+            Config config = new Config { Id = IdWorkerUtils.Instance.NextId(), Group = "category", TenantId = Global.Instance.Authc?.TenantId, Keys = "category_json_template", Values = JsonUtils.Serialize(item) };
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Save(config);
+            }
+            Global.Instance.ReloadConfig("category");
+            MsgEvent.Send("category:changed", item);
+            ShowToastNotify(this.FindForm(), string.Format("品类显示样式:{0}", item.ShowType));
         }
         #endregion
     }

@@ -29,6 +29,7 @@ namespace POSV.Tabs
         private TableAttributeX tableAttributeX;
         private DoubleBufferPanelX tablePanel;
         private TableX tableX;
+        private Table _selectedTable;
 
         public TableMenuItem()
         {
@@ -47,6 +48,8 @@ namespace POSV.Tabs
             tableAttributeX.TableAttributeCheckedChanged += new TableAttributeEventHandler(OnTableAttributeCheckedChanged);
             tableX.TableCheckedChanged += new TableEventHandler(OnTableCheckedChanged);
             tableX.TableDoubleClick += new TableEventHandler(OnTableDoubleClick);
+            buttonX1.Click += (o, args) => { if (_selectedTable != null && _selectedTable.TableExt == null) OpenTable(_selectedTable); };
+            buttonX2.Click += (o, args) => { if (_selectedTable != null && _selectedTable.TableExt != null) OrderDishes(_selectedTable); };
 
             // Invoke marshals the load back to the UI thread, so the query runs there. The task
             // only defers it until after OnLoad returns.
@@ -80,7 +83,9 @@ namespace POSV.Tabs
         {
             // The Tag holds the format string set in InitializeComponent, so Text can be rebuilt
             // on every selection.
+            _selectedTable = e.Table;
             lblTableNO.Text = string.Format(lblTableNO.Tag.ToString(), e.Table.Name);
+            lblOpenTableTime.Text = string.Format(lblOpenTableTime.Tag.ToString(), e.Table.TableExt?.OpenTime);
         }
 
         private void OnTableDoubleClick(object sender, TableEventArgs e)
@@ -98,10 +103,10 @@ namespace POSV.Tabs
                 {
                     switch (table.TableExt.TableStatus)
                     {
-                        case TableStatus.TABLE_STATUS_1: //开台状态，执行点餐
+                        case TableStatus.在用: //开台状态，执行点餐
                             this.OrderDishes(table);
                             break;
-                        case TableStatus.TABLE_STATUS_0:
+                        case TableStatus.空闲:
                             this.OpenTable(table);
                             break;
                     }
@@ -121,7 +126,7 @@ namespace POSV.Tabs
             obj.AcceptButtonClick += delegate(object o, TransparentEventArgs args) 
             {
                 // Only an accept with TRANSACT_2 restyles the table. Cancel leaves it unchanged.
-                if(args.Action == TransparentAction.TRANSACT_2 && args.KeyCode == "accept")
+                if(args.Action == TransparentAction.Accept && args.KeyCode == "accept")
                 {
                     Table t = args.Data as Table;
                     tableX.ChangedStyle(t);
@@ -136,7 +141,7 @@ namespace POSV.Tabs
             form.Show(this);
         }
 
-       private void PreLoadTable(TableArea tableArea, TableAttribute tableAttribute, KeyboardAction action = KeyboardAction.KEY_NONE)
+       private void PreLoadTable(TableArea tableArea, TableAttribute tableAttribute, KeyboardAction action = KeyboardAction.None)
        {
            try
            {
@@ -163,11 +168,11 @@ namespace POSV.Tabs
                TableStatus ts = (TableStatus)tableAttribute.TableStatus;
                switch (ts)
                {
-                   case TableStatus.TABLE_STATUS_0:
+                   case TableStatus.空闲:
                        _sql += string.Format(" and e.tableStatus is null ");
                        break;
-                   case TableStatus.TABLE_STATUS_1:
-                   case TableStatus.TABLE_STATUS_2:
+                   case TableStatus.在用:
+                   case TableStatus.预订:
                        _sql += string.Format(" and e.tableStatus = {0} ", tableAttribute.TableStatus);
                        break;
                }
@@ -243,7 +248,7 @@ namespace POSV.Tabs
             this.tableX.BackColor1 = "DimGray";
             this.tableX.Columns = 8;
             this.tableX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableX.FontSize = POSV.Bean.SystemFont.FONT_SIZE_8;
+            this.tableX.FontSize = POSV.SystemFont.小字;
             this.tableX.ItemHeight = 70;
             this.tableX.ItemWidth = 90;
             this.tableX.Location = new System.Drawing.Point(5, 5);
@@ -283,14 +288,14 @@ namespace POSV.Tabs
             this.tableArea.BackColor1 = "Transparent";
             this.tableArea.BackColor2 = "DimGray";
             this.tableArea.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableArea.FontSize = POSV.Bean.SystemFont.FONT_SIZE_8;
+            this.tableArea.FontSize = POSV.SystemFont.小字;
             this.tableArea.Location = new System.Drawing.Point(5, 48);
             this.tableArea.Name = "tableArea";
             this.tableArea.Padding = new System.Windows.Forms.Padding(1);
             this.tableArea.PageNumber = 0;
             this.tableArea.Size = new System.Drawing.Size(657, 48);
             this.tableArea.TabIndex = 4;
-            this.tableArea.TableAreaCornerType = POSV.Bean.CornerType.BOTTOM_LEFT;
+            this.tableArea.TableAreaCornerType = POSV.Bean.CornerType.圆角;
             this.tableArea.TextColor1 = "Black";
             this.tableArea.TextColor2 = "White";
             // 
@@ -300,7 +305,7 @@ namespace POSV.Tabs
             this.tableAttributeX.BackColor1 = "Transparent";
             this.tableAttributeX.BackColor2 = "DimGray";
             this.tableAttributeX.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableAttributeX.FontSize = POSV.Bean.SystemFont.FONT_SIZE_8;
+            this.tableAttributeX.FontSize = POSV.SystemFont.小字;
             this.tableAttributeX.Location = new System.Drawing.Point(5, 2);
             this.tableAttributeX.Name = "tableAttributeX";
             this.tableAttributeX.Padding = new System.Windows.Forms.Padding(1);

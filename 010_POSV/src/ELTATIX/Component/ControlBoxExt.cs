@@ -59,7 +59,7 @@ namespace POSV.Component
         {
             // Set before the event is raised, so a CloseClick handler reading Action already sees
             // Close.
-            _eventAction = ControlBoxEventAction.Close;
+            _eventAction = ControlBoxEventAction.Closed;
             CloseClick?.Invoke(this, e);
         }
 
