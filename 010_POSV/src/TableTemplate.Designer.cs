@@ -205,7 +205,7 @@ namespace POSV
             this.tabAbout.EnableImageAnimation = true;
             this.tabAbout.FixedTabSize = new System.Drawing.Size(0, 60);
             this.tabAbout.GlobalItem = false;
-            this.tabAbout.Icon = ((System.Drawing.Icon)(resources.GetObject("tabAbout.Icon")));
+            this.tabAbout.Image = global::POSV.Properties.Resources.logo;
             this.tabAbout.ImageAlignment = DevComponents.DotNetBar.ImageAlignment.MiddleLeft;
             this.tabAbout.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.tabAbout.Name = "tabAbout";

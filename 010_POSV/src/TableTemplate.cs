@@ -169,6 +169,7 @@ namespace POSV
         private void OnTabControlSelectedTabChanged(object sender, SuperTabStripSelectedTabChangedEventArgs e)
         {
             var tabItem = e.NewValue as DevComponents.DotNetBar.SuperTabItem;
+            if (tabItem == null) return;
             TabCollection tab = TabCollection.LOGO;
             // A null Tag is read as LOGO. If the parse fails, TryParse sets tab to the enum's zero
             // value, not to the LOGO set above.

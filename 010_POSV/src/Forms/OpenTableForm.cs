@@ -5,6 +5,7 @@ using POSV.Component;
 using NPoco;
 using NLog;
 using System.Windows.Forms;
+using POSV.MessageEvent;
 
 namespace POSV.Forms
 {
@@ -17,6 +18,11 @@ namespace POSV.Forms
             InitializeComponent();
             this._table = table;
             this.controlBoxExt.CloseClick += new EventHandler(this.OnCloseClick);
+            this.ButtonAccept.Click += new EventHandler(this.OnButtonAcceptClick);
+            foreach (Control button in this.tableLayoutPanel.Controls)
+            {
+                if (button is TouchButtonX) ((TouchButtonX)button).TouchClick += this.OnTouchClick;
+            }
             this.controlBoxExt.Text = string.Format("开台—{0}({1})", this._table.Name, this._table.No);
         }        
 
@@ -51,6 +57,22 @@ namespace POSV.Forms
                 this.Owner.Close();
             }
             this.Close();
+        }
+
+        // 数字键盘输入
+        private void OnTouchClick(object sender, TouchEventArgs e)
+        {
+            InputSimulatorUtils.SendKey(KeyCodes.Map[e.Value]);
+        }
+
+        // 开台并点菜:开台成功后转到点菜
+        private void OnButtonAcceptClick(object sender, EventArgs e)
+        {
+            this.OnButtonOpenTableClick(sender, e);
+            if (this._table.TableExt != null)
+            {
+                MsgEvent.Send("table:order:dishs", this._table);
+            }
         }
 
         private void OnButtonOpenTableClick(object sender, EventArgs e)

@@ -48,8 +48,8 @@ namespace POSV.Tabs
             tableAttributeX.TableAttributeCheckedChanged += new TableAttributeEventHandler(OnTableAttributeCheckedChanged);
             tableX.TableCheckedChanged += new TableEventHandler(OnTableCheckedChanged);
             tableX.TableDoubleClick += new TableEventHandler(OnTableDoubleClick);
-            buttonX1.Click += (o, args) => { if (_selectedTable != null && _selectedTable.TableExt == null) OpenTable(_selectedTable); };
-            buttonX2.Click += (o, args) => { if (_selectedTable != null && _selectedTable.TableExt != null) OrderDishes(_selectedTable); };
+            buttonX1.Click += (o, args) => { if (_selectedTable != null && (_selectedTable.TableExt == null || _selectedTable.TableExt.TableStatus == TableStatus.空闲)) OpenTable(_selectedTable); };
+            buttonX2.Click += (o, args) => { if (_selectedTable != null && _selectedTable.TableExt != null && _selectedTable.TableExt.TableStatus == TableStatus.在用) OrderDishes(_selectedTable); };
 
             // Invoke marshals the load back to the UI thread, so the query runs there. The task
             // only defers it until after OnLoad returns.
