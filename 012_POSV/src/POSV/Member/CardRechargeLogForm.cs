@@ -13,7 +13,6 @@ using DevComponents.DotNetBar.Keyboard;
 using DevComponents.DotNetBar.SuperGrid;
 using POSV.Component;
 using POSV.Utils;
-using POSV.Printer;
 using POSV.Entity;
 using POSV.Entity.Report;
 using POSV.Report;
