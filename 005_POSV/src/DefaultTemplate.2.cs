@@ -193,9 +193,9 @@ namespace POSV
                                   new MsgEntity()
                                   {
                                       Subject = "menutitle:notify",
-                                      SubSubject = ModuleKeyCode.Tag_TableName.ToString(),
-                                      Operate = MsgEntityOperate.CHANGED,
-                                      Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Tag_TableName, MenuTileNotifyType.TABLE_NAME, _orderObject.TableName)
+                                      SubSubject = ModuleKeyCode.桌号.ToString(),
+                                      Operate = MsgEntityOperate.发布,
+                                      Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.桌号, MenuTileNotifyType.名称, _orderObject.TableName)
                                   }, null);
 
                     // OrderTypeDefaultTS defaults to true, which starts orders as Stock. When it
@@ -203,26 +203,26 @@ namespace POSV
                     // chosen.
                     if (Global.Instance.GlobalConfigBoolValue("OrderTypeDefaultTS", true))
                     {
-                        _orderObject.OrderType = OrderType.Stock;
+                        _orderObject.OrderType = OrderType.堂食;
                         MsgEvent.Send("msgCenter",
                               new MsgEntity()
                               {
                                   Subject = "menutitle:notify",
-                                  SubSubject = ModuleKeyCode.Tag_OrderType.ToString(),
-                                  Operate = MsgEntityOperate.CHANGED,
-                                  Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Tag_OrderType, MenuTileNotifyType.ORDER_DLAVORZNAH, OrderType.Stock.ToString())
+                                  SubSubject = ModuleKeyCode.外带.ToString(),
+                                  Operate = MsgEntityOperate.发布,
+                                  Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.堂食.ToString())
                               }, null);
                     }
                     else
                     {
-                        _orderObject.OrderType = OrderType.SaleTicket;
+                        _orderObject.OrderType = OrderType.外带;
                         MsgEvent.Send("msgCenter",
                               new MsgEntity()
                               {
                                   Subject = "menutitle:notify",
-                                  SubSubject = ModuleKeyCode.Tag_OrderType.ToString(),
-                                  Operate = MsgEntityOperate.CHANGED,
-                                  Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Tag_OrderType, MenuTileNotifyType.ORDER_DLAVORZNAH, OrderType.SaleTicket.ToString())
+                                  SubSubject = ModuleKeyCode.外带.ToString(),
+                                  Operate = MsgEntityOperate.发布,
+                                  Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.外带.ToString())
                               }, null);
 
                     }
@@ -265,7 +265,7 @@ namespace POSV
         OrderObject DestoryOrderObject(Boolean forced, Boolean newOrder = true)
         {
             // The history count is reset before either branch runs.
-            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.COUNT_CHANGED, 0), null);
+            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, 0), null);
 
             Boolean notAllowShowCurrOrder = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowPreOrder");
 
@@ -286,7 +286,7 @@ namespace POSV
                 txtSearch.Focus();
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.OrderItems, null), null);
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.CLEARALLITEMS, null), null);
                 }
 
                 // When newOrder is false, the result is null and _orderObject is left null.
@@ -308,7 +308,7 @@ namespace POSV
 
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.Success, null), null);
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.FINISHEDORDER, null), null);
                 }
                 return _orderObject;
             }
@@ -380,7 +380,7 @@ namespace POSV
             try
             {
                 // A failing customer display is only logged, so the totals above stay updated.
-                GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Cash, this._orderObject.ReceivableAmount.ToString("f2"));
+                GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Total, this._orderObject.ReceivableAmount.ToString("f2"));
             }
             catch (Exception ex)
             {
@@ -392,10 +392,10 @@ namespace POSV
         {
             // A QUANTITY row is part of a suit. The promotion is computed on the SUIT row of the
             // same group and then shared across its parts.
-            if (_orderItem != null && _orderItem.RowState == OrderRowState.QUANTITY)
+            if (_orderItem != null && _orderItem.RowState == OrderRowState.套餐明)
             {
                 //action suit sub item
-                OrderItem suitItem = _orderObject.Items.Find(x => x.Group == _orderItem.Group && x.RowState == OrderRowState.SUIT);
+                OrderItem suitItem = _orderObject.Items.Find(x => x.Group == _orderItem.Group && x.RowState == OrderRowState.套餐主);
                 if (suitItem != null)
                 {
                     CalItemPromEngine(suitItem);
@@ -430,7 +430,7 @@ namespace POSV
                 {
                     // Paired promotions take precedence. Otherwise only the entry with the largest
                     // DiscountAmount is applied.
-                    if (promResult.Exists(x => x.Type == PromotionType.GiveDiscountPattern || x.Type == PromotionType.GivePricePattern))
+                    if (promResult.Exists(x => x.Type == PromotionType.双数特价优惠 || x.Type == PromotionType.双数特价赠送))
                     {
                         ApplyDoublePromMain(promResult, item);
                     }
@@ -456,13 +456,13 @@ namespace POSV
         {
             // Only the first paired entry is applied. GivePricePattern adds gift rows and
             // GiveDiscountPattern adjusts discounted rows.
-            var fineProm = promResult.FirstOrDefault(x => x.Type == PromotionType.GiveDiscountPattern || x.Type == PromotionType.GivePricePattern);
+            var fineProm = promResult.FirstOrDefault(x => x.Type == PromotionType.双数特价优惠 || x.Type == PromotionType.双数特价赠送);
 
-            if (fineProm.Type == PromotionType.GivePricePattern)
+            if (fineProm.Type == PromotionType.双数特价赠送)
             {
                 ApplyDoublePromGive(fineProm, item);
             }
-            else if (fineProm.Type == PromotionType.GiveDiscountPattern)
+            else if (fineProm.Type == PromotionType.双数特价优惠)
             {
                 ApplyDoublePromDiscount(fineProm, item);
             }
@@ -476,7 +476,7 @@ namespace POSV
             List<OrderItem> noProProdList = _orderObject.Items.FindAll(x => x.SpecId == giveProduct.SpecId && x.Promotions.Count == 0 && String.IsNullOrEmpty(x.ParentId));
             // These are rows of the same spec that already carry exactly this plan. Their
             // quantities are summed as what has already been applied.
-            List<OrderItem> proProdList = _orderObject.Items.FindAll(x => x.SpecId == giveProduct.SpecId && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.GiveDiscountPattern && x.Promotions[0].PlanNo == fineProm.PromotionId);
+            List<OrderItem> proProdList = _orderObject.Items.FindAll(x => x.SpecId == giveProduct.SpecId && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价优惠 && x.Promotions[0].PlanNo == fineProm.PromotionId);
 
             decimal proProdQuantity = proProdList.Sum(x => x.Quantity);
 
@@ -602,7 +602,7 @@ namespace POSV
         private void ApplyDoublePromGive(PromotionEntity fineProm, OrderItem item)
         {
             var giveProduct = fineProm.Products[0];
-            decimal proProdQuantity = _orderObject.Items.FindAll(x => x.SpecId == giveProduct.SpecId && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.GivePricePattern && x.Promotions[0].PlanNo == fineProm.PromotionId).Sum(x => x.Quantity);
+            decimal proProdQuantity = _orderObject.Items.FindAll(x => x.SpecId == giveProduct.SpecId && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价赠送 && x.Promotions[0].PlanNo == fineProm.PromotionId).Sum(x => x.Quantity);
             // rs is the target minus the gift quantity already under this plan. For example, a
             // target of 3 with 1 already given gives 2 to add. A negative rs means too much was
             // given.
@@ -611,7 +611,7 @@ namespace POSV
             {
                 // A gift child already on this item absorbs the extra quantity. Otherwise a new
                 // child row is created with ParentId = item.Id.
-                var existsItem = _orderObject.Items.FirstOrDefault(x => x.SpecId == giveProduct.SpecId && x.ParentId == item.Id && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.GivePricePattern && x.Promotions[0].PlanNo == fineProm.PromotionId);
+                var existsItem = _orderObject.Items.FirstOrDefault(x => x.SpecId == giveProduct.SpecId && x.ParentId == item.Id && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价赠送 && x.Promotions[0].PlanNo == fineProm.PromotionId);
                 if (existsItem != null)
                 {
                     existsItem.Quantity = existsItem.Quantity + rs;
@@ -641,7 +641,7 @@ namespace POSV
                     // The first child that is not a QUANTITY row is reduced only when its quantity
                     // is strictly greater than the excess. An equal or smaller child is left
                     // unchanged.
-                    OrderItem existsItem = _orderObject.Items.FirstOrDefault(x => x.ParentId == item.Id && x.RowState != OrderRowState.QUANTITY);
+                    OrderItem existsItem = _orderObject.Items.FirstOrDefault(x => x.ParentId == item.Id && x.RowState != OrderRowState.套餐明);
                     if (existsItem != null && existsItem.Quantity > negative)
                     {
                         existsItem.Quantity = existsItem.Quantity - negative;

@@ -45,7 +45,7 @@ namespace POSV
                 foreach (var item in items)
                 {
                     GridRow row = null;
-                    if (item.RowState == OrderRowState.Flavor)
+                    if (item.RowState == OrderRowState.套餐明)
                     {
                         // Set meal detail rows leave price and discount blank and show only a "+"
                         // surcharge in the amount column. The values are positional, so their
@@ -108,7 +108,7 @@ namespace POSV
                         item.FlavorNames
                     });
                         vice.Tag = item;
-                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ItemAdd, vice));
+                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ADDORDERITEM, vice));
                     }
                     #endregion
                 }
@@ -185,7 +185,7 @@ namespace POSV
                 foreach (var item in items)
                 {
                     GridRow gridRow = null;
-                    if (item.RowState == OrderRowState.Flavor)
+                    if (item.RowState == OrderRowState.套餐明)
                     {
                         gridRow = new GridRow(new object[] {
                             item.OrderNo,
@@ -243,7 +243,7 @@ namespace POSV
                             item.FlavorNames
                         });
                         vice.Tag = item;
-                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ItemAdd, vice));
+                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ADDORDERITEM, vice));
                     }
                     #endregion
                 }
@@ -290,7 +290,7 @@ namespace POSV
                 foreach (var item in items)
                 {
                     GridRow gridRow = null;
-                    if (item.RowState == OrderRowState.Flavor)
+                    if (item.RowState == OrderRowState.套餐明)
                     {
                         gridRow = new GridRow(new object[] {
                             item.OrderNo,
@@ -414,7 +414,7 @@ namespace POSV
             orderItem.Discount = discount;
 
             // 套餐明细行
-            if (orderItem.RowState == OrderRowState.Flavor)
+            if (orderItem.RowState == OrderRowState.套餐明)
             {
                 // Set meal detail rows overwrite the general values. Price and discount go blank,
                 // the amount shows "+SuitAmount", and the item's Discount is reset to 0.
@@ -445,7 +445,7 @@ namespace POSV
             if (Global.Instance.EnableVice)
             {
                 // The customer display is sent the item on every refresh, not only on changes.
-                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.Info, orderItem));
+                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.UPDATEORDERITEM, orderItem));
             }
             #endregion
         }
@@ -457,10 +457,10 @@ namespace POSV
         {
             // The set meal's main row (Suit) holds the totals of the detail rows (Flavor) that
             // share its Group. With no detail rows, the sums are 0.
-            if (item.RowState == OrderRowState.Flavor || item.RowState == OrderRowState.Suit)
+            if (item.RowState == OrderRowState.套餐明 || item.RowState == OrderRowState.套餐主)
             {
-                OrderItem orderItem = _orderObject.Items.Find(x => x.Group == item.Group && x.RowState == OrderRowState.Suit);
-                List<OrderItem> subRow = _orderObject.Items.FindAll(x => x.Group == item.Group && x.RowState == OrderRowState.Flavor);
+                OrderItem orderItem = _orderObject.Items.Find(x => x.Group == item.Group && x.RowState == OrderRowState.套餐主);
+                List<OrderItem> subRow = _orderObject.Items.FindAll(x => x.Group == item.Group && x.RowState == OrderRowState.套餐明);
                 // FindAll never returns null, so only a missing Suit row stops the update.
                 if (orderItem != null && subRow != null)
                 {
@@ -612,7 +612,7 @@ namespace POSV
                 #region 副屏展示
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.Info, item));
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.UPDATEORDERITEM, item));
                 }
                 #endregion
             }
@@ -655,7 +655,7 @@ namespace POSV
                 del.AddRange(subRow);
                 foreach (var subItem in subRow)
                 {
-                    if (subItem.RowState == OrderRowState.Suit)
+                    if (subItem.RowState == OrderRowState.套餐主)
                     {
                         List<OrderItem> subsubRow = _orderObject.Items.FindAll(x => x.ParentId == subItem.Id);
                         del.AddRange(subsubRow);
@@ -685,7 +685,7 @@ namespace POSV
                             #region 副屏展示
                             if (Global.Instance.EnableVice)
                             {
-                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ItemRemove, delItem.GridRow.RowIndex));
+                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, delItem.GridRow.RowIndex));
                             }
                             #endregion
                         }
@@ -717,7 +717,7 @@ namespace POSV
                 {
                     item = panel.ActiveRow.Tag as OrderItem;
                     //不能直接删除套餐明细商品
-                    if (item.RowState == OrderRowState.Flavor)
+                    if (item.RowState == OrderRowState.套餐明)
                     {
                         bRemove = false;
                         ShowToastNotify(this, "请选择套餐删除!");
@@ -780,7 +780,7 @@ namespace POSV
                     foreach (var row in orderItems)
                     {
                         // 如果是套餐加项则不需要处理
-                        if (row.RowState != OrderRowState.Flavor)
+                        if (row.RowState != OrderRowState.套餐明)
                         {
                             // 如果是销售清量的商品则相应的需要处理有效数量问题
                             SaleClear saleClear = null;

@@ -6,7 +6,6 @@ using NLog;
 using POSV.Business;
 using POSV.Card;
 using POSV.Component;
-using POSV.Driver;
 using POSV.Entity;
 using POSV.Entity.Pormotion;
 using POSV.Language;
@@ -14,7 +13,6 @@ using POSV.MessageEvent;
 using POSV.Member;
 using POSV.Printer;
 using POSV.ShoppingCart;
-using POSV.Validator;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -31,7 +29,7 @@ namespace POSV
         /// Opens the quantity panel anchored on the tapped tile. sender must be a MetroTileItem;
         /// any failure while building the panel is logged, not shown.
         /// </summary>
-        private void OrderItemQuantity(object sender, string permissionCode, AuthOperator auth = AuthOperator.NoAuth, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+        private void OrderItemQuantity(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
             try
             {
@@ -45,7 +43,7 @@ namespace POSV
                     // For a set-meal main line, each accessory follows the main quantity. For
                     // example, main quantity 3 with SuitQuantity 2 and SuitAddPrice 5 gives the
                     // accessory quantity 6 and SuitAmount 15.
-                    if (this._orderItem.RowState == OrderRowState.SUITMAIN)
+                    if (this._orderItem.RowState == OrderRowState.套餐主)
                     {
                         // Accessories are matched on both ParentId and Group, so lines from
                         // another set with the same parent are left alone.
@@ -123,7 +121,7 @@ namespace POSV
             MetroTileItem mti = sender as MetroTileItem;
             // The set panel opens only for set-meal main or accessory lines; for any other line
             // nothing happens and no message is shown.
-            if (this._orderItem.RowState == OrderRowState.SUITMAIN || this._orderItem.RowState == OrderRowState.SUITACCESSORY)
+            if (this._orderItem.RowState == OrderRowState.套餐主 || this._orderItem.RowState == OrderRowState.套餐明)
             {
                 SuitPanelEx sep = new SuitPanelEx(rows, permissionCode,authz);
                 sep.CancelButtonClick += (o, args) =>
@@ -134,8 +132,8 @@ namespace POSV
                     OrderItem sub = args.Data as OrderItem;
                     this.UpdateGridRow(sub);
                     // rows must contain exactly one main line. Find returns null if there is none.
-                    OrderItem main = rows.ToList().Find(x => x.RowState == OrderRowState.SUITMAIN);
-                    List<OrderItem> subList = rows.ToList().FindAll(x => x.RowState == OrderRowState.SUITACCESSORY);
+                    OrderItem main = rows.ToList().Find(x => x.RowState == OrderRowState.套餐主);
+                    List<OrderItem> subList = rows.ToList().FindAll(x => x.RowState == OrderRowState.套餐明);
                     // The main price is its sale price plus every accessory's add price. For
                     // example, sale price 30 with add prices 2 and 3 gives 35. DiscountPrice is
                     // reset to that price.
@@ -176,7 +174,7 @@ namespace POSV
         private void OrderItemFlavor(object sender, OrderItem orderItem, string permissionCode, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
             // Flavors belong on accessories, so they are refused on a set-meal main line.
-            if (this._orderItem.RowState == OrderRowState.SUITMAIN)
+            if (this._orderItem.RowState == OrderRowState.套餐主)
             {
                 ShowToastNotify(this, "不允许在套菜主菜设置!");
                 return;
@@ -227,7 +225,7 @@ namespace POSV
                     }
                 }
                 // An order already submitted is discarded before the member is set on it.
-                if (this._orderObject.OrderStatus == OrderStatus.SUBMITT)
+                if (this._orderObject.OrderStatus == OrderStatus.已完成)
                 {
                     this.DestoryOrderObject(true, true);
                 }
@@ -278,7 +276,7 @@ namespace POSV
                             {
                                 this.Invoke(new Action(() =>
                                 {
-                                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon, list.Count));
+                                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, list.Count));
                                 }));
                             }
                         }
@@ -294,12 +292,12 @@ namespace POSV
                     // to zero.
                     BusinessUtils.Instance.RemoveMemberPromotion(this._orderObject);
                     MsgEvent.Send("history:changed", 
-                        new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon,0));
+                        new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount,0));
                     this.UpdateGrid();
                     this.RefreshUi();
                 }
                 // The member panel is closed before any recharge dialog is shown.
-                mtc.OnCancelButtonClick(new FlyoutEventArgs(FlyoutAction.CANCEL, "cancel"));
+                mtc.OnCancelButtonClick(new FlyoutEventArgs(FlyoutAction.Cancel, "cancel"));
                 if (isRechargeGo)
                 {
                     string cardNo = string.IsNullOrEmpty(memberInfo.CurrentCard.FaceNo) ?
@@ -320,10 +318,10 @@ namespace POSV
             TransparentShortcut ts = new TransparentShortcut(this.mainPanel, mtc, shortBounds);
             ts.Show(this);
         }
-        private void OrderItemDiscount(object sender, string permissionCode, AuthOperator auth = AuthOperator.NoAuth, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+        private void OrderItemDiscount(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
             MetroTileItem mti = sender as MetroTileItem;
-            DiscountPanelEx dpe = new DiscountPanelEx(ModuleKeyCode.ITEM_DISCOUNT, this._orderItem, this._orderObject, permissionCode, auth,authz);
+            DiscountPanelEx dpe = new DiscountPanelEx(ModuleKeyCode.单品折扣, this._orderItem, this._orderObject, permissionCode, auth,authz);
             dpe.CancelButtonClick += (o, args) =>
             {
             };
@@ -338,7 +336,7 @@ namespace POSV
                     {
                         if (oi.Promotions != null)
                         {
-                            if (oi.Promotions.FindAll(x => x.PromotionType != PromotionType.MEMBER).Count > 0)
+                            if (oi.Promotions.FindAll(x => x.PromotionType != PromotionType.会员价).Count > 0)
                             {
                                 isPass = false;
                                 break;
@@ -377,10 +375,10 @@ namespace POSV
             TransparentShortcut ts = new TransparentShortcut(this.mainPanel, dpe, shortBounds);
             ts.Show(this);
         }
-        private void OrderItemBargain(object sender, string permissionCode, AuthOperator auth = AuthOperator.NoAuth, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+        private void OrderItemBargain(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
             MetroTileItem mti = sender as MetroTileItem;
-            BargainPanelEx bpe = new BargainPanelEx(ModuleKeyCode.ITEM_BARGAIN, this._orderItem, this._orderObject, permissionCode, auth,authz);
+            BargainPanelEx bpe = new BargainPanelEx(ModuleKeyCode.单品议价, this._orderItem, this._orderObject, permissionCode, auth,authz);
             bpe.CancelButtonClick += (o, args) =>
             {
             };
@@ -396,7 +394,7 @@ namespace POSV
                     {
                         if (oi.Promotions != null)
                         {
-                            if (oi.Promotions.FindAll(x => x.PromotionType != PromotionType.MEMBER).Count > 0)
+                            if (oi.Promotions.FindAll(x => x.PromotionType != PromotionType.会员价).Count > 0)
                             {
                                 isPass = false;
                                 break;

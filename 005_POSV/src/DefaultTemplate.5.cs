@@ -29,7 +29,7 @@ namespace POSV
             Enum.TryParse(keyCode, out code);
             switch (code)
             {
-                case ModuleKeyCode.移除选择:
+                case ModuleKeyCode.取消全单:
                     {
                         bool enableOne = true;
                         // enableOne starts true and is cleared by each failed check. Any check
@@ -76,7 +76,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.单品退菜:
+                case ModuleKeyCode.删除单品:
                     {
                         bool enableOne = true;
                       
@@ -114,7 +114,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.指定数量:
+                case ModuleKeyCode.数量:
                     {
                         bool enableOne = true;
                         
@@ -131,11 +131,11 @@ namespace POSV
                         {
                             if (Global.Instance.HasPermission(permissionCode))
                             {
-                                // A staff member with the right gets AuthOperator.Quantity. After
-                                // supervisor approval the same method gets AuthOperator.Authorize
+                                // A staff member with the right gets AuthOperator.输入操作. After
+                                // supervisor approval the same method gets AuthOperator.授权操作
                                 // instead, so it can tell the two paths apart.
                                 OrderItemQuantity(
-                                    sender, permissionCode, AuthOperator.Quantity);
+                                    sender, permissionCode, AuthOperator.输入操作);
                             }
                             else
                             {
@@ -145,7 +145,7 @@ namespace POSV
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Entity.Worker>)
                                     {
-                                        OrderItemQuantity(sender, permissionCode, AuthOperator.Authorize);
+                                        OrderItemQuantity(sender, permissionCode, AuthOperator.授权操作);
                                     }
                                 };
                                 authDialogForm.CancelButtonClick += delegate (object o, TransparentEventArgs args)
@@ -158,7 +158,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.增加数量:
+                case ModuleKeyCode.数量加:
                     {
                         bool enableOne = true;
                       
@@ -198,7 +198,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.减少数量:
+                case ModuleKeyCode.数量减:
                     {
                         bool enableOne = true;
                       
@@ -235,7 +235,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.特殊做法:
+                case ModuleKeyCode.要求:
                     {
                         bool enableOne = true;
                        
@@ -280,7 +280,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.规格选择:
+                case ModuleKeyCode.规格:
                     {
                         bool enableOne = true;
                        
@@ -320,7 +320,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.开窗做套:
+                case ModuleKeyCode.换菜:
                     {
                         bool enableOne = true;
                        
@@ -332,7 +332,7 @@ namespace POSV
 
                         // Combo contents can only be changed from a Suit row or a Parent row. Any
                         // other row state stops here with an unsupported-operation toast.
-                        if (enableOne && _orderItem.RowState != ShoppingCart.OrderRowState.Suit && _orderItem.RowState != ShoppingCart.OrderRowState.Parent)
+                        if (enableOne && _orderItem.RowState != ShoppingCart.OrderRowState.套餐主 && _orderItem.RowState != ShoppingCart.OrderRowState.套餐明)
                         {
                             ShowToastNotify(this, "不支持的操作!");
                             enableOne = false;
@@ -343,7 +343,7 @@ namespace POSV
                             // For a Suit row, the set is that row plus every row whose ParentId is
                             // its Id, ordered by OrderNo.
                             var rows = _orderObject.Items.FindAll(x => x.Id == _orderItem.Id || x.ParentId == _orderItem.Id).OrderBy(x => x.OrderNo);
-                            if( _orderItem.RowState == ShoppingCart.OrderRowState.Parent ) 
+                            if( _orderItem.RowState == ShoppingCart.OrderRowState.套餐明 ) 
                             {
                                 // For a Parent row, the set is the row named by its ParentId plus
                                 // every row sharing that ParentId. This takes in the selected row
@@ -380,7 +380,7 @@ namespace POSV
                         }
                     }
                     break;
-                case ModuleKeyCode.会员消费:
+                case ModuleKeyCode.会员:
                     {
                         bool enableOne = true;
                         if (enableOne && !enable)
@@ -461,18 +461,18 @@ namespace POSV
                     }
                     break;
                 // Discount and price change open no dialog here. The callee gets
-                // AuthOperator.Quantity when the staff member holds the right and
-                // AuthOperator.Authorize when they do not.
+                // AuthOperator.输入操作 when the staff member holds the right and
+                // AuthOperator.授权操作 when they do not.
                 case ModuleKeyCode.单品折扣:
                     if (enable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
-                            OrderItemDiscount(sender, permissionCode, AuthOperator.Quantity);
+                            OrderItemDiscount(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
-                            OrderItemDiscount(sender, permissionCode, AuthOperator.Authorize);
+                            OrderItemDiscount(sender, permissionCode, AuthOperator.授权操作);
                         }
                     }
                     else
@@ -481,16 +481,16 @@ namespace POSV
                     }
                     break;
                 // Same gate and mode split as the discount case above.
-                case ModuleKeyCode.单品改价:
+                case ModuleKeyCode.单品议价:
                     if (enable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
-                            OrderItemBargain(sender, permissionCode, AuthOperator.Quantity);
+                            OrderItemBargain(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
-                            OrderItemBargain(sender, permissionCode, AuthOperator.Authorize);
+                            OrderItemBargain(sender, permissionCode, AuthOperator.授权操作);
                         }
                     }
                     else

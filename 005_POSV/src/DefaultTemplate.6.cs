@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using POSV.Archive.Entity;
 using POSV.Bean;
 using POSV.Bill;
 using POSV.Card;
@@ -16,25 +15,14 @@ using POSV.Entity;
 using POSV.Helper;
 using POSV.Language;
 using POSV.MessageEvent;
-using POSV.Modules.Account.View;
-using POSV.Modules.HomeSetting.View;
-using POSV.Modules.PrintserIPCfg.View;
-using POSV.Modules.Theme.View;
 using POSV.MsgCenter;
-using POSV.PrinterN.Service;
 using POSV.Report;
-using POSV.Sale;
 using POSV.Shift;
 using POSV.ShoppingCart;
 using POSV.Stock;
-using POSV.Stock.Message;
 using POSV.Utils;
-using POSV.Verify;
 using POSV.WaiMai;
-using POSV.WaiMai.Message;
 using POSV.WeiXin;
-using HttpGetClient = POSV.MeiTuanClient.HttpGetClient;
-using ToastStyle = POSV.Template.ToastStyle;
 
 namespace POSV
 {
@@ -96,17 +84,17 @@ namespace POSV
                 {
                     #region 数字键
 
-                    case ModuleKeyCode.Key_0:
-                    case ModuleKeyCode.Key_1:
-                    case ModuleKeyCode.Key_2:
-                    case ModuleKeyCode.Key_3:
-                    case ModuleKeyCode.Key_4:
-                    case ModuleKeyCode.Key_5:
-                    case ModuleKeyCode.Key_6:
-                    case ModuleKeyCode.Key_7:
-                    case ModuleKeyCode.Key_8:
-                    case ModuleKeyCode.Key_9:
-                    case ModuleKeyCode.Key_dot:
+                    case ModuleKeyCode.VK_0:
+                    case ModuleKeyCode.VK_1:
+                    case ModuleKeyCode.VK_2:
+                    case ModuleKeyCode.VK_3:
+                    case ModuleKeyCode.VK_4:
+                    case ModuleKeyCode.VK_5:
+                    case ModuleKeyCode.VK_6:
+                    case ModuleKeyCode.VK_7:
+                    case ModuleKeyCode.VK_8:
+                    case ModuleKeyCode.VK_9:
+                    case ModuleKeyCode.DOT:
                         // Focus has to move to txtCash before SendKey, because the simulated
                         // keystroke goes to whatever control holds keyboard focus. The digit is
                         // added to the existing text, not in place of it.
@@ -115,7 +103,7 @@ namespace POSV
                         // match an entry in KeyCodes.Map.
                         InputSimulatorUtils.SendKey(KeyCodes.Map[e.KeyData.ToString()]);
                         break;
-                    case ModuleKeyCode.Key_backSpace:
+                    case ModuleKeyCode.VK_10:
                         {
                             // The preset keys share one shape. First empty the box and focus it.
                             // Then type the digits through SendKey, so the box sees real key
@@ -129,7 +117,7 @@ namespace POSV
                             this.txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Key_00:
+                    case ModuleKeyCode.VK_20:
                         {
                             // This uses the same preset shape, typing 2 then 0.
                             this.txtCash.Text = string.Empty;
@@ -139,7 +127,7 @@ namespace POSV
                             this.txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Key_50://50块
+                    case ModuleKeyCode.VK_50://50块
                         {
                             // This uses the same preset shape, typing 5 then 0 for a 50 entry.
                             this.txtCash.Text = string.Empty;
@@ -149,7 +137,7 @@ namespace POSV
                             this.txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Key_100://100块
+                    case ModuleKeyCode.VK_100://100块
                         {
                             // Three keystrokes, 1, 0 and 0, give a 100 entry. SelectAll afterwards
                             // lets the next digit replace it.
@@ -161,7 +149,7 @@ namespace POSV
                             this.txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Key_extra:
+                    case ModuleKeyCode.CLEAR:
                         {
                             // The box is cleared, focused and selected with nothing typed, ready
                             // for a freely typed amount.
@@ -175,7 +163,7 @@ namespace POSV
 
 
                     //挂单寄存
-                    case ModuleKeyCode.Key_orderPeserve:
+                    case ModuleKeyCode.桌号:
                         // This is the inline authorisation pattern shared by several cases. If the
                         // operator holds the permission, the action runs at once. Otherwise an
                         // AuthDialogForm is built for this key and permission code and shown
@@ -211,7 +199,7 @@ namespace POSV
                         }
                         break;
                     //快捷支付
-                    case ModuleKeyCode.Key_quickPay:
+                    case ModuleKeyCode.现金结账:
                         {
                             // This is the delegate pattern used by most cases. The action is
                             // handed to AuthzUtils.CheckAuthz together with the key, permission
@@ -232,7 +220,7 @@ namespace POSV
                         }
                         break;
                     //现金支付
-                    case ModuleKeyCode.Key_cashPay:
+                    case ModuleKeyCode.支付宝扫码:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -264,7 +252,7 @@ namespace POSV
                         }
                         break;
                     //现金虚拟卡支付
-                    case ModuleKeyCode.Key_cashVirtualCardPay:
+                    case ModuleKeyCode.微信扫码:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -288,7 +276,7 @@ namespace POSV
                         }
                         break;
                     //会员卡支付
-                    case ModuleKeyCode.Key_memberCardPay:
+                    case ModuleKeyCode.会员卡:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -321,9 +309,9 @@ namespace POSV
                                     // but fails the balance test, so the bill form opens instead.
                                     if (tMemberCardItem.PaymentType == 1 && tMemberCard.IsNoPwd == 1 &&
                                         tMemberCard.NpAmount >= this._orderObject.PaidAmount &&
-                                        (this._orderObject.Member.GetWay != MemberCardNoType.Input) &&
+                                        (this._orderObject.Member.GetWay != MemberCardNoType.手机号) &&
                                         this._orderObject.PaidAmount <= tMemberCard.AvailableAmount &&
-                                        tMemberCardItem.Function.Contains(MemberCardFunctions.ConsumePayment))
+                                        tMemberCardItem.Function.Contains(MemberCardFunctions.会员储值及消费))
                                     {
                                         ispassed = true;
                                     }
@@ -355,7 +343,7 @@ namespace POSV
                         }
                         break;
                     //现金支票支付
-                    case ModuleKeyCode.Key_cashChequePay:
+                    case ModuleKeyCode.其他支付:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -380,7 +368,7 @@ namespace POSV
                         }
                         break;
                     //余额支付
-                    case ModuleKeyCode.Key_balancePay:
+                    case ModuleKeyCode.扫码支付:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -405,7 +393,7 @@ namespace POSV
                         }
                         break;
                     //储蓄卡支付-银行聚合
-                    case ModuleKeyCode.Key_storedValueCardPay:
+                    case ModuleKeyCode.自定义支付:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -431,7 +419,7 @@ namespace POSV
                         }
                         break;
                     //赊销支付
-                    case ModuleKeyCode.Key_creditPay:
+                    case ModuleKeyCode.挂单:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // ProcessGd is called with true on both the direct and the authorised
@@ -458,7 +446,7 @@ namespace POSV
                         }
                         break;
                     //取单(挂单)
-                    case ModuleKeyCode.Key_pickUp:
+                    case ModuleKeyCode.取单:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // ProcessQd is called the same way on both paths, and the approval
@@ -486,25 +474,25 @@ namespace POSV
                         }
                         break;
                     //扫码枪开关
-                    case ModuleKeyCode.Key_orderSweepBarcodeSwitch:
+                    case ModuleKeyCode.外带:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
                                 // This is a two-state toggle. Only SaleOnline switches to
                                 // SaleSingleOrder. Any other order type, including
                                 // SaleSingleOrder, becomes SaleOnline.
-                                if (this._orderObject.OrderType == OrderType.SaleOnline)
+                                if (this._orderObject.OrderType == OrderType.堂食)
                                 {
-                                    this._orderObject.OrderType = OrderType.SaleSingleOrder;
+                                    this._orderObject.OrderType = OrderType.外带;
                                     //消息通知广播
-                                    var bcast = new MsgEntity() { Subject = "menutitle:notify", SubSubject = (ModuleKeyCode.Key_orderSweepBarcodeSwitch).ToString(), Operate = MsgEntityOperate.Update, Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Key_orderSweepBarcodeSwitch, MenuTileNotifyType.Modify, OrderType.SaleSingleOrder.ToString()) };
+                                    var bcast = new MsgEntity() { Subject = "menutitle:notify", SubSubject = (ModuleKeyCode.外带).ToString(), Operate = MsgEntityOperate.发布, Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.外带.ToString()) };
                                     MsgEvent.Send("msgCenter", bcast);
                                 }
                                 else
                                 {
-                                    this._orderObject.OrderType = OrderType.SaleOnline;
+                                    this._orderObject.OrderType = OrderType.堂食;
                                     //消息通知广播
-                                    var bcast = new MsgEntity() { Subject = "menutitle:notify", SubSubject = (ModuleKeyCode.Key_orderSweepBarcodeSwitch).ToString(), Operate = MsgEntityOperate.Update, Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Key_orderSweepBarcodeSwitch, MenuTileNotifyType.Modify, OrderType.SaleOnline.ToString()) };
+                                    var bcast = new MsgEntity() { Subject = "menutitle:notify", SubSubject = (ModuleKeyCode.外带).ToString(), Operate = MsgEntityOperate.发布, Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.堂食.ToString()) };
                                     MsgEvent.Send("msgCenter", bcast);
                                 }
                             });
@@ -518,7 +506,7 @@ namespace POSV
                         }
                         break;
                     //短信插入订单
-                    case ModuleKeyCode.Key_orderSmsDataInsert:
+                    case ModuleKeyCode.门店外卖:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -542,7 +530,7 @@ namespace POSV
                         }
                         break;
                     //点开饿了么
-                    case ModuleKeyCode.Key_orderOpenEleMeWaiMai:
+                    case ModuleKeyCode.饿了么:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -564,7 +552,7 @@ namespace POSV
                         }
                         break;
                     //点开美团
-                    case ModuleKeyCode.Key_orderOpenMeituanWaiMai:
+                    case ModuleKeyCode.美团外卖:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -583,7 +571,7 @@ namespace POSV
                         }
                         break;
                     //点开百度
-                    case ModuleKeyCode.Key_orderOpenBaiduWaiMai:
+                    case ModuleKeyCode.百度外卖:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -602,7 +590,7 @@ namespace POSV
                         }
                         break;
                     //点开微信
-                    case ModuleKeyCode.Key_orderOpenMeituanWeiXin:
+                    case ModuleKeyCode.微信订单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -621,7 +609,7 @@ namespace POSV
                         }
                         break;
                     //会员开卡
-                    case ModuleKeyCode.Key_memberCardPublish:
+                    case ModuleKeyCode.会员卡开户:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((arg) =>
                             {
@@ -681,7 +669,7 @@ namespace POSV
                         }
                         break;
                     //会员充值
-                    case ModuleKeyCode.Key_memberCardRecharge:
+                    case ModuleKeyCode.会员卡充值:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -706,7 +694,7 @@ namespace POSV
                         }
                         break;
                     //礼品卡开卡
-                    case ModuleKeyCode.Key_cardGiftRecharge:
+                    case ModuleKeyCode.礼品卡销售:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -724,7 +712,7 @@ namespace POSV
                         }
                         break;
                     //礼品卡票面
-                    case ModuleKeyCode.Key_cardGiftTicket:
+                    case ModuleKeyCode.礼品卡销售记录:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -742,7 +730,7 @@ namespace POSV
                         }
                         break;
                     //会员资料修改
-                    case ModuleKeyCode.Key_memberCardInfoModify:
+                    case ModuleKeyCode.会员查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -759,7 +747,7 @@ namespace POSV
                         }
                         break;
                     //会员登记密码重置
-                    case ModuleKeyCode.Key_memberCardRegisterPwdModify:
+                    case ModuleKeyCode.修改卡密码:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -776,7 +764,7 @@ namespace POSV
                         }
                         break;
                     //销会员账(礼品卡,虚拟卡)
-                    case ModuleKeyCode.Key_memberLogout:
+                    case ModuleKeyCode.会员退卡:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -793,7 +781,7 @@ namespace POSV
                         }
                         break;
                     //积分兑换
-                    case ModuleKeyCode.Key_memberPointExchange:
+                    case ModuleKeyCode.积分兑换:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -810,7 +798,7 @@ namespace POSV
                         }
                         break;
                     //旧卡换新卡
-                    case ModuleKeyCode.Key_memberCardReplace:
+                    case ModuleKeyCode.积分合并:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -826,7 +814,7 @@ namespace POSV
                         }
                         break;
                     //消费记录
-                    case ModuleKeyCode.Key_memberCardConsumLog:
+                    case ModuleKeyCode.门店消费查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -843,7 +831,7 @@ namespace POSV
                         }
                         break;
                     //卡内存金额查询
-                    case ModuleKeyCode.Key_memberCardAcctAmountQuery:
+                    case ModuleKeyCode.金额变动历史:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -860,7 +848,7 @@ namespace POSV
                         }
                         break;
                     //卡内积分查询
-                    case ModuleKeyCode.Key_memberCardAcctPointQuery:
+                    case ModuleKeyCode.积分变动历史:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -877,7 +865,7 @@ namespace POSV
                         }
                         break;
                     //互转卡
-                    case ModuleKeyCode.Key_memberCardExchange:
+                    case ModuleKeyCode.会员换卡:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -894,7 +882,7 @@ namespace POSV
                         }
                         break;
                     //会员详情
-                    case ModuleKeyCode.Key_memberCardInfoDetail:
+                    case ModuleKeyCode.门店会员查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -911,7 +899,7 @@ namespace POSV
                         }
                         break;
                     //会员历史
-                    case ModuleKeyCode.Key_memberCardHistory:
+                    case ModuleKeyCode.会员日志:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -928,7 +916,7 @@ namespace POSV
                         }
                         break;
                     //卡密码重置
-                    case ModuleKeyCode.Key_memberCardPwdModify:
+                    case ModuleKeyCode.密码重置:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -945,7 +933,7 @@ namespace POSV
                         }
                         break;
                     //优惠券消费记录
-                    case ModuleKeyCode.Key_memberCardCouponHistory:
+                    case ModuleKeyCode.卡券核销记录:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -962,7 +950,7 @@ namespace POSV
                         }
                         break;
                     //会员优惠
-                    case ModuleKeyCode.Key_memberCoupon:
+                    case ModuleKeyCode.会员价:
                         {
                             //自定义权限-无菜单
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
@@ -1004,7 +992,7 @@ namespace POSV
                         }
                         break;
                     //选券界面
-                    case ModuleKeyCode.Key_memberCoupon2:
+                    case ModuleKeyCode.代金券:
                         {
                             //自定义权限-无菜单
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
@@ -1027,14 +1015,14 @@ namespace POSV
                         }
                         break;
                     //运营管理(有权限,但不放按钮)
-                    case ModuleKeyCode.Key_parameterConfig:
+                    case ModuleKeyCode.云参数上传:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
                                 // The case is handled here even though no button is placed for it,
                                 // so any press that carries this key still opens the settings form
                                 // after authorisation.
-                                TransparentForm tfmx = new TransparentForm(this, new POSV.Business.PosSetForm());
+                                TransparentForm tfmx = new TransparentForm(this, new SettingsForm());
                                 tfmx.Show(this);
                             });
 
@@ -1047,7 +1035,7 @@ namespace POSV
                         }
                         break;
                     //要货单
-                    case ModuleKeyCode.Key_productStockAskGoods:
+                    case ModuleKeyCode.要货单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1064,7 +1052,7 @@ namespace POSV
                         }
                         break;
                     //采购收货
-                    case ModuleKeyCode.Key_productStockStorageIn:
+                    case ModuleKeyCode.入库单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1086,7 +1074,7 @@ namespace POSV
                         }
                         break;
                     //配送单
-                    case ModuleKeyCode.Key_productStockDispatch:
+                    case ModuleKeyCode.配送验收:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1103,7 +1091,7 @@ namespace POSV
                         }
                         break;
                     //盘点
-                    case ModuleKeyCode.Key_productStockStockCheck:
+                    case ModuleKeyCode.库存盘点:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1124,7 +1112,7 @@ namespace POSV
                         }
                         break;
                     //实物库存
-                    case ModuleKeyCode.Key_productStockRealListAll:
+                    case ModuleKeyCode.库存查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1141,7 +1129,7 @@ namespace POSV
                         }
                         break;
                     //配送配送清单
-                    case ModuleKeyCode.Key_productStockVirtualListAll:
+                    case ModuleKeyCode.商品耗料:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1158,7 +1146,7 @@ namespace POSV
                         }
                         break;
                     //门店报损
-                    case ModuleKeyCode.Key_productStockStorageLossTicket:
+                    case ModuleKeyCode.报损单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1177,7 +1165,7 @@ namespace POSV
                         }
                         break;
                     //门店耗材
-                    case ModuleKeyCode.Key_productStockStorageConsumeTicket:
+                    case ModuleKeyCode.耗料单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1196,7 +1184,7 @@ namespace POSV
                         }
                         break;
                     //成品入库
-                    case ModuleKeyCode.Key_productTicketStorage:
+                    case ModuleKeyCode.要货账户:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1212,7 +1200,7 @@ namespace POSV
                         }
                         break;
                     //成品领料
-                    case ModuleKeyCode.Key_productTicketPost:
+                    case ModuleKeyCode.要货充值:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1228,7 +1216,7 @@ namespace POSV
                         }
                         break;
                     //生产发货
-                    case ModuleKeyCode.Key_productTicketDelivery:
+                    case ModuleKeyCode.账单查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1244,7 +1232,7 @@ namespace POSV
                         }
                         break;
                     //生产报损
-                    case ModuleKeyCode.Key_productTicketLoss:
+                    case ModuleKeyCode.发票申请:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1260,7 +1248,7 @@ namespace POSV
                         }
                         break;
                     //临时停台
-                    case ModuleKeyCode.Key_orderTempNotOrder:
+                    case ModuleKeyCode.取消优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // The direct path clears the member-price flag before removing
@@ -1289,7 +1277,7 @@ namespace POSV
                         }
                         break;
                     //赠送
-                    case ModuleKeyCode.Key_orderItemGive:
+                    case ModuleKeyCode.单品赠送:
                         {
                             bool passed = true;
                             // Giving has two configuration gates before any permission check, in
@@ -1347,11 +1335,11 @@ namespace POSV
                         }
                     //单品行折扣
                     //订单单折
-                    case ModuleKeyCode.Key_orderItemDiscountA:
+                    case ModuleKeyCode.整单折扣:
                     // The two discount keys share one handler. keyCode is passed so
                     // ProcessDiscount can tell them apart. The authorising tuple is added only on
                     // the authorised path; the direct path calls the shorter overload.
-                    case ModuleKeyCode.Key_orderItemDiscount:
+                    case ModuleKeyCode.单品折扣:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             this.ProcessDiscount(keyCode, this._orderObject, this._orderItem, e.PermissionCode);
@@ -1381,11 +1369,11 @@ namespace POSV
                         break;
                     //单品议价
                     //订单单价折让
-                    case ModuleKeyCode.Key_orderItemPriceA:
+                    case ModuleKeyCode.整单议价:
                     // The two price keys share one handler in the same way as the discount keys.
                     // keyCode is passed to ProcessBargain, and the tuple is added only after
                     // authorisation.
-                    case ModuleKeyCode.Key_orderItemPrice:
+                    case ModuleKeyCode.单品议价:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             this.ProcessBargain(keyCode, this._orderObject, this._orderItem, e.PermissionCode);
@@ -1411,7 +1399,7 @@ namespace POSV
                         }
                         break;
                     //订单加价--增价
-                    case ModuleKeyCode.Key_orderItemAddCharge:
+                    case ModuleKeyCode.单品立减:
                         {
                             if (Global.Instance.HasPermission(e.PermissionCode))
                             {
@@ -1441,7 +1429,7 @@ namespace POSV
                         }
                         break;
                     //订单加价--减价
-                    case ModuleKeyCode.Key_orderItemDiscount2:
+                    case ModuleKeyCode.整单立减:
                         {
                             if (Global.Instance.HasPermission(e.PermissionCode))
                             {
@@ -1472,7 +1460,7 @@ namespace POSV
                         }
                         break;
                     //财务类
-                    case ModuleKeyCode.Key_orderItemLj:
+                    case ModuleKeyCode.单品定额优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // The menu definition, order and current line are passed. The
@@ -1500,7 +1488,7 @@ namespace POSV
                         }
                         break;
                     //订单
-                    case ModuleKeyCode.Key_order:
+                    case ModuleKeyCode.整单定额优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // This is order-level, so no current line is passed to ProcessOrderLj.
@@ -1528,10 +1516,10 @@ namespace POSV
                         break;
                     //订单单折-//订单单价折-
                     //订单单折+//订单单价折+
-                    case ModuleKeyCode.Key_orderItemLj8:
+                    case ModuleKeyCode.单品定率折扣:
                     // Lj8 and Lj9 share ProcessQuickDiscount, but keyCode is not passed to it.
                     // Only e.ModuleMenu tells the two keys apart.
-                    case ModuleKeyCode.Key_orderItemLj9:
+                    case ModuleKeyCode.整单定率折扣:
                         {
                             if (Global.Instance.HasPermission(e.PermissionCode))
                             {
@@ -1560,7 +1548,7 @@ namespace POSV
                         break;
 
                     //订单单品的抹零
-                    case ModuleKeyCode.Key_orderItemEraseMoney:
+                    case ModuleKeyCode.清零:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // Only the menu definition and order are passed to ProcessMd, not the
@@ -1588,7 +1576,7 @@ namespace POSV
                         }
                         break;
                     //进入优惠券下单模式
-                    case ModuleKeyCode.Key_productCoupon:
+                    case ModuleKeyCode.优惠券:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // The approval only unlocks the dialog. SelectProductCouponDialog gets
@@ -1617,7 +1605,7 @@ namespace POSV
                         break;
 
                     //修改登录密码
-                    case ModuleKeyCode.Key_systemUpdatePasswd:
+                    case ModuleKeyCode.登录密码:
                         {
                             bool passed = true;
                             // The online check comes before authorisation, so an offline press
@@ -1647,7 +1635,7 @@ namespace POSV
                         }
 
                     //交班
-                    case ModuleKeyCode.Key_shiftClass:
+                    case ModuleKeyCode.交班:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1677,7 +1665,7 @@ namespace POSV
                         }
                         break;
                     //物料成本
-                    case ModuleKeyCode.Key_shiftStoreCost:
+                    case ModuleKeyCode.非营业支出:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1694,7 +1682,7 @@ namespace POSV
                         }
                         break;
                     //门店营收
-                    case ModuleKeyCode.Key_shiftStoreRevenue:
+                    case ModuleKeyCode.非营业收入:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1711,12 +1699,12 @@ namespace POSV
                         }
                         break;
                     //领取备用金
-                    case ModuleKeyCode.Key_shiftWorkerImprest:
+                    case ModuleKeyCode.备用金:
                         TransparentForm tff = new TransparentForm(this, new POSV.Shift.WorkerImprestForm());
                         tff.Show(this);
                         break;
                     //小票查询
-                    case ModuleKeyCode.Key_reportSaleDetail:
+                    case ModuleKeyCode.销售流水:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1737,7 +1725,7 @@ namespace POSV
                         }
                         break;
                     //销售汇总
-                    case ModuleKeyCode.Key_reportSaleSummary:
+                    case ModuleKeyCode.销售汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1756,7 +1744,7 @@ namespace POSV
                         }
                         break;
                     //支付汇总
-                    case ModuleKeyCode.Key_reportPaySummary:
+                    case ModuleKeyCode.收银报表:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1775,7 +1763,7 @@ namespace POSV
                         }
                         break;
                     //时段汇总
-                    case ModuleKeyCode.Key_reportTimeSummary:
+                    case ModuleKeyCode.时段报表:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1794,7 +1782,7 @@ namespace POSV
                         }
                         break;
                     //销售单量统计
-                    case ModuleKeyCode.Key_reportDaySaleReport:
+                    case ModuleKeyCode.营业日报:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1813,7 +1801,7 @@ namespace POSV
                         }
                         break;
                     //交班统计
-                    case ModuleKeyCode.Key_reportShiftDetailReport:
+                    case ModuleKeyCode.交班查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1832,7 +1820,7 @@ namespace POSV
                         }
                         break;
                     //外卖订单统计
-                    case ModuleKeyCode.Key_reportOtherWaiMaiSummaryReport:
+                    case ModuleKeyCode.外卖汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1851,7 +1839,7 @@ namespace POSV
                         }
                         break;
                     //外卖取单
-                    case ModuleKeyCode.Key_reportOpenDeliveryManager:
+                    case ModuleKeyCode.外送汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1872,7 +1860,7 @@ namespace POSV
                         }
                         break;
                     //开钱箱
-                    case ModuleKeyCode.Key_openCashBox:
+                    case ModuleKeyCode.开钱箱:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1890,7 +1878,7 @@ namespace POSV
                         }
                         break;
                     //打印清空
-                    case ModuleKeyCode.Key_sysPrinterClean:
+                    case ModuleKeyCode.沽清:
                         {
                             bool passed = true;
 
@@ -1949,7 +1937,7 @@ namespace POSV
                             break;
                         }
                     //微信查询
-                    case ModuleKeyCode.Key_reportWeXin:
+                    case ModuleKeyCode.微信商品管理:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1968,7 +1956,7 @@ namespace POSV
                         }
                         break;
                     //会员卡消费记录
-                    case ModuleKeyCode.Key_reportCardConsume:
+                    case ModuleKeyCode.卡消费汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {
@@ -1987,7 +1975,7 @@ namespace POSV
                         }
                         break;
                     //CRM维护
-                    case ModuleKeyCode.Key_reportCardManageRecordQuery:
+                    case ModuleKeyCode.会员信息变更:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = new Action<Tuple<decimal, decimal, List<string>, Worker>>((args) =>
                             {

@@ -8,13 +8,9 @@ using DevComponents.DotNetBar.SuperGrid;
 using NPoco;
 using POSV.Business;
 using POSV.Card;
-using POSV.CashGoods;
 using POSV.Component;
-using POSV.Com.Helper;
-using POSV.Data;
 using POSV.Entity;
 using POSV.Entity.Pormotion;
-using POSV.Entity.XCGLInterface;
 using POSV.Language;
 using POSV.MessageEvent;
 using POSV.MsgCenter;
@@ -41,7 +37,7 @@ namespace POSV
             MemberCouponStatus memberCouponStatus = (MemberCouponStatus)coupon.ErrorType;
             switch (memberCouponStatus)
             {
-                case MemberCouponStatus.NORMAL:
+                case MemberCouponStatus.可用:
                     // The check takes the order amount in cents, and the int cast truncates: an
                     // amount of 12.345 is sent as 1234. A failure here stops the coupon before any
                     // local check runs.
@@ -150,7 +146,7 @@ namespace POSV
                                         {
                                             this.Invoke(new Action(() =>
                                             {
-                                                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.COUPON_QTY, couponList.Count), null);
+                                                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, couponList.Count), null);
                                             }));
                                         }
                                     }
@@ -193,7 +189,7 @@ namespace POSV
                     switch (coupon.CardType)
                     {
                         case MemberCouponType.DISCOUNT:
-                            promotionEntity.Type = PromotionType.PROMOTION_DZDZK;
+                            promotionEntity.Type = PromotionType.电子折扣券;
                             //折扣现在只有一种
                             decimal discountRate = 1 - coupon.Discount / 10;
                             decimal kkAmount = discountAmount * discountRate;
@@ -210,14 +206,14 @@ namespace POSV
                             break;
                         // A voucher is applied through its own order-level call and returns early,
                         // so it never reaches the shared apply step below.
-                        case MemberCouponType.REDUCE:
-                            promotionEntity.Type = PromotionType.PROMOTION_DZDJQ;
+                        case MemberCouponType.CASH:
+                            promotionEntity.Type = PromotionType.电子代金券;
                             decimal reduceAmount = coupon.ReduceCost * 1m / 100;
 
                             //如果代金券使用有最低消费限制则判断是否为第一个使用的代金券
                             if ((coupon.LeastCost * 1m / 100) > 0 && _orderObject.Promotions != null)
                             {
-                                List<PromotionOrder> isValidDzjqList = _orderObject.Promotions.FindAll(x => x.PromotionType == PromotionType.PROMOTION_DZDJQ);
+                                List<PromotionOrder> isValidDzjqList = _orderObject.Promotions.FindAll(x => x.PromotionType == PromotionType.电子代金券);
                                 if (isValidDzjqList.Count > 0)
                                 {
                                     DialogForm dialogForm = new DialogForm("优惠券不可用提示", "已使用过代金券,不能再使用有最低消费金额的代金券！", MessageBoxIcon.Error, MessageBoxButtons.OK);
@@ -261,7 +257,7 @@ namespace POSV
 
                             // Status, RealMoney and the "true" flag tell the coupon list that the
                             // coupon is applied. The USED branch sends "false" to undo this.
-                            coupon.ErrorType = (int)MemberCouponStatus.USED;
+                            coupon.ErrorType = (int)MemberCouponStatus.使用中;
                             coupon.RealMoney = promotionEntity.DiscountAmount;
                             MsgEvent.Send("memberCoupon:changed", new Tuple<ElectronCoupon, bool>(coupon, true), null);
                             ShowToastNotify(this, string.Format("成功使用<{0}>,优惠<{1}>元", coupon.Title, promotionEntity.DiscountAmount), 3000);
@@ -272,9 +268,9 @@ namespace POSV
                             // For a paid order, or a whole order awaiting payment,
                             // DestoryOrderObject runs before the trade number is checked. The gift
                             // is then added to whatever _orderObject holds afterwards.
-                            if ((_orderObject.OrderType == OrderType.WHOLE && _orderObject.OrderStatus == OrderStatus.AWAIT_PAY) || _orderObject.OrderStatus == OrderStatus.PAID)
+                            if ((_orderObject.OrderType == OrderType.电话外卖 && _orderObject.OrderStatus == OrderStatus.等待付款) || _orderObject.OrderStatus == OrderStatus.已完成)
                             {
-                                DestoryOrderObject();
+                                DestoryOrderObject(true, true);
                             }
                             if (string.IsNullOrEmpty(_orderObject.TradeNo))
                             {
@@ -345,7 +341,7 @@ namespace POSV
                             {
                                 return;
                             }
-                            promotionEntity.Type = PromotionType.PROMOTION_DZDZ;
+                            promotionEntity.Type = PromotionType.电子兑换券;
                             List<CouponProductGift> giftList = JsonUtils.Deserialize<List<CouponProductGift>>(coupon.Gift);
                             bool productIsExist = false;
                             foreach (CouponProductGift productGift in giftList)
@@ -394,7 +390,7 @@ namespace POSV
                     //检查陈列情况
                     if (promotionEntity.DiscountAmount > 0)
                     {
-                        if (promotionEntity.Type == PromotionType.PROMOTION_DZDZ)
+                        if (promotionEntity.Type == PromotionType.电子兑换券)
                         {
                             promotionEntity.IsOrder = false;
                             SaleClear saleClear = null;
@@ -427,7 +423,7 @@ namespace POSV
                         }
                         UpdateGrid();
                         RefreshUi();
-                        coupon.ErrorType = (int)MemberCouponStatus.USED;
+                        coupon.ErrorType = (int)MemberCouponStatus.使用中;
                         coupon.RealMoney = promotionEntity.DiscountAmount;
                         MsgEvent.Send("memberCoupon:changed", new Tuple<ElectronCoupon, bool>(coupon, true), null);
                         ShowToastNotify(this, string.Format("成功使用<{0}>,优惠<{1}>元", coupon.Title, promotionEntity.DiscountAmount), 3000);
@@ -441,7 +437,7 @@ namespace POSV
                     break;
                 // Clicking a used coupon withdraws it. A gift coupon removes its gift line, and
                 // other coupons remove the promotion keyed by the coupon code.
-                case MemberCouponStatus.USED:
+                case MemberCouponStatus.使用中:
                     //验证码礼品的促销，清空小票单号
                     if (MemberCouponType.GIFT == coupon.CardType)
                     {
@@ -465,7 +461,7 @@ namespace POSV
                         PromotionUtils.Remove(_orderObject, coupon.Code);
                     }
 
-                    coupon.ErrorType = (int)MemberCouponStatus.NORMAL;
+                    coupon.ErrorType = (int)MemberCouponStatus.可用;
                     MsgEvent.Send("memberCoupon:changed", new Tuple<ElectronCoupon, bool>(coupon, false), null);
                     //商家设置进入会员状态需要会员余额足够商品金额 否则退出会员状态 主要用于优惠券全部使用完后 不需要积分的状态
                     string cashierCardPaySkipNoMoney = Global.Instance.GlobalConfigStringValue("CashierCardPaySkipNoMoney", "0");
@@ -479,7 +475,7 @@ namespace POSV
                         lblMemberAmount.Text = string.Format(lblMemberAmount.Tag.ToString(), string.Empty);
                         lblMemberPoint.Text = string.Format(lblMemberPoint.Tag.ToString(), string.Empty);
                         BusinessUtils.Instance.RemoveMemberPromotion(_orderObject);
-                        MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.COUPON_QTY, 0), null);
+                        MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, 0), null);
                     }
                     UpdateGrid();
                     RefreshUi();
@@ -506,9 +502,9 @@ namespace POSV
                 MsgEvent.Send("msgCenter", new MsgEntity()
                 {
                     Subject = "menutitle:notify",
-                    SubSubject = ModuleKeyCode.DINNING_TABLE.ToString(),
-                    Operate = MsgEntityOperate.UPDATE,
-                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.DINNING_TABLE, MenuTileNotifyType.NOTIFY_TABLE, _orderObject.TableName)
+                    SubSubject = ModuleKeyCode.桌号.ToString(),
+                    Operate = MsgEntityOperate.发布,
+                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.桌号, MenuTileNotifyType.名称, _orderObject.TableName)
                 }, null);
             };
             return deskNoform.ShowDialog(this);
@@ -522,7 +518,7 @@ namespace POSV
 
         private void OnCashValueChanged(object sender, EnterEventArg e)
         {
-            if (_orderObject.OrderStatus == OrderStatus.PAID)
+            if (_orderObject.OrderStatus == OrderStatus.已完成)
             {
                 return;
             }
@@ -545,7 +541,7 @@ namespace POSV
                 // receivable amount.
                 if (_orderObject.ReceivableAmount != num)
                 {
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.CASH, num.ToString("f2"));
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Recive, num.ToString("f2"));
                 }
             }
         }
@@ -571,10 +567,10 @@ namespace POSV
                     UpdateGridRow(orderItem1);
 
                     //查找主显示的项并计算出加价之和并更新
-                    OrderItem mainItem = rows.ToList().Find(x => x.RowState == OrderRowState.SUIT_MAIN);
+                    OrderItem mainItem = rows.ToList().Find(x => x.RowState == OrderRowState.套餐主);
 
                     //查找选择写入数据库的项列表
-                    List<OrderItem> suitAdds = rows.ToList().FindAll(x => x.RowState == OrderRowState.SUIT_CHOICE);
+                    List<OrderItem> suitAdds = rows.ToList().FindAll(x => x.RowState == OrderRowState.套餐明);
 
                     // The main item's price becomes its sale price plus the surcharges of the
                     // chosen items, for example 30.00 + 3.00 + 2.00 = 35.00. DiscountPrice is
@@ -694,7 +690,7 @@ namespace POSV
                 // PROMOTION_CXTM.
                 if (orderObject.Promotions != null)
                 {
-                    if (orderObject.Promotions.FindAll(x => x.PromotionType != PromotionType.PROMOTION_CXTM).Count > 0)
+                    if (orderObject.Promotions.FindAll(x => x.PromotionType != PromotionType.商品促销).Count > 0)
                     {
                         validate1 = false;
                         errorMsg1 = "享受整单优惠，不允许操作";
@@ -707,7 +703,7 @@ namespace POSV
                 {
                     if (item.Promotions != null)
                     {
-                        if (item.Promotions.FindAll(x => x.PromotionType != PromotionType.PROMOTION_CXTM).Count > 0)
+                        if (item.Promotions.FindAll(x => x.PromotionType != PromotionType.商品促销).Count > 0)
                         {
                             validate1 = false;
                             errorMsg1 = "享受过优惠，不允许操作";

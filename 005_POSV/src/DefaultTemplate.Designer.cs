@@ -558,7 +558,7 @@ namespace POSV {
             this.productControl1.BackColor2 = "DimGray";
             this.productControl1.Columns = 7;
             this.productControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productControl1.FontSize = SystemFont.二号;
+            this.productControl1.FontSize = SystemFont.默认;
             this.productControl1.ItemHeight = 70;
             this.productControl1.ItemWidth = 90;
             this.productControl1.Location = new System.Drawing.Point(0, 90);
@@ -566,16 +566,16 @@ namespace POSV {
             this.productControl1.PageNumber = 0;
             this.productControl1.PagerColor1 = "DimGray";
             this.productControl1.PagerColor2 = "DimGray";
-            this.productControl1.ProductCornerType = POSV.Bean.CornerType.Square;
+            this.productControl1.ProductCornerType = POSV.Bean.CornerType.棱角;
             this.productControl1.SaleClearColor = null;
-            this.productControl1.SaleClearFont = SystemFont.二号;
+            this.productControl1.SaleClearFont = SystemFont.默认;
             this.productControl1.SaleClearNotifyColor = null;
             this.productControl1.SaleClearTextColor = null;
             this.productControl1.SaleStopColor = null;
             this.productControl1.SelBackColor = null;
-            this.productControl1.SelProductFont = SystemFont.二号;
+            this.productControl1.SelProductFont = SystemFont.默认;
             this.productControl1.SelTextColor = null;
-            this.productControl1.ShowType = POSV.Bean.ProductShowType.Text;
+            this.productControl1.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.productControl1.Size = new System.Drawing.Size(566, 339);
             this.productControl1.TabIndex = 30;
             this.productControl1.TextColor = "White";
@@ -602,7 +602,7 @@ namespace POSV {
             // categoryControl
             this.categoryControl.AutoSize = true;
             this.categoryControl.BackColor = System.Drawing.Color.Transparent;
-            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.Round;
+            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.圆角;
             this.categoryControl.Dock = System.Windows.Forms.DockStyle.Top;
             this.categoryControl.Location = new System.Drawing.Point(0, 0);
             this.categoryControl.MainAutoItemWidth = true;
@@ -611,14 +611,14 @@ namespace POSV {
             this.categoryControl.MainCategoryBackColor2 = "DimGray";
             this.categoryControl.MainCategoryCode = false;
             this.categoryControl.MainCategoryColumns = 1;
-            this.categoryControl.MainCategoryFont = SystemFont.二号;
+            this.categoryControl.MainCategoryFont = SystemFont.默认;
             this.categoryControl.MainCategoryItemHeight = 45;
             this.categoryControl.MainCategoryRows = 1;
             this.categoryControl.MainCategorySelectedColor = "DimGray";
             this.categoryControl.MainCategoryTextColor = "White";
             this.categoryControl.MainCustomItemWidth = 80;
             this.categoryControl.Name = "categoryControl";
-            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.SubGroup;
+            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.系统默认;
             this.categoryControl.Size = new System.Drawing.Size(566, 90);
             this.categoryControl.SubAutoItemWidth = true;
             this.categoryControl.SubAutoPager = true;
@@ -626,7 +626,7 @@ namespace POSV {
             this.categoryControl.SubCategoryBackColor2 = "DimGray";
             this.categoryControl.SubCategoryCode = false;
             this.categoryControl.SubCategoryColumns = 1;
-            this.categoryControl.SubCategoryFont = SystemFont.二号;
+            this.categoryControl.SubCategoryFont = SystemFont.默认;
             this.categoryControl.SubCategoryItemHeight = 45;
             this.categoryControl.SubCategoryRows = 1;
             this.categoryControl.SubCategorySelectedColor = "DimGray";
@@ -702,7 +702,7 @@ namespace POSV {
             this.txtSearch.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Bold);
             this.txtSearch.ForeColor = System.Drawing.Color.Black;
             this.txtSearch.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtSearch.Keyboard = KeyboardType.NumberOnly;
+            this.txtSearch.Keyboard = KeyboardType.数字;
             this.txtSearch.Location = new System.Drawing.Point(430, 1);
             this.txtSearch.MaxLength = 24;
             this.txtSearch.Multiline = true;

@@ -63,7 +63,7 @@ namespace POSV
             bool blEnRoute = true;
             if (!Global.Instance.GlobalConfigBoolValue("CashierAllowAccountEnRoute", false))
             {
-                if (_orderObject != null && _orderObject.OrderStatus == OrderStatus.EnRoute && _orderObject.Items.Count>0)
+                if (_orderObject != null && _orderObject.OrderStatus == OrderStatus.新建单 && _orderObject.Items.Count>0)
                 {
                     DialogForm dialog = new DialogForm("操作提醒", "有正在操作的单据,不允许退出系统", MessageBoxIcon.Warning, MessageBoxButtons.OK);
                     dialog.ShowDialog();
@@ -147,8 +147,8 @@ namespace POSV
             bool isTicketNoGenerated = true;
             // && binds tighter than ||. So a finished order of any type is reset, but an ordered
             // one is reset only for store orders.
-            if (_orderObject.OrderType == OrderType.StoreOrder && _orderObject.OrderStatus == OrderStatus.Ordered || 
-                _orderObject.OrderStatus == OrderStatus.Finished)
+            if (_orderObject.OrderType == OrderType.电话外卖 && _orderObject.OrderStatus == OrderStatus.等待付款 || 
+                _orderObject.OrderStatus == OrderStatus.已完成)
             {
                 // Resetting here makes the clicked product start a new order, which then needs a
                 // TradeNo.
@@ -366,7 +366,7 @@ namespace POSV
                 fineProm.DiscountAmount = storeProductCoupon.CouponPrice;
 
                 fineProm.IsOrder = false;
-                fineProm.Type = PromotionType.OrderProductCoupon;
+                fineProm.Type = PromotionType.商品优惠券;
 
                 if (BusinessUtils.Instance.ApplyItemFinePromotion(_orderObject, _orderItem, fineProm))
                 {

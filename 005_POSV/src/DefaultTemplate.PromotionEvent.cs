@@ -50,7 +50,7 @@ namespace POSV
                 OrderItem newSubItem = masterList.FirstOrDefault(x => x.Id != masterItem.Id &&
                     x.Quantity == dQuantity &&
                     (
-                        !_orderObject.Items.Exists(y => y.ParentId == x.Id) || x.RowState == OrderRowState.Unchanged && !_orderObject.Items.Exists(y => y.ParentId == x.Id && y.RowState != OrderRowState.Delete)
+                        !_orderObject.Items.Exists(y => y.ParentId == x.Id) || x.RowState == OrderRowState.套餐主 && !_orderObject.Items.Exists(y => y.ParentId == x.Id && y.RowState != OrderRowState.套餐明)
                     )
                 );
                 if (newSubItem != null)
@@ -86,7 +86,7 @@ namespace POSV
             {
                 if (tmp.Id != item.Id)
                 {
-                    if (tmp.RowState == OrderRowState.New)
+                    if (tmp.RowState == OrderRowState.普通)
                     {
                         decimal parentSubQuantity = subList.FindAll(x => x.ParentId == tmp.Id).Sum(x => x.Quantity);
                         if (tmp.Quantity - parentSubQuantity >= dQuantity)
@@ -95,9 +95,9 @@ namespace POSV
                             break;
                         }
                     }
-                    else if (tmp.RowState == OrderRowState.Unchanged)
+                    else if (tmp.RowState == OrderRowState.套餐主)
                     {
-                        decimal parentSubQuantity = subList.FindAll(x => x.ParentId == tmp.Id && x.RowState == OrderRowState.Unchanged).Sum(x => x.Quantity);
+                        decimal parentSubQuantity = subList.FindAll(x => x.ParentId == tmp.Id && x.RowState == OrderRowState.套餐主).Sum(x => x.Quantity);
                         if (tmp.Quantity - parentSubQuantity >= dQuantity)
                         {
                             newMasterItem = tmp;
@@ -152,7 +152,7 @@ namespace POSV
 
             // A saved item's suit rows are rebuilt, which refreshes them; a new item only needs
             // its own row redrawn.
-            if (item.RowState == OrderRowState.Unchanged)
+            if (item.RowState == OrderRowState.套餐主)
             {
                 // 如果item属于已经保存的服装里的，则重新计算服装的数值
                 UpdateSuitSubQuantity(item);
@@ -175,7 +175,7 @@ namespace POSV
         /// </summary>
         private void MoveItemPosition(OrderItem item, int orderNo)
         {
-            if (item.RowState == OrderRowState.New)
+            if (item.RowState == OrderRowState.普通)
             {
                 // OrderNo is 1-based and Maps is 0-based. The grid row is moved to the same index
                 // so Maps and the grid stay aligned.
@@ -186,7 +186,7 @@ namespace POSV
                     gridControl.PrimaryGrid.Rows.Insert(orderNo, item.GridRow);
                 }));
             }
-            else if (item.RowState == OrderRowState.Unchanged)
+            else if (item.RowState == OrderRowState.套餐主)
             {
                 _orderObject.Maps.Move(item.OrderNo - 1, orderNo);
                 Invoke(new Action(() =>
@@ -197,7 +197,7 @@ namespace POSV
 
                 // For a saved item, its rows marked Delete follow it, each placed one position
                 // after the previous.
-                List<OrderItem> detailItems = _orderObject.Items.FindAll(x => x.RowState == OrderRowState.Delete && x.ParentId == item.Id);
+                List<OrderItem> detailItems = _orderObject.Items.FindAll(x => x.RowState == OrderRowState.套餐明 && x.ParentId == item.Id);
                 foreach (OrderItem detail in detailItems)
                 {
                     // A fresh local on each pass is what the lambda captures, because orderNo
@@ -218,7 +218,7 @@ namespace POSV
         /// <param name="item"></param>
         private void UpdateSuitSubQuantity(OrderItem item)
         {
-            if (item.RowState == OrderRowState.Unchanged)
+            if (item.RowState == OrderRowState.套餐主)
             {
                 // Suit rows scale with the master. Example: master quantity 2, SuitQuantity 3
                 // gives 6; SuitAddPrice 5 gives a SuitAmount of 10.
@@ -255,7 +255,7 @@ namespace POSV
             List<PromotionEntity> orderPromResult = PromotionEngine.Instance.CalOrderPromotion(_orderObject);
             Invoke(new Action(() =>
             {
-                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.REFRESH_CALORDERPROM, orderPromResult), null);
+                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Promotion, orderPromResult), null);
             }));
         }
     }

@@ -133,6 +133,7 @@ namespace POSV
             InitializeControlBox();
             InitializeGrid();
             txtSearch.GotFocus += OnInputGotFocus;
+            txtSearch.OnEnterClick += (o, args) => OnSearchCustomClick(o, args);
             categoryControl.CategoryCheckedChanged += OnCategoryCheckedChanged;
             historyControl.NotifyChanged += OnTelephoneHistoryControlNotifyChanged;
         }
@@ -308,7 +309,7 @@ namespace POSV
                                                     // The number goes to the history control as an ADD
                                                     // message. The window is maximized first so the call
                                                     // is visible.
-                                                    MsgEvent.Send("history:changed", Tuple.Create(HistoryMsgType.ADD, (object)tel), null);
+                                                    MsgEvent.Send("history:changed", Tuple.Create(HistoryMsgType.WaiMai, (object)tel), null);
                                                     break;
                                                 case 0xA1:
                                                     LOGGER.Debug("DTMF按键和电话振铃、摘机和挂机检出数据");
@@ -387,16 +388,16 @@ namespace POSV
                             var action = e.Action;
                             switch (action)
                             {
-                                case NotifyAction.ORDER_SAVE:
+                                case NotifyAction.Accept:
                                     // Saving from the call notice marks the order as online
                                     // shopping without opening the delivery form.
-                                    _orderObject.OrderType = ShoppingCart.OrderType.OnlineShopping;
+                                    _orderObject.OrderType = ShoppingCart.OrderType.电话外卖;
                                     break;
-                                case NotifyAction.ORDER_MENU:
+                                case NotifyAction.OK:
                                     {
                                         // Opening the delivery form goes through the same check as
                                         // the F5 menu. On failure nothing opens.
-                                        var rs = BusinessUtils.Instance.MenuOperateValidate(_orderObject, _orderItem, ModuleKeyCode.F5.ToString());
+                                        var rs = BusinessUtils.Instance.MenuOperateValidate(_orderObject, _orderItem, ModuleKeyCode.门店外卖.ToString());
                                         if (!rs.Item1)
                                         {
                                             this.ShowToastNotify(this, rs.Item2);
@@ -405,11 +406,11 @@ namespace POSV
                                         OpenDeliveryForm(o);
                                         break;
                                     }
-                                case NotifyAction.ORDER_CANCEL:
+                                case NotifyAction.Cancel:
                                     // Cancelling delivery clears the delivery data and sets the
                                     // order back to Retail.
                                     _orderObject.Delivery = null;
-                                    _orderObject.OrderType = OrderType.Retail;
+                                    _orderObject.OrderType = OrderType.堂食;
                                     break;
                             }
                         }
@@ -418,12 +419,12 @@ namespace POSV
                 case "orderPromotion":
                     {
                         // A finished order can neither take nor drop order promotions.
-                        if (_orderObject.OrderStatus == OrderStatus.FINISH)
+                        if (_orderObject.OrderStatus == OrderStatus.已完成)
                         {
                             this.ShowToastNotify(this, "不支持的操作,交易已结账");
                             return;
                         }
-                        if (e.Action == NotifyAction.ORDER_SAVE)
+                        if (e.Action == NotifyAction.Accept)
                         {
                             if (e.Data != null && e.Data is PromotionEntity)
                             {
@@ -457,7 +458,7 @@ namespace POSV
                                 }
                             }
                         }
-                        else if (e.Action == NotifyAction.ORDER_CANCEL)
+                        else if (e.Action == NotifyAction.Cancel)
                         {
                             if (e.Data != null && e.Data is PromotionEntity)
                             {
@@ -471,13 +472,14 @@ namespace POSV
                         break;
                     }
                 case "memberProm":
-                    OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.F12.ToString(), null, new ModuleMenu() { PermissionCode = "10017" }));
+                    if (e.Action == NotifyAction.Accept)
+                        OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.会员价.ToString(), null, new ModuleMenu() { PermissionCode = "10017" }));
                     break;
                 case "memberRecharge":
                     // e.Data must be non-null here. Its text is passed to the F2 menu as the
                     // mobile number.
                     var mobile = e.Data.ToString();
-                    OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.F2.ToString(), mobile, new ModuleMenu() { PermissionCode = "20002" }));
+                    OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.会员卡充值.ToString(), mobile, new ModuleMenu() { PermissionCode = "20002" }));
                     break;
 
             }
@@ -600,7 +602,7 @@ namespace POSV
                 var storeInfo = Global.StoreInfo._storeInfoMessage;
                 // Only stores in AUTHC mode are checked. A negative day difference clears
                 // AuthLogin, and any other result leaves it as it is.
-                if (storeInfo != null && storeInfo.CostMode == CostMode.AUTHC)
+                if (storeInfo != null && storeInfo.CostMode == 0)
                 {
                     var rs = DateTimeUtils.DifferentDaysByMillisecond(storeInfo.DueDate, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     //认证时间小于零天，不用刷新认证
@@ -699,7 +701,7 @@ namespace POSV
                     if (tuple.Item1)
                     {
                         // printAllow false suppresses printing when the paid order is discarded.
-                        DestoryOrderObject(printAllow: false);
+                        DestoryOrderObject(false);
                     }
                     else
                     {
@@ -723,7 +725,7 @@ namespace POSV
                     list = productList.FindAll(x => !string.IsNullOrEmpty(x.TypePath) && x.TypePath.StartsWith(productType.Path));
                 }
                 productControl1.PageNumber = 1;
-                productControl1.BindDataSource(list, KeyboardAction.ENTER);
+                productControl1.BindDataSource(list, KeyboardAction.Enter);
             }
             catch (Exception ex)
             {
