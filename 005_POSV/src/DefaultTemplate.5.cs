@@ -20,9 +20,9 @@ namespace POSV
         /// </summary>
         private void MenuAction(object sender, int index, string keyCode, object keyData, string permissionCode)
         {
-            // This flag gates every action except gifts. While it is false, those actions only
-            // show the no-permission toast, whatever rights the staff member holds.
-            bool enable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // This flag gates every action except gifts: a staff member without the right is
+            // refused unless CashierAutoLockDisable (approval on missing rights) is set.
+            bool enable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
             ModuleKeyCode code;
             // The return value is ignored, so an unrecognised keyCode leaves code at the enum's
             // zero value. It then takes whichever case matches that value, or the default branch.

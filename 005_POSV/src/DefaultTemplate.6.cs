@@ -59,10 +59,10 @@ namespace POSV
             // after it has been cleared, and they do not hold the guard.
             this.isDoubleHit = true;
             // The setting is read once per press, before dispatch. When CashierAutoLockDisable is
-            // false, the give and print-clear keys are refused with a no-permission toast before
-            // the operator's permissions are looked at. Every other key ignores it. The local's
+            // false and the operator lacks the key's permission, the give and print-clear keys
+            // are refused with a no-permission toast. Every other key ignores it. The local's
             // name is kept as it stands.
-            bool shiftDisabledCashExchargeNumber = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable");
+            bool shiftDisabledCashExchargeNumber = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable") || Global.Instance.HasPermission(e.PermissionCode);
             try
             {
                 // This validation runs before the key code is parsed, so a refusal applies to

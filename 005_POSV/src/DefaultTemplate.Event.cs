@@ -275,9 +275,9 @@ namespace POSV
                 // 授权成功之后切换到规格选择页面
                 string permissionCode = "10007";
                 bool blCanOperator = true;
-                // Multi-spec products go on only when CashierAutoLockDisable is on. Otherwise a
-                // toast is shown and nothing is added.
-                bool blAutoLockDisable= Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+                // Multi-spec products go on for a worker with the right, or for approval when
+                // CashierAutoLockDisable is on. Otherwise a toast is shown and nothing is added.
+                bool blAutoLockDisable= Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
                 if (blCanOperator && !blAutoLockDisable)
                 {
                     this.ShowToastNotify(this, "您没有多规格选择权限!");
