@@ -138,8 +138,8 @@ namespace POSV
                     PS1Dll.destoryComm();
                     break;
                 // Both brands share the C3 driver, which needs no explicit open here.
-                case SteelyardBrandEnum.XSALANAZA:
-                case SteelyardBrandEnum.C3:
+                case SteelyardBrandEnum.龙飞C2:
+                case SteelyardBrandEnum.龙飞C3:
 
                     int result = LF_ACS_C3.send_zero();
                     logger.Error($"龙飞清零》》》<{result}>");
@@ -172,8 +172,8 @@ namespace POSV
                     PS1Dll.closeport();
                     PS1Dll.destoryComm();
                     break;
-                case SteelyardBrandEnum.XSALANAZA:
-                case SteelyardBrandEnum.C3:
+                case SteelyardBrandEnum.龙飞C2:
+                case SteelyardBrandEnum.龙飞C3:
                     // The tare value is sent as the text "0.000"; success is again return code
                     // 240.
                     int result = LF_ACS_C3.send_tare(new StringBuilder("0.000"));
@@ -208,8 +208,8 @@ namespace POSV
                     PS1Dll.closeport();
                     PS1Dll.destoryComm();
                     break;
-                case SteelyardBrandEnum.XSALANAZA:
-                case SteelyardBrandEnum.C3:
+                case SteelyardBrandEnum.龙飞C2:
+                case SteelyardBrandEnum.龙飞C3:
                     bs.Clear();
                     int result = LF_ACS_C3.read_standard(bs);
                     weight = bs.ToString();

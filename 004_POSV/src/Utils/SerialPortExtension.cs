@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.IO.Ports;
+using System.Threading;
 
 namespace POSV.Utils
 {
@@ -9,6 +11,7 @@ namespace POSV.Utils
     public class SerialPortExtension
     {
         private SerialPort _port;
+        private Stream _stream;
 
         public event SerialPortEventHandler ReceiveDataEvent;
 
@@ -16,23 +19,48 @@ namespace POSV.Utils
         {
             _port = new SerialPort(portName, int.Parse(baudRate), (Parity)int.Parse(parity), int.Parse(dataBits), (StopBits)int.Parse(stopBits));
             _port.Handshake = (Handshake)Enum.Parse(typeof(Handshake), handshake);
-            _port.DataReceived += (o, e) =>
+            try
             {
-                var data = new byte[_port.BytesToRead];
-                _port.Read(data, 0, data.Length);
-                ReceiveDataEvent?.Invoke(this, new SerialPortEventArgs(data));
-            };
-            _port.Open();
+                _port.Open();
+                _stream = _port.BaseStream;
+            }
+            catch (IOException) when (File.Exists(portName))
+            {
+                // 伪终端(socat)没有DTR/RTS信号线,Mono的SerialPort打不开,按设备文件直接读写
+                _port = null;
+                _stream = new FileStream(portName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            }
+            var stream = _stream;
+            // Mono不触发DataReceived,收数据用后台线程
+            new Thread(() =>
+            {
+                var buffer = new byte[256];
+                try
+                {
+                    int n;
+                    while ((n = stream.Read(buffer, 0, buffer.Length)) > 0 && stream == _stream)
+                    {
+                        var data = new byte[n];
+                        Array.Copy(buffer, data, n);
+                        ReceiveDataEvent?.Invoke(this, new SerialPortEventArgs(data));
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
         }
 
         public void Send(byte[] data)
         {
-            _port.Write(data, 0, data.Length);
+            _stream.Write(data, 0, data.Length);
+            _stream.Flush();
         }
 
         public void Close()
         {
+            var stream = _stream;
+            _stream = null;
             if (_port != null && _port.IsOpen) _port.Close();
+            else stream?.Close();
         }
     }
 }

@@ -100,7 +100,7 @@ namespace POSV.Component
                 // every 500 ms. An unlisted brand returns false.
                 switch (steelyardParam.Name)
                 {
-                    case SteelyardBrandEnum.PS1X:
+                    case SteelyardBrandEnum.顶尖PS1X:
 
                         #region PS1X称重
 
@@ -118,8 +118,8 @@ namespace POSV.Component
                         #endregion
 
                         break;
-                    case SteelyardBrandEnum.CAS404:
-                    case SteelyardBrandEnum.CAS216:
+                    case SteelyardBrandEnum.凯士PRPLUS404:
+                    case SteelyardBrandEnum.凯士PRPLUS216:
 
                         #region CAS称重
 
@@ -134,8 +134,8 @@ namespace POSV.Component
                         #endregion
 
                         break;
-                    case SteelyardBrandEnum.LONGFI:
-                    case SteelyardBrandEnum.LONGFI_C3:
+                    case SteelyardBrandEnum.龙飞C2:
+                    case SteelyardBrandEnum.龙飞C3:
                         #region 龙飞称重
 
                         timer = new System.Windows.Forms.Timer();
@@ -170,7 +170,7 @@ namespace POSV.Component
         {
             switch (steelyardParam.Name)
             {
-                case SteelyardBrandEnum.PS1X:
+                case SteelyardBrandEnum.顶尖PS1X:
                     #region PS1X称重
 
                     if (timer != null)
@@ -188,8 +188,8 @@ namespace POSV.Component
                     #endregion
 
                     break;
-                case SteelyardBrandEnum.CAS404:
-                case SteelyardBrandEnum.CAS216:
+                case SteelyardBrandEnum.凯士PRPLUS404:
+                case SteelyardBrandEnum.凯士PRPLUS216:
                     #region CAS称重
 
                     if (serialPort != null)
@@ -201,8 +201,8 @@ namespace POSV.Component
                     #endregion
 
                     break;
-                case SteelyardBrandEnum.LONGFI:
-                case SteelyardBrandEnum.LONGFI_C3:
+                case SteelyardBrandEnum.龙飞C2:
+                case SteelyardBrandEnum.龙飞C3:
                     #region 龙飞称重
 
                     if (timer != null)
@@ -225,7 +225,7 @@ namespace POSV.Component
 
                 switch (steelyardParam.Name)
                 {
-                    case SteelyardBrandEnum.PS1X:
+                    case SteelyardBrandEnum.顶尖PS1X:
 
 
                         if (serialPort != null)
@@ -237,8 +237,8 @@ namespace POSV.Component
 
 
                         break;
-                    case SteelyardBrandEnum.LONGFI:
-                    case SteelyardBrandEnum.LONGFI_C3:
+                    case SteelyardBrandEnum.龙飞C2:
+                    case SteelyardBrandEnum.龙飞C3:
 
 
                         #region All
@@ -493,7 +493,7 @@ namespace POSV.Component
 
                 switch (steelyardParam.Name)
                 {
-                    case SteelyardBrandEnum.CAS404:
+                    case SteelyardBrandEnum.凯士PRPLUS404:
 
                         if (serialBytes.Length == 25)
                         {
@@ -502,7 +502,7 @@ namespace POSV.Component
 
 
                         break;
-                    case SteelyardBrandEnum.CAS216:
+                    case SteelyardBrandEnum.凯士PRPLUS216:
                         if (serialBytes.Length == 7)
                         {
                             ParseCas216Data(serialBytes);
@@ -642,7 +642,7 @@ namespace POSV.Component
                     // 500 ms pause.
                     switch (steelyardParam.Name)
                     {
-                        case SteelyardBrandEnum.PS1X:
+                        case SteelyardBrandEnum.顶尖PS1X:
                             CloseEngine();
                             result = WeightApi.PeelSkin(steelyardParam);
                             StartEngine();
@@ -702,7 +702,7 @@ namespace POSV.Component
                     {
                         // For PS1X the engine is closed around the call and restarted, so each
                         // call recreates the port and timer. Other brands call WeightApi directly.
-                        case SteelyardBrandEnum.PS1X:
+                        case SteelyardBrandEnum.顶尖PS1X:
 
                             CloseEngine();
                             weightString = WeightApi.GetAllValue(steelyardParam);

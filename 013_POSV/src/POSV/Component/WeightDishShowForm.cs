@@ -165,7 +165,7 @@ namespace POSV.Component
              
                 // Subscribers receive this form as sender, and the tuple as state in (product,
                 // order line, weight) order.
-                OnWeightOKClick(sender, new NotifyEventArgs(NotifyAction.Modify, state));
+                OnWeightOKClick(sender, new NotifyEventArgs(NotifyAction.OK, state));
                 if (this.Owner != null)
                     this.Owner.Close();
                 this.Close();
