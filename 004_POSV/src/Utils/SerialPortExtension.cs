@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace POSV.Utils
@@ -37,9 +38,13 @@ namespace POSV.Utils
                 var buffer = new byte[256];
                 try
                 {
-                    int n;
-                    while ((n = stream.Read(buffer, 0, buffer.Length)) > 0 && stream == _stream)
+                    var fd = (stream as FileStream)?.SafeFileHandle.DangerousGetHandle().ToInt32();
+                    while (stream == _stream)
                     {
+                        // 设备文件:等到有数据再读,关闭后不再占着读
+                        if (fd.HasValue && poll(new[] { new PollFd { fd = fd.Value, events = 1 } }, 1, 200) <= 0) continue;
+                        var n = stream.Read(buffer, 0, buffer.Length);
+                        if (n <= 0 || stream != _stream) break;
                         var data = new byte[n];
                         Array.Copy(buffer, data, n);
                         ReceiveDataEvent?.Invoke(this, new SerialPortEventArgs(data));
@@ -48,6 +53,12 @@ namespace POSV.Utils
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
         }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct PollFd { public int fd; public short events; public short revents; }
+
+        [DllImport("libc")]
+        private static extern int poll(PollFd[] fds, uint nfds, int timeout);
 
         public void Send(byte[] data)
         {
