@@ -32,6 +32,7 @@ namespace PosCloud
         }
 
         private JArray Cards => Store.Table("cards");
+        private static string Now => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         private static decimal Dec(string value) => string.IsNullOrEmpty(value) ? 0 : decimal.Parse(value, CultureInfo.InvariantCulture);
         private static int Fen(decimal yuan) => (int)Math.Round(yuan * 100);
         private static string NewNo(string prefix) => prefix + DateTime.Now.ToString("yyyyMMddHHmmssfff") + new Random().Next(100, 999);
@@ -147,7 +148,7 @@ namespace PosCloud
                 ["historyType"] = historyType, ["type"] = type, ["typeCn"] = typeCn, ["tenantId"] = card["tenantId"], ["memberId"] = card["memberId"],
                 ["memberName"] = member["name"], ["mobile"] = member["mobile"], ["cardNo"] = card["cardNo"], ["cardFaceNo"] = card["faceNo"],
                 ["cardTypeId"] = card["cardTypeId"], ["shopNo"] = r["shopNo"], ["shopName"] = store["name"], ["posNo"] = r["posNo"], ["workerNo"] = r["workerNo"],
-                ["operateTime"] = Now(), ["description"] = description,
+                ["operateTime"] = Now, ["description"] = description,
                 ["preTotalAmount"] = (decimal)card["balance"] - amount, ["totalAmount"] = amount, ["aftTotalAmount"] = card["balance"],
                 ["preTotalPoint"] = (decimal)card["point"] - point, ["point"] = point, ["aftTotalPoint"] = card["point"]
             };
@@ -246,7 +247,7 @@ namespace PosCloud
             card["memberId"] = member["id"];
             card["password"] = DesDecrypt(r["passwd"]);
             card["status"] = 1;
-            card["openTime"] = Now();
+            card["openTime"] = Now;
             CardLog(r, card, 0, "open", "开户", 0, 0, message);
             SaveMembers();
             return Entity(new JObject { ["cardNo"] = card["cardNo"] }, message);
@@ -311,14 +312,14 @@ namespace PosCloud
                 Store.Table("coupons").Add(new JObject
                 {
                     ["tenantId"] = card["tenantId"], ["couponId"] = coupon["id"], ["cardType"] = coupon["couponType"], ["title"] = coupon["title"], ["code"] = code,
-                    ["beginTimestamp"] = Now(), ["endTimestamp"] = DateTime.Now.AddDays(30).ToString("yyyy-MM-dd 23:59:59"), ["limitType"] = 0, ["leastCost"] = coupon["leastCost"],
+                    ["beginTimestamp"] = Now, ["endTimestamp"] = DateTime.Now.AddDays(30).ToString("yyyy-MM-dd 23:59:59"), ["limitType"] = 0, ["leastCost"] = coupon["leastCost"],
                     ["reduceCost"] = coupon["reduceCost"], ["discount"] = coupon["discount"], ["memberId"] = member["id"], ["cardNo"] = card["cardNo"],
-                    ["mobile"] = member["mobile"], ["receiveTime"] = Now(), ["status"] = 1
+                    ["mobile"] = member["mobile"], ["receiveTime"] = Now, ["status"] = 1
                 });
             }
             var recharge = new JObject
             {
-                ["cardNo"] = card["cardNo"], ["rechargeNo"] = NewNo("CZ"), ["payVoucherNo"] = payVoucherNo, ["payType"] = r["payType"], ["operateTime"] = Now(),
+                ["cardNo"] = card["cardNo"], ["rechargeNo"] = NewNo("CZ"), ["payVoucherNo"] = payVoucherNo, ["payType"] = r["payType"], ["operateTime"] = Now,
                 ["preAmount"] = pre.amount, ["chargeAmount"] = money, ["giftAmount"] = giftAmount, ["aftAmount"] = card["balance"],
                 ["prePoint"] = pre.point, ["giftPoint"] = giftPoint, ["aftPoint"] = card["point"],
                 ["gifts"] = new JArray(gift == null ? new JObject[0] : new[] { new JObject { ["cardNo"] = card["cardNo"], ["no"] = gift["no"], ["name"] = gift["name"], ["spec"] = gift["spec"], ["unit"] = gift["unit"], ["num"] = gift["num"] } }),
@@ -618,7 +619,7 @@ namespace PosCloud
                 var points = card == pointCard ? giftPoint : 0;
                 CardLog(r, card, 2, "consume", "消费", -paid, points, (string)trade["subject"] ?? "消费", new JObject
                 {
-                    ["tradeNo"] = trade["tradeNo"], ["ticketNo"] = trade["tradeNo"], ["subject"] = trade["subject"], ["actualAmount"] = paid, ["giftPoint"] = points, ["payDate"] = Now()
+                    ["tradeNo"] = trade["tradeNo"], ["ticketNo"] = trade["tradeNo"], ["subject"] = trade["subject"], ["actualAmount"] = paid, ["giftPoint"] = points, ["payDate"] = Now
                 });
             }
             trade["status"] = "paid";
@@ -712,7 +713,7 @@ namespace PosCloud
             {
                 throw new Refusal((int)coupon["status"] == 2 ? "优惠券已使用" : "优惠券不可用");
             }
-            if (string.Compare(Now(), (string)coupon["beginTimestamp"], StringComparison.Ordinal) < 0 || string.Compare(Now(), (string)coupon["endTimestamp"], StringComparison.Ordinal) > 0)
+            if (string.Compare(Now, (string)coupon["beginTimestamp"], StringComparison.Ordinal) < 0 || string.Compare(Now, (string)coupon["endTimestamp"], StringComparison.Ordinal) > 0)
             {
                 throw new Refusal("优惠券不在有效期内");
             }
@@ -728,7 +729,7 @@ namespace PosCloud
             CheckCouponConsume(r);
             var coupon = Coupon(r["code"]);
             coupon["status"] = 2;
-            coupon["consumeTime"] = Now();
+            coupon["consumeTime"] = Now;
             var member = Store.Find("members", "id", (string)coupon["memberId"]) ?? new JObject();
             var store = Store.Find("stores", "no", r["shopNo"]) ?? new JObject();
             Store.Table("couponLogs").Add(new JObject
@@ -736,7 +737,7 @@ namespace PosCloud
                 ["tenantId"] = coupon["tenantId"], ["tradeNo"] = r["tradeNo"], ["couponType"] = coupon["cardType"], ["couponTypeCn"] = coupon["title"], ["title"] = coupon["title"],
                 ["code"] = coupon["code"], ["leastCost"] = (int)coupon["leastCost"] / 100m, ["reduceCost"] = (int)coupon["reduceCost"] / 100m, ["discount"] = coupon["discount"],
                 ["consumeAmount"] = int.Parse(r["amount"] ?? "0") / 100m, ["worth"] = int.Parse(r["worth"] ?? "0") / 100m, ["memberId"] = member["id"], ["mobile"] = member["mobile"],
-                ["memberName"] = member["name"], ["consumeTime"] = Now(), ["shopNo"] = r["shopNo"], ["shopName"] = store["name"], ["posNo"] = r["posNo"], ["worker"] = r["workerNo"]
+                ["memberName"] = member["name"], ["consumeTime"] = Now, ["shopNo"] = r["shopNo"], ["shopName"] = store["name"], ["posNo"] = r["posNo"], ["worker"] = r["workerNo"]
             });
             SaveMembers();
             return Entity(new JObject(), "核销成功");
