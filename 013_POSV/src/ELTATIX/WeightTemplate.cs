@@ -179,7 +179,7 @@ namespace POSV
                     {
                         var datas = Global.Product._productList;
                         this.productControl1.PageNumber = 1;
-                        this.productControl1.BindDataSource(datas, KeyboardAction.NONE);
+                        this.productControl1.BindDataSource(datas, KeyboardAction.None);
                     }
                     catch (Exception exp)
                     {
@@ -387,7 +387,7 @@ namespace POSV
                                                     }));
                                                     //提示通知事件
                                                     MessageEvent.MsgEvent.Send("history:changed", 
-                                                        new Tuple<HistoryMsgType, object>(HistoryMsgType.TELECAT_NOTIFY, phone));
+                                                        new Tuple<HistoryMsgType, object>(HistoryMsgType.WaiMai, phone));
                                                 }
                                                 break;
                                             // These commands are only logged. Commands not listed
@@ -482,17 +482,17 @@ namespace POSV
                         var action = e.Action;
                         switch (action)
                         {
-                            case NotifyAction.WaimaiDeliveryCalculate:
+                            case NotifyAction.Accept:
                                 {
-                                    _orderObject.OrderType = OrderType.Waimai;
+                                    _orderObject.OrderType = OrderType.电话外卖;
                                 }
                                 break;
-                            case NotifyAction.WaimaiDeliveryNotifyMenu:
+                            case NotifyAction.OK:
                                 {
                                     // If the delivery window is not allowed for the current order
                                     // and item, the reason is shown and no form opens.
                                     var result = BusinessUtils.Instance.MenuOperateValidate(_orderObject, _orderItem
-                                                , ModuleKeyCode.OPEN_DELIVERY_WINDOW.ToString());
+                                                , ModuleKeyCode.门店外卖.ToString());
                                     if (!result.Item1)
                                     {
                                         this.ShowToastNotify(this, result.Item2);
@@ -502,12 +502,12 @@ namespace POSV
                                     this.OpenDeliveryForm(data);
                                 }
                                 break;
-                            case NotifyAction.WaimaiDeliveryCancel:
+                            case NotifyAction.Cancel:
                                 {
                                     // Cancelling clears both the delivery details and the order
                                     // type, undoing what the calculate and accept steps set.
                                     _orderObject.Delivery = null;
-                                    _orderObject.OrderType = OrderType.None;
+                                    _orderObject.OrderType = OrderType.堂食;
                                 }
                                 break;
                         }
@@ -516,12 +516,12 @@ namespace POSV
                 case "orderPromotion":
                     {
                         // A paid order accepts no promotion changes, neither adding nor removing.
-                        if (_orderObject.OrderStatus == OrderStatus.Paid)
+                        if (_orderObject.OrderStatus == OrderStatus.已完成)
                         {
                             this.ShowToastNotify(this, "不支持的操作,交易已结账");
                             return;
                         }
-                        if (e.Action == NotifyAction.OrderPromotionAdd && e.Data is PromotionEntity)
+                        if (e.Action == NotifyAction.Accept && e.Data is PromotionEntity)
                         {
                             bool b = true;
                             if (b)
@@ -557,7 +557,7 @@ namespace POSV
                                 }
                             }
                         }
-                        else if (e.Action == NotifyAction.OrderPromotionRemove && e.Data is PromotionEntity)
+                        else if (e.Action == NotifyAction.Cancel && e.Data is PromotionEntity)
                         {
                             var prom = e.Data as PromotionEntity;
                             // The promotion is removed by PromotionId, so any entry with that id
@@ -573,7 +573,7 @@ namespace POSV
                 case "memberProm":
                     {
                         //会员优惠
-                        var keyCode = ModuleKeyCode.MEMBER_DETAIL;
+                        var keyCode = ModuleKeyCode.会员价;
                         this.OnMenuMouseDown(this, new MenuEventArgs(keyCode.ToString(), null,
                             new ModuleMenu() { PermissionCode = "10017" }));
                     }
@@ -582,7 +582,7 @@ namespace POSV
                     {
                         //充值
                         var payTyp = e.Data.ToString();
-                        var keyCode = ModuleKeyCode.CARD_RECHARGE;
+                        var keyCode = ModuleKeyCode.会员卡充值;
                         this.OnMenuMouseDown(this, new MenuEventArgs(keyCode.ToString(), payTyp
                                     , new ModuleMenu() { PermissionCode = "20002" }));
                     }
@@ -857,7 +857,7 @@ namespace POSV
                     result = datas.FindAll(x => !string.IsNullOrEmpty(x.TypePath) && x.TypePath.StartsWith(productType.Path));
                 }
                 this.productControl1.PageNumber = 1;
-                this.productControl1.BindDataSource(result, KeyboardAction.NONE);
+                this.productControl1.BindDataSource(result, KeyboardAction.None);
             }
             catch (Exception exp)
             {

@@ -9,18 +9,11 @@ using POSV.Entity;
 using POSV.ShoppingCart;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using System.IO.Ports;
-using POSV.Setting;
 using POSV.Template;
 using POSV.Utils;
-using POSV.Core;
-using POSV.Gifts;
 using POSV.Printer;
 using POSV.MessageEvent;
-using POSV.Communicate;
-using POSV.Thread;
 using DevComponents.Editors.DateTimeAdv;
-using POSV.Barcode;
-using POSV.SignalR;
 using POSV.Language;
 
 namespace POSV
@@ -70,7 +63,7 @@ namespace POSV
                 OrderItem subItem = masterList.FirstOrDefault(
                     x => x.Id != masterItem.Id && x.Quantity == dQuantity &&
                         (_orderObject.Items.Exists(y => y.ParentId == x.Id) == false ||
-                         (x.RowState == OrderRowState.Append && _orderObject.Items.Exists(y => y.ParentId == x.Id && y.RowState != OrderRowState.Delete) == false)));
+                         (x.RowState == OrderRowState.套餐主 && _orderObject.Items.Exists(y => y.ParentId == x.Id && y.RowState != OrderRowState.套餐明) == false)));
                 if (subItem != null)
                 {
                     // The promotion is applied twice, once before and once after ParentId is set.
@@ -112,7 +105,7 @@ namespace POSV
             {
                 if (tmp.Id != item.Id)
                 {
-                    if (tmp.RowState == OrderRowState.Newly)
+                    if (tmp.RowState == OrderRowState.普通)
                     {
                         // A newly added master counts every child, while an appended master counts
                         // only its appended children, because its earlier children are not counted
@@ -127,9 +120,9 @@ namespace POSV
                             break;
                         }
                     }
-                    else if (tmp.RowState == OrderRowState.Append)
+                    else if (tmp.RowState == OrderRowState.套餐主)
                     {
-                        decimal totalSubItemQuantity = subList.FindAll(x => x.ParentId == tmp.Id && x.RowState == OrderRowState.Append).Sum(x => x.Quantity);
+                        decimal totalSubItemQuantity = subList.FindAll(x => x.ParentId == tmp.Id && x.RowState == OrderRowState.套餐主).Sum(x => x.Quantity);
                         if (tmp.Quantity - totalSubItemQuantity >= dQuantity)
                         {
                             master = tmp;
@@ -187,7 +180,7 @@ namespace POSV
 
             // An appended package line must also resync its sub items and share;
             // UpdateSuitSubQuantity refreshes those rows itself.
-            if (item.RowState == OrderRowState.Append)
+            if (item.RowState == OrderRowState.套餐主)
             {
                 UpdateSuitSubQuantity(item);
             }
@@ -215,7 +208,7 @@ namespace POSV
         /// </summary>
         private void MoveItemPosition(OrderItem item, Int32 orderNo)
         {
-            if (item.RowState == OrderRowState.Newly)
+            if (item.RowState == OrderRowState.普通)
             {
                 _orderObject.Maps.Move(item.OrderNo - 1, orderNo);
                 this.Invoke(new Action(() =>
@@ -226,7 +219,7 @@ namespace POSV
                     gridControl.PrimaryGrid.Rows.Insert(orderNo, item.GridRow);
                 }));
             }
-            else if (item.RowState == OrderRowState.Append)
+            else if (item.RowState == OrderRowState.套餐主)
             {
                 _orderObject.Maps.Move(item.OrderNo - 1, orderNo);
                 this.Invoke(new Action(() =>
@@ -237,7 +230,7 @@ namespace POSV
                 // For an appended item, its Delete-state children are moved too and placed right
                 // after it, one per slot. targetCount is captured by the lambda, but Invoke is
                 // synchronous, so each call sees the value from its own step.
-                List<OrderItem> subItems = _orderObject.Items.FindAll(x => x.RowState == OrderRowState.Delete && x.ParentId == item.Id);
+                List<OrderItem> subItems = _orderObject.Items.FindAll(x => x.RowState == OrderRowState.套餐明 && x.ParentId == item.Id);
                 int targetCount = orderNo;
                 foreach(var sub in subItems)
                 {
@@ -263,7 +256,7 @@ namespace POSV
         /// </summary>
         private void UpdateSuitSubQuantity(OrderItem item)
         {
-            if (item.RowState == OrderRowState.Append)
+            if (item.RowState == OrderRowState.套餐主)
             {
                 List<OrderItem> subItems = _orderObject.Items.FindAll(x => x.ParentId == item.Id && x.Group == item.Group);
                 foreach (OrderItem detail in subItems)
@@ -302,7 +295,7 @@ namespace POSV
             List<POSV.ShoppingCart.PromotionEntity> orderPromResult = POSV.ShoppingCart.PromotionEngine.Instance.CalOrderPromotion(_orderObject);
             this.Invoke(new Action(() =>
             {
-                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.订单优惠信息, orderPromResult));
+                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Promotion, orderPromResult));
             }));
         }
         #endregion
@@ -361,7 +354,7 @@ namespace POSV
             bool bContinue = true;
             if (!Global.Instance.GlobalConfigBoolValue(CashierParamEnum.CashierAllowAccountEnRoute.ToString(), false))
             {
-                if (_orderObject != null && _orderObject.OrderStatus == POSV.ShoppingCart.OrderStatus.NotFinish && _orderObject.Items.Count > 0)
+                if (_orderObject != null && _orderObject.OrderStatus == POSV.ShoppingCart.OrderStatus.新建单 && _orderObject.Items.Count > 0)
                 {
                     DialogForm dialog1 = new DialogForm("操作提醒", "有正在操作的单据,不允许退出系统", MessageBoxIcon.Warning, MessageBoxButtons.OK);
                     dialog1.ShowDialog();
@@ -452,8 +445,8 @@ namespace POSV
             }
             bool bResult = true;
             // A finished or completed sale is cleared first so the scan starts a new order.
-            if ((this._orderObject.OrderType == POSV.ShoppingCart.OrderType.SaleOrder && this._orderObject.OrderStatus == POSV.ShoppingCart.OrderStatus.Completed)
-                || this._orderObject.OrderStatus == POSV.ShoppingCart.OrderStatus.Finish)
+            if ((this._orderObject.OrderType == POSV.ShoppingCart.OrderType.电话外卖 && this._orderObject.OrderStatus == POSV.ShoppingCart.OrderStatus.等待付款)
+                || this._orderObject.OrderStatus == POSV.ShoppingCart.OrderStatus.已完成)
             {
                 DestoryOrderObject(true, true);
                 bResult = true;
@@ -659,7 +652,7 @@ namespace POSV
                 fineProm.DiscountAmount = item.CouponPrice;
                 fineProm.IsOrder = false;
                 //设置为改价促销类型
-                fineProm.Type = POSV.ShoppingCart.PromotionType.改价促销;
+                fineProm.Type = POSV.ShoppingCart.PromotionType.商品优惠券;
 
                 if (ShoppingCart.BusinessUtils.Instance.ApplyItemFinePromotion(_orderObject, _orderItem, fineProm))
                 {
@@ -728,7 +721,7 @@ namespace POSV
                 else
                 {
                     WeightStatusEnum weightState = this.weightShowControl1.Status;
-                    if (weightState == WeightStatusEnum.正常)
+                    if (weightState == WeightStatusEnum.稳定)
                     {
                         decimal weight = this.weightShowControl1.Weight;
                         // A stable zero or negative reading is rejected instead of adding a line

@@ -4,23 +4,15 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
-using POSV.AccountBook.ArticuloIngreso;
 using POSV.Business;
 using POSV.Component;
-using POSV.Core;
-using POSV.District;
 using POSV.Entity;
-using POSV.IPC;
-using POSV.IPC.SerialPort;
 using POSV.MessageEvent;
 using POSV.Payment;
 using POSV.Printer;
-using POSV.Printer.Observer;
 using POSV.ShoppingCart;
 using POSV.Template;
 using POSV.Utils;
-using POSV.UWPMP;
-using POSV.VIPCoupon;
 
 namespace POSV
 {
@@ -101,7 +93,7 @@ namespace POSV
                     switch (item.RowState)
                     {
                         //退货时的变化
-                        case OrderRowState.ReturnDetail:
+                        case OrderRowState.套餐明:
                             row = new GridRow(
                                 item.OrderNo,
                                 item.DisplayName,
@@ -149,7 +141,7 @@ namespace POSV
                         var subItem = new GridRow(item.DisplayName, item.Quantity, item.SalePrice, item.Amount,
                             item.FlavorNames);
                         subItem.Tag = item;
-                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.AddItem, subItem));
+                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ADDORDERITEM, subItem));
                     }
                 }
 
@@ -235,7 +227,7 @@ namespace POSV
                     switch (item.RowState)
                     {
                         ///退货时的变化
-                        case OrderRowState.ReturnDetail:
+                        case OrderRowState.套餐明:
                             subRow = new GridRow(
                                 item.OrderNo,
                                 item.DisplayName,
@@ -285,7 +277,7 @@ namespace POSV
                         var viceRow = new GridRow(item.DisplayName, item.Quantity, item.SalePrice, item.Amount,
                             item.FlavorNames);
                         viceRow.Tag = item;
-                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.AddItem, viceRow));
+                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ADDORDERITEM, viceRow));
                     }
                 }
                 // Unlike AddGridRowEx, this always refreshes the totals panel.
@@ -341,7 +333,7 @@ namespace POSV
                     switch (item.RowState)
                     {
                         //退货时的变化
-                        case OrderRowState.ReturnDetail:
+                        case OrderRowState.套餐明:
                             subRow = new GridRow(
                                 item.OrderNo,
                                 item.DisplayName,
@@ -461,7 +453,7 @@ namespace POSV
             switch (orderItem.RowState)
             {
                 //退货时的变化
-                case OrderRowState.ReturnDetail:
+                case OrderRowState.套餐明:
                     selectRow["quantity"].Value = orderItem.Quantity;
                     selectRow["price"].Value = "";
                     selectRow["amount"].Value = orderItem.SuitAmount > 0 ? "+" + orderItem.SuitAmount : "";
@@ -488,7 +480,7 @@ namespace POSV
             //副屏开启同步刷新
             if (Global.Instance.EnableVice)
             {
-                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.EditItem, orderItem));
+                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.UPDATEORDERITEM, orderItem));
             }
         }
 
@@ -500,10 +492,10 @@ namespace POSV
         {
             // A set meal is held as one Detail row plus ReturnDetail part rows that share a Group.
             // The main row's flavor totals are the sums over its parts.
-            if (item.RowState == OrderRowState.Detail || item.RowState == OrderRowState.ReturnDetail)
+            if (item.RowState == OrderRowState.套餐主 || item.RowState == OrderRowState.套餐明)
             {
-                var main = _orderObject.Items.Find(p => p.Group == item.Group && p.RowState == OrderRowState.Detail);
-                var details = _orderObject.Items.FindAll(p => p.Group == item.Group && p.RowState == OrderRowState.ReturnDetail);
+                var main = _orderObject.Items.Find(p => p.Group == item.Group && p.RowState == OrderRowState.套餐主);
+                var details = _orderObject.Items.FindAll(p => p.Group == item.Group && p.RowState == OrderRowState.套餐明);
                 // FindAll returns an empty list when nothing matches, so details is never null.
                 // With no parts the sums are zero.
                 if (null != main && null != details)
@@ -556,7 +548,7 @@ namespace POSV
         {
             // The note height is measured over the full width from the first to the last visible
             // cell. The height is set to 0 so that it comes only from word-wrapping.
-            GridRow item = e.GridRow;
+            GridRow item = e.GridRow as GridRow;
             if (null != item)
             {
                 OrderItem orderItem = item.Tag as OrderItem;
@@ -638,7 +630,7 @@ namespace POSV
                 //副屏开启同步刷新
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.EditItem, orderItem));
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.UPDATEORDERITEM, orderItem));
                 }
             }
         }
@@ -676,7 +668,7 @@ namespace POSV
                 rows.AddRange(subRows);
                 foreach (OrderItem subRow in subRows)
                 {
-                    if (subRow.RowState == OrderRowState.Detail)
+                    if (subRow.RowState == OrderRowState.套餐主)
                     {
                         List<OrderItem> subRows1 = _orderObject.Items.FindAll(x => x.ParentId == subRow.Id);
                         rows.AddRange(subRows1);
@@ -684,7 +676,7 @@ namespace POSV
                     }
                 }
                 //默认选中行
-                GridRow defaultPanelRow = panel.ActiveRow;
+                GridContainer defaultPanelRow = panel.ActiveRow;
                 if (rows.Count > 0)
                 {
                     foreach (var oi in rows)
@@ -705,7 +697,7 @@ namespace POSV
                             _orderObject.Maps.Remove(oi);
                             if (Global.Instance.EnableVice)
                             {
-                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DeleteItem, oi.GridRow.RowIndex));
+                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, oi.GridRow.RowIndex));
                             }
                         }
                         System.Threading.Thread.Sleep(5);
@@ -732,7 +724,7 @@ namespace POSV
                 if (null != panel.ActiveRow)
                 {
                     item = panel.ActiveRow.Tag as OrderItem;
-                    if (item.RowState == OrderRowState.ReturnDetail)
+                    if (item.RowState == OrderRowState.套餐明)
                     {
                         removeSaleClearFlag = false;
                         ShowToastNotify(this, "请选择套餐删除!");
@@ -790,7 +782,7 @@ namespace POSV
                     foreach (OrderItem item in items)
                     {
                         //移除销量统计
-                        if (OrderRowState.ReturnDetail != item.RowState)
+                        if (OrderRowState.套餐明 != item.RowState)
                         {
                             //需要删除销量统计
                             SaleClear saleClear = null;

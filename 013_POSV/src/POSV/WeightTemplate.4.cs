@@ -15,9 +15,7 @@ using POSV.MessageEvent;
 using POSV.Card;
 using POSV.Template;
 using POSV.Printer;
-using POSV.Local;
 using POSV.ShoppingCart;
-using POSV.Net;
 
 namespace POSV {
     /// <summary>
@@ -32,7 +30,7 @@ namespace POSV {
         /// <param name="permissionCode"></param>
         /// <param name="auth"></param> 
         /// <param name="authz"></param>
-        private void OrderItemQuantity(object sender, string permissionCode, AuthOperator auth = AuthOperator.Normal, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
+        private void OrderItemQuantity(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
             #region Code
             try {
                 var item = sender as MetroTileItem;
@@ -43,7 +41,7 @@ namespace POSV {
                 //确定修改
                 fp.AcceptButtonClick += new FlyoutEventHandler((o, args) => {
                     //套菜主菜，同步修改子菜
-                    if (_orderItem.RowState == OrderRowState.Main) {
+                    if (_orderItem.RowState == OrderRowState.套餐主) {
                         // Set-meal children are found by ParentId and Group. Their quantity and
                         // surcharge scale with the main quantity; for example, a main of 2 with
                         // SuitQuantity 1 and SuitAddPrice 3 gives quantity 2 and SuitAmount 6.
@@ -127,7 +125,7 @@ namespace POSV {
         private void OrderItemSuit(object sender, List<OrderItem> rows, string permissionCode, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
             var item = sender as MetroTileItem;
             //1.只有在rowstate为Suit 或 Main模式才能进行套菜操作
-            if (_orderItem.RowState == OrderRowState.Suit || _orderItem.RowState == OrderRowState.Main) {
+            if (_orderItem.RowState == OrderRowState.套餐明 || _orderItem.RowState == OrderRowState.套餐主) {
                 var fp = new SuitPanelEx(rows, permissionCode, authz);
                 fp.CancelButtonClick += new FlyoutEventHandler((o, args) => {
 
@@ -137,8 +135,8 @@ namespace POSV {
                     var current = args.Data as OrderItem;
                     UpdateGridRow(current);
                     //3.更改套菜主菜价格
-                    var suit_main = rows.ToList().Find(x => x.RowState == OrderRowState.Main);
-                    var suit_subs = rows.ToList().FindAll(x => x.RowState == OrderRowState.Suit);
+                    var suit_main = rows.ToList().Find(x => x.RowState == OrderRowState.套餐主);
+                    var suit_subs = rows.ToList().FindAll(x => x.RowState == OrderRowState.套餐主);
                     suit_main.Price = suit_main.SalePrice + suit_subs.Sum(x => x.SuitAddPrice);
                     suit_main.DiscountPrice = suit_main.Price;
                     UpdateGridRow(suit_main);
@@ -191,7 +189,7 @@ namespace POSV {
         private void OrderItemFlavor(object sender, OrderItem orderItem, string permissionCode, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
             // Flavours are rejected on a set-meal main row; they can only be set on its children
             // or on ordinary items.
-            if (_orderItem.RowState == OrderRowState.Main) {
+            if (_orderItem.RowState == OrderRowState.套餐主) {
                 ShowToastNotify(this, "不允许在套菜主菜设置!");
                 return;
             }
@@ -242,8 +240,8 @@ namespace POSV {
                 }
                 // A cancelled order is replaced by a fresh one before the member is attached, so
                 // the card never lands on a cancelled order.
-                if (_orderObject.OrderStatus == OrderStatus.Cancel) {
-                    DestoryOrderObject(isNew: true, resetStatus: true);
+                if (_orderObject.OrderStatus == OrderStatus.已完成) {
+                    DestoryOrderObject(true, true);
                 }
                 this._orderObject.Member = member;
                 if (_orderObject.Member != null) {
@@ -277,7 +275,7 @@ namespace POSV {
                             var lst = coupon_result.Item3;
                             if (lst != null && lst.Count > 0) {
                                 Invoke(new Action(() => {
-                                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Member, lst.Count));
+                                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, lst.Count));
                                 }));
                             }
                         }
@@ -290,7 +288,7 @@ namespace POSV {
                     // Clearing the member also strips member-priced promotions, so the whole grid
                     // is redrawn instead of a single row.
                     BusinessUtils.Instance.RemoveMemberPromotion(_orderObject);
-                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Member, 0));
+                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, 0));
                     UpdateGrid();
                     RefreshUi();
                 }
@@ -313,9 +311,9 @@ namespace POSV {
         /// 整单|单品折扣操作
         /// </summary>
         /// <param name="sender"></param>
-        private void OrderItemDiscount(object sender, string permissionCode, AuthOperator auth = AuthOperator.Normal, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
+        private void OrderItemDiscount(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
             var item = sender as MetroTileItem;
-            var fp = new DiscountPanelEx(ModuleKeyCode.MENU_GROUP12_ITEM08, _orderItem, _orderObject, permissionCode, auth, authz);
+            var fp = new DiscountPanelEx(ModuleKeyCode.单品折扣, _orderItem, _orderObject, permissionCode, auth, authz);
             fp.CancelButtonClick += new FlyoutEventHandler((o, args) => {
 
             });
@@ -329,7 +327,7 @@ namespace POSV {
                     // 如果是选中的整单折扣
                     foreach (OrderItem item1 in _orderObject.Items) {
                         if (item1.Promotions != null) {
-                            if (item1.Promotions.FindAll(x => x.PromotionType != PromotionType.Member).Count > 0) { // 不是会员价的价格
+                            if (item1.Promotions.FindAll(x => x.PromotionType != PromotionType.会员价).Count > 0) { // 不是会员价的价格
                                 step = false;
                                 break;
                             }
@@ -364,9 +362,9 @@ namespace POSV {
         /// 整单|单品议价操作
         /// </summary>
         /// <param name="sender"></param>
-        private void OrderItemBargain(object sender, string permissionCode, AuthOperator auth = AuthOperator.Normal, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
+        private void OrderItemBargain(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null) {
             var item = sender as MetroTileItem;
-            var fp = new BargainPanelEx(ModuleKeyCode.MENU_GROUP12_ITEM07, _orderItem, _orderObject, permissionCode, auth, authz);
+            var fp = new BargainPanelEx(ModuleKeyCode.单品议价, _orderItem, _orderObject, permissionCode, auth, authz);
             fp.CancelButtonClick += new FlyoutEventHandler((o, args) => {
 
             });
@@ -378,7 +376,7 @@ namespace POSV {
                     // 如果是选中的整单议价
                     foreach (OrderItem item1 in _orderObject.Items) {
                         if (item1.Promotions != null) {
-                            if (item1.Promotions.FindAll(x => x.PromotionType != PromotionType.Member).Count > 0) { // 不是会员价的价格
+                            if (item1.Promotions.FindAll(x => x.PromotionType != PromotionType.会员价).Count > 0) { // 不是会员价的价格
                                 step = false;
                                 break;
                             }

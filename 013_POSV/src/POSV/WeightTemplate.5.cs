@@ -35,7 +35,7 @@ namespace POSV
             {
                    
                 //清除订单
-                case ModuleKeyCode.POSVOrderClear:
+                case ModuleKeyCode.取消全单:
                     // The flag starts true and is cleared by each failing check. Later checks test
                     // it first, so only the first failing reason is shown.
                     bool clearOrderResult = true;
@@ -85,7 +85,7 @@ namespace POSV
                 break;
 
                 //移除行
-                case ModuleKeyCode.POSVOrderItemDelete:
+                case ModuleKeyCode.删除单品:
                     bool removeOrderItemResult = true;
                     if (removeOrderItemResult && !globalCashierAutoLockDisable)
                     {
@@ -120,7 +120,7 @@ namespace POSV
                 break;
 
                 //商品数量
-                case ModuleKeyCode.POSVOrderItemQuantity:
+                case ModuleKeyCode.数量:
                     bool orderItemQuantityResult = true;
                     if (orderItemQuantityResult && !globalCashierAutoLockDisable)
                     {
@@ -134,7 +134,7 @@ namespace POSV
                             // Manager marks that the current operator holds the permission.
                             // Assistant is passed only after a supervisor approved, so the
                             // quantity logic can tell the two cases apart.
-                            this.OrderItemQuantity(sender, permissionCode, AuthOperator.Manager);
+                            this.OrderItemQuantity(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
@@ -146,7 +146,7 @@ namespace POSV
                                 {
                                     // sender is captured when the button is pressed and used
                                     // unchanged when approval arrives.
-                                    this.OrderItemQuantity(sender, permissionCode, AuthOperator.Assistant);
+                                    this.OrderItemQuantity(sender, permissionCode, AuthOperator.授权操作);
                                 }
                             };
                             dialogForm.CancelButtonClick += (o, args) =>
@@ -159,7 +159,7 @@ namespace POSV
                 break;
 
                 //商品+1
-                case ModuleKeyCode.POSVOrderItemQuantityPlus:
+                case ModuleKeyCode.数量加:
                     bool orderItemQuantityPlusResult = true;
                     if (orderItemQuantityPlusResult && !globalCashierAutoLockDisable)
                     {
@@ -196,7 +196,7 @@ namespace POSV
                 break;
 
                 //商品-1
-                case ModuleKeyCode.POSVOrderItemQuantityMinus:
+                case ModuleKeyCode.数量减:
                     bool orderItemQuantityMinusResult = true;
                     if (orderItemQuantityMinusResult && !globalCashierAutoLockDisable)
                     {
@@ -230,7 +230,7 @@ namespace POSV
                 break;
 
                 //口味
-                case ModuleKeyCode.POSVOrderItemFlavor:
+                case ModuleKeyCode.要求:
                     bool orderItemFlavorResult = true;
                     if (orderItemFlavorResult && !globalCashierAutoLockDisable)
                     {
@@ -270,7 +270,7 @@ namespace POSV
                 break;
 
                 //规格
-                case ModuleKeyCode.POSVOrderItemSpec:
+                case ModuleKeyCode.规格:
                     bool orderItemSpecResult = true;
                     if (orderItemSpecResult && !globalCashierAutoLockDisable)
                     {
@@ -307,7 +307,7 @@ namespace POSV
                 break;
 
                 //产品属性
-                case ModuleKeyCode.POSVOrderItemSuit:
+                case ModuleKeyCode.换菜:
                     bool orderItemSuitResult = true;
                     if (orderItemSuitResult && !globalCashierAutoLockDisable)
                     {
@@ -316,8 +316,8 @@ namespace POSV
                     }
                     // Only lines in the process or suitchild row state can be edited as a bundle.
                     // Any other state gets the unsupported-operation toast.
-                    if (orderItemSuitResult && _orderItem.RowState != OrderRowState.process && 
-                        _orderItem.RowState != OrderRowState.suitchild)
+                    if (orderItemSuitResult && _orderItem.RowState != OrderRowState.套餐主 && 
+                        _orderItem.RowState != OrderRowState.套餐明)
                     {
                         this.ShowToastNotify(this, "不支持的操作!");
                         orderItemSuitResult = false;
@@ -332,7 +332,7 @@ namespace POSV
                         // A suit child is widened to its parent and all of the parent's children,
                         // so ProcessSuit always gets the whole bundle sorted by OrderNo. The
                         // process-versus-suitchild choice is fixed here at click time.
-                        if (_orderItem.RowState == OrderRowState.suitchild)
+                        if (_orderItem.RowState == OrderRowState.套餐明)
                         {
                             rows = _orderObject.Items.FindAll(x => x.Id == _orderItem.ParentId || x.ParentId == _orderItem.ParentId).OrderBy(x => x.OrderNo);
                         }
@@ -365,7 +365,7 @@ namespace POSV
                 break;
 
                 //会员
-                case ModuleKeyCode.POSVOrderItemMember:
+                case ModuleKeyCode.会员:
                     bool orderItemMemberResult = true;
                     if (orderItemMemberResult && !globalCashierAutoLockDisable)
                     {
@@ -401,7 +401,7 @@ namespace POSV
                 break;
 
                 //赠送
-                case ModuleKeyCode.POSVOrderItemGive:
+                case ModuleKeyCode.赠送:
                     bool orderItemGiveResult = true;
                     // Give ignores the lock setting and is gated only by this setting. When it is
                     // true, the front desk can never give an item, with or without permission.
@@ -439,7 +439,7 @@ namespace POSV
                 break;
 
                 //折扣
-                case ModuleKeyCode.POSVOrderItemDiscount:
+                case ModuleKeyCode.单品折扣:
                     // Discount opens no approval dialog here. It passes Manager or Assistant
                     // according to the operator's own permission, and OrderItemDiscount decides
                     // how to handle each.
@@ -447,11 +447,11 @@ namespace POSV
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
-                            this.OrderItemDiscount(sender, permissionCode, AuthOperator.Manager);
+                            this.OrderItemDiscount(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
-                            this.OrderItemDiscount(sender, permissionCode, AuthOperator.Assistant);
+                            this.OrderItemDiscount(sender, permissionCode, AuthOperator.授权操作);
                         }
                     }
                     else
@@ -461,18 +461,18 @@ namespace POSV
                 break;
 
                 //折让
-                case ModuleKeyCode.POSVOrderItemBargain:
+                case ModuleKeyCode.单品议价:
                     // Bargain follows the same rule as discount: no dialog here, and the operator
                     // role is passed on to OrderItemBargain.
                     if (globalCashierAutoLockDisable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
-                           this.OrderItemBargain(sender, permissionCode, AuthOperator.Manager);
+                           this.OrderItemBargain(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
-                            this.OrderItemBargain(sender, permissionCode, AuthOperator.Assistant);
+                            this.OrderItemBargain(sender, permissionCode, AuthOperator.授权操作);
                         }
                     }
                     else
@@ -482,7 +482,7 @@ namespace POSV
                 break;
                 // Zeroing the scale needs no permission and ignores the lock setting. The toast
                 // only reports the bool that ClearZero returns.
-                case ModuleKeyCode.POSVWeightControlZero:
+                case ModuleKeyCode.清零:
                     if (weightShowControl1.ClearZero())
                     {
                         ShowToastNotify(this, "清零成功！");
@@ -494,7 +494,7 @@ namespace POSV
                 break;
                 // Taring also skips the permission and lock checks, and the result shown comes
                 // from PeelSkin.
-                case ModuleKeyCode.POSVWeightControlPeelSkin:
+                case ModuleKeyCode.去皮:
                     if (weightShowControl1.PeelSkin())
                     {
                         ShowToastNotify(this, "去皮成功！");

@@ -77,17 +77,17 @@ namespace POSV
                 switch (keyCode)
                 {
                     #region 数字键操作
-                    case ModuleKeyCode.NUMBER0:
-                    case ModuleKeyCode.NUMBER1:
-                    case ModuleKeyCode.NUMBER2:
-                    case ModuleKeyCode.NUMBER3:
-                    case ModuleKeyCode.NUMBER4:
-                    case ModuleKeyCode.NUMBER5:
-                    case ModuleKeyCode.NUMBER6:
-                    case ModuleKeyCode.NUMBER7:
-                    case ModuleKeyCode.NUMBER8:
-                    case ModuleKeyCode.NUMBER9:
-                    case ModuleKeyCode.NUMBER_DOT:
+                    case ModuleKeyCode.VK_0:
+                    case ModuleKeyCode.VK_1:
+                    case ModuleKeyCode.VK_2:
+                    case ModuleKeyCode.VK_3:
+                    case ModuleKeyCode.VK_4:
+                    case ModuleKeyCode.VK_5:
+                    case ModuleKeyCode.VK_6:
+                    case ModuleKeyCode.VK_7:
+                    case ModuleKeyCode.VK_8:
+                    case ModuleKeyCode.VK_9:
+                    case ModuleKeyCode.DOT:
                         {
                             // Focus has to move to txtCash first so the simulated keystroke lands
                             // there and not in the control that raised the click.
@@ -101,7 +101,7 @@ namespace POSV
                     #endregion
 
                     #region 快捷支付操作
-                    case ModuleKeyCode.Q1:
+                    case ModuleKeyCode.VK_10:
                         {
                             // The box is cleared first so the simulated keys make up the whole
                             // amount. Here they type "10", not append to earlier input.
@@ -114,7 +114,7 @@ namespace POSV
                             txtCash.SelectAll();
                             break;
                         }
-                    case ModuleKeyCode.Q2:
+                    case ModuleKeyCode.VK_20:
                         {
                             txtCash.Text = string.Empty;
                             txtCash.Focus();
@@ -123,7 +123,7 @@ namespace POSV
                             txtCash.SelectAll();
                             break;
                         }
-                    case ModuleKeyCode.Q5:
+                    case ModuleKeyCode.VK_50:
                         {
                             txtCash.Text = string.Empty;
                             txtCash.Focus();
@@ -132,7 +132,7 @@ namespace POSV
                             txtCash.SelectAll();
                             break;
                         }
-                    case ModuleKeyCode.Q10:
+                    case ModuleKeyCode.VK_100:
                         {
                             txtCash.Text = string.Empty;
                             txtCash.Focus();
@@ -143,7 +143,7 @@ namespace POSV
                             txtCash.SelectAll();
                             break;
                         }
-                    case ModuleKeyCode.QINPUT:
+                    case ModuleKeyCode.CLEAR:
                         {
                             // QINPUT only empties and focuses the cash box, ready for manual
                             // entry.
@@ -154,7 +154,7 @@ namespace POSV
                         }
                     #endregion
                     #region 头部菜单操作
-                    case ModuleKeyCode.X1:
+                    case ModuleKeyCode.桌号:
                         // This is the pattern used by the direct-permission keys. The action runs
                         // at once when the worker holds the code. Otherwise an AuthDialogForm asks
                         // for authorisation, and the action runs later, only when the dialog
@@ -184,7 +184,7 @@ namespace POSV
                             tf.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.X2:
+                    case ModuleKeyCode.现金结账:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> quickPayAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -201,7 +201,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.X4:
+                    case ModuleKeyCode.支付宝扫码:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -235,7 +235,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.X3:
+                    case ModuleKeyCode.微信扫码:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -261,7 +261,7 @@ namespace POSV
                         }
                         break;
                         
-                    case ModuleKeyCode.X5:
+                    case ModuleKeyCode.会员卡:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -286,7 +286,7 @@ namespace POSV
                                     // card falls back to the bill form.
                                     if (mci.PaymentType == 1 && mc.IsNoPwd == 1
                                         && (mc.NpAmount >= _orderObject.PaidAmount)
-                                        && _orderObject.Member.GetWay != MemberCardNoType.NP00
+                                        && _orderObject.Member.GetWay != MemberCardNoType.手机号
                                         && _orderObject.PaidAmount <= mc.AvailableAmount)
                                     {
                                         flag = true;
@@ -319,7 +319,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.F2:
+                    case ModuleKeyCode.其他支付:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -343,7 +343,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.F1:
+                    case ModuleKeyCode.扫码支付:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -367,7 +367,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.REF1:
+                    case ModuleKeyCode.自定义支付:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> ref1Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -396,10 +396,10 @@ namespace POSV
                     #endregion
 
                     #region 订单属性操作
-                    case ModuleKeyCode.GD:
+                    case ModuleKeyCode.挂单:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
-                            ProcessGd(true, null);
+                            ProcessGd(true);
                         }
                         else
                         {
@@ -409,7 +409,7 @@ namespace POSV
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
                                     {
-                                        ProcessGd(true, null);
+                                        ProcessGd(true);
                                     }
                                 };
                             adf.CancelButtonClick += (object o, TransparentEventArgs args) => { };
@@ -418,7 +418,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.QD:
+                    case ModuleKeyCode.取单:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             ProcessQd();
@@ -440,34 +440,34 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.X11:
+                    case ModuleKeyCode.外带:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> orderTypeAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 // This is a two-state toggle. Retail becomes Waimai, and any other
                                 // order type becomes Retail.
-                                if (_orderObject.OrderType == OrderType.Retail)
+                                if (_orderObject.OrderType == OrderType.堂食)
                                 {
-                                    _orderObject.OrderType = OrderType.Waimai;
+                                    _orderObject.OrderType = OrderType.外带;
                                     // The message carries the new order type so the X11 menu tile
                                     // can update its label to match the order.
                                     MessageEvent.MsgEvent.Send("msgCenter", new MsgCenter.MsgEntity()
                                     {
                                         Subject = "menutitle:notify",
-                                        SubSubject = ModuleKeyCode.X11.ToString(),
-                                        Operate = MsgCenter.MsgEntityOperate.PUSH,
-                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.X11, MenuTileNotifyType.Order, OrderType.Waimai.ToString())
+                                        SubSubject = ModuleKeyCode.外带.ToString(),
+                                        Operate = MsgCenter.MsgEntityOperate.发布,
+                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.外带.ToString())
                                     }, null);
                                 }
                                 else
                                 {
-                                    _orderObject.OrderType = OrderType.Retail;
+                                    _orderObject.OrderType = OrderType.堂食;
                                     MessageEvent.MsgEvent.Send("msgCenter", new MsgCenter.MsgEntity()
                                     {
                                         Subject = "menutitle:notify",
-                                        SubSubject = ModuleKeyCode.X11.ToString(),
-                                        Operate = MsgCenter.MsgEntityOperate.PUSH,
-                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.X11, MenuTileNotifyType.Order, OrderType.Retail.ToString())
+                                        SubSubject = ModuleKeyCode.外带.ToString(),
+                                        Operate = MsgCenter.MsgEntityOperate.发布,
+                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.堂食.ToString())
                                     }, null);
                                 }
                             };
@@ -481,7 +481,7 @@ namespace POSV
                     #endregion
 
                     #region 外卖操作
-                    case ModuleKeyCode.X19:
+                    case ModuleKeyCode.门店外卖:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openDeliveryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -502,7 +502,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.X20:
+                    case ModuleKeyCode.饿了么:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> eleArgsAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -525,7 +525,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.X21:
+                    case ModuleKeyCode.美团外卖:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> meiTaunNAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -545,7 +545,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.X22:
+                    case ModuleKeyCode.百度外卖:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> baiduBModeAction=delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -565,7 +565,7 @@ namespace POSV
                             }
                         }
                         break;                        
-                    case ModuleKeyCode.X23:
+                    case ModuleKeyCode.微信订单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> baiduBModeAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -588,7 +588,7 @@ namespace POSV
                     #endregion
 
                     #region 会员操作
-                    case ModuleKeyCode.V1:
+                    case ModuleKeyCode.会员卡开户:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openTable = delegate(Tuple<decimal, decimal, List<string>, Worker> arg)
                             {
@@ -660,7 +660,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.V2:
+                    case ModuleKeyCode.会员卡充值:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v2Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -684,7 +684,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V3:
+                    case ModuleKeyCode.礼品卡销售:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v3Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -698,7 +698,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V16:
+                    case ModuleKeyCode.礼品卡销售记录:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v16action = delegate (Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -712,7 +712,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V4:
+                    case ModuleKeyCode.会员查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v4Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -726,7 +726,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V5:
+                    case ModuleKeyCode.修改卡密码:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v5Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -740,7 +740,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V6:
+                    case ModuleKeyCode.会员退卡:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v6action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -754,7 +754,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V7:
+                    case ModuleKeyCode.积分兑换:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v7action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -768,7 +768,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V8:
+                    case ModuleKeyCode.积分合并:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v8action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -782,7 +782,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.V9:
+                    case ModuleKeyCode.门店消费查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v9action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -797,7 +797,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.V10:
+                    case ModuleKeyCode.金额变动历史:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v10action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -812,7 +812,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.V11:
+                    case ModuleKeyCode.积分变动历史:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v11action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -826,7 +826,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V13:
+                    case ModuleKeyCode.会员换卡:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v13action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -841,7 +841,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.V14:
+                    case ModuleKeyCode.门店会员查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v14action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -855,7 +855,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V15:
+                    case ModuleKeyCode.会员日志:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v15action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -869,7 +869,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V17:
+                    case ModuleKeyCode.密码重置:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v17action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -883,7 +883,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V18:
+                    case ModuleKeyCode.卡券核销记录:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v18action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -897,7 +897,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.V12:
+                    case ModuleKeyCode.代金券:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> v12action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -918,7 +918,7 @@ namespace POSV
                     #endregion
 
                     #region 折扣促销
-                    case ModuleKeyCode.X52:
+                    case ModuleKeyCode.会员价:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> useMemberPriceAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -956,11 +956,11 @@ namespace POSV
                             }
                             break;
                         }
-                    case ModuleKeyCode.X54:
+                    case ModuleKeyCode.云参数上传:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> posSetAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
-                                TransparentForm tf = new TransparentForm(this, new PosSetForm());
+                                TransparentForm tf = new TransparentForm(this, new SettingsForm());
                                 tf.Show(this);
                             };
                             Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, posSetAction);
@@ -973,7 +973,7 @@ namespace POSV
                     #endregion
 
                     #region 采购配送
-                    case ModuleKeyCode.S1:
+                    case ModuleKeyCode.要货单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -987,7 +987,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S2:
+                    case ModuleKeyCode.入库单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1007,7 +1007,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S3:
+                    case ModuleKeyCode.配送验收:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s3action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1021,7 +1021,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S4:
+                    case ModuleKeyCode.库存盘点:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s4action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1035,7 +1035,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S5:
+                    case ModuleKeyCode.库存查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s5action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1049,7 +1049,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S12:
+                    case ModuleKeyCode.商品耗料:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s12action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1063,7 +1063,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S6:
+                    case ModuleKeyCode.报损单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s6action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1083,7 +1083,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S7:
+                    case ModuleKeyCode.耗料单:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s7action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1103,7 +1103,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S8:
+                    case ModuleKeyCode.要货账户:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s8action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
@@ -1116,7 +1116,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S9:
+                    case ModuleKeyCode.要货充值:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s9action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
@@ -1129,7 +1129,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S10:
+                    case ModuleKeyCode.账单查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s10action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
@@ -1142,7 +1142,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.S11:
+                    case ModuleKeyCode.发票申请:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> s11action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
@@ -1158,7 +1158,7 @@ namespace POSV
                     #endregion
 
                     #region 收银操作
-                    case ModuleKeyCode.X53:
+                    case ModuleKeyCode.取消优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // Only the direct-permission path clears IsUserMemberPrice before
@@ -1184,7 +1184,7 @@ namespace POSV
                             tf.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.X51:
+                    case ModuleKeyCode.单品赠送:
                         {
                             bool flag = true;
                             // Gifting is refused first when CashierNotAllowGive is set. It is then
@@ -1228,7 +1228,7 @@ namespace POSV
                         }
                         break;    
                 //折让
-                case ModuleKeyCode.X6:    case ModuleKeyCode.X7: 
+                case ModuleKeyCode.整单折扣:    case ModuleKeyCode.单品折扣: 
                         // X6 and X7 share one handler. ProcessDiscount receives keyCode to tell
                         // them apart.
                         if (Global.Instance.HasPermission(e.PermissionCode))
@@ -1255,7 +1255,7 @@ namespace POSV
                         }
                         break;
 
-                case ModuleKeyCode.X8: case ModuleKeyCode.X9:
+                case ModuleKeyCode.整单议价: case ModuleKeyCode.单品议价:
                     // X8 and X9 share one handler, told apart by keyCode inside ProcessBargain.
                     if (Global.Instance.HasPermission(e.PermissionCode))
                         {
@@ -1279,7 +1279,7 @@ namespace POSV
                         }
                         break;
 
-                case ModuleKeyCode.X31:
+                case ModuleKeyCode.单品立减:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // X31 and XP32 use the same ProcessErect call and are told apart by
@@ -1303,7 +1303,7 @@ namespace POSV
                             tf.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.XP32:
+                    case ModuleKeyCode.整单立减:
                         {
                             if (Global.Instance.HasPermission(e.PermissionCode))
                             {
@@ -1328,7 +1328,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.XP44:
+                    case ModuleKeyCode.单品定额优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // XP44 works on the selected item, while XP45 works on the whole
@@ -1353,7 +1353,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.XP45:
+                    case ModuleKeyCode.整单定额优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             ProcessOrderLj(e.ModuleMenu, this._orderObject, null);
@@ -1378,7 +1378,7 @@ namespace POSV
 
                 // XP34 and XP35 are handled alike, and the menu item carries whatever tells them
                 // apart.
-                case ModuleKeyCode.XP34: case ModuleKeyCode.XP35:
+                case ModuleKeyCode.单品定率折扣: case ModuleKeyCode.整单定率折扣:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             ProcessQuickDiscount(e.ModuleMenu, this._orderObject, null);
@@ -1401,7 +1401,7 @@ namespace POSV
                         }
                         break;
 
-                case ModuleKeyCode.X32:
+                case ModuleKeyCode.免单:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             ProcessMd(e.ModuleMenu, this._orderObject, null);
@@ -1425,7 +1425,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.VOUC:
+                    case ModuleKeyCode.优惠券:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             this.SelectProductCouponDialog();
@@ -1450,7 +1450,7 @@ namespace POSV
                     #endregion
 
                     #region 系统操作
-                    case ModuleKeyCode.P6:
+                    case ModuleKeyCode.登录密码:
                         {
                             bool flag = true;
                             // The online check runs before authorisation, so no authorisation is
@@ -1476,7 +1476,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.O1:
+                    case ModuleKeyCode.交班:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> shiftAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
@@ -1501,7 +1501,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.P4:
+                    case ModuleKeyCode.非营业支出:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> cashCollectAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
@@ -1515,7 +1515,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.P3:
+                    case ModuleKeyCode.非营业收入:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> storeReveneAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1530,14 +1530,14 @@ namespace POSV
                         }
                         break;
                     // P5 opens the imprest form without any permission or authorisation check.
-                    case ModuleKeyCode.P5:
+                    case ModuleKeyCode.备用金:
                         TransparentForm workerImprestScheduling = new TransparentForm(this,  new WorkerImprestForm());
                         workerImprestScheduling.Show(this);
                         break;
                     #endregion
 
                     #region 报表查询操作
-                    case ModuleKeyCode.Q13:
+                    case ModuleKeyCode.销售流水:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> saleDatailAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1557,7 +1557,7 @@ namespace POSV
                             }
                         } break;
 
-                    case ModuleKeyCode.Q14:
+                    case ModuleKeyCode.销售汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> saleSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1577,7 +1577,7 @@ namespace POSV
                             }
                         } break;
 
-                    case ModuleKeyCode.Q16:
+                    case ModuleKeyCode.收银报表:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> paySummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1598,7 +1598,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.Q18:
+                    case ModuleKeyCode.时段报表:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> timeSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1619,7 +1619,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.Q17:
+                    case ModuleKeyCode.营业日报:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> dayDaleReportAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1640,7 +1640,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.Q19:
+                    case ModuleKeyCode.交班查询:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> shiftDetailAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1661,7 +1661,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.Q20:
+                    case ModuleKeyCode.外卖汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> otherWaiMaiSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1682,7 +1682,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.Q21:
+                    case ModuleKeyCode.外送汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> deliveryManagerAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1706,7 +1706,7 @@ namespace POSV
 
                     #region 功能操作
 
-                    case ModuleKeyCode.O2:
+                    case ModuleKeyCode.开钱箱:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> openCashBoxAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1719,7 +1719,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.O4:
+                    case ModuleKeyCode.沽清:
                         {
                             bool flag = true;
                             // Clearing sales is refused unless CashierAutoLockDisable is true,
@@ -1768,7 +1768,7 @@ namespace POSV
                         break;
                     #endregion
 
-                    case ModuleKeyCode.X78:
+                    case ModuleKeyCode.微信商品管理:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> b2cOrderAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1789,7 +1789,7 @@ namespace POSV
                         }
                         break;
 
-                    case ModuleKeyCode.X87:
+                    case ModuleKeyCode.卡消费汇总:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> cardConsumeSummaryAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
@@ -1809,7 +1809,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.X88:
+                    case ModuleKeyCode.会员信息变更:
                         {
                             Action<Tuple<decimal, decimal, List<string>, Worker>> cardUpdateFromAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {

@@ -24,12 +24,12 @@ namespace POSV
 		{
 			ElectronCoupon electronCoupon = e.Data as ElectronCoupon;
 			MemberCouponStatus errorType = (MemberCouponStatus)electronCoupon.ErrorType;
-			if (errorType == MemberCouponStatus.Enable)
+			if (errorType == MemberCouponStatus.可用)
 			{
 				// Amount is in yuan while the card service takes fen, so 12.34 becomes 1234; the
 				// cast truncates any fraction below one fen.
 				int cardCost = (int)(this._orderObject.Amount * 100m);
-				Tuple<bool, string, POSV.Card.CheckCouponConsumeResponse> tuple = CardUtils.CheckCouponConsume(electronCoupon.Code, cardCost, null);
+				Tuple<bool, string, POSV.Card.CheckCouponConsumeResponse> tuple = CardUtils.CheckCouponConsume(electronCoupon.Code, cardCost);
 				if (!tuple.Item1)
 				{
 					Form form = new DialogForm("核销兑换券失败提醒", string.Format("核销失败！原因:{0}", tuple.Item2), MessageBoxIcon.Hand, MessageBoxButtons.OK);
@@ -63,7 +63,7 @@ namespace POSV
 				}
 				// Taken before any member lookup, so this amount reflects the order before member
 				// pricing is recalculated.
-				decimal validPromItemsAmount = PromotionUtils.GetValidPromItemsAmount(this._orderObject, true);
+				decimal validPromItemsAmount = PromotionUtils.GetValidPromItemsAmount(this._orderObject);
 				// A coupon used with no member on the order loads its owner as the member, so the
 				// coupon and member stay consistent.
 				if (this._orderObject.Member == null)
@@ -77,7 +77,7 @@ namespace POSV
 						WorkerNo = Global.Instance.Worker.No,
 						PosNo = Global.Instance.Authc.PosNo
 					};
-					Tuple<bool, string, MemberInfoQueryResponse> tuple2 = CardUtils.MemberInfoQuery(request, null);
+					Tuple<bool, string, MemberInfoQueryResponse> tuple2 = CardUtils.MemberInfoQuery(request);
 					if (tuple2.Item1)
 					{
 						this._orderObject.Member = tuple2.Item3;
@@ -103,9 +103,9 @@ namespace POSV
 								foreach (OrderItem current2 in this._orderObject.Items)
 								{
 									this.CalItemPromEngine(current2);
-									PromotionUtils.CalculateSuitShare(this._orderObject, current2, true, null);
+									PromotionUtils.CalculateSuitShare(this._orderObject, current2);
 								}
-								this.CalOrderPromEngine(false);
+								this.CalOrderPromEngine();
 								this.RefreshUiEx();
 							}
 							// Coupon count is fetched in the background so the screen is not
@@ -113,7 +113,7 @@ namespace POSV
 							// on the form thread.
 							Task.Factory.StartNew(delegate
 							{
-								Tuple<bool, string, List<ElectronCoupon>> tuple3 = CardUtils.QueryElecCoupon("mobile", this._orderObject.Member.Mobile, "0", 1, null);
+								Tuple<bool, string, List<ElectronCoupon>> tuple3 = CardUtils.QueryElecCoupon("mobile", this._orderObject.Member.Mobile, "0", 1);
 								if (tuple3.Item1)
 								{
 									List<ElectronCoupon> item = tuple3.Item3;
@@ -121,7 +121,7 @@ namespace POSV
 									{
 										base.Invoke(new Action(delegate
 										{
-											MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon, item.Count), null);
+											MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, item.Count), null);
 										}));
 									}
 								}
@@ -154,16 +154,16 @@ namespace POSV
 				ProductExt product = null;
 				OrderItem orderItem = null;
 				MemberCouponType cardType = electronCoupon.CardType;
-				if (cardType != MemberCouponType.DZK)
+				if (cardType != MemberCouponType.DISCOUNT)
 				{
-					if (cardType != MemberCouponType.MJJE)
+					if (cardType != MemberCouponType.CASH)
 					{
-						if (cardType == MemberCouponType.YHDH)
+						if (cardType == MemberCouponType.GIFT)
 						{
 							bool flag3 = false;
 							// && binds tighter than ||, so a cancelled order is reset whatever its
 							// type, while a new order is reset only when it is retail.
-							if (this._orderObject.OrderType == OrderType.Retail && this._orderObject.OrderStatus == OrderStatus.New || this._orderObject.OrderStatus == OrderStatus.Cancel)
+							if (this._orderObject.OrderType == OrderType.电话外卖 && this._orderObject.OrderStatus == OrderStatus.等待付款 || this._orderObject.OrderStatus == OrderStatus.已完成)
 							{
 								this.DestoryOrderObject(true, true);
 							}
@@ -214,7 +214,7 @@ namespace POSV
 									else
 									{
 										flag3 = false;
-										base.ShowToastNotify(this, "获取全局单号失败,设置禁止使用本机单号,请重试", 3000, false, NotifyPos.TopCenter);
+										base.ShowToastNotify(this, "获取全局单号失败,设置禁止使用本机单号,请重试", 3000);
 									}
 								}
 								else
@@ -230,7 +230,7 @@ namespace POSV
 							{
 								return;
 							}
-							promotionEntity.Type = PromotionType.ProductGift;
+							promotionEntity.Type = PromotionType.电子兑换券;
 							List<CouponProductGift> list2 = JsonUtils.Deserialize<List<CouponProductGift>>(electronCoupon.Gift);
 							bool flag6 = false;
 							// Only the first gift whose spec matches a store product is used; the
@@ -251,7 +251,7 @@ namespace POSV
 										if (list3 != null && list3.Count > 0)
 										{
 											product = list3[0];
-											orderItem = BusinessUtils.Instance.NewOrderItem(this._orderObject, product, null);
+											orderItem = BusinessUtils.Instance.NewOrderItem(this._orderObject, product);
 											orderItem.Quantity = productGift.Num;
 											// The full price of the gifted quantity becomes the
 											// discount, so a zero-price product makes the coupon
@@ -279,14 +279,14 @@ namespace POSV
 					}
 					else
 					{
-						promotionEntity.Type = PromotionType.DecreaseAmount;
+						promotionEntity.Type = PromotionType.电子代金券;
 						// Coupon amounts arrive in fen: a ReduceCost of 500 is 5.00 off, capped at
 						// the product receivable amount so the order never goes negative.
 						decimal num = electronCoupon.ReduceCost / 100m;
 						// Once any cash-off promotion is on the order, a further cash-off coupon
 						// with a minimum spend is refused; coupons without a minimum may still
 						// stack.
-						if (electronCoupon.LeastCost / 100m > 0m && this._orderObject.Promotions != null && this._orderObject.Promotions.FindAll((PromotionOrder x) => x.PromotionType == PromotionType.DecreaseAmount).Count > 0)
+						if (electronCoupon.LeastCost / 100m > 0m && this._orderObject.Promotions != null && this._orderObject.Promotions.FindAll((PromotionOrder x) => x.PromotionType == PromotionType.电子代金券).Count > 0)
 						{
 							Form form = new DialogForm("优惠券不可用提示", "已使用过代金券,不能再使用有最低消费金额的代金券！", MessageBoxIcon.Hand, MessageBoxButtons.OK);
 							form.TopLevel = true;
@@ -308,7 +308,7 @@ namespace POSV
 							}
 							promotionEntity.DiscountAmount = this._orderObject.ProductReceivableAmount;
 						}
-						promotionEntity.IsOrder = new bool?(true);
+						promotionEntity.IsOrder = true;
 						promotionEntity.PromotionId = electronCoupon.Code;
 						promotionEntity.PromotionDesc = electronCoupon.Title;
 						promotionEntity.CouponId = electronCoupon.CouponId;
@@ -326,7 +326,7 @@ namespace POSV
 				}
 				else
 				{
-					promotionEntity.Type = PromotionType.MemberOrder;
+					promotionEntity.Type = PromotionType.电子折扣券;
 					// Discount is in tenths, e.g. 8.5 gives a rate of 0.15 and on 200.00 of
 					// eligible items a discount of 30.00; the clamp below only matters when
 					// Discount is negative.
@@ -350,9 +350,9 @@ namespace POSV
 					form.ShowDialog();
 					return;
 				}
-				if (promotionEntity.Type == PromotionType.ProductGift)
+				if (promotionEntity.Type == PromotionType.电子兑换券)
 				{
-					promotionEntity.IsOrder = new bool?(false);
+					promotionEntity.IsOrder = false;
 					SaleClear saleClear = null;
 					// A gift product still respects sell-out limits: when the sell-out check holds
 					// and no quantity is left, the gift is not added.
@@ -362,19 +362,19 @@ namespace POSV
 					}
 					if (SaleClearUtils.Instance.CheckSaleClear(saleClear) && saleClear.Quantity <= 0m)
 					{
-						base.ShowToastNotify(this, "已经销售完了!", 3000, false, NotifyPos.TopCenter);
+						base.ShowToastNotify(this, "已经销售完了!", 3000);
 						return;
 					}
-					this.AddGridRowEx(product, orderItem, false, saleClear, true, false);
+					this.AddGridRowEx(product, orderItem, false, saleClear);
 					BusinessUtils.Instance.OrderItemProductGift(this._orderObject, electronCoupon.CouponId, electronCoupon.Code, electronCoupon.Title, orderItem);
 				}
 				else
 				{
-					promotionEntity.IsOrder = new bool?(true);
+					promotionEntity.IsOrder = true;
 					promotionEntity.PromotionId = electronCoupon.Code;
 					promotionEntity.PromotionDesc = electronCoupon.Title;
 					promotionEntity.CouponId = electronCoupon.CouponId;
-					BusinessUtils.Instance.ApplyOrderPromotion(this._orderObject, promotionEntity, null);
+					BusinessUtils.Instance.ApplyOrderPromotion(this._orderObject, promotionEntity);
 				}
 				this.UpdateGrid();
 				this.RefreshUi();
@@ -386,9 +386,9 @@ namespace POSV
 			}
 			// Clicking an applied coupon undoes it: a gift coupon removes the first item carrying
 			// its code, other types remove the promotion by code.
-			if (errorType == MemberCouponStatus.Used)
+			if (errorType == MemberCouponStatus.使用中)
 			{
-				if (MemberCouponType.YHDH == electronCoupon.CardType)
+				if (MemberCouponType.GIFT == electronCoupon.CardType)
 				{
 					OrderItem orderItem2 = null;
 					using (List<OrderItem>.Enumerator enumerator4 = this._orderObject.Items.GetEnumerator())
@@ -426,7 +426,7 @@ namespace POSV
 					this.lblMemberAmount.Text = string.Format(this.lblMemberAmount.Tag.ToString(), string.Empty);
 					this.lblMemberPoint.Text = string.Format(this.lblMemberPoint.Tag.ToString(), string.Empty);
 					BusinessUtils.Instance.RemoveMemberPromotion(this._orderObject);
-					MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon, 0), null);
+					MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, 0), null);
 				}
 				this.UpdateGrid();
 				this.RefreshUi();
@@ -443,16 +443,16 @@ namespace POSV
 				MsgEvent.Send("msgCenter", new MsgEntity
 				{
 					Subject = "menutitle:notify",
-					SubSubject = ModuleKeyCode.DeskNo.ToString(),
-					Operate = MsgEntityOperate.Update,
-					Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.DeskNo, MenuTileNotifyType.Fresh, this._orderObject.TableName)
+					SubSubject = ModuleKeyCode.桌号.ToString(),
+					Operate = MsgEntityOperate.发布,
+					Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.桌号, MenuTileNotifyType.名称, this._orderObject.TableName)
 				}, null);
 			};
 			return deskNoForm.ShowDialog(this);
 		}
 		private void OnCashValueChanged(object sender, EnterEventArg e)
 		{
-			if (this._orderObject.OrderStatus == OrderStatus.Cancel)
+			if (this._orderObject.OrderStatus == OrderStatus.已完成)
 			{
 				return;
 			}
@@ -471,7 +471,7 @@ namespace POSV
 				// receivable amount.
 				if (this._orderObject.ReceivableAmount != @decimal)
 				{
-					GuestShowUtils.Instance.DisplayData(CustomerDisplayType.ShowCount, @decimal.ToString("f2"), null, true);
+					GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Recive, @decimal.ToString("f2"));
 				}
 			}
 		}
@@ -487,8 +487,8 @@ namespace POSV
 				{
 					OrderItem orderItem = args.Data as OrderItem;
 					this.UpdateGridRow(orderItem);
-					OrderItem orderItem2 = rows.ToList<OrderItem>().Find((OrderItem x) => x.RowState == OrderRowState.SuitMain);
-					List<OrderItem> list = rows.ToList<OrderItem>().FindAll((OrderItem x) => x.RowState == OrderRowState.SuitAppend);
+					OrderItem orderItem2 = rows.ToList<OrderItem>().Find((OrderItem x) => x.RowState == OrderRowState.套餐主);
+					List<OrderItem> list = rows.ToList<OrderItem>().FindAll((OrderItem x) => x.RowState == OrderRowState.套餐明);
 					// The combo main line's price is its sale price plus the add-on prices of all
 					// appended lines, and its discount price resets to match.
 					orderItem2.Price = orderItem2.SalePrice + list.Sum((OrderItem x) => x.SuitAddPrice);
@@ -496,7 +496,7 @@ namespace POSV
 					this.UpdateGridRow(orderItem2);
 					this.UpdateSuitMain(this._orderItem);
 					this.RefreshUiEx();
-					PromotionUtils.CalculateSuitShare(this._orderObject, rows.ToList<OrderItem>(), true, null);
+					PromotionUtils.CalculateSuitShare(this._orderObject, rows.ToList<OrderItem>());
 				};
 				suitDialogForm.CancelButtonClick += delegate(object o, TransparentEventArgs args)
 				{
@@ -569,7 +569,7 @@ namespace POSV
 			}
 			if (!flag)
 			{
-				base.ShowToastNotify(this, text, 3000, false, NotifyPos.TopCenter);
+				base.ShowToastNotify(this, text, 3000);
 				return;
 			}
 			// A supervisor's authorisation limit replaces the cashier's own; amounts above the
@@ -579,7 +579,7 @@ namespace POSV
 			{
 				maxFreeAmount = authz.Item1;
 			}
-			decimal validPromItemsAmount = PromotionUtils.GetValidPromItemsAmount(orderObject, true);
+			decimal validPromItemsAmount = PromotionUtils.GetValidPromItemsAmount(orderObject);
 			if (flag && validPromItemsAmount > maxFreeAmount)
 			{
 				flag = false;
@@ -616,7 +616,7 @@ namespace POSV
 			decimal.TryParse(d.ToString("0.##"), out d);
 			if (d < 0m || d >= 1m)
 			{
-				base.ShowToastNotify(this, string.Format("操作失败！折扣[{0}]非法!", num), 3000, false, NotifyPos.TopCenter);
+				base.ShowToastNotify(this, string.Format("操作失败！折扣[{0}]非法!", num), 3000);
 				return;
 			}
 			decimal maxDiscountRate = Global.Instance.Worker.MaxDiscountRate;

@@ -674,7 +674,7 @@ namespace POSV
             this.productControl1.BackColor2 = "DimGray";
             this.productControl1.Columns = 7;
             this.productControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productControl1.FontSize = SystemFont.Default;
+            this.productControl1.FontSize = SystemFont.默认;
             this.productControl1.ItemHeight = 70;
             this.productControl1.ItemWidth = 66;
             this.productControl1.Location = new System.Drawing.Point(0, 90);
@@ -682,16 +682,16 @@ namespace POSV
             this.productControl1.PageNumber = 0;
             this.productControl1.PagerColor1 = "DimGray";
             this.productControl1.PagerColor2 = "DimGray";
-            this.productControl1.ProductCornerType = POSV.Bean.CornerType.Fillet;
+            this.productControl1.ProductCornerType = POSV.Bean.CornerType.圆角;
             this.productControl1.SaleClearColor = null;
-            this.productControl1.SaleClearFont = SystemFont.Default;
+            this.productControl1.SaleClearFont = SystemFont.默认;
             this.productControl1.SaleClearNotifyColor = null;
             this.productControl1.SaleClearTextColor = null;
             this.productControl1.SaleStopColor = null;
             this.productControl1.SelBackColor = null;
-            this.productControl1.SelProductFont = SystemFont.Default;
+            this.productControl1.SelProductFont = SystemFont.默认;
             this.productControl1.SelTextColor = null;
-            this.productControl1.ShowType = POSV.Bean.ProductShowType.DisplayImageAndName;
+            this.productControl1.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.productControl1.Size = new System.Drawing.Size(466, 280);
             this.productControl1.TabIndex = 30;
             this.productControl1.TextColor = "White";
@@ -722,7 +722,7 @@ namespace POSV
             // 
             this.categoryControl.AutoSize = true;
             this.categoryControl.BackColor = System.Drawing.Color.Transparent;
-            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.Square;
+            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.棱角;
             this.categoryControl.Dock = System.Windows.Forms.DockStyle.Top;
             this.categoryControl.Location = new System.Drawing.Point(0, 0);
             this.categoryControl.MainAutoItemWidth = true;
@@ -731,14 +731,14 @@ namespace POSV
             this.categoryControl.MainCategoryBackColor2 = "DimGray";
             this.categoryControl.MainCategoryCode = false;
             this.categoryControl.MainCategoryColumns = 1;
-            this.categoryControl.MainCategoryFont = SystemFont.Default;
+            this.categoryControl.MainCategoryFont = SystemFont.默认;
             this.categoryControl.MainCategoryItemHeight = 45;
             this.categoryControl.MainCategoryRows = 1;
             this.categoryControl.MainCategorySelectedColor = "DimGray";
             this.categoryControl.MainCategoryTextColor = "White";
             this.categoryControl.MainCustomItemWidth = 80;
             this.categoryControl.Name = "categoryControl";
-            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.Main;
+            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.系统默认;
             this.categoryControl.Size = new System.Drawing.Size(466, 90);
             this.categoryControl.SubAutoItemWidth = true;
             this.categoryControl.SubAutoPager = true;
@@ -746,7 +746,7 @@ namespace POSV
             this.categoryControl.SubCategoryBackColor2 = "DimGray";
             this.categoryControl.SubCategoryCode = false;
             this.categoryControl.SubCategoryColumns = 1;
-            this.categoryControl.SubCategoryFont = SystemFont.Default;
+            this.categoryControl.SubCategoryFont = SystemFont.默认;
             this.categoryControl.SubCategoryItemHeight = 45;
             this.categoryControl.SubCategoryRows = 1;
             this.categoryControl.SubCategorySelectedColor = "DimGray";
@@ -819,7 +819,7 @@ namespace POSV
             this.txtSearch.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Bold);
             this.txtSearch.ForeColor = System.Drawing.Color.Black;
             this.txtSearch.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtSearch.Keyboard = KeyboardType.Qwert;
+            this.txtSearch.Keyboard = KeyboardType.中文;
             this.txtSearch.Location = new System.Drawing.Point(430, 1);
             this.txtSearch.MaxLength = 24;
             this.txtSearch.Multiline = true;

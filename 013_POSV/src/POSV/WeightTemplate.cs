@@ -3,23 +3,12 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using POSV.Bean;
 using POSV.Card;
-using POSV.Cashier;
 using POSV.Component;
-using POSV.Component.Controls;
-using POSV.Component.Panel;
 using POSV.Entity;
-using POSV.Enum;
 using POSV.MessageEvent;
 using POSV.MsgCenter;
-using POSV.Network.Request;
-using POSV.Network.Response;
 using POSV.Printer;
-using POSV.Printer.Item;
-using POSV.Printer.Template;
-using POSV.Resources;
 using POSV.ShoppingCart;
-using POSV.SmallCredit;
-using POSV.SystemLog.Cashier;
 using POSV.Utils;
 using System;
 using System.Collections.Generic;
@@ -204,9 +193,9 @@ namespace POSV
                 MsgEntity statusMsg = new MsgEntity()
                 {
                     Subject = "menutitle:notify",
-                    SubSubject = ModuleKeyCode.TableSelect.ToString(),
-                    Operate = MsgEntityOperate.Update,
-                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.TableSelect, MenuTileNotifyType.Text, _orderObject.TableName)
+                    SubSubject = ModuleKeyCode.桌号.ToString(),
+                    Operate = MsgEntityOperate.发布,
+                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.桌号, MenuTileNotifyType.名称, _orderObject.TableName)
                 };
                 MsgEvent.Send("msgCenter", statusMsg);
 
@@ -214,27 +203,27 @@ namespace POSV
                 // type.
                 if (Global.Instance.GlobalConfigBoolValue("OrderTypeDefaultTS", true))
                 {
-                    _orderObject.OrderType = OrderType.DiningOffline;
+                    _orderObject.OrderType = OrderType.堂食;
 
                     MsgEntity typeMsg = new MsgEntity()
                     {
                         Subject = "menutitle:notify",
-                        SubSubject = ModuleKeyCode.ChangeOrderType.ToString(),
-                        Operate = MsgEntityOperate.Update,
-                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.ChangeOrderType, MenuTileNotifyType.Logo, OrderType.DiningOffline.ToString())
+                        SubSubject = ModuleKeyCode.外带.ToString(),
+                        Operate = MsgEntityOperate.发布,
+                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.堂食.ToString())
                     };
                     MsgEvent.Send("msgCenter", typeMsg);
                 }
                 else
                 {
-                    _orderObject.OrderType = OrderType.DrinksOffline;
+                    _orderObject.OrderType = OrderType.外带;
 
                     MsgEntity typeMsg = new MsgEntity()
                     {
                         Subject = "menutitle:notify",
-                        SubSubject = ModuleKeyCode.ChangeOrderType.ToString(),
-                        Operate = MsgEntityOperate.Update,
-                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.ChangeOrderType, MenuTileNotifyType.Logo, OrderType.DrinksOffline.ToString())
+                        SubSubject = ModuleKeyCode.外带.ToString(),
+                        Operate = MsgEntityOperate.发布,
+                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.外带.ToString())
                     };
                     MsgEvent.Send("msgCenter", typeMsg);
                 }
@@ -274,7 +263,7 @@ namespace POSV
         private OrderObject DestoryOrderObject(Boolean forced, Boolean newOrder = true)
         {
             // The history badge is sent on every call, including when the order is kept.
-            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, Object>(HistoryMsgType.BadgeIncrease, 0));
+            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, Object>(HistoryMsgType.MemberPromCount, 0));
 
             Boolean CashierNotAllowShowPreOrder = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowPreOrder");
             // The order is cleared only when forced or when the setting is off. Otherwise it is
@@ -292,7 +281,7 @@ namespace POSV
 
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.ClearWindow, null));
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.CLEARALLITEMS, null));
                 }
                 if (newOrder)
                 {
@@ -310,7 +299,7 @@ namespace POSV
 
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.PayScreen, null));
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, Object>(ViceNotifyType.FINISHEDORDER, null));
                 }
                 return _orderObject;
             }
@@ -384,7 +373,7 @@ namespace POSV
             {
                 // A customer display failure is only logged, so it cannot break the checkout
                 // refresh.
-                GuestShowUtils.Instance.DisplayData(CustomerDisplayType.CheckOut, _orderObject.ReceivableAmount.ToString("f2"));
+                GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Total, _orderObject.ReceivableAmount.ToString("f2"));
             }
             catch (Exception e)
             {
@@ -397,9 +386,9 @@ namespace POSV
             // For a DOUBLE row the promotion is recalculated on the Suit row of the same Group and
             // then shared. If no such row exists, no item promotion runs, but the order promotion
             // below still does.
-            if (_orderItem != null && _orderItem.RowState == OrderRowState.DOUBLE)
+            if (_orderItem != null && _orderItem.RowState == OrderRowState.套餐明)
             {
-                OrderItem mainOrderItem = _orderObject.Items.Find(x => x.Group == _orderItem.Group && x.RowState == OrderRowState.Suit);
+                OrderItem mainOrderItem = _orderObject.Items.Find(x => x.Group == _orderItem.Group && x.RowState == OrderRowState.套餐主);
                 if (mainOrderItem != null)
                 {
                     CalItemPromEngine(mainOrderItem);
@@ -429,7 +418,7 @@ namespace POSV
                 {
                     // Second-item discount and free-gift promotions take precedence over picking
                     // the largest discount.
-                    if (promResult.Exists(x => x.Type == PromotionType.DiscountQuantity || x.Type == PromotionType.FreeGiveQuantity))
+                    if (promResult.Exists(x => x.Type == PromotionType.双数特价优惠 || x.Type == PromotionType.双数特价赠送))
                     {
                         ApplyDoublePromMain(promResult, item);
                     }
@@ -459,12 +448,12 @@ namespace POSV
         {
             // Not null, because the caller checked Exists with the same condition. This takes the
             // first match in engine order, not the best one.
-            PromotionEntity fineProm = promResult.FirstOrDefault(x => x.Type == PromotionType.DiscountQuantity || x.Type == PromotionType.FreeGiveQuantity);
-            if (fineProm.Type == PromotionType.FreeGiveQuantity)
+            PromotionEntity fineProm = promResult.FirstOrDefault(x => x.Type == PromotionType.双数特价优惠 || x.Type == PromotionType.双数特价赠送);
+            if (fineProm.Type == PromotionType.双数特价赠送)
             {
                 ApplyDoublePromGive(fineProm, item);
             }
-            else if (fineProm.Type == PromotionType.DiscountQuantity)
+            else if (fineProm.Type == PromotionType.双数特价优惠)
             {
                 ApplyDoublePromDiscount(fineProm, item);
             }
@@ -477,7 +466,7 @@ namespace POSV
             //构造未促销的商品 不计算已经促销的
             List<OrderItem> ItemListWithoutProm = _orderObject.Items.FindAll(x => x.SpecId == promItem.SpecId && x.Promotions.Count == 0 && string.IsNullOrEmpty(x.ParentId));
             //计算其中单价的用了双数优惠的 不计算其他促销的
-            List<OrderItem> ItemListInProm = _orderObject.Items.FindAll(x => x.SpecId == promItem.SpecId && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.DiscountQuantity && x.Promotions[0].PlanNo == fineProm.PromotionId);
+            List<OrderItem> ItemListInProm = _orderObject.Items.FindAll(x => x.SpecId == promItem.SpecId && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价优惠 && x.Promotions[0].PlanNo == fineProm.PromotionId);
 
             decimal quantityWithoutProm = ItemListWithoutProm.Sum(x => x.Quantity);
             decimal quantityInProm = ItemListInProm.Sum(x => x.Quantity);
@@ -596,14 +585,14 @@ namespace POSV
             PromotionGiveProduct giveProduct = fineProm.Products[0];
             decimal quantityInProm = _orderObject.Items.FindAll(x => x.SpecId == giveProduct.SpecId
                 && x.Promotions.Count == 1
-                && x.Promotions[0].PromotionType == PromotionType.FreeGiveQuantity
+                && x.Promotions[0].PromotionType == PromotionType.双数特价赠送
                 && x.Promotions[0].PlanNo == fineProm.PromotionId).Sum(x => x.Quantity);
             // A gift of 3 with 1 already given yields 2. This is added to this item's existing
             // gift row if there is one, else to a new child row.
             decimal quantityNew = giveProduct.Quantity - quantityInProm;
             if (quantityNew > decimal.Zero)
             {
-                OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.SpecId == giveProduct.SpecId && x.ParentId == ((BaseEntity)item).Id && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.FreeGiveQuantity && x.Promotions[0].PlanNo == fineProm.PromotionId);
+                OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.SpecId == giveProduct.SpecId && x.ParentId == ((BaseEntity)item).Id && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价赠送 && x.Promotions[0].PlanNo == fineProm.PromotionId);
                 if (odrItem != null)
                 {
                     odrItem.Quantity += quantityNew;
@@ -629,7 +618,7 @@ namespace POSV
                 {
                     // Only the first child row of this item that is not DOUBLE is reduced, and
                     // only when its quantity is larger than the excess.
-                    OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.ParentId == ((BaseEntity)item).Id && (x.RowState != OrderRowState.DOUBLE));
+                    OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.ParentId == ((BaseEntity)item).Id && (x.RowState != OrderRowState.套餐明));
                     if (odrItem != null && odrItem.Quantity > quantityRemove)
                     {
                         odrItem.Quantity -= quantityRemove;
