@@ -569,7 +569,7 @@ namespace POSV
             {
                 string permissionCode = "10007";
                 bool bPower = true;
-                bool autoLock = Global.Instance.GlobalConfigBoolValue(CashierParamEnum.CashierAutoLockDisable.ToString(), false);
+                bool autoLock = Global.Instance.GlobalConfigBoolValue(CashierParamEnum.CashierAutoLockDisable.ToString(), false) || Global.Instance.HasPermission(permissionCode);
                 if (bPower && autoLock == false)
                 {
                     this.ShowToastNotify(this, "您没有多规格选择权限!");
@@ -740,7 +740,7 @@ namespace POSV
                     {
                         string permissionCode = "10003";
                         bool bPower = true;
-                        bool autoLock = Global.Instance.GlobalConfigBoolValue(CashierParamEnum.CashierAutoLockDisable.ToString(), false);
+                        bool autoLock = Global.Instance.GlobalConfigBoolValue(CashierParamEnum.CashierAutoLockDisable.ToString(), false) || Global.Instance.HasPermission(permissionCode);
                         if (bPower && autoLock == false)
                         {
                             this.ShowToastNotify(this, "您没有修改数量权限!");

@@ -22,10 +22,10 @@ namespace POSV
         /// <param name="permissionCode">菜单按钮权限码</param>
         private void MenuAction(object sender, int index, string keyCode, object keyData, string permissionCode)
         {
-            // Every editing case below runs only when this setting is true. While it is false,
-            // each of them shows the no-permission toast and stops, except give, zero and tare,
-            // which never read it.
-            var globalCashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // Every editing case below runs only for a worker with the right, or when this setting
+            // (approval on missing rights) is true. Otherwise each of them shows the no-permission
+            // toast and stops, except give, zero and tare, which never read it.
+            var globalCashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
             ModuleKeyCode parseResult;
             // The return value is ignored. If keyCode does not parse, parseResult keeps the enum's
             // zero value, and the switch takes whichever case has that value, or the default

@@ -54,9 +54,9 @@ namespace POSV
             // the finally block that resets this flag.
             this.isDoubleHit = true;
 
-            // This is read once for the whole click. The X51 and O4 branches continue only when
-            // the CashierAutoLockDisable setting is true.
-            var isCloseCashier = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // This is read once for the whole click. The give and sale-clear branches continue only
+            // for an operator with the key's right or when CashierAutoLockDisable is true.
+            var isCloseCashier = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(e.PermissionCode);
             try
             {
                 // Every key is validated against the current order and item before any dispatch.
@@ -1229,7 +1229,7 @@ namespace POSV
                         break;    
                 //折让
                 case ModuleKeyCode.整单折扣:    case ModuleKeyCode.单品折扣: 
-                        // X6 and X7 share one handler. ProcessDiscount receives keyCode to tell
+                        // 整单折扣 and 单品折扣 share one handler. ProcessDiscount receives keyCode to tell
                         // them apart.
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
@@ -1282,7 +1282,7 @@ namespace POSV
                 case ModuleKeyCode.单品立减:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
-                            // X31 and XP32 use the same ProcessErect call and are told apart by
+                            // 单品立减 and 整单立减 use the same ProcessErect call and are told apart by
                             // keyCode and the menu.
                             ProcessErect(keyCode, e.ModuleMenu, this._orderObject, this._orderItem, e.PermissionCode, null);
                         }
