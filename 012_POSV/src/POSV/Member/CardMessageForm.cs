@@ -278,8 +278,8 @@ namespace POSV.Member
             this.cardListTable.PrimaryGrid.DefaultRowHeight = 35;
             this.cardListTable.PrimaryGrid.MultiSelect = false;
             this.cardListTable.PrimaryGrid.SelectionGranularity = SelectionGranularity.Row;
-            string[,] columns = { { "CardNo", "卡号", "cardNo", "150" }, { "CardStatus", "状态", "cardStatus", "60" }, { "CardTypeName", "卡类型名称", "cardTypeName", "110" },
-                { "FaceNo", "卡面号", "faceNo", "110" }, { "TotalAmount", "总余额", "totalAmount", "70" }, { "TotalPoint", "总积分", "totalPoint", "70" } };
+            string[,] columns = { { "CardNo", "卡号", "cardNo", "140" }, { "CardStatus", "状态", "cardStatus", "60" }, { "CardTypeName", "卡类型名称", "cardTypeName", "90" },
+                { "FaceNo", "卡面号", "faceNo", "100" }, { "TotalAmount", "总余额", "totalAmount", "70" }, { "TotalPoint", "总积分", "totalPoint", "70" } };
             for (int i = 0; i < columns.GetLength(0); i++)
             {
                 this.cardListTable.PrimaryGrid.Columns.Add(new GridColumn { DataPropertyName = columns[i, 0], HeaderText = columns[i, 1], Name = columns[i, 2], Width = int.Parse(columns[i, 3]) });
@@ -306,7 +306,7 @@ namespace POSV.Member
             this.bottomPanel.Controls.Add(this.lblInfo);
 
             this.BackColor = Color.White;
-            this.ClientSize = new Size(587, 476);
+            this.ClientSize = new Size(587, 436);
             this.Controls.Add(this.buttonPanel);
             this.Controls.Add(this.cardListTable);
             this.Controls.Add(this.infoPanel);

@@ -72,6 +72,7 @@ namespace POSV.Member
             bottomPanel.Style.BackColor1.ColorSchemePart = eColorSchemePart.PanelBackground;
             bottomPanel.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
             BackColor = Color.White;
+            StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(429, _top + 65);
             Controls.Add(bottomPanel);
             Controls.Add(controlBox);
@@ -81,8 +82,8 @@ namespace POSV.Member
 
         protected void AddRow(string caption, string value)
         {
-            Controls.Add(NewLabel(caption, 13, 110));
-            Controls.Add(NewLabel(value, 125, 290));
+            Controls.Add(NewLabel(caption, 13, 120));
+            Controls.Add(NewLabel(value, 135, 280));
             _top += 36;
             ClientSize = new Size(429, _top + 65);
         }
