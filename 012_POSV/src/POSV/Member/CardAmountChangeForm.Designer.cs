@@ -375,7 +375,7 @@ namespace POSV.Member
             // 
             // gridColumn2
             // 
-            this.gridColumn2.DataPropertyName = "TypeCn";
+            this.gridColumn2.DataPropertyName = "TypeName";
             this.gridColumn2.HeaderText = "业务类型";
             this.gridColumn2.Name = "typeCn";
             // 
