@@ -80,5 +80,7 @@ namespace POSV.Card
     [Serializable]
     public class WeixinBindCardResponse
     {
+        [JsonProperty(PropertyName = "url")]
+        public string Url { get; set; }
     }
 }
