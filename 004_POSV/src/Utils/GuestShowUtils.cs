@@ -99,17 +99,14 @@ namespace POSV.Utils
                 {
                     return;
                 }
-                SerialPort sp = new SerialPort();
+                // 经SerialPortExtension收发:Mono的SerialPort打不开伪终端
+                SerialPortExtension sp = new SerialPortExtension();
                 try
                 {
-                    sp.PortName = spPortName;
-                    sp.BaudRate = spBaudRate;
-                    sp.StopBits = spStopBits;
-                    sp.DataBits = spDataBits;
-                    sp.Open();
+                    sp.Open(spPortName, spBaudRate.ToString(), spDataBits.ToString(), ((int)spStopBits).ToString(), "0", "None");
 
                     // Sends 0x0C followed by the port's newline before each command.
-                    sp.WriteLine(((char)0x0c).ToString());
+                    sp.Send(Encoding.ASCII.GetBytes(((char)0x0c).ToString() + "\n"));
 
                     string command = string.Empty;
                     switch (displayType)
@@ -130,7 +127,7 @@ namespace POSV.Utils
                             command = param.Parameter.ChangeLightCmd;
                             break;
                     }
-                    sp.WriteLine(ParseEscPosCommand(command));
+                    sp.Send(Encoding.ASCII.GetBytes(ParseEscPosCommand(command) + "\n"));
 
                     if (!string.IsNullOrEmpty(data) && !string.IsNullOrEmpty(param.Parameter.R1DisplayCmd))
                     {
@@ -142,7 +139,7 @@ namespace POSV.Utils
                             // For "27,81,65,d,13" the bytes 27,81,65 come before the data and 13
                             // after it.
                             string cmd = ParseEscPosCommand(cmds[0]) + data + ParseEscPosCommand(cmds[1]);
-                            sp.Write(cmd);
+                            sp.Send(Encoding.ASCII.GetBytes(cmd));
                         }
                     }
                     sp.Close();
