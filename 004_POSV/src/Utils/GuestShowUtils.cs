@@ -1,9 +1,11 @@
 using POSV.Bean;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace POSV.Utils
@@ -13,6 +15,7 @@ namespace POSV.Utils
         static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();       
         static bool enableKx = false;
       
+        static readonly object portLock = new object();
         static GuestShowUtils _instance;
         public static GuestShowUtils Instance
         {
@@ -99,14 +102,30 @@ namespace POSV.Utils
                 {
                     return;
                 }
-                // 经SerialPortExtension收发:Mono的SerialPort打不开伪终端
-                SerialPortExtension sp = new SerialPortExtension();
+                SerialPort sp = new SerialPort();
+                Stream port = null;
+                // 一次只写一条:Windows上串口独占,这里排队
+                Monitor.Enter(portLock);
                 try
                 {
-                    sp.Open(spPortName, spBaudRate.ToString(), spDataBits.ToString(), ((int)spStopBits).ToString(), "0", "None");
+                    sp.PortName = spPortName;
+                    sp.BaudRate = spBaudRate;
+                    sp.StopBits = spStopBits;
+                    sp.DataBits = spDataBits;
+                    try
+                    {
+                        sp.Open();
+                        port = sp.BaseStream;
+                    }
+                    catch (IOException) when (File.Exists(spPortName))
+                    {
+                        // 伪终端(socat)没有DTR/RTS信号线,Mono的SerialPort打不开,按设备文件直接写
+                        port = new FileStream(spPortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+                    }
+                    Action<string> write = text => { var bytes = Encoding.ASCII.GetBytes(text); port.Write(bytes, 0, bytes.Length); port.Flush(); };
 
                     // Sends 0x0C followed by the port's newline before each command.
-                    sp.Send(Encoding.ASCII.GetBytes(((char)0x0c).ToString() + "\n"));
+                    write(((char)0x0c).ToString() + sp.NewLine);
 
                     string command = string.Empty;
                     switch (displayType)
@@ -127,7 +146,7 @@ namespace POSV.Utils
                             command = param.Parameter.ChangeLightCmd;
                             break;
                     }
-                    sp.Send(Encoding.ASCII.GetBytes(ParseEscPosCommand(command) + "\n"));
+                    write(ParseEscPosCommand(command) + sp.NewLine);
 
                     if (!string.IsNullOrEmpty(data) && !string.IsNullOrEmpty(param.Parameter.R1DisplayCmd))
                     {
@@ -139,7 +158,7 @@ namespace POSV.Utils
                             // For "27,81,65,d,13" the bytes 27,81,65 come before the data and 13
                             // after it.
                             string cmd = ParseEscPosCommand(cmds[0]) + data + ParseEscPosCommand(cmds[1]);
-                            sp.Send(Encoding.ASCII.GetBytes(cmd));
+                            write(cmd);
                         }
                     }
                     sp.Close();
@@ -154,6 +173,8 @@ namespace POSV.Utils
                     {
                         sp.Close();
                     }
+                    port?.Close();
+                    Monitor.Exit(portLock);
                 }
             });
         }
