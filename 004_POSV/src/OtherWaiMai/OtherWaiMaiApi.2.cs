@@ -419,10 +419,7 @@ namespace POSV.OtherWaiMai
                                 flavor.QtyFlag = 1;
                                 flavor.RefundQuantity = 0.00m;
                                 flavor.TenantId = Global.Instance.Authc.TenantId;
-                                // Packaging entries use trade number prefix "4", while dish,
-                                // promotion and payment rows use "5" with the same platform order
-                                // id.
-                                flavor.TradeNo ="4"+response.OrderId; 
+                                flavor.TradeNo ="5"+response.OrderId; 
                                 flavor.Type = 1;
                                 list.Add(flavor);
                                 price = price + (0.00m * packageItem.Quantity);
@@ -976,7 +973,7 @@ namespace POSV.OtherWaiMai
                                 boxFlavor.QtyFlag = 1;
                                 boxFlavor.RefundQuantity = 0.00m;
                                 boxFlavor.TenantId = Global.Instance.Authc.TenantId;
-                                boxFlavor.TradeNo = "4" + response.OrderId;
+                                boxFlavor.TradeNo = "5" + response.OrderId;
                                 boxFlavor.Type = 1;
                                 boxFlavors.Add(boxFlavor);
                                 boxAmount += 0.00m * box.Quantity;

@@ -195,8 +195,8 @@ namespace POSV.Component
         /// SpecId or Features on the items.
         /// </summary>
         public BaiDuItem(BaiDuOrderListResponse response)
+            : this(new BaiDuOrderHandleResponse { OrderBody = response.OrderBody })
         {
-            InitializeComponent();
             responseList = response;
             order_index.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Order_index);
             order_id.Text = response.OrderBody.OrderData.OrderInfo.Order_id;

@@ -230,7 +230,7 @@ namespace POSV.WaiMai
             this.txtWorker.DisabledBackColor = System.Drawing.Color.White;
             this.txtWorker.Font = new System.Drawing.Font("宋体", 15F);
             this.txtWorker.ForeColor = System.Drawing.Color.Black;
-            this.txtWorker.Keyboard = KeyboardType.Number;
+            this.txtWorker.Keyboard = KeyboardType.数字;
             this.txtWorker.Location = new System.Drawing.Point(103, 212);
             this.txtWorker.MaxLength = 128;
             this.txtWorker.Multiline = true;
@@ -266,7 +266,7 @@ namespace POSV.WaiMai
             this.txtMemo.Font = new System.Drawing.Font("宋体", 15F);
             this.txtMemo.ForeColor = System.Drawing.Color.Black;
             this.txtMemo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtMemo.Keyboard = KeyboardType.None;
+            this.txtMemo.Keyboard = KeyboardType.中文;
             this.txtMemo.Location = new System.Drawing.Point(103, 271);
             this.txtMemo.MaxLength = 128;
             this.txtMemo.Multiline = true;

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using NPoco;
 using POSV.Entity;
 using POSV.ShoppingCart;
-using POSV.Utility;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -64,9 +63,9 @@ namespace POSV.WaiMai
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.None;
+                KeyboardType keyboardType = KeyboardType.中文;
                 // Controls without a Keyboard property open the on-screen keyboard as
-                // KeyboardType.None.
+                // KeyboardType.中文.
                 PropertyInfo propertyInfo = ActiveControl.GetType().GetProperty("Keyboard");
                 if (propertyInfo != null)
                 {
@@ -141,7 +140,7 @@ namespace POSV.WaiMai
                 dialog.ShowDialog();
                 // The refresh is raised before closing so the calling list reloads while it is
                 // still open.
-                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Refresh, null, null));
+                this.OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, null, null));
                 this.OnCloseClick(sender, e);
             }
             else

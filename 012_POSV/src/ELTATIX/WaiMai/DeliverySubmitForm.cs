@@ -85,11 +85,11 @@ namespace POSV.WaiMai {
             System.Data.DataTable dt = SqliteUtils.Query(sql, "data").Tables["data"];
             if (dt != null && dt.Rows.Count > 0) {
                 DataRow row = dt.Rows[0];
-                lblAdvanceAmount.Text = string.Format(lblAdvanceAmount.Tag.ToString(), row["advanceAmount"].GetString());
-                lblReceivableAmount.Text = string.Format(lblReceivableAmount.Tag.ToString(), row["paidAmount"].GetString());
-                lblTotalAmount.Text = string.Format(lblTotalAmount.Tag.ToString(), row["amount"].GetString());
-                lblConcessionaryAmount.Text = string.Format(lblConcessionaryAmount.Tag.ToString(), row["discountAmount"].GetString());
-                lblMaling.Text = string.Format(lblMaling.Tag.ToString(), row["malingAmount"].GetString());
+                lblAdvanceAmount.Text = string.Format(lblAdvanceAmount.Tag.ToString(), StringUtils.GetString(row["advanceAmount"]));
+                lblReceivableAmount.Text = string.Format(lblReceivableAmount.Tag.ToString(), StringUtils.GetString(row["paidAmount"]));
+                lblTotalAmount.Text = string.Format(lblTotalAmount.Tag.ToString(), StringUtils.GetString(row["amount"]));
+                lblConcessionaryAmount.Text = string.Format(lblConcessionaryAmount.Tag.ToString(), StringUtils.GetString(row["discountAmount"]));
+                lblMaling.Text = string.Format(lblMaling.Tag.ToString(), StringUtils.GetString(row["malingAmount"]));
             } else {
                 lblAdvanceAmount.Text = string.Format(lblAdvanceAmount.Tag.ToString(), "0.00");
                 lblReceivableAmount.Text = string.Format(lblReceivableAmount.Tag.ToString(), "0.00");
@@ -152,7 +152,7 @@ namespace POSV.WaiMai {
 
         private void OnKeyboardClick(object sender, EventArgs e) {
             try {
-                KeyboardType keyboardType = KeyboardType.English;
+                KeyboardType keyboardType = KeyboardType.英文;
                 // Uses the active control's Keyboard property when it has one; otherwise the
                 // keyboard opens in English.
                 System.Reflection.PropertyInfo keyboardProperty = ActiveControl.GetType().GetProperty("Keyboard");
@@ -198,7 +198,7 @@ namespace POSV.WaiMai {
                     // Setting syncStatus and uploadErrors to 0 marks the orders as ready to upload
                     // again.
                     var sql3 = @"update pos_order set [orderStatus] = '{0}', [paymentStatus] = '{1}', [syncStatus] = 0, [uploadErrors] = 0 where [tradeNo] in ({2});";
-                    transactionQueue.Enqueue(string.Format(sql3,(int)(OrderStatus.购物车已结账), (int)(PaymentStatus.已支付), tradeNoList));
+                    transactionQueue.Enqueue(string.Format(sql3,(int)(OrderStatus.已完成), (int)(OrderPaymentStatus.已付款), tradeNoList));
                     SqliteUtils.ExecuteTransaction(transactionQueue);
                     Thread.Sleep(20);
                     results = true;
@@ -211,7 +211,7 @@ namespace POSV.WaiMai {
                 DialogForm confirmForm = new DialogForm("交单提醒", "交单成功!", MessageBoxIcon.Asterisk, MessageBoxButtons.OK);
                 confirmForm.ShowDialog();
                 // The owner is notified before OnCloseClick closes both the owner and this form.
-                OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Close, null, null));
+                OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, null, null));
                 OnCloseClick(sender, e);
             } else {
                 DialogForm confirmForm = new DialogForm("交单提醒", "交单失败!", MessageBoxIcon.Error, MessageBoxButtons.OK);

@@ -23,6 +23,8 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Font = System.Drawing.Font;
+using FontStyle = System.Drawing.FontStyle;
 
 namespace POSV.WaiMai
 {
@@ -447,7 +449,7 @@ namespace POSV.WaiMai
 							orderObject2.SaleDate = text;
 							orderObject2.ShiftName = Global.Instance.BusinessPlanLog.Name;
 							orderObject2.ShiftNo = Global.Instance.BusinessPlanLog.No;
-							orderObject2.OrderStatus = OrderStatus.Void;
+							orderObject2.OrderStatus = OrderStatus.已退单;
 							orderObject2.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 							orderObject2.CreateUser = Global.Instance.Worker.Name;
 							// DayOfWeek counts from Sunday as 0, matching this array. A Wednesday
@@ -475,7 +477,7 @@ namespace POSV.WaiMai
 							orderObject2.ChangeAmount = 0M - orderObject.ChangeAmount;
 							orderObject2.InvoicedAmount = 0M - orderObject.InvoicedAmount;
 							orderObject2.SyncStatus = 0;
-							orderObject2.PrintStatus = OrderPrintStatus.NotPrint;
+							orderObject2.PrintStatus = OrderPrintStatus.不打印;
 							orderObject2.AddPoint = 0M - orderObject.AddPoint;
 							orderObject2.UploadStatus = 0;
 							orderObject2.UploadMessage = "";
@@ -1474,9 +1476,9 @@ namespace POSV.WaiMai
 			MsgEvent.Send("msgCenter", new MsgEntity
 			{
 				Subject = "menutitle:notify",
-				SubSubject = ModuleKeyCode.Waimai.ToString(),
-				Operate = MsgEntityOperate.Update,
-				Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Waimai, MenuTileNotifyType.Decimal, string.Format("{0}", orderCount))
+				SubSubject = ModuleKeyCode.美团外卖.ToString(),
+				Operate = MsgEntityOperate.发布,
+				Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.美团外卖, MenuTileNotifyType.数量, string.Format("{0}", orderCount))
 			}, null);
 		}
 

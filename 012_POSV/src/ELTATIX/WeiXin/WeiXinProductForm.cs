@@ -170,7 +170,7 @@ namespace POSV.WeiXin
             // A page size of 1500 fetches a category's products in one request, and the select
             // control pages them locally from page 1. poiInfo is set before any category tile
             // exists, because tiles are built only after the shop info loads.
-            Tuple<bool, string, WeiXinPagerResponse<WxdcGoodsEntity>> tuple = WeiXinOrderUtils.WxdcGoods(new WxdcGoodsListRequest { StoreId = poiInfo.Id, CategoryId = categoryId, PageNumber = 1, PageSize = 1500 });
+            Tuple<bool, string, OtherWaiMaiPagerResponse<WxdcGoodsEntity>> tuple = WeiXinOrderUtils.WxdcGoods(new WxdcGoodsListRequest { StoreId = poiInfo.Id, CategoryId = categoryId, PageNumber = 1, PageSize = 1500 });
             if ((tuple != null) && tuple.Item1)
             {      
                 List<WxdcGoodsEntity> list = new List<WxdcGoodsEntity>();
@@ -196,10 +196,10 @@ namespace POSV.WeiXin
 
         private void QueryWeixinPoiInfo()
         {            
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>> tuple = WeiXinOrderUtils.WeiXinShopInfo(new WeiXinShopInfoRequest { StoreId = global::POSV.Global.Instance.BusinessPlanLog.StoreId });            
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>> tuple = WeiXinOrderUtils.WeiXinShopInfo(new WeiXinShopInfoRequest { StoreId = global::POSV.Global.Instance.BusinessPlanLog.StoreId });            
             if (tuple != null && tuple.Item1)
             {                
-                WeiXinEntityResponse<WeiXinShopInfoResponse> body = tuple.Item3;
+                OtherWaiMaiEntityResponse<WeiXinShopInfoResponse> body = tuple.Item3;
                 if (body != null && body.Data!=null)
                 {                     
                     this.poiInfo = body.Data;
@@ -221,7 +221,7 @@ namespace POSV.WeiXin
                     // Categories are requested only after the shop info succeeds, because the
                     // request needs poiInfo.Id. If either call fails, the labels keep their
                     // "查询中...." text.
-                    Tuple<bool, string, WeiXinListResponse<WxdcGoodsCategoryEntity>> tuple4 = WeiXinOrderUtils.WxdcGoodsCategory(new WxdcGoodsCategoryListRequest { StoreId = poiInfo.Id });
+                    Tuple<bool, string, OtherWaiMaiListResponse<WxdcGoodsCategoryEntity>> tuple4 = WeiXinOrderUtils.WxdcGoodsCategory(new WxdcGoodsCategoryListRequest { StoreId = poiInfo.Id });
                     if ((tuple4 != null) && tuple4.Item1)
                     {                        
                         this.seriesList = tuple4.Item3.List;                   
@@ -277,7 +277,7 @@ namespace POSV.WeiXin
             {
                 request.ProductIds = productStr.Substring(0, productStr.Length - 1);
             }
-            Tuple<bool, string, WeiXinEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellin(request);
+            Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellin(request);
             if ((result != null) && result.Item1)
             {
                 ShowToastNotify(this, "操作成功");
@@ -299,7 +299,7 @@ namespace POSV.WeiXin
             {
                 // No ProductIds are set, which makes this the all-products request that the dialog
                 // asks to confirm.
-                Tuple<bool, string, WeiXinEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellin(new WxdcGoodsSellinRequest { StoreId = poiInfo.Id });
+                Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellin(new WxdcGoodsSellinRequest { StoreId = poiInfo.Id });
                 if ((result != null) && result.Item1)
                 {
                     ShowToastNotify(this, "操作成功");
@@ -332,7 +332,7 @@ namespace POSV.WeiXin
             {
                 request.ProductIds = productStr.Substring(0,productStr.Length - 1);
             }
-            Tuple<bool, string, WeiXinEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellOut(request);
+            Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellOut(request);
             if ((result != null) && result.Item1)
             {
                 ShowToastNotify(this, "操作成功");
@@ -352,7 +352,7 @@ namespace POSV.WeiXin
             {
                 // As with sell-all, leaving ProductIds unset applies sold-out to every product of
                 // the store.
-                Tuple<bool, string, WeiXinEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellOut(new WxdcGoodsSellOutRequest { StoreId = poiInfo.Id });
+                Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellOut(new WxdcGoodsSellOutRequest { StoreId = poiInfo.Id });
                 if ((result != null) && result.Item1)
                 {
                     ShowToastNotify(this, "操作成功");

@@ -17,11 +17,8 @@ using POSV.ServiceCenter;
 using POSV.Helper;
 using POSV.Utils;
 using POSV.ShoppingCart;
-using POSV.Language.Convertor;
 using NPoco;
-using POSV.FormFlatBuy;
 using System.Threading.Tasks;
-using POSV.LabelOrderPrint;
 
 namespace POSV.WaiMai
 {
@@ -704,9 +701,9 @@ namespace POSV.WaiMai
             MsgEvent.Send("msgCenter", new MsgEntity()
             {
                 Subject = "menutitle:notify",
-                SubSubject = ModuleKeyCode.M304.ToString(),
-                Operate = MsgEntityOperate.NOTIFY,
-                Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.M304, MenuTileNotifyType.SPOT,
+                SubSubject = ModuleKeyCode.百度外卖.ToString(),
+                Operate = MsgEntityOperate.发布,
+                Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.百度外卖, MenuTileNotifyType.数量,
                                                                             String.Format("{0}", orderCount))
             });
         }

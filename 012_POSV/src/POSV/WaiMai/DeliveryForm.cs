@@ -4,7 +4,7 @@ using DevComponents.DotNetBar.Metro;
 using NPoco;
 using POSV.Component;
 using POSV.Common;
-using POSV.Core;
+using DevComponents.DotNetBar.Controls;
 using POSV.Entity;
 using POSV.ShoppingCart;
 using POSV.Utils;
@@ -107,7 +107,7 @@ namespace POSV.WaiMai
         /// </summary>
         private void OnGotFocus(object sender, EventArgs e)
         {
-            var type = KeyboardType.NUMBER;
+            var type = KeyboardType.数字;
             PropertyInfo prop = sender.GetType().GetProperty("Keyboard");
             if (prop != null)
             {
@@ -115,13 +115,13 @@ namespace POSV.WaiMai
             }
             switch (type)
             {
-                case KeyboardType.ENGLISH:
+                case KeyboardType.英文:
                     this.chkEnglish.Checked = true;
                     break;
-                case KeyboardType.CHINESE:
+                case KeyboardType.中文:
                     this.chkChinese.Checked = true;
                     break;
-                case KeyboardType.NUMBER:
+                case KeyboardType.数字:
                     this.chkNumber.Checked = true;
                     break;
             }
@@ -286,23 +286,23 @@ namespace POSV.WaiMai
             CheckBoxX checkBox = sender as CheckBoxX;
             if (checkBox.Checked)
             {
-                KeyboardType type = KeyboardType.CHINESE;
+                KeyboardType type = KeyboardType.中文;
                 Enum.TryParse(checkBox.Tag.ToString(), out type);
                 switch (type)
                 {
-                    case KeyboardType.CHINESE:
+                    case KeyboardType.中文:
                         this.lblInputLanguage.Visible = true;
                         // The Chinese keyboard also switches the system input language and shows
                         // the label that toggles the input method.
                         System.Windows.Forms.InputLanguage.CurrentInputLanguage = System.Windows.Forms.InputLanguage.FromCulture(CultureInfo.GetCultureInfo("zh-CN"));
                         this.keyboardControl.Keyboard = DevComponents.DotNetBar.Keyboard.Keyboard.CreateDefaultKeyboard();
                         break;
-                    case KeyboardType.ENGLISH:
+                    case KeyboardType.英文:
                         this.lblInputLanguage.Visible = false;
                         System.Windows.Forms.InputLanguage.CurrentInputLanguage = System.Windows.Forms.InputLanguage.FromCulture(CultureInfo.GetCultureInfo("en-US"));
                         this.keyboardControl.Keyboard = DevComponents.DotNetBar.Keyboard.Keyboard.CreateDefaultKeyboard();
                         break;
-                    case KeyboardType.NUMBER:
+                    case KeyboardType.数字:
                         this.lblInputLanguage.Visible = false;
                         this.keyboardControl.Keyboard = this.CreateNumericKeyboard();
                         break;
@@ -402,7 +402,7 @@ namespace POSV.WaiMai
                 else
                 {
                     addressList = database.Query<VisitorAddress>().Include<Visitor>(x => x.Visitor, "vi")
-                         .Where("vi.tel like @0", "%" + this.txtTelphone.Text.Trim() + "%")
+                         .WhereSql("vi.tel like @0", "%" + this.txtTelphone.Text.Trim() + "%")
                          .OrderByDescending(x => x.CreateDate).ToList();
                 }
             }
@@ -1232,7 +1232,7 @@ namespace POSV.WaiMai
             this.txtMemo.Font = new System.Drawing.Font("宋体", 15F);
             this.txtMemo.ForeColor = System.Drawing.Color.Black;
             this.txtMemo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtMemo.Keyboard = POSV.Common.KeyboardType.CHINESE;
+            this.txtMemo.Keyboard = KeyboardType.中文;
             this.txtMemo.Location = new System.Drawing.Point(104, 240);
             this.txtMemo.MaxLength = 128;
             this.txtMemo.Multiline = true;
@@ -1258,7 +1258,7 @@ namespace POSV.WaiMai
             this.txtAddress.Font = new System.Drawing.Font("宋体", 15F);
             this.txtAddress.ForeColor = System.Drawing.Color.Black;
             this.txtAddress.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtAddress.Keyboard = POSV.Common.KeyboardType.CHINESE;
+            this.txtAddress.Keyboard = KeyboardType.中文;
             this.txtAddress.Location = new System.Drawing.Point(104, 100);
             this.txtAddress.MaxLength = 128;
             this.txtAddress.Multiline = true;
@@ -1284,7 +1284,7 @@ namespace POSV.WaiMai
             this.txtWorker.DisabledBackColor = System.Drawing.Color.White;
             this.txtWorker.Font = new System.Drawing.Font("宋体", 15F);
             this.txtWorker.ForeColor = System.Drawing.Color.Black;
-            this.txtWorker.Keyboard = POSV.Common.KeyboardType.ENGLISH;
+            this.txtWorker.Keyboard = KeyboardType.英文;
             this.txtWorker.Location = new System.Drawing.Point(104, 195);
             this.txtWorker.MaxLength = 128;
             this.txtWorker.Multiline = true;
@@ -1310,7 +1310,7 @@ namespace POSV.WaiMai
             this.txtCustomer.Font = new System.Drawing.Font("宋体", 15F);
             this.txtCustomer.ForeColor = System.Drawing.Color.Black;
             this.txtCustomer.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtCustomer.Keyboard = POSV.Common.KeyboardType.CHINESE;
+            this.txtCustomer.Keyboard = KeyboardType.中文;
             this.txtCustomer.Location = new System.Drawing.Point(449, 57);
             this.txtCustomer.MaxLength = 128;
             this.txtCustomer.Multiline = true;
@@ -1512,7 +1512,7 @@ namespace POSV.WaiMai
             // 
             // 
             // 
-            this.doubleBufferPanelX1.Canvas.CanvasColor = System.Drawing.SystemColors.Control;
+            this.doubleBufferPanelX1.CanvasColor = System.Drawing.SystemColors.Control;
             this.doubleBufferPanelX1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
             this.doubleBufferPanelX1.Controls.Add(this.buttonX2);
             this.doubleBufferPanelX1.Controls.Add(this.buttonX4);
@@ -1641,7 +1641,7 @@ namespace POSV.WaiMai
             this.txtPhone.Font = new System.Drawing.Font("宋体", 15F);
             this.txtPhone.ForeColor = System.Drawing.Color.Black;
             this.txtPhone.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtPhone.Keyboard = POSV.Common.KeyboardType.NUMBER;
+            this.txtPhone.Keyboard = KeyboardType.数字;
             this.txtPhone.Location = new System.Drawing.Point(104, 144);
             this.txtPhone.MaxLength = 128;
             this.txtPhone.Multiline = true;
@@ -1682,7 +1682,7 @@ namespace POSV.WaiMai
             this.txtLinker.Font = new System.Drawing.Font("宋体", 15F);
             this.txtLinker.ForeColor = System.Drawing.Color.Black;
             this.txtLinker.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtLinker.Keyboard = POSV.Common.KeyboardType.CHINESE;
+            this.txtLinker.Keyboard = KeyboardType.中文;
             this.txtLinker.Location = new System.Drawing.Point(449, 144);
             this.txtLinker.MaxLength = 128;
             this.txtLinker.Multiline = true;
@@ -1721,7 +1721,7 @@ namespace POSV.WaiMai
             // 
             // 
             // 
-            this.topPanel.Canvas.CanvasColor = System.Drawing.SystemColors.Control;
+            this.topPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.topPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
             this.topPanel.Controls.Add(this.ButtonAccept);
             this.topPanel.Controls.Add(this.ButtonCancel);
@@ -2027,7 +2027,7 @@ namespace POSV.WaiMai
             // 
             // 
             // 
-            this.doubleBufferPanelX2.Canvas.CanvasColor = System.Drawing.SystemColors.Control;
+            this.doubleBufferPanelX2.CanvasColor = System.Drawing.SystemColors.Control;
             this.doubleBufferPanelX2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
             this.doubleBufferPanelX2.Controls.Add(this.buttonX1);
             this.doubleBufferPanelX2.DisabledBackColor = System.Drawing.Color.Empty;
@@ -2109,7 +2109,7 @@ namespace POSV.WaiMai
             // 
             // 
             // 
-            this.doubleBufferPanelX3.Canvas.CanvasColor = System.Drawing.SystemColors.Control;
+            this.doubleBufferPanelX3.CanvasColor = System.Drawing.SystemColors.Control;
             this.doubleBufferPanelX3.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
             this.doubleBufferPanelX3.Controls.Add(this.buttonX3);
             this.doubleBufferPanelX3.DisabledBackColor = System.Drawing.Color.Empty;

@@ -236,7 +236,7 @@ namespace POSV.WaiMai
             this.txtWorker.DisabledBackColor = System.Drawing.Color.White;
             this.txtWorker.Font = new System.Drawing.Font("宋体", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtWorker.ForeColor = System.Drawing.Color.Black;
-            this.txtWorker.Keyboard = KeyboardType.Text;
+            this.txtWorker.Keyboard = KeyboardType.英文;
             this.txtWorker.Location = new System.Drawing.Point(3, 10);
             this.txtWorker.MaxLength = 128;
             this.txtWorker.Multiline = true;

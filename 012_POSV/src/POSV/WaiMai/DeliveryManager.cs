@@ -7,14 +7,11 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using NPoco;
 using POSV.Component;
-using POSV.Log;
-using POSV.Service;
 using POSV.ShoppingCart;
 using POSV.Utils;
 using POSV.Entity;
 using POSV.Printer;
 using System.Threading.Tasks;
-using POSV.Core;
 
 namespace POSV.WaiMai
 {

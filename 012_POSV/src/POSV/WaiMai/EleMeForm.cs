@@ -5,7 +5,6 @@ using NLog;
 using NPoco;
 using POSV.Card;
 using POSV.Component;
-using POSV.Core;
 using POSV.Entity;
 using POSV.Helper;
 using POSV.MessageEvent;
@@ -648,7 +647,7 @@ namespace POSV.WaiMai
                 refundOrderObject.SaleDate = nowDate;
                 refundOrderObject.ShiftName = Global.Instance.BusinessPlanLog.Name;
                 refundOrderObject.ShiftNo = Global.Instance.BusinessPlanLog.No;
-                refundOrderObject.OrderStatus = OrderStatus.COMPLETED;
+                refundOrderObject.OrderStatus = OrderStatus.已退单;
 
                
                 refundOrderObject.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -676,7 +675,7 @@ namespace POSV.WaiMai
                 refundOrderObject.InvoicedAmount = 0.00M - orderObject.InvoicedAmount;
                 //不上传
                 refundOrderObject.SyncStatus = 0;
-                refundOrderObject.PrintStatus = OrderPrintStatus.NONE;
+                refundOrderObject.PrintStatus = OrderPrintStatus.不打印;
                 refundOrderObject.AddPoint = 0.00M - orderObject.AddPoint;
                 refundOrderObject.UploadStatus = 0;
                 refundOrderObject.UploadMessage = "";
@@ -782,7 +781,7 @@ namespace POSV.WaiMai
                     {
                         using (var transaction = db.GetTransaction())
                         {
-                            db.Update<OrderObject>(orderObject);
+                            db.Update(orderObject);
                             transaction.Complete();
                         }
                     }
@@ -1344,9 +1343,9 @@ namespace POSV.WaiMai
             // 发消息更新新订单图标
             MsgEntity msg = new MsgEntity();
             msg.Subject = "menutitle:notify";
-            msg.SubSubject = ModuleKeyCode.ELEME_MNG_NODE.ToString();
-            msg.Operate = MsgEntity.ADD;
-            msg.Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.ELEME_MNG_NODE, MenuTileNotifyType.NUM, string.Format("{0}", orderCount));
+            msg.SubSubject = ModuleKeyCode.饿了么.ToString();
+            msg.Operate = MsgEntityOperate.发布;
+            msg.Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, String>(ModuleKeyCode.饿了么, MenuTileNotifyType.数量, string.Format("{0}", orderCount));
             MsgEvent.Send("msgCenter", msg);
         }
 

@@ -25,6 +25,8 @@ namespace POSV.WeiXin
     using System.Threading;
     using System.Threading.Tasks;
     using System.Windows.Forms;
+    using Font = System.Drawing.Font;
+    using FontStyle = System.Drawing.FontStyle;
 
     /// <summary>
     /// Screen for chat-app store orders. The right panel shows store status and hours, open and
@@ -185,7 +187,7 @@ namespace POSV.WeiXin
         /// </summary>
         private void btn_openStore(object sender, EventArgs e)
         {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>> tuple = WeiXinOrderUtils.WeiXinShopOpen(new WeiXinShopOpenRequest {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>> tuple = WeiXinOrderUtils.WeiXinShopOpen(new WeiXinShopOpenRequest {
                 StoreId = Global.Instance.BusinessPlanLog.StoreId,
                 OpenStatus = 1
             });
@@ -205,12 +207,12 @@ namespace POSV.WeiXin
         /// </summary>
         private void QueryWeixinPoiInfo()
         {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopInfoResponse>> tuple = WeiXinOrderUtils.WeiXinShopInfo(new WeiXinShopInfoRequest {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopInfoResponse>> tuple = WeiXinOrderUtils.WeiXinShopInfo(new WeiXinShopInfoRequest {
                 StoreId = Global.Instance.BusinessPlanLog.StoreId
             });
             if ((tuple != null) && tuple.Item1)
             {
-                WeiXinEntityResponse<WeiXinShopInfoResponse> data = tuple.Item3;
+                OtherWaiMaiEntityResponse<WeiXinShopInfoResponse> data = tuple.Item3;
                 if ((data != null) && (data.Data != null))
                 {
                     WeiXinShopInfoResponse response = data.Data;
@@ -239,7 +241,7 @@ namespace POSV.WeiXin
         /// </summary>
         private void btn_closeStore(object sender, EventArgs e)
         {
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinShopOpenResponse>> tuple = WeiXinOrderUtils.WeiXinShopOpen(new WeiXinShopOpenRequest {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinShopOpenResponse>> tuple = WeiXinOrderUtils.WeiXinShopOpen(new WeiXinShopOpenRequest {
                 StoreId = Global.Instance.BusinessPlanLog.StoreId,
                 OpenStatus = 0
             });
@@ -303,7 +305,7 @@ namespace POSV.WeiXin
                     request.OrderType = "DESC";
                     request.PageNumber = pageNum;
                     request.PageSize = pageSize;
-                    Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>> response = WeiXinOrderUtils.QueryWeiXinOrder(request);
+                    Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>> response = WeiXinOrderUtils.QueryWeiXinOrder(request);
                     if ((response != null) && response.Item1)
                     {
                         if (base.IsDisposed || !base.IsHandleCreated)
@@ -377,7 +379,7 @@ namespace POSV.WeiXin
         public void OrderOnConfirm(string orderId)
         {
             this.ConfirmOrCanceling = true;
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderConfirmResponse>> tuple = WeiXinOrderUtils.WeiXinOrderConfirm(new WeiXinOrderConfirmRequest {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderConfirmResponse>> tuple = WeiXinOrderUtils.WeiXinOrderConfirm(new WeiXinOrderConfirmRequest {
                 StoreId = Global.Instance.BusinessPlanLog.StoreId,
                 TicketId = orderId
             });
@@ -394,7 +396,7 @@ namespace POSV.WeiXin
                         request.StoreId = Global.Instance.BusinessPlanLog.StoreId;
                         request.TicketId = orderId;
                         request.MemberId = "";
-                        Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>> tuple2 = WeiXinOrderUtils.WeiXinOrder(request);
+                        Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>> tuple2 = WeiXinOrderUtils.WeiXinOrder(request);
                         if ((tuple2 != null) && tuple2.Item1)
                         {
                             ShoppingCart.OrderObject objObj = OtherWaiMaiApi.getOrderLocalWeiXin(tuple2.Item3.Data);
@@ -461,7 +463,7 @@ namespace POSV.WeiXin
                                         // A delivery record is written only for takeaway orders
                                         // whose BusMode is 2, with Status 0, Type 1 and IsIncome
                                         // 1.
-                                        if ((objObj.OrderType == OrderType.WaiMai) && (tuple2.Item3.Data.BusMode == 2))
+                                        if ((objObj.OrderType == OrderType.微信点餐) && (tuple2.Item3.Data.BusMode == 2))
                                         {
                                             WxWaimaiOrder order = new WxWaimaiOrder {
                                                 Id = IdWorkerUtils.Instance.NextId(),
@@ -710,7 +712,7 @@ namespace POSV.WeiXin
             if (!this.ConfirmOrCanceling)
             {
                 this.ConfirmOrCanceling = true;
-                Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderCancelResponse>> tuple = WeiXinOrderUtils.WeiXinOrderCancel(new WeiXinOrderCancelRequest {
+                Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderCancelResponse>> tuple = WeiXinOrderUtils.WeiXinOrderCancel(new WeiXinOrderCancelRequest {
                     StoreId = Global.Instance.BusinessPlanLog.StoreId,
                     TicketId = orderId,
                     CancelReason = "对不起,门店这会实在忙不过来"
@@ -750,7 +752,7 @@ namespace POSV.WeiXin
             string orderId = e.OrderId;
             string orderNo = e.OrderNo;
             string backCause = e.BackCause;
-            Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundAgreeResponse>> tuple = WeiXinOrderUtils.WeiXinOrderRefundAgree(new WeiXinOrderRefundAgreeRequest {
+            Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundAgreeResponse>> tuple = WeiXinOrderUtils.WeiXinOrderRefundAgree(new WeiXinOrderRefundAgreeRequest {
                 StoreId = Global.Instance.BusinessPlanLog.StoreId,
                 TicketId = orderId
             });
@@ -785,7 +787,7 @@ namespace POSV.WeiXin
             if (!this.ConfirmOrCanceling)
             {
                 this.ConfirmOrCanceling = true;
-                Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderRefundRefuseResponse>> tuple = WeiXinOrderUtils.WeiXinOrderRefundRefuse(new WeiXinOrderRefundRefuseRequest {
+                Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderRefundRefuseResponse>> tuple = WeiXinOrderUtils.WeiXinOrderRefundRefuse(new WeiXinOrderRefundRefuseRequest {
                     StoreId = Global.Instance.BusinessPlanLog.StoreId,
                     TicketId = orderId,
                     RefuseReason = "对不起,菜品已做好,请稍等"
@@ -830,7 +832,7 @@ namespace POSV.WeiXin
                 request.StoreId = Global.Instance.BusinessPlanLog.StoreId;
                 request.TicketId = orderId;
                 request.MemberId = "";
-                Tuple<bool, string, WeiXinEntityResponse<WeiXinOrderResponse>> tuple = WeiXinOrderUtils.WeiXinOrder(request);
+                Tuple<bool, string, OtherWaiMaiEntityResponse<WeiXinOrderResponse>> tuple = WeiXinOrderUtils.WeiXinOrder(request);
                 if ((tuple != null) && tuple.Item1)
                 {
                     base.ShowToastNotify(this, "开始打印");
@@ -852,7 +854,7 @@ namespace POSV.WeiXin
         /// </summary>
         public void sendNewView(int orderCount)
         {
-            MsgEvent.Send("msgCenter", new MsgEntity { Subject = "menutitle:notify", SubSubject = ModuleKeyCode.WeiXinOrder.ToString(), Operate = MsgEntityOperate.WriteData, Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.WeiXinOrder, MenuTileNotifyType.NUMBER, string.Format("{0}", orderCount)) }, null);
+            MsgEvent.Send("msgCenter", new MsgEntity { Subject = "menutitle:notify", SubSubject = ModuleKeyCode.微信订单.ToString(), Operate = MsgEntityOperate.发布, Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.微信订单, MenuTileNotifyType.数量, string.Format("{0}", orderCount)) }, null);
         }
 
         /// <summary>
@@ -959,7 +961,7 @@ namespace POSV.WeiXin
                     request.OrderType = "DESC";
                     request.PageNumber = 1;
                     request.PageSize = 20;
-                    Tuple<bool, string, WeiXinPagerResponse<WeiXinOrderListResponse>> response = WeiXinOrderUtils.QueryWeiXinOrder(request);
+                    Tuple<bool, string, OtherWaiMaiPagerResponse<WeiXinOrderListResponse>> response = WeiXinOrderUtils.QueryWeiXinOrder(request);
                     if ((response != null) && response.Item1)
                     {
                         if (base.IsDisposed || !base.IsHandleCreated)
@@ -1039,7 +1041,7 @@ namespace POSV.WeiXin
                 target.SaleDate = str;
                 target.ShiftName = Global.Instance.BusinessPlanLog.Name;
                 target.ShiftNo = Global.Instance.BusinessPlanLog.No;
-                target.OrderStatus = OrderStatus.Return;
+                target.OrderStatus = OrderStatus.已退单;
                 target.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 target.CreateUser = Global.Instance.Worker.Name;
                 string[] strArray = new string[] { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
@@ -1060,7 +1062,7 @@ namespace POSV.WeiXin
                 target.ChangeAmount = decimal.Zero - objObj.ChangeAmount;
                 target.InvoicedAmount = decimal.Zero - objObj.InvoicedAmount;
                 target.SyncStatus = 0;
-                target.PrintStatus = ShoppingCart.OrderPrintStatus.None;
+                target.PrintStatus = ShoppingCart.OrderPrintStatus.不打印;
                 target.AddPoint = decimal.Zero - objObj.AddPoint;
                 target.UploadStatus = 0;
                 target.UploadMessage = "";
