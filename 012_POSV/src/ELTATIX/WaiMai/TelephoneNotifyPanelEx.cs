@@ -60,6 +60,19 @@ namespace POSV.WaiMai
             return _telphone;
         }
 
+        /// <summary>
+        /// 来电盒帧:FF 55 AA 00 长度 类型...;类型0xA0为来电号码,ASCII从第8字节起到回车(0x0D)或读到的末尾。其他帧为null
+        /// </summary>
+        public static string ParseCallerNumber(byte[] buffer, int count)
+        {
+            if (count < 8 || buffer[0] != 0xff || buffer[1] != 0x55 || buffer[2] != 0xaa || buffer[3] != 0x00 || buffer[5] != 0xA0)
+            {
+                return null;
+            }
+            int end = Array.IndexOf(buffer, (byte)13, 8, count - 8);
+            return System.Text.Encoding.ASCII.GetString(buffer, 8, (end < 0 ? count : end) - 8);
+        }
+
         #region 按钮事件
 
         //取消

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Specialized;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using POSV.Bean;
+using POSV.Card;
+using POSV.Entity;
+using POSV.HttpApi;
+using POSV.OtherWaiMai;
+using POSV.ShoppingCart;
+using POSV.Utils;
+using POSV.WaiMai;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // Take-away orders placed on the cloud stand-in, confirmed and turned into local orders by OtherWaiMaiApi; the caller-ID frame.
+    public class WaiMaiTests : IClassFixture<WaiMaiTests.Cloud>
+    {
+        public class Cloud : IDisposable
+        {
+            private readonly Process _server;
+            public readonly string Open;
+
+            public Cloud()
+            {
+                var port = FreePort();
+                var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "cloud", "PosCloud.exe");
+                var data = Path.Combine(Path.GetTempPath(), "poscloud-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+                string script;
+                using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+                using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                    db.Execute("delete from [pos_apis]");
+                    db.Execute("delete from [pos_urls]");
+                    foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                    db.Execute("update [pos_urls] set [protocol] = 'http', [url] = @0, [enable] = 1", "127.0.0.1:" + port);
+                }
+                OpenApiUtils.Instance.Refresh();
+                var start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true };
+                start.EnvironmentVariables["POSCLOUD_MQTT_PORT"] = FreePort().ToString();
+                _server = Process.Start(start);
+                _server.StandardOutput.ReadLine();
+                Open = "http://127.0.0.1:" + port + "/openApi/open/api/extend";
+                try
+                {
+                    var pollCode = PosApi.ValidatePollCode("880001", "123456").Item3;
+                    var authc = PosApi.PosRegister(new Authc { Id = IdWorkerUtils.Instance.NextId() }, pollCode).Item3;
+                    using (var db = Global.Instance.OpenDataBase)
+                    {
+                        db.Execute("update [pos_apis] set [tenantId] = @0, [appKey] = @1, [appSecret] = @2 where [apiType] in ('Business', 'WaiMai')", authc.TenantId, pollCode.Response.AppKey, pollCode.Response.AppSecret);
+                    }
+                    OpenApiUtils.Instance.Refresh();
+                    Global.Instance.Authc = authc;
+                    Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店", PrintName = "演示门店" } };
+                    Global.Instance.BusinessPlanLog = new BusinessPlanLog { TenantId = authc.TenantId, StoreId = authc.StoreId, No = "B1", Name = "默认班次" };
+                }
+                catch (Exception)
+                {
+                    _server.Kill();
+                    throw;
+                }
+            }
+
+            private static int FreePort()
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                return port;
+            }
+
+            /// <summary>A customer's action on the platform (the stand-in's open channel).</summary>
+            public JObject Customer(string type, string name, string value)
+            {
+                using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                {
+                    var reply = client.UploadValues(Open, new NameValueCollection { { "type", type }, { name, value } });
+                    return JObject.Parse(Encoding.UTF8.GetString(reply));
+                }
+            }
+
+            public void Dispose()
+            {
+                _server.Kill();
+            }
+        }
+
+        private readonly Cloud _cloud;
+
+        public WaiMaiTests(Cloud cloud)
+        {
+            _cloud = cloud;
+        }
+
+        private string StoreId => Global.Instance.BusinessPlanLog.StoreId;
+
+        [Fact]
+        public void MeituanOrderIsConfirmedOnceAndBecomesALocalOrderUnderTheMeituanPrefix()
+        {
+            var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+            Assert.Contains(OtherWaiMaiUtils.QueryMeiTuanOrderHandle(new MeiTuanOrderHandleRequest { StoreId = StoreId }).Item3.List, x => x.OrderId == orderId);
+
+            Assert.True(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
+            Assert.False(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
+
+            var response = OtherWaiMaiUtils.MeiTuanOrder(new MeiTuanOrderRequest { StoreId = StoreId, OrderId = orderId }).Item3.Data;
+            var order = OtherWaiMaiApi.getOrderLocalMeiTuan(response);
+            Assert.Equal("4" + orderId, order.TradeNo);
+            Assert.Equal(OrderType.美团外卖, order.OrderType);
+            Assert.Equal(2, order.Items.Count);
+            Assert.All(order.Items, i => Assert.Equal(order.TradeNo, i.TradeNo));
+            // 牛肉面 18 + 炒饭 15 x2, two boxes at 1, delivery 5
+            Assert.Equal(18m + 30m + 2m, order.Amount);
+            Assert.Equal("22", order.Pays.Single().No);
+            Assert.Equal(order.Amount, order.Pays.Sum(p => p.PaidAmount));
+        }
+
+        [Fact]
+        public void ElemeOrderKeepsItsBoxFeeLinesUnderTheElemePrefix()
+        {
+            var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "eleme")["data"]["id"];
+            Assert.True(OtherWaiMaiUtils.EleMeOrderConfirm(new EleMeOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
+
+            var order = OtherWaiMaiApi.getOrderLocalEleme(OtherWaiMaiUtils.EleMeOrder(new EleMeOrderRequest { StoreId = StoreId, OrderId = orderId }).Item3.Data);
+            Assert.Equal("5" + orderId, order.TradeNo);
+            Assert.Equal(OrderType.饿了么, order.OrderType);
+            var flavors = order.Items.SelectMany(i => i.Flavors ?? new System.Collections.Generic.List<FlavorItem>()).ToList();
+            Assert.Contains(flavors, f => f.Name == "餐盒费");
+            Assert.All(flavors, f => Assert.Equal(order.TradeNo, f.TradeNo));
+        }
+
+        [Fact]
+        public void ARefusedOrderCannotBeConfirmedAndAnAgreedRefundCannotBeRefused()
+        {
+            var refused = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+            Assert.True(OtherWaiMaiUtils.MeiTuanOrderCancel(new MeiTuanOrderCancelRequest { StoreId = StoreId, OrderId = refused, ReasonCode = "2007", Reason = "店铺太忙" }).Item1);
+            Assert.False(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = refused }).Item1);
+
+            var refunded = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+            Assert.True(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = refunded }).Item1);
+            _cloud.Customer("waimai.order.refund", "orderId", refunded);
+            Assert.True(OtherWaiMaiUtils.MeiTuanOrderRefundAgree(new MeiTuanOrderRefundAgreeRequest { StoreId = StoreId, OrderId = refunded, Reason = "同意" }).Item1);
+            Assert.False(OtherWaiMaiUtils.MeiTuanOrderRefundReject(new MeiTuanOrderRefundDisagreeRequest { StoreId = StoreId, OrderId = refunded, Reason = "拒绝" }).Item1);
+            Assert.Equal(9, OtherWaiMaiUtils.MeiTuanOrder(new MeiTuanOrderRequest { StoreId = StoreId, OrderId = refunded }).Item3.Data.Status);
+        }
+
+        [Fact]
+        public void CallerIdFrameGivesTheNumberUpToTheCarriageReturn()
+        {
+            var frame = new byte[] { 0xFF, 0x55, 0xAA, 0x00, 0x0E, 0xA0, 0x00, 0x00 }.Concat(Encoding.ASCII.GetBytes("13800138000\r")).ToArray();
+            Assert.Equal("13800138000", TelephoneNotifyPanelEx.ParseCallerNumber(frame, frame.Length));
+            Assert.Equal("0208888", TelephoneNotifyPanelEx.ParseCallerNumber(frame.Take(8).Concat(Encoding.ASCII.GetBytes("0208888")).ToArray(), 15));
+            frame[5] = 0xA1;
+            Assert.Null(TelephoneNotifyPanelEx.ParseCallerNumber(frame, frame.Length));
+            Assert.Null(TelephoneNotifyPanelEx.ParseCallerNumber(new byte[] { 0xFF, 0x55, 0xAA }, 3));
+        }
+    }
+}
