@@ -204,7 +204,7 @@ namespace PosCloud
                     {
                         ["orderId"] = o["id"], ["orderIdView"] = o["id"], ["daySeq"] = o["daySn"], ["cTime"] = o["createdAt"], ["uTime"] = o["modifyDate"] ?? o["createdAt"],
                         ["status"] = status == "new" ? 2 : status == "confirmed" ? 4 : 9, ["caution"] = o["remark"], ["poiName"] = o["shopName"], ["ePoiId"] = o["storeId"],
-                        ["recipientName"] = o["name"], ["recipientPhone"] = o["phone"], ["recipientAddress"] = o["address"], ["payType"] = 2, ["pickType"] = view == "list" ? (JToken)"3" : 3,
+                        ["recipientName"] = o["name"], ["recipientPhone"] = o["phone"], ["recipientAddress"] = o["address"], ["payType"] = 2, ["pickType"] = view == "info" ? (JToken)0 : "0", ["deliveryTime"] = "0", ["dinnersNumber"] = "1",
                         ["originalPrice"] = t.Item4, ["total"] = t.Item4, ["shippingFee"] = view == "info" ? (JToken)t.Item3 : t.Item3.ToString("0.00"),
                         ["poiReceiveDetail"] = new JObject { ["wmPoiReceiveCent"] = (long)((t.Item4 - t.Item3) * 100) }.ToString(Formatting.None),
                         ["detail"] = view == "list" ? (JToken)detail.ToString(Formatting.None) : detail, ["extras"] = view == "list" ? (JToken)"[]" : new JArray(),
@@ -213,7 +213,7 @@ namespace PosCloud
                 case "eleme":
                     return new JObject
                     {
-                        ["id"] = o["id"], ["daySn"] = o["daySn"], ["createdAt"] = o["createdAt"], ["activeAt"] = o["createdAt"], ["shopId"] = o["storeId"], ["shopName"] = o["shopName"],
+                        ["id"] = o["id"], ["daySn"] = o["daySn"], ["createdAt"] = o["createdAt"], ["activeAt"] = o["createdAt"], ["deliverTime"] = DateTime.Parse((string)o["createdAt"]).AddMinutes(40).ToString("yyyy-MM-dd HH:mm:ss"), ["shopId"] = o["storeId"], ["shopName"] = o["shopName"],
                         ["status"] = status == "new" ? "unprocessed" : status == "confirmed" ? "valid" : "invalid",
                         ["refundStatus"] = refund == "applied" ? "applied" : refund == "agreed" ? "successful" : refund == "refused" ? "failed" : "noRefund",
                         ["consignee"] = o["name"], ["phoneList"] = new JArray(o["phone"]), ["address"] = o["address"], ["description"] = o["remark"],
@@ -242,9 +242,9 @@ namespace PosCloud
                             {
                                 ["OrderInfo"] = new JObject
                                 {
-                                    ["Order_id"] = o["id"], ["Order_index"] = o["daySn"].ToString(), ["Create_time"] = o["createdAt"], ["Status"] = status == "new" ? 1 : status == "confirmed" ? 5 : 10,
+                                    ["Order_id"] = o["id"], ["Order_index"] = o["daySn"].ToString(), ["Create_time"] = new DateTimeOffset(DateTime.Parse((string)o["createdAt"])).ToUnixTimeSeconds().ToString(), ["Status"] = status == "new" ? 1 : status == "confirmed" ? 5 : 10,
                                     ["Total_fee"] = (int)(t.Item4 * 100), ["Send_fee"] = (int)(t.Item3 * 100), ["Discount_fee"] = 0, ["Package_fee"] = (int)(t.Item2 * 100), ["Pay_type"] = 2,
-                                    ["Remark"] = o["remark"], ["Send_time"] = "立即送达"
+                                    ["Remark"] = o["remark"], ["Send_time"] = "1"
                                 },
                                 ["OrderUser"] = new JObject { ["Name"] = o["name"], ["Phone"] = o["phone"], ["Address"] = o["address"] },
                                 ["Shop"] = new JObject { ["Name"] = o["shopName"] },

@@ -155,6 +155,42 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void ANewOrderNoticeIsAcceptedSavedAsALocalOrderAndPrinted()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "posv-waimai-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("POSV_PRINTER_OUT", dir);
+            var printer = new PrinterItem { Name = "收银台", Port = "串口", DynamicLibrary = "通用打印模式", PageWidth = 80, Data = new System.Collections.Generic.Dictionary<string, string> { { "port", "COM9" }, { "baud", "9600" }, { "lpt", "" }, { "driver", "" }, { "ip", "" }, { "pid", "0" }, { "vid", "0" } } };
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                const string config = "insert or replace into [pos_config] ([id],[group],[keys],[values]) values (@0,@1,@0,@2)";
+                db.Execute(config, "meituan_confirm_parameter", "device", "1");
+                db.Execute(config, "PeripheralCashierTicket", "peripheral", Newtonsoft.Json.JsonConvert.SerializeObject(printer));
+            }
+            Global.Instance.ReloadConfig();
+            try
+            {
+                var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+                OtherWaiMaiApi.sendWaiMaiMessage(new JObject { ["meituan"] = orderId, ["date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }.ToString());
+
+                var file = Path.Combine(dir, "COM9.bin");
+                for (int i = 0; i < 100 && !(File.Exists(file) && new FileInfo(file).Length > 0); i++) System.Threading.Thread.Sleep(100);
+                var saved = OrderUtils.getOrderObjectByTranNo("4" + orderId);
+                Assert.NotNull(saved);
+                Assert.Equal(OrderType.美团外卖, saved.OrderType);
+                Assert.Equal(2, saved.Items.Count);
+                var ticket = Encoding.Default.GetString(File.ReadAllBytes(file));
+                Assert.Contains(orderId, ticket);
+                Assert.Contains("牛肉面", ticket);
+                Assert.Contains("王先生", ticket);
+                Assert.False(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("POSV_PRINTER_OUT", null);
+            }
+        }
+
+        [Fact]
         public void CallerIdFrameGivesTheNumberUpToTheCarriageReturn()
         {
             var frame = new byte[] { 0xFF, 0x55, 0xAA, 0x00, 0x0E, 0xA0, 0x00, 0x00 }.Concat(Encoding.ASCII.GetBytes("13800138000\r")).ToArray();
