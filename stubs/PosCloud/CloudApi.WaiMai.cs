@@ -48,13 +48,13 @@ namespace PosCloud
             return Entity(Shape(order, platform == "weixin" ? "list" : "info"));
         }
 
-        /// <summary>type=waimai.order.refund&amp;orderId=: the customer asks for the money back of an accepted order.</summary>
+        /// <summary>type=waimai.order.refund&amp;orderId=: the customer asks for the money back of an accepted order; the notice makes the open form reload.</summary>
         private JObject WaiMaiRefundApply(ApiRequest r)
         {
             var order = Order(r.Required("orderId"), "status", "confirmed");
             order["refund"] = "applied";
             Store.Save("waimaiOrders");
-            Notify(order, "refund");
+            Notify(order, (string)order["platform"] == "baidu" ? "baiduwaimai" : (string)order["platform"]);
             return Entity(Shape(order, "info"));
         }
 
@@ -326,7 +326,7 @@ namespace PosCloud
             {
                 var listener = new TcpListener(IPAddress.Loopback, port);
                 listener.Start();
-                Console.WriteLine("PosCloud MQTT on 127.0.0.1:{0}", port);
+                Console.Error.WriteLine("PosCloud MQTT on 127.0.0.1:{0}", port);
                 new Thread(() => { while (true) { var c = listener.AcceptTcpClient(); new Thread(() => Serve(c)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
             }
             catch (SocketException e)
