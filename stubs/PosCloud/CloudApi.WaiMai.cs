@@ -248,12 +248,12 @@ namespace PosCloud
                                 },
                                 ["OrderUser"] = new JObject { ["Name"] = o["name"], ["Phone"] = o["phone"], ["Address"] = o["address"] },
                                 ["Shop"] = new JObject { ["Name"] = o["shopName"] },
-                                ["Products"] = new JArray(new JArray(items.Select(i => new JObject
+                                ["Products"] = new JArray { new JArray(items.Select(i => new JObject
                                 {
                                     ["Product_name"] = i["name"], ["Product_id"] = i["productId"], ["Baidu_product_id"] = i["productId"], ["Baidu_sku_id"] = i["specId"], ["Product_amount"] = i["qty"],
                                     ["Product_price"] = (int)((decimal)i["price"] * 100), ["Product_fee"] = (int)((decimal)i["price"] * 100) * (int)i["qty"],
                                     ["Package_price"] = (int)((decimal)o["boxFee"] * 100), ["Package_amount"] = 1, ["Package_fee"] = (int)((decimal)o["boxFee"] * 100)
-                                }))),
+                                })) },
                                 ["OrderDiscounts"] = new JArray()
                             }
                         }
