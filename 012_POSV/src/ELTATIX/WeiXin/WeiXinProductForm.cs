@@ -12,7 +12,6 @@ namespace POSV.WeiXin
     using System.Drawing;
     using System.Windows.Forms;
     using POSV.Language;
-    using POSV.KeyBoard;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.Keyboard;
@@ -660,7 +659,7 @@ namespace POSV.WeiXin
             this.weiXinProductSelectControl1.BackColor2 = "DimGray";
             this.weiXinProductSelectControl1.Columns = 1;
             this.weiXinProductSelectControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.weiXinProductSelectControl1.FontSize = POSV.SystemFont.Font_SimSun_10;
+            this.weiXinProductSelectControl1.FontSize = POSV.SystemFont.默认;
             this.weiXinProductSelectControl1.ItemHeight = 70;
             this.weiXinProductSelectControl1.ItemWidth = 90;
             this.weiXinProductSelectControl1.Location = new System.Drawing.Point(0, 101);
@@ -668,17 +667,17 @@ namespace POSV.WeiXin
             this.weiXinProductSelectControl1.PageNumber = 0;
             this.weiXinProductSelectControl1.PagerColor1 = "DimGray";
             this.weiXinProductSelectControl1.PagerColor2 = "DimGray";
-            this.weiXinProductSelectControl1.ProductCornerType = POSV.Bean.CornerType.Square;
+            this.weiXinProductSelectControl1.ProductCornerType = POSV.Bean.CornerType.棱角;
             this.weiXinProductSelectControl1.SaleClearColor = null;
-            this.weiXinProductSelectControl1.SaleClearFont = POSV.SystemFont.Font_SimSun_10;
+            this.weiXinProductSelectControl1.SaleClearFont = POSV.SystemFont.默认;
             this.weiXinProductSelectControl1.SaleClearNotifyColor = null;
             this.weiXinProductSelectControl1.SaleClearTextColor = null;
             this.weiXinProductSelectControl1.SaleStopColor = null;
             this.weiXinProductSelectControl1.SelBackColor = null;
             this.weiXinProductSelectControl1.SelectedIds = null;
-            this.weiXinProductSelectControl1.SelProductFont = POSV.SystemFont.Font_SimSun_10;
+            this.weiXinProductSelectControl1.SelProductFont = POSV.SystemFont.默认;
             this.weiXinProductSelectControl1.SelTextColor = null;
-            this.weiXinProductSelectControl1.ShowType = POSV.Bean.ProductShowType.Image;
+            this.weiXinProductSelectControl1.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.weiXinProductSelectControl1.Size = new System.Drawing.Size(754, 667);
             this.weiXinProductSelectControl1.TabIndex = 347;
             this.weiXinProductSelectControl1.TextColor = "White";
