@@ -180,7 +180,7 @@ namespace PosCloud
                 { "wxdc.store.order.cancel", r => OrderStep("weixin", r, "status", "new|confirmed", "cancelled") },
                 { "wxdc.order.refund.store.agree", r => OrderStep("weixin", r, "refund", "applied", "agreed", "refunded") },
                 { "wxdc.order.refund.store.refuse", r => OrderStep("weixin", r, "refund", "applied", "refused") },
-                { "wxdc.goods.category", r => List(Store.Table("categories")) },
+                { "wxdc.goods.category", r => List(Store.Table("categories").OfType<JObject>()) },
                 { "wxdc.goods.list", WxdcGoods },
                 { "wxdc.goods.sellout", r => WxdcSell(r, true) },
                 { "wxdc.goods.sellin", r => WxdcSell(r, false) },
