@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using POSV.Business;
 using POSV.Component;
 using POSV.Entity;
@@ -91,13 +93,13 @@ namespace POSV.Template
                 WorkerName = order.WorkerName,
                 PosNo = order.PosNo,
                 SaleDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-                OrderJson = JsonUtils.Serialize(order)
+                OrderJson = JsonConvert.SerializeObject(order, OrderJsonSettings())
             };
             lock (Global.Instance.SyncLock)
             {
                 using (var db = Global.Instance.OpenDataBase)
                 {
-                    db.Delete<OrderTemp>(order.Id);
+                    db.Delete<OrderTemp>("where orderId = @0", order.Id);
                     db.Insert(temp);
                 }
             }
@@ -125,16 +127,34 @@ namespace POSV.Template
 
         public static OrderObject TakeOrderTemp(string json)
         {
-            var order = JsonUtils.Deserialize<OrderObject>(json);
+            var order = JsonConvert.DeserializeObject<OrderObject>(json, OrderJsonSettings());
             order.Maps = new ObservableCollection<OrderItem>(order.Maps ?? (IEnumerable<OrderItem>)order.Items);
             lock (Global.Instance.SyncLock)
             {
                 using (var db = Global.Instance.OpenDataBase)
                 {
-                    db.Delete<OrderTemp>(order.Id);
+                    db.Delete<OrderTemp>("where orderId = @0", order.Id);
                 }
             }
             return order;
+        }
+
+        /// <summary>
+        /// 挂单JSON中的金额和数量按原精度写出(1写作1而非1.0),取回后与挂单前一致
+        /// </summary>
+        private static JsonSerializerSettings OrderJsonSettings()
+        {
+            var settings = JsonUtils.NewJsonSerializerSettings();
+            settings.Converters.Add(new DecimalConverter());
+            return settings;
+        }
+
+        private class DecimalConverter : JsonConverter
+        {
+            public override bool CanRead => false;
+            public override bool CanConvert(Type objectType) => objectType == typeof(decimal);
+            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer) => throw new NotSupportedException();
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) => writer.WriteRawValue(((decimal)value).ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>

@@ -1,0 +1,110 @@
+using Newtonsoft.Json.Linq;
+using POSV.Entity;
+using POSV.ShoppingCart;
+using POSV.Template;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // Hanging an order (pos_order_temp) and recalling it through the sale screens' shared logic.
+    public class SaleScreenTests
+    {
+        private class Screen : ISaleScreen
+        {
+            public OrderObject Order { get; set; }
+            public OrderItem Item { get; set; }
+            public decimal CashInput { get; set; }
+            public List<OrderObject> Shown = new List<OrderObject>();
+            public void RefreshOrder() { }
+            public void ShowOrder(OrderObject order) { Shown.Add(order); Order = order; }
+            public void OrderPaid() { }
+            public DialogResult SetDeskNo() { return DialogResult.OK; }
+        }
+
+        public SaleScreenTests()
+        {
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            string script;
+            using (var stream = typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))
+            using (var reader = new StreamReader(stream)) script = reader.ReadToEnd();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var sql in JObject.Parse(script)["global"]["all"]) db.Execute((string)sql);
+                db.Execute("delete from [pos_order_temp]");
+            }
+            Global.Instance.Authc = new Authc { TenantId = "880001", StoreId = "10001", StoreNo = "0001", PosNo = "01" };
+            Global.Instance.Worker = new Worker { No = "00002", Name = "收银员", StoreInfo = new StoreInfo { Name = "演示门店" } };
+            Global.Instance.BusinessPlanLog = new BusinessPlanLog { No = "B1", Name = "默认班次" };
+        }
+
+        private static OrderObject Order()
+        {
+            var order = BusinessUtils.Instance.NewOrderObject();
+            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
+            order.Maps = new ObservableCollection<OrderItem>();
+            var noodles = new ProductExt { Id = "40001", SpecId = "s40001b", SpecName = "大份", No = "0101", Name = "牛肉面", Price = 22, DiscountFlag = 1, PromotionFlag = 1 };
+            var tea = new ProductExt { Id = "40003", SpecId = "s40003", No = "0201", Name = "柠檬茶", Price = 8, DiscountFlag = 1, PromotionFlag = 1 };
+            foreach (var product in new[] { noodles, tea })
+            {
+                var item = BusinessUtils.Instance.NewOrderItem(order, product);
+                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, product, item)) order.Maps.Add(row);
+            }
+            var first = order.Maps[0];
+            first.Quantity = 2;
+            first.Flavors.Add(new FlavorItem { Id = "f1", ItemId = first.Id, Name = "少辣", Price = 1, QtyFlag = 0, BaseQuantity = 1, OrderItemQuantity = 2 });
+            PromotionUtils.Calculate(order, first, new PromotionItem { Id = "p1", ItemId = first.Id, PromotionType = PromotionType.折扣, DiscountRate = 0.9m });
+            return order;
+        }
+
+        [Fact]
+        public void HungOrderIsStoredAndComesBackAsItWas()
+        {
+            var order = Order();
+            var screen = new Screen { Order = order, Item = order.Maps[0] };
+
+            SaleScreenLogic.ProcessGd(screen, true);
+
+            Assert.Null(screen.Shown.Single());
+            string json;
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                var temp = db.Fetch<OrderTemp>("select * from pos_order_temp").Single();
+                Assert.Equal(order.Id, temp.OrderId);
+                Assert.Equal(order.TradeNo, temp.TradeNo);
+                Assert.Equal(order.ReceivableAmount, temp.Paid);
+                json = temp.OrderJson;
+            }
+
+            var back = SaleScreenLogic.TakeOrderTemp(json);
+
+            using (var db = Global.Instance.OpenDataBase)
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(1) from pos_order_temp"));
+            Assert.Equal(order.TradeNo, back.TradeNo);
+            Assert.Equal(2, back.Maps.Count);
+            Assert.Equal(order.Amount, back.Amount);
+            Assert.Equal(order.DiscountAmount, back.DiscountAmount);
+            Assert.Equal(order.ReceivableAmount, back.ReceivableAmount);
+            Assert.Equal(2m, back.Maps[0].Flavors.Single().Quantity);
+            Assert.Equal(order.Maps[0].DiscountAmount, back.Maps[0].DiscountAmount);
+        }
+
+        [Fact]
+        public void HangingAnOrderStartsANewOneOnlyWhenAsked()
+        {
+            var order = Order();
+            var screen = new Screen { Order = order, Item = order.Maps[0] };
+
+            SaleScreenLogic.ProcessGd(screen, false);
+
+            Assert.Empty(screen.Shown);
+            using (var db = Global.Instance.OpenDataBase)
+                Assert.Equal(1, db.ExecuteScalar<int>("select count(1) from pos_order_temp where orderId = @0", order.Id));
+        }
+    }
+}
