@@ -163,22 +163,15 @@ namespace POSV.Utils
                         }
                         Send(stream, 0x82, subscribe);
                         Connected = true;
-                        _client.ReceiveTimeout = KeepAlive * 1000 / 2;
-                        while (_running)
+                        using (new Timer(x => { try { Send(stream, 0xC0, new List<byte>()); } catch (Exception) { } }, null, KeepAlive * 500, KeepAlive * 500))
                         {
-                            Tuple<int, byte[]> packet;
-                            try
+                            while (_running)
                             {
-                                packet = Read(stream);
-                            }
-                            catch (IOException) when (_running && _client.Connected)
-                            {
-                                Send(stream, 0xC0, new List<byte>());
-                                continue;
-                            }
-                            if ((packet.Item1 & 0xF0) == 0x30)
-                            {
-                                OnPublish(stream, packet.Item1, packet.Item2);
+                                var packet = Read(stream);
+                                if ((packet.Item1 & 0xF0) == 0x30)
+                                {
+                                    OnPublish(stream, packet.Item1, packet.Item2);
+                                }
                             }
                         }
                     }
