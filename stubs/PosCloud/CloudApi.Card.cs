@@ -189,9 +189,9 @@ namespace PosCloud
 
         private JObject CardInfoByMobile(ApiRequest r) => List(FindMember("mobile", r.Required("mobile")).Item2.Select(MemberCard));
 
-        private JObject WeixinBindCard(ApiRequest r) => Entity(new JObject { ["cardNo"] = CardOf(r.Required("cardNo"))["cardNo"] });
+        private JObject WeixinBindCard(ApiRequest r) => Entity(new JObject { ["cardNo"] = CardOf(r.Required("cardNo"))["cardNo"], ["url"] = r.BaseUrl + "/wx/bind?cardNo=" + r["cardNo"] });
 
-        private JObject CreTypeList(ApiRequest r) => List(Store.Table("creTypes"));
+        private JObject CreTypeList(ApiRequest r) => List(Store.Table("creTypes").Children());
 
         private JObject CardNoRealQuery(ApiRequest r)
         {

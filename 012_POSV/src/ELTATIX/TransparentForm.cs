@@ -48,6 +48,13 @@ namespace POSV
 
         #region  注册窗体事件
 
+        // Without a window manager (Xvfb) Activated never comes, so showing the window counts as its first activation.
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            OnActivated(e);
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
