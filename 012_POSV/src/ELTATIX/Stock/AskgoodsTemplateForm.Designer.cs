@@ -9,7 +9,6 @@ namespace POSV.Stock
     using DevComponents.DotNetBar.SuperGrid;
 
     using POSV.Component;
-    using POSV.Global;
     using POSV.Language;
 
     public partial class AskgoodsTemplateForm
@@ -217,7 +216,7 @@ namespace POSV.Stock
             this.noTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
             this.noTextBox.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
-            this.noTextBox.Keyboard = POSV.KeyboardType.Letter;
+            this.noTextBox.Keyboard = POSV.KeyboardType.中文;
             this.noTextBox.Location = new System.Drawing.Point(144, 7);
             this.noTextBox.MaxLength = 128;
             this.noTextBox.Name = "noTextBox";

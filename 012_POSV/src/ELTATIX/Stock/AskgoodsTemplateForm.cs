@@ -7,7 +7,6 @@ namespace POSV.Stock
     using System.Windows.Forms;
     using POSV.Card;
     using POSV.Entity.Stock;
-    using POSV.Global;
     using POSV.Language;
     using POSV.Utils;
 
@@ -64,7 +63,7 @@ namespace POSV.Stock
             {
                 var askgoodsRequest = new AskgoodsTemplateRequest
                 {
-                    StoreId = Instance.Authc.StoreId,
+                    StoreId = Global.Instance.Authc.StoreId,
                     No = noTextBox.Text,
                     PageNumber = PageNum,
                     PageSize = pageSize
@@ -124,7 +123,7 @@ namespace POSV.Stock
         {
             try
             {
-                KeyboardType kbType = KeyboardType.Decimal;
+                KeyboardType kbType = KeyboardType.中文;
 
                 // Any focused control with a Keyboard property chooses the layout; others get
                 // Decimal.
@@ -180,7 +179,7 @@ namespace POSV.Stock
             {
                 var askgoodsRequest = new AskgoodsTemplateDetailRequest
                 {
-                    StoreId = Instance.Authc.StoreId,
+                    StoreId = Global.Instance.Authc.StoreId,
                     TicketId = ticketId,
                     PageNumber = PageNum,
                     PageSize = pageSize
@@ -254,7 +253,7 @@ namespace POSV.Stock
             sql.Append(" LEFT JOIN pos_product_unit c on c.id = d.dispatchUnitId ");
             sql.Append(" LEFT JOIN pos_product_unit e on e.id = d.packUnitId ");
             sql.Append(" where a.id=@0 and b.id=@1 ");
-            using (Database database = Instance.OpenDataBase)
+            using (Database database = Global.Instance.OpenDataBase)
             {
                 foodMaterialDetailList = database.Query<FoodMaterialDetailEntity>(sql.ToString(), productId, specId).ToList();
 

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using System.Data;
 using NPoco;
 using POSV.Utils;
-using POSV.Displayer;
 using POSV.Printer;
 using POSV.Card;
 using POSV.Entity;
@@ -185,7 +184,7 @@ namespace POSV.Stock
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.Letter;
+                KeyboardType keyboardType = KeyboardType.中文;
                 // Controls without a Keyboard property get the letter layout.
                 PropertyInfo properties = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if (properties != null)

@@ -156,7 +156,7 @@ namespace POSV.Stock
         {
             try
             {
-                KeyboardType type = KeyboardType.Number;
+                KeyboardType type = KeyboardType.中文;
                 // Controls without a Keyboard property fall back to the numeric layout.
                 var property = ActiveControl.GetType().GetProperty("Keyboard");
                 if (property != null) { type = (KeyboardType)property.GetValue(ActiveControl, null); }

@@ -289,7 +289,7 @@ namespace POSV.Stock
             this.noTextBox.DisabledBackColor = System.Drawing.Color.White;
             this.noTextBox.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
-            this.noTextBox.Keyboard = POSV.KeyboardType.Text;
+            this.noTextBox.Keyboard = POSV.KeyboardType.中文;
             this.noTextBox.Location = new System.Drawing.Point(321, 10);
             this.noTextBox.Name = "noTextBox";
             this.noTextBox.PreventEnterBeep = true;

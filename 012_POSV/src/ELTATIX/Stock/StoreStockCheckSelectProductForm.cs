@@ -272,7 +272,7 @@ namespace POSV.Stock
             }
             // Set before binding so that specs already picked show as selected in the new list.
             this.productSelectControl1.SelectedIds = selectedIds;
-            this.productSelectControl1.BindDataSource(details, KeyboardAction.NONE);
+            this.productSelectControl1.BindDataSource(details, KeyboardAction.None);
         }
 
         private void LoadMaterialDetail(string typePath)
@@ -491,7 +491,7 @@ namespace POSV.Stock
                     // Invoke.
                     this.Invoke(new Action(() =>
                     {
-                        MsgEvent.Send("productselect:keyboard", KeyboardAction.FORCE_OPEN, null);
+                        MsgEvent.Send("productselect:keyboard", KeyboardAction.Search, null);
                     }));
                 }
             });

@@ -702,7 +702,7 @@ namespace POSV.Stock
             this.txtNo.DisabledBackColor = Color.White;
             this.txtNo.Font = new Font("宋体", 15f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
             this.txtNo.ForeColor = Color.Black;
-            this.txtNo.Keyboard = KeyboardType.Numeric;
+            this.txtNo.Keyboard = KeyboardType.中文;
             this.txtNo.Location = new Point(500, 0x37);
             this.txtNo.Name = "txtNo";
             this.txtNo.PreventEnterBeep = true;

@@ -139,7 +139,7 @@ namespace POSV.Stock
         {
             try
             {
-                KeyboardType mySelectKeyboardType = KeyboardType.Chinese;
+                KeyboardType mySelectKeyboardType = KeyboardType.中文;
                 // Controls without a Keyboard property fall back to the Chinese keyboard.
                 PropertyInfo prop = this.ActiveControl.GetType().GetProperty("Keyboard");
                 if (prop != null)

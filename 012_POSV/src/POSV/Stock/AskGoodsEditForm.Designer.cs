@@ -269,7 +269,7 @@ namespace POSV.Stock
             this.setDateTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.setDateTextBox.ForeColor = System.Drawing.Color.Black;
             this.setDateTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.setDateTextBox.Keyboard = POSV.KeyboardType.Text;
+            this.setDateTextBox.Keyboard = POSV.KeyboardType.中文;
             this.setDateTextBox.Location = new System.Drawing.Point(448, 85);
             this.setDateTextBox.MaxLength = 128;
             this.setDateTextBox.Name = "setDateTextBox";
@@ -288,7 +288,7 @@ namespace POSV.Stock
             this.setManTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.setManTextBox.ForeColor = System.Drawing.Color.Black;
             this.setManTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.setManTextBox.Keyboard = POSV.KeyboardType.Text;
+            this.setManTextBox.Keyboard = POSV.KeyboardType.中文;
             this.setManTextBox.Location = new System.Drawing.Point(122, 86);
             this.setManTextBox.MaxLength = 128;
             this.setManTextBox.Name = "setManTextBox";
@@ -307,7 +307,7 @@ namespace POSV.Stock
             this.statusBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.statusBox.ForeColor = System.Drawing.Color.Black;
             this.statusBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.statusBox.Keyboard = POSV.KeyboardType.Text;
+            this.statusBox.Keyboard = POSV.KeyboardType.中文;
             this.statusBox.Location = new System.Drawing.Point(791, 6);
             this.statusBox.MaxLength = 128;
             this.statusBox.Name = "statusBox";
@@ -326,7 +326,7 @@ namespace POSV.Stock
             this.storeNameTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.storeNameTextBox.ForeColor = System.Drawing.Color.Black;
             this.storeNameTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.storeNameTextBox.Keyboard = POSV.KeyboardType.Text;
+            this.storeNameTextBox.Keyboard = POSV.KeyboardType.中文;
             this.storeNameTextBox.Location = new System.Drawing.Point(448, 6);
             this.storeNameTextBox.MaxLength = 128;
             this.storeNameTextBox.Name = "storeNameTextBox";
@@ -345,7 +345,7 @@ namespace POSV.Stock
             this.busNoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.busNoTextBox.ForeColor = System.Drawing.Color.Black;
             this.busNoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.busNoTextBox.Keyboard = POSV.KeyboardType.Text;
+            this.busNoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.busNoTextBox.Location = new System.Drawing.Point(122, 6);
             this.busNoTextBox.MaxLength = 128;
             this.busNoTextBox.Name = "busNoTextBox";
@@ -363,7 +363,7 @@ namespace POSV.Stock
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = POSV.KeyboardType.Text;
+            this.memoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.memoTextBox.Location = new System.Drawing.Point(122, 46);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

@@ -323,7 +323,7 @@ namespace POSV.Stock
         {
             try
             {
-                KeyboardType keyboardType = KeyboardType.NumKeyboard;
+                KeyboardType keyboardType = KeyboardType.中文;
                 // Reads the active control's Keyboard property by reflection. Controls without
                 // that property get the numeric keyboard. A null ActiveControl throws here, and
                 // the exception is logged.

@@ -11,7 +11,6 @@ using POSV.Helper;
 using POSV.Printer;
 using POSV.Utils;
 using System.Reflection;
-using POSV.Data;
 using POSV.Card;
 using POSV.Language;
 
@@ -359,7 +358,7 @@ namespace POSV.Stock
             try
             {
                 //通过反射获取键盘类型
-                KeyboardType type = KeyboardType.TextBoxAndNum;
+                KeyboardType type = KeyboardType.中文;
                 // The focused control's Keyboard property, read by reflection, picks the keyboard
                 // layout. Controls without that property get TextBoxAndNum. If nothing is focused
                 // the call throws and the error is only logged.
@@ -405,7 +404,7 @@ namespace POSV.Stock
         {
             try
             {
-                AuthenticationData authc = Global.Instance.Authc;
+                POSV.Entity.Authc authc = Global.Instance.Authc;
                 // Item3 is the record count, Item4 the total pages, Item5 the current page, Item6
                 // the rows per page and Item7 the tickets. This is how the assignments to the
                 // pager below read them.
@@ -596,7 +595,7 @@ namespace POSV.Stock
         {
             try
             {
-                AuthenticationData authc = Global.Instance.Authc;
+                POSV.Entity.Authc authc = Global.Instance.Authc;
                 System.Tuple<bool, string, int, int, int, int, List<AskgoodsDetailResponse>> result = StockUtils.AskgoodsDetail(new AskgoodsDetailRequest()
                 {
                     StoreId = authc.StoreId,

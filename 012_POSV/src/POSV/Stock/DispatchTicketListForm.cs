@@ -190,7 +190,7 @@ namespace POSV.Stock
             try
             {
                 //打开屏幕键盘
-                KeyboardType keyboardType = KeyboardType.Letter;
+                KeyboardType keyboardType = KeyboardType.中文;
                 // The on-screen keyboard layout is read by reflection from the active control's
                 // Keyboard property. If there is none, it defaults to Letter.
                 PropertyInfo keyboardInfo = ActiveControl.GetType().GetProperty("Keyboard");

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using POSV.Card;
 using POSV.Entity;
-using POSV.Reason;
 using POSV.Template;
 using POSV.Utils;
 using System;
@@ -173,7 +172,7 @@ namespace POSV.Stock
             {
                 // The keyboard type comes from a Keyboard property on the focused control when it
                 // has one. Otherwise it falls back to OTHER.
-                KeyboardType keyboardType = KeyboardType.OTHER;
+                KeyboardType keyboardType = KeyboardType.中文;
                 Type type = this.ActiveControl.GetType();
                 System.Reflection.PropertyInfo property = type.GetProperty("Keyboard");
                 if (property != null)
@@ -704,7 +703,7 @@ namespace POSV.Stock
             this.receiveUserBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.receiveUserBox.ForeColor = System.Drawing.Color.Black;
             this.receiveUserBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.receiveUserBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.receiveUserBox.Keyboard = POSV.KeyboardType.中文;
             this.receiveUserBox.Location = new System.Drawing.Point(791, 83);
             this.receiveUserBox.MaxLength = 128;
             this.receiveUserBox.Name = "receiveUserBox";
@@ -743,7 +742,7 @@ namespace POSV.Stock
             this.receiveDateTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.receiveDateTextBox.ForeColor = System.Drawing.Color.Black;
             this.receiveDateTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.receiveDateTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.receiveDateTextBox.Keyboard = POSV.KeyboardType.中文;
             this.receiveDateTextBox.Location = new System.Drawing.Point(791, 124);
             this.receiveDateTextBox.MaxLength = 128;
             this.receiveDateTextBox.Name = "receiveDateTextBox";
@@ -814,7 +813,7 @@ namespace POSV.Stock
             this.addressTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.addressTextBox.ForeColor = System.Drawing.Color.Black;
             this.addressTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.addressTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.addressTextBox.Keyboard = POSV.KeyboardType.中文;
             this.addressTextBox.Location = new System.Drawing.Point(122, 126);
             this.addressTextBox.MaxLength = 128;
             this.addressTextBox.Name = "addressTextBox";
@@ -853,7 +852,7 @@ namespace POSV.Stock
             this.logisticsNameBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.logisticsNameBox.ForeColor = System.Drawing.Color.Black;
             this.logisticsNameBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.logisticsNameBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.logisticsNameBox.Keyboard = POSV.KeyboardType.中文;
             this.logisticsNameBox.Location = new System.Drawing.Point(448, 167);
             this.logisticsNameBox.MaxLength = 128;
             this.logisticsNameBox.Name = "logisticsNameBox";
@@ -892,7 +891,7 @@ namespace POSV.Stock
             this.logisticsNoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.logisticsNoTextBox.ForeColor = System.Drawing.Color.Black;
             this.logisticsNoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.logisticsNoTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.logisticsNoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.logisticsNoTextBox.Location = new System.Drawing.Point(122, 167);
             this.logisticsNoTextBox.MaxLength = 128;
             this.logisticsNoTextBox.Name = "logisticsNoTextBox";
@@ -931,7 +930,7 @@ namespace POSV.Stock
             this.linkTelephoneTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.linkTelephoneTextBox.ForeColor = System.Drawing.Color.Black;
             this.linkTelephoneTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.linkTelephoneTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.linkTelephoneTextBox.Keyboard = POSV.KeyboardType.中文;
             this.linkTelephoneTextBox.Location = new System.Drawing.Point(448, 85);
             this.linkTelephoneTextBox.MaxLength = 128;
             this.linkTelephoneTextBox.Name = "linkTelephoneTextBox";
@@ -955,7 +954,7 @@ namespace POSV.Stock
             this.linkManBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.linkManBox.ForeColor = System.Drawing.Color.Black;
             this.linkManBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.linkManBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.linkManBox.Keyboard = POSV.KeyboardType.中文;
             this.linkManBox.Location = new System.Drawing.Point(122, 86);
             this.linkManBox.MaxLength = 128;
             this.linkManBox.Name = "linkManBox";
@@ -979,7 +978,7 @@ namespace POSV.Stock
             this.statusBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.statusBox.ForeColor = System.Drawing.Color.Black;
             this.statusBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.statusBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.statusBox.Keyboard = POSV.KeyboardType.中文;
             this.statusBox.Location = new System.Drawing.Point(791, 46);
             this.statusBox.MaxLength = 128;
             this.statusBox.Name = "statusBox";
@@ -1003,7 +1002,7 @@ namespace POSV.Stock
             this.askGoodsNoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.askGoodsNoTextBox.ForeColor = System.Drawing.Color.Black;
             this.askGoodsNoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.askGoodsNoTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.askGoodsNoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.askGoodsNoTextBox.Location = new System.Drawing.Point(448, 6);
             this.askGoodsNoTextBox.MaxLength = 128;
             this.askGoodsNoTextBox.Name = "askGoodsNoTextBox";
@@ -1027,7 +1026,7 @@ namespace POSV.Stock
             this.busNoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.busNoTextBox.ForeColor = System.Drawing.Color.Black;
             this.busNoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.busNoTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.busNoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.busNoTextBox.Location = new System.Drawing.Point(122, 6);
             this.busNoTextBox.MaxLength = 128;
             this.busNoTextBox.Name = "busNoTextBox";
@@ -1050,7 +1049,7 @@ namespace POSV.Stock
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = POSV.KeyboardType.QWERTY;
+            this.memoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.memoTextBox.Location = new System.Drawing.Point(122, 46);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

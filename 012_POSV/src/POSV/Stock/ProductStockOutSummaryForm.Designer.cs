@@ -124,7 +124,7 @@ namespace POSV.Stock
             this.noTextBox.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
             this.noTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.noTextBox.Keyboard = POSV.KeyboardType.Symbol;
+            this.noTextBox.Keyboard = POSV.KeyboardType.中文;
             this.noTextBox.Location = new System.Drawing.Point(431, 12);
             this.noTextBox.Name = "noTextBox";
             this.noTextBox.PreventEnterBeep = true;

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
 using POSV.Card;
-using POSV.Entity.Common;
 using POSV.Entity.Report;
 using POSV.Report;
 
@@ -151,7 +150,7 @@ namespace POSV.Stock
         {
             try
             {
-                KeyboardType kbType = KeyboardType.Symbol;
+                KeyboardType kbType = KeyboardType.中文;
                 // Controls without a Keyboard property keep the Symbol layout. A null
                 // ActiveControl throws here, and the catch below logs it.
                 PropertyInfo field = this.ActiveControl.GetType().GetProperty("Keyboard");

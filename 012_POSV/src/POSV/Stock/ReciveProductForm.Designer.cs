@@ -215,7 +215,7 @@ namespace POSV.Stock
             this.setDateTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.setDateTextBox.ForeColor = System.Drawing.Color.Black;
             this.setDateTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.setDateTextBox.Keyboard = POSV.KeyboardType.NORMAL;
+            this.setDateTextBox.Keyboard = POSV.KeyboardType.中文;
             this.setDateTextBox.Location = new System.Drawing.Point(448, 85);
             this.setDateTextBox.MaxLength = 128;
             this.setDateTextBox.Name = "setDateTextBox";
@@ -237,7 +237,7 @@ namespace POSV.Stock
             this.setManTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.setManTextBox.ForeColor = System.Drawing.Color.Black;
             this.setManTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.setManTextBox.Keyboard = POSV.KeyboardType.NORMAL;
+            this.setManTextBox.Keyboard = POSV.KeyboardType.中文;
             this.setManTextBox.Location = new System.Drawing.Point(122, 86);
             this.setManTextBox.MaxLength = 128;
             this.setManTextBox.Name = "setManTextBox";
@@ -259,7 +259,7 @@ namespace POSV.Stock
             this.statusBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.statusBox.ForeColor = System.Drawing.Color.Black;
             this.statusBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.statusBox.Keyboard = POSV.KeyboardType.NORMAL;
+            this.statusBox.Keyboard = POSV.KeyboardType.中文;
             this.statusBox.Location = new System.Drawing.Point(791, 6);
             this.statusBox.MaxLength = 128;
             this.statusBox.Name = "statusBox";
@@ -281,7 +281,7 @@ namespace POSV.Stock
             this.busNoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.busNoTextBox.ForeColor = System.Drawing.Color.Black;
             this.busNoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.busNoTextBox.Keyboard = POSV.KeyboardType.NORMAL;
+            this.busNoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.busNoTextBox.Location = new System.Drawing.Point(122, 6);
             this.busNoTextBox.MaxLength = 128;
             this.busNoTextBox.Name = "busNoTextBox";
@@ -302,7 +302,7 @@ namespace POSV.Stock
             this.memoTextBox.Font = new System.Drawing.Font("宋体", 14.5F);
             this.memoTextBox.ForeColor = System.Drawing.Color.Black;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.memoTextBox.Keyboard = POSV.KeyboardType.NORMAL;
+            this.memoTextBox.Keyboard = POSV.KeyboardType.中文;
             this.memoTextBox.Location = new System.Drawing.Point(122, 46);
             this.memoTextBox.MaxLength = 128;
             this.memoTextBox.Name = "memoTextBox";

@@ -9,8 +9,6 @@ using POSV.Entity.Stock;
 using POSV.Component;
 using POSV.Bean;
 using POSV.MessageEvent;
-using POSV.Entity.Financial;
-using POSV.Core;
 namespace POSV.Stock
 {
     /// <summary>
@@ -251,7 +249,7 @@ namespace POSV.Stock
             // Each reload starts on page 1.
             this.productSelectControl1.SelectedIds = selectMaterialList;
             this.productSelectControl1.PageNumber = 1;
-            this.productSelectControl1.BindDataSource(foodList, KeyboardAction.RELOAD);
+            this.productSelectControl1.BindDataSource(foodList, KeyboardAction.None);
         }
 
         private void LoadMaterialDetail(string typePath)
@@ -475,7 +473,7 @@ namespace POSV.Stock
                     {
                         // Once the list is rebound, focus is handed back to the product keyboard
                         // through the message channel.
-                        MsgEvent.Send("productselect:keyboard", KeyboardAction.FOCUS, null);
+                        MsgEvent.Send("productselect:keyboard", KeyboardAction.Search, null);
                     }));
                 }
             });
@@ -603,7 +601,7 @@ namespace POSV.Stock
             this.txtSearch.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtSearch.ForeColor = System.Drawing.Color.Black;
             this.txtSearch.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txtSearch.Keyboard = POSV.KeyboardType.Full;
+            this.txtSearch.Keyboard = POSV.KeyboardType.中文;
             this.txtSearch.Location = new System.Drawing.Point(287, 8);
             this.txtSearch.MaxLength = 128;
             this.txtSearch.Name = "txtSearch";
@@ -635,7 +633,7 @@ namespace POSV.Stock
             this.productSelectControl1.BackColor2 = "DimGray";
             this.productSelectControl1.Columns = 1;
             this.productSelectControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productSelectControl1.FontSize = POSV.SystemFont.Default;
+            this.productSelectControl1.FontSize = POSV.SystemFont.默认;
             this.productSelectControl1.ItemHeight = 70;
             this.productSelectControl1.ItemWidth = 90;
             this.productSelectControl1.Location = new System.Drawing.Point(0, 142);
@@ -643,17 +641,17 @@ namespace POSV.Stock
             this.productSelectControl1.PageNumber = 0;
             this.productSelectControl1.PagerColor1 = "DimGray";
             this.productSelectControl1.PagerColor2 = "DimGray";
-            this.productSelectControl1.ProductCornerType = POSV.Bean.CornerType.Rounded;
+            this.productSelectControl1.ProductCornerType = POSV.Bean.CornerType.圆角;
             this.productSelectControl1.SaleClearColor = null;
-            this.productSelectControl1.SaleClearFont = POSV.SystemFont.Default;
+            this.productSelectControl1.SaleClearFont = POSV.SystemFont.默认;
             this.productSelectControl1.SaleClearNotifyColor = null;
             this.productSelectControl1.SaleClearTextColor = null;
             this.productSelectControl1.SaleStopColor = null;
             this.productSelectControl1.SelBackColor = null;
             this.productSelectControl1.SelectedIds = null;
-            this.productSelectControl1.SelProductFont = POSV.SystemFont.Default;
+            this.productSelectControl1.SelProductFont = POSV.SystemFont.默认;
             this.productSelectControl1.SelTextColor = null;
-            this.productSelectControl1.ShowType = POSV.Bean.ProductShowType.Text;
+            this.productSelectControl1.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.productSelectControl1.Size = new System.Drawing.Size(873, 465);
             this.productSelectControl1.TabIndex = 335;
             this.productSelectControl1.TextColor = "White";

@@ -13,14 +13,10 @@ using POSV.Payment;
 using DevComponents.DotNetBar;
 using POSV.Component;
 using POSV.Printer;
-using POSV.Net.Common;
 using System.Text;
-using POSV.Reservation;
-using POSV.Card.Constants;
 using System.Drawing;
 using System.Data;
 using DevComponents.DotNetBar.SuperGrid;
-using POSV.Entity.LocalOrder;
 using POSV.Template;
 
 namespace POSV.Stock
@@ -127,7 +123,7 @@ namespace POSV.Stock
         /// <param name="e"></param>
         private void OnStorageSelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBoxEx cbx = (sender as ComboBoxEx);
+            DevComponents.DotNetBar.Controls.ComboBoxEx cbx = (sender as DevComponents.DotNetBar.Controls.ComboBoxEx);
             this.storageId = (cbx.SelectedItem as StoreStorage).Id;
             this.storageName = (cbx.SelectedItem as StoreStorage).Name;
         }

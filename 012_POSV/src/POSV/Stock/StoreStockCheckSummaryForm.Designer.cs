@@ -126,7 +126,7 @@ namespace POSV.Stock
             this.keywordTextBox.DisabledBackColor = System.Drawing.Color.White;
             this.keywordTextBox.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.keywordTextBox.ForeColor = System.Drawing.Color.Black;
-            this.keywordTextBox.Keyboard = POSV.KeyboardType.Touch;
+            this.keywordTextBox.Keyboard = POSV.KeyboardType.中文;
             this.keywordTextBox.Location = new System.Drawing.Point(341, 49);
             this.keywordTextBox.Name = "keywordTextBox";
             this.keywordTextBox.PreventEnterBeep = true;
@@ -169,7 +169,7 @@ namespace POSV.Stock
             this.noTextBox.DisabledBackColor = System.Drawing.Color.White;
             this.noTextBox.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.noTextBox.ForeColor = System.Drawing.Color.Black;
-            this.noTextBox.Keyboard = POSV.KeyboardType.Touch;
+            this.noTextBox.Keyboard = POSV.KeyboardType.中文;
             this.noTextBox.Location = new System.Drawing.Point(121, 8);
             this.noTextBox.Name = "noTextBox";
             this.noTextBox.PreventEnterBeep = true;

@@ -174,7 +174,7 @@ namespace POSV.Stock
                                 );
                                 rows.Add(row);
                             }
-                            detailGrid.PrimaryGrid.Rows.AddRange(rows);
+                            detailGrid.PrimaryGrid.Rows.AddRange(rows.ToArray());
                         }));
                     }
                 }
@@ -747,7 +747,7 @@ namespace POSV.Stock
             this.txtSetDate.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtSetDate.ForeColor = System.Drawing.Color.Black;
             this.txtSetDate.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtSetDate.Keyboard = KeyboardType.Text;
+            this.txtSetDate.Keyboard = KeyboardType.中文;
             this.txtSetDate.Location = new System.Drawing.Point(448, 80);
             this.txtSetDate.MaxLength = 128;
             this.txtSetDate.Name = "txtSetDate";
@@ -766,7 +766,7 @@ namespace POSV.Stock
             this.txtSetMan.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtSetMan.ForeColor = System.Drawing.Color.Black;
             this.txtSetMan.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtSetMan.Keyboard = KeyboardType.Text;
+            this.txtSetMan.Keyboard = KeyboardType.中文;
             this.txtSetMan.Location = new System.Drawing.Point(122, 81);
             this.txtSetMan.MaxLength = 128;
             this.txtSetMan.Name = "txtSetMan";
@@ -785,7 +785,7 @@ namespace POSV.Stock
             this.txtStatus.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtStatus.ForeColor = System.Drawing.Color.Black;
             this.txtStatus.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtStatus.Keyboard = KeyboardType.Text;
+            this.txtStatus.Keyboard = KeyboardType.中文;
             this.txtStatus.Location = new System.Drawing.Point(791, 6);
             this.txtStatus.MaxLength = 128;
             this.txtStatus.Name = "txtStatus";
@@ -804,7 +804,7 @@ namespace POSV.Stock
             this.txtBusNo.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtBusNo.ForeColor = System.Drawing.Color.Black;
             this.txtBusNo.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtBusNo.Keyboard = KeyboardType.Text;
+            this.txtBusNo.Keyboard = KeyboardType.中文;
             this.txtBusNo.Location = new System.Drawing.Point(122, 6);
             this.txtBusNo.MaxLength = 128;
             this.txtBusNo.Name = "txtBusNo";
@@ -822,7 +822,7 @@ namespace POSV.Stock
             this.txtMemo.Font = new System.Drawing.Font("宋体", 14.5F);
             this.txtMemo.ForeColor = System.Drawing.Color.Black;
             this.txtMemo.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.txtMemo.Keyboard = KeyboardType.Text;
+            this.txtMemo.Keyboard = KeyboardType.中文;
             this.txtMemo.Location = new System.Drawing.Point(122, 42);
             this.txtMemo.MaxLength = 128;
             this.txtMemo.Name = "txtMemo";

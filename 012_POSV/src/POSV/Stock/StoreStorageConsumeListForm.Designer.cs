@@ -409,7 +409,7 @@ namespace POSV.Stock
             this.txtNo.DisabledBackColor = System.Drawing.Color.White;
             this.txtNo.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtNo.ForeColor = System.Drawing.Color.Black;
-            this.txtNo.Keyboard = POSV.KeyboardType.Text;
+            this.txtNo.Keyboard = POSV.KeyboardType.中文;
             this.txtNo.Location = new System.Drawing.Point(501, 55);
             this.txtNo.Name = "txtNo";
             this.txtNo.PreventEnterBeep = true;

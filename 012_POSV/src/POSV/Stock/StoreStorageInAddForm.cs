@@ -160,7 +160,7 @@ namespace POSV.Stock
                                 p.SpecId, p.SpecName, p.ProductDescription, p.StockUnitId, p.StockUnitName, p.Amount,p.Price, StringUtils.FormatDataTwoDigit(p.Money), p.Description);
                             rows.Add(orderRow);
                         }
-                        this.detailGrid.PrimaryGrid.Rows.AddRange(rows);
+                        this.detailGrid.PrimaryGrid.Rows.AddRange(rows.ToArray());
                     }));
                 }
             });

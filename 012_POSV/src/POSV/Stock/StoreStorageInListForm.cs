@@ -1,7 +1,6 @@
 using POSV.Card;
 using POSV.Component;
 using POSV.Entity;
-using POSV.Entity.Constants;
 using POSV.Entity.Report;
 using POSV.HttpResponse;
 using POSV.Printer;

@@ -149,7 +149,7 @@ namespace POSV.Stock
                                     );
                                 rows.Add(row);
                             }
-                            detailGrid.PrimaryGrid.Rows.AddRange(rows);
+                            detailGrid.PrimaryGrid.Rows.AddRange(rows.ToArray());
                         }));
 
 
