@@ -139,6 +139,12 @@ namespace PosCloud
                 { "upload.business.revenue", UploadRevenue },
                 { "store.sales.order.summary", SalesOrderSummary },
                 { "pos.worker.passwd.update", Card(WorkerPasswdUpdate) },
+                { "product.type", SyncProductType },
+                { "product", SyncProduct },
+                { "product.spec", SyncProductSpec },
+                { "product.unit", SyncProductUnit },
+                { "product.ratio", SyncProductRatio },
+                { "store.storage", SyncStoreStorage },
             };
             _opens = new Dictionary<string, Func<ApiRequest, JObject>>
             {
