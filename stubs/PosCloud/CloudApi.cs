@@ -139,6 +139,12 @@ namespace PosCloud
                 { "store.stock.check.ticket", StockCheckTicketList },
                 { "store.stock.check.ticket.detail", StockCheckTicketDetail },
                 { "store.stock.check.summary", StockCheckSummary },
+                { "product.type", SyncProductType },
+                { "product", SyncProduct },
+                { "product.spec", SyncProductSpec },
+                { "product.unit", SyncProductUnit },
+                { "product.ratio", SyncProductRatio },
+                { "store.storage", SyncStoreStorage },
             };
             _opens = new Dictionary<string, Func<ApiRequest, JObject>>
             {
