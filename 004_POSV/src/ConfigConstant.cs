@@ -20,7 +20,6 @@ namespace POSV
             d.Add("CashierQuantityDigit", "2");
             d.Add("CashierSubTotalDigit", "2");
             d.Add("CashierProductOrder", "不排序");
-            d.Add("CashierMemberCard", "{\"enable\":true,\"type\":[],\"read\":[1,2,3],\"function\":[1,2,3],\"default\":2,\"pay\":1}");
             return d;
         }
 

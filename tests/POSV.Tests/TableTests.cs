@@ -107,6 +107,7 @@ namespace POSV.Tests
                 // The table in use, selected, is ordered for with 点单.
                 Call(Tile(tables, Free), typeof(BaseItem), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Call(Find<ButtonX>(form, "buttonX2"), typeof(Control), "OnClick", EventArgs.Empty);
+                Until(() => form.Controls.Find("DishMenuItem", true).Any());
                 var dishes = Find<DishMenuItem>(form, "DishMenuItem");
                 Assert.True(dishes.Visible);
                 Assert.Equal(Free, dishes.Table.Id);

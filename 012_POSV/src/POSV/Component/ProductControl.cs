@@ -216,7 +216,7 @@ namespace POSV.Component
                             int x = rectangle.Left + (this._curr.TileSize.Width / 2);
                             int y = rectangle.Top + (this._curr.TileSize.Height / 2);
                             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-                            SetCursorPos(x, y);
+                            if (Environment.OSVersion.Platform == PlatformID.Win32NT) SetCursorPos(x, y);
                             LOGGER.Info(">>>>>*****>>>>>{0},{1}", x, y);
                             this.OnItemMouseDown(this._curr, e);
                         }
