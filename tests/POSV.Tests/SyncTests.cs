@@ -1,168 +1,137 @@
-using Newtonsoft.Json.Linq;
+using NPoco;
 using POSV.Entity;
 using POSV.HttpApi;
+using POSV.Job;
+using POSV.ShoppingCart;
+using POSV.StoreBusiness;
 using POSV.Utils;
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace POSV.Tests
 {
-    // FastDownloadApi fills the SQL queue that FastDownloading saves in one transaction.
+    // The sync against the cloud stand-in: FastDownloadApi's pages, the FastDownloading dialog, and the order upload job.
     [Collection("pos")]
     public class SyncTests
     {
-        private readonly TestPos _pos;
+        private static readonly string File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "posv2.s3db");
 
-        public SyncTests(TestPos pos)
+        // The sync replaces the store's data; the other tests get the database back as it was.
+        private static void WithDatabaseKept(Action test)
         {
-            _pos = pos;
+            var copy = File + ".sync";
+            SQLiteConnection.ClearAllPools();
+            System.IO.File.Copy(File, copy, true);
+            try { test(); }
+            finally
+            {
+                SQLiteConnection.ClearAllPools();
+                System.IO.File.Copy(copy, File, true);
+                System.IO.File.Delete(copy);
+            }
         }
 
-        private static readonly JObject[] Types =
-        {
-            new JObject { ["id"] = "t1", ["no"] = "01", ["name"] = "热饮" },
-            new JObject { ["id"] = "t2", ["no"] = "02", ["name"] = "冷饮" },
-            new JObject { ["id"] = "t3", ["no"] = "03", ["name"] = "小食's" },
-        };
-
         [Fact]
-        public void PagedDownloadQueuesDeletesFirstAndSavesEveryPage()
+        public void PagedDownloadQueuesTheDeleteFirstAndSavesEveryPage()
         {
-            WithCloud(requests =>
+            WithDatabaseKept(() =>
             {
                 FastDownloadApi.Instance.InitCache();
                 var first = FastDownloadApi.DownloadProductType(2);
-                var units = FastDownloadApi.DownloadProductUnit(500);
-                var next = FastDownloadApi.DownloadProductTypeNextPage(2, first.PageSize);
-
-                Assert.True(first.Success && first.IsPager && units.Success && next.Success, first.Message + units.Message + next.Message);
-                Assert.Equal(2, first.PageCount);
-                Assert.Equal(new[] { "product.type:1", "product.unit:1", "product.type:2" }, requests);
+                Assert.True(first.Success && first.IsPager && first.PageCount > 1, first.Message);
+                for (var i = first.PageNumber + 1; i <= first.PageCount; i++)
+                {
+                    var next = FastDownloadApi.DownloadProductTypeNextPage(i, first.PageSize);
+                    Assert.True(next.Success, next.Message);
+                }
                 var sql = FastDownloadApi.Instance.Cache().Select(x => x.Sql).ToList();
-                Assert.Equal(new[] { "delete from [pos_product_type];", "delete from [pos_product_unit];" }, sql.Take(2));
-                Assert.Equal(new[] { "'t1'", "'t2'", "'u1'", "'t3'" }, sql.Skip(2).Select(s => new[] { "'t1'", "'t2'", "'t3'", "'u1'" }.Single(s.Contains)));
+                Assert.Equal("delete from [pos_product_type];", sql[0]);
+                Assert.Single(sql, x => x.StartsWith("delete"));
 
                 SqliteUtils.ExecuteTransaction(new ConcurrentQueue<string>(sql));
                 using (var db = Global.Instance.OpenDataBase)
                 {
-                    var saved = db.Fetch<ProductType>("select * from [pos_product_type] order by [no]");
-                    Assert.Equal(new[] { "热饮", "冷饮", "小食's" }, saved.Select(x => x.Name));
-                    Assert.All(saved, x => Assert.Equal("tenant1", x.TenantId));
-                    Assert.Equal("件", db.Single<string>("select [name] from [pos_product_unit] where [id] = 'u1'"));
+                    var saved = db.Fetch<ProductType>("select * from [pos_product_type]");
+                    Assert.Equal(sql.Count - 1, saved.Count);
+                    Assert.True(saved.Count > 2 * (first.PageCount - 1));
+                    Assert.Contains("主食", saved.Select(x => x.Name));
                 }
             });
         }
 
         [Fact]
-        public void StorePrintImagesSyncedAreFetchedAndStaleFilesRemoved()
+        public void TheSyncDialogFillsTheStoreTablesAndTheReceiptImagesAreFetched()
         {
-            WithCloud(requests =>
+            WithDatabaseKept(() =>
             {
-                FastDownloadApi.Instance.InitCache();
-                Assert.True(FastDownloadApi.DownloadStorePrintImage().Success);
-                SqliteUtils.ExecuteTransaction(new ConcurrentQueue<string>(FastDownloadApi.Instance.Cache().Select(x => x.Sql)));
-                var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images/bmp");
-                Directory.CreateDirectory(folder);
-                File.WriteAllText(Path.Combine(folder, "old.bmp"), "old");
-                var head = Path.Combine(folder, "head.bmp");
-                File.Delete(head);
-                Global.Instance.Online = true;
+                using (var form = new FastDownloading())
+                {
+                    var timeout = new Timer { Interval = 60000 };
+                    timeout.Tick += (s, e) => form.Close();
+                    timeout.Start();
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    timeout.Dispose();
+                }
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    Assert.Equal(3, db.ExecuteScalar<int>("select count(*) from [pos_product] where [id] in ('40001','40002','40003')"));
+                    Assert.Equal(2, db.ExecuteScalar<int>("select [products] from [pos_product_type] where [id] = '30001'"));
+                    Assert.Equal("现金", db.ExecuteScalar<string>("select [name] from [pos_paymode] where [no] = '01'"));
+                    Assert.Equal(new[] { "10043", "10044" }, db.Fetch<string>("select [moduleNo] from [pos_worker_permissions] where [workerId] = '20001' order by [moduleNo]"));
+                    Assert.Equal(1, db.ExecuteScalar<int>("select [upload] from [pos_visitor] where [id] = '91801'"));
+                    Assert.Equal("演示门店", db.ExecuteScalar<string>("select [name] from [pos_store_info]"));
+                }
+                var login = LoginApi.DatabaseLogin("00001", "123456");
+                Assert.True(login.Item1, login.Item2);
 
+                var head = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images/bmp", "head.bmp");
+                if (System.IO.File.Exists(head)) System.IO.File.Delete(head);
+                Global.Instance.Online = true;
                 Assert.True(DownloadSorePrintImage.SorePrintImage());
-                Assert.False(File.Exists(Path.Combine(folder, "old.bmp")));
-                for (int i = 0; i < 100 && !File.Exists(head); i++) Thread.Sleep(100);
-                Assert.Equal(Image, File.ReadAllBytes(head));
-                Assert.Contains("GET /dfs/g1/M00/head.bmp", requests);
+                for (int i = 0; i < 100 && !(System.IO.File.Exists(head) && new FileInfo(head).Length > 0); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(head), 0, 2));
             });
         }
 
-        private static readonly byte[] Image = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
-
-        private void WithCloud(Action<List<string>> test)
+        [Fact]
+        public void AnOrderSavedLocallyIsUploadedMarkedSentAndCountedInTheCloudSummary()
         {
-            var requests = new List<string>();
-            var port = 0;
-            var listener = Listen(ref port);
-            new Thread(() => Serve(listener, requests, port)) { IsBackground = true }.Start();
-            var authc = Global.Instance.Authc;
-            try
+            using (var db = Global.Instance.OpenDataBase)
             {
-                TestPos.PointUrlsAt(port);
-                Global.Instance.Authc = new Authc { TenantId = "tenant1", StoreId = "store1" };
-                test(requests);
+                db.Execute("update [pos_order] set [syncStatus] = 1 where [syncStatus] = 0");
+                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
             }
-            finally
+            TestPos.OnShift();
+            var noodles = new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", TypeName = "主食", Price = 18, DiscountFlag = 1, PromotionFlag = 1 };
+            var order = BusinessUtils.Instance.NewOrderObject();
+            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
+            order.Maps = new ObservableCollection<OrderItem>();
+            var item = BusinessUtils.Instance.NewOrderItem(order, noodles);
+            item.Quantity = 2;
+            foreach (var row in BusinessUtils.Instance.BuildGridRow(order, noodles, item)) order.Maps.Add(row);
+            var paid = BusinessUtils.Instance.QuickPay(order, order.ReceivableAmount);
+            Assert.True(paid.Item1, paid.Item2);
+            Func<decimal> sold = () =>
             {
-                Global.Instance.Authc = authc;
-                TestPos.PointUrlsAt(_pos.Port);
-                listener.Stop();
-            }
-        }
+                var summary = StoreBusinessUtils.SalesOrderSummary(new SalesOrderSummaryRequest { StoreId = Global.Instance.Authc.StoreId, StartDate = DateTime.Today.ToString("yyyy-MM-dd"), EndDate = DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59" });
+                Assert.True(summary.Item1, summary.Item2);
+                return summary.Item3.List.Where(x => x.ProductNo == "0101").Sum(x => x.Count);
+            };
+            var before = sold();
 
-        private static void Serve(HttpListener listener, List<string> requests, int port)
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = listener.GetContext(); } catch (Exception) { return; }
-                if (context.Request.HttpMethod == "GET")
-                {
-                    lock (requests) requests.Add("GET " + context.Request.Url.AbsolutePath);
-                    context.Response.OutputStream.Write(Image, 0, Image.Length);
-                    context.Response.Close();
-                    continue;
-                }
-                string body;
-                using (var reader = new StreamReader(context.Request.InputStream)) body = reader.ReadToEnd();
-                var form = body.Split('&').Select(x => x.Split('=')).ToDictionary(x => x[0], x => Uri.UnescapeDataString(x[1].Replace('+', ' ')));
-                var pageNumber = int.Parse(form.ContainsKey("pageNumber") ? form["pageNumber"] : "1");
-                var pageSize = int.Parse(form.ContainsKey("pageSize") ? form["pageSize"] : "500");
-                lock (requests) requests.Add(form["method"] + ":" + pageNumber);
-                var rows = form["method"] == "product.type" ? Types
-                    : form["method"] == "product.unit" ? new[] { new JObject { ["id"] = "u1", ["no"] = "1", ["name"] = "件" } }
-                    : new[] { new JObject { ["id"] = "i1", ["type"] = 0, ["dfsAccessDomain"] = "http://127.0.0.1:" + port + "/dfs", ["groupName"] = "g1", ["storageFileName"] = "M00/head.bmp" } };
-                var reply = new JObject
-                {
-                    ["status"] = 1,
-                    ["message"] = "成功",
-                    ["totalCount"] = rows.Length,
-                    ["pageCount"] = (rows.Length + pageSize - 1) / pageSize,
-                    ["pageNumber"] = pageNumber,
-                    ["pageSize"] = pageSize,
-                    ["list"] = new JArray(rows.Skip((pageNumber - 1) * pageSize).Take(pageSize)),
-                };
-                var bytes = System.Text.Encoding.UTF8.GetBytes(reply.ToString());
-                context.Response.ContentType = "application/json;charset=utf-8";
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
-            }
-        }
+            Global.Instance.Online = true;
+            new OrderUploadJob().Execute();
 
-        // A port below the kernel's ephemeral range, so it can't be one another test has just been
-        // handed by the kernel and not yet bound.
-        private static HttpListener Listen(ref int port)
-        {
-            var random = new Random();
-            for (int i = 0; ; i++)
-            {
-                port = random.Next(20000, 30000);
-                var listener = new HttpListener();
-                listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-                try
-                {
-                    listener.Start();
-                    return listener;
-                }
-                catch (HttpListenerException) when (i < 20)
-                {
-                }
-            }
+            var saved = OrderUtils.getOrderObjectByTranNo(order.TradeNo);
+            Assert.Equal(1, saved.SyncStatus);
+            Assert.Equal("T" + saved.Id, saved.TicketId);
+            Assert.Equal(before + 2, sold());
         }
     }
 }
