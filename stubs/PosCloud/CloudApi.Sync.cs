@@ -35,7 +35,8 @@ namespace PosCloud
             {
                 ["id"] = x["specId"], ["tenantId"] = x["tenantId"], ["productId"] = x["productId"], ["no"] = x["productNo"], ["name"] = x["specName"],
                 ["dispatchPrice"] = x["dispatchPrice"], ["isdefault"] = 1, ["deleteFlag"] = 0
-            }), r);
+            }).Concat(Store.Table("products").Select(x => new JObject { ["id"] = "s" + x["id"], ["tenantId"] = x["tenantId"], ["productId"] = x["id"], ["no"] = x["no"], ["name"] = "标准",
+                ["price"] = x["price"], ["memberPrice"] = x["memberPrice"], ["costPrice"] = x["costPrice"], ["isdefault"] = 1, ["deleteFlag"] = 0 })), r);
         }
 
         /// <summary>Every unit the stock goods name (stock, sales, pack and dispatch units).</summary>

@@ -60,7 +60,7 @@ namespace POSV.HttpApi
                         {
                             Id = IdWorkerUtils.Instance.NextId(),
                             Priority = (int)SqlPriority.SqlLevel1,
-                            Sql = FormatSqlValues(sqlTemplete, columns.Select(p => p.GetValue(item)).ToArray()),
+                            Sql = FormatSqlValues(sqlTemplete, columns.Select(p => p.GetCustomAttribute<SerializedColumnAttribute>() != null ? JsonUtils.Serialize(p.GetValue(item)) : p.GetValue(item)).ToArray()),
                             CacheName = cacheName
                         });
                     }
