@@ -22,7 +22,7 @@ namespace POSV
         private void OnProductSpecCheckedChanged(object sender, Template.Component.ProductSpecEventArgs e)
         {
             // 验证权限
-            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.KC_X.ToString());
+            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.规格.ToString());
             if (!validResult.Item1)
             {
                 ShowToastNotify(this, validResult.Item2);
@@ -62,7 +62,7 @@ namespace POSV
         private void OnProductMakeCheckedChanged(object sender, Template.Component.ProductMakeEventArgs e)
         {
             // 验证权限
-            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.KC_BZ.ToString());
+            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.要求.ToString());
             if (!validResult.Item1)
             {
                 ShowToastNotify(this, validResult.Item2);
@@ -237,7 +237,7 @@ namespace POSV
                             );
                         // Goes back to page 1 so the new results start from the top.
                         this.productControl.PageNumber = 1;
-                        this.productControl.BindDataSource(searchProductList, KeyboardAction.Category);
+                        this.productControl.BindDataSource(searchProductList, KeyboardAction.Search);
                     }
                     catch (Exception ex)
                     {
@@ -257,7 +257,7 @@ namespace POSV
                     {
                         this.Invoke(new Action(() =>
                         {
-                            MessageEvent.MsgEvent.Send("product:keyboard", KeyboardAction.Category, null);
+                            MessageEvent.MsgEvent.Send("product:keyboard", KeyboardAction.Search, null);
                             if (autoSubmit)
                             {
                                 MessageEvent.MsgEvent.Send("product:keyboard", KeyboardAction.Enter, null);
@@ -317,7 +317,7 @@ namespace POSV
         private void OnDeleteAllFlavorClick(object sender, EventArgs e)
         {
             // 验证权限
-            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.KC_BZ.ToString());
+            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.要求.ToString());
             if (!validResult.Item1)
             {
                 ShowToastNotify(this, validResult.Item2);
@@ -341,7 +341,7 @@ namespace POSV
         /// <param name="e"></param>
         private void OnHandFlavorClick(object sender, EventArgs e)
         {
-            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.KC_BZ.ToString());
+            var validResult = ShoppingCart.BusinessUtils.Instance.MenuOperateValidate(this._orderObject, _orderItem, ModuleKeyCode.要求.ToString());
             if (!validResult.Item1)
             {
                 ShowToastNotify(this, validResult.Item2);
@@ -353,7 +353,7 @@ namespace POSV
             {
                 switch (args.Action)
                 {
-                    case NotifyAction.Ok:
+                    case NotifyAction.Accept:
                         // Non-string data becomes null, which BuildHandFlavor ignores, the same as
                         // empty text.
                         string data = args.Data as string;

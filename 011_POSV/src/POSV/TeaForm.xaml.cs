@@ -1,4 +1,3 @@
-using POSV.Controls;
 using POSV.Entity;
 using POSV.Printer;
 using POSV.ShoppingCart;
@@ -12,17 +11,16 @@ namespace POSV
     public partial class TeaTemplate : BaseForm
     {
         /// <summary>
-        /// Routes one till menu action to its handler. Every case here first requires
-        /// CashierAutoLockDisable to be true. The cancel, delete, quantity, flavour, size, set
+        /// Routes one till menu action to its handler. Every case here first requires the
+        /// permission or CashierAutoLockDisable (approval on missing rights). The cancel, delete, quantity, flavour, size, set
         /// meal, member and gift cases then run at once if the cashier holds permissionCode, or
         /// only after an AuthDialogForm accepts. Discount and special price never open that dialog
         /// here.
         /// </summary>
         private void MenuAction(object sender, int index, string keyCode, object keyData, string permissionCode)
         {
-            // Read once per click. Its default is false, and with false every case below except
-            // default only shows a toast.
-            var cashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // Read once per click. A cashier without the right is refused unless the setting is on.
+            var cashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
             ModuleKeyCode moduleKeyCode;
             // The return value is ignored. An unparsable or differently cased keyCode leaves
             // default(ModuleKeyCode), and the switch then acts on whichever member has the value
@@ -30,7 +28,7 @@ namespace POSV
             Enum.TryParse<ModuleKeyCode>(keyCode, out moduleKeyCode);
             switch (moduleKeyCode)
             {
-                case ModuleKeyCode.RevocationOrder: // 撤单
+                case ModuleKeyCode.取消全单: // 撤单
                     {
                         var access = true;
                         // This check is the same in each case below. The action goes on only when
@@ -75,7 +73,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.CancelProduct: // 删单
+                case ModuleKeyCode.删除单品: // 删单
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -107,7 +105,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.ModifyQuantity:
+                case ModuleKeyCode.数量:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -119,9 +117,9 @@ namespace POSV
                         {
                             if (Global.Instance.HasPermission(permissionCode))
                             {
-                                // APPROVE marks that the cashier's own permission allowed the
+                                // 输入操作 marks that the cashier's own permission allowed the
                                 // change.
-                                OrderItemQuantity(sender, permissionCode, AuthOperator.APPROVE, null);
+                                OrderItemQuantity(sender, permissionCode, AuthOperator.输入操作, null);
                             }
                             else
                             {
@@ -131,10 +129,10 @@ namespace POSV
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
-                                        // After a supervisor accepts, LIMITED_APPROVAL is passed
-                                        // instead of APPROVE. This is the only difference from the
+                                        // After a supervisor accepts, 授权操作 is passed
+                                        // instead of 输入操作. This is the only difference from the
                                         // direct call.
-                                        OrderItemQuantity(sender, permissionCode, AuthOperator.LIMITED_APPROVAL, null);
+                                        OrderItemQuantity(sender, permissionCode, AuthOperator.授权操作, null);
                                     }
                                 };
                                 ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
@@ -144,7 +142,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.ModifyQuantityPlus:
+                case ModuleKeyCode.数量加:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -176,7 +174,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.ModifyQuantityMinus:
+                case ModuleKeyCode.数量减:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -208,7 +206,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.Flavor:
+                case ModuleKeyCode.要求:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -245,7 +243,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.Spec:
+                case ModuleKeyCode.规格:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -279,7 +277,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.Package:
+                case ModuleKeyCode.换菜:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -290,7 +288,7 @@ namespace POSV
                         // Set meal changes are only offered for rows in the New or Modified state.
                         // Any other state is refused with the unsupported-operation toast. This
                         // reads _orderItem directly, so a line must be selected.
-                        if (access && (_orderItem.RowState != OrderRowState.New && _orderItem.RowState != OrderRowState.Modified))
+                        if (access && (_orderItem.RowState != OrderRowState.套餐主 && _orderItem.RowState != OrderRowState.套餐明))
                         {
                             ShowToastNotify(this, "不支持的操作!");
                             access = false;
@@ -304,7 +302,7 @@ namespace POSV
                             // A Modified row is treated as a part of a set meal. The group is
                             // rebuilt around its parent: the parent line and all of its children,
                             // the selected one included.
-                            if (_orderItem.RowState == OrderRowState.Modified)
+                            if (_orderItem.RowState == OrderRowState.套餐明)
                             {
                                 items = _orderObject.Items.FindAll(x => x.Id == _orderItem.ParentId || x.ParentId == _orderItem.ParentId).OrderBy(x => x.OrderNo);
                             }
@@ -335,7 +333,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.Member:
+                case ModuleKeyCode.会员:
                     {
                         var access = true;
                         if (access && !cashierAutoLockDisable)
@@ -367,7 +365,7 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.Gifts:
+                case ModuleKeyCode.赠送:
                     {
                         var access = true;
                         // Giving can be switched off entirely by CashierNotAllowGive, default
@@ -409,19 +407,19 @@ namespace POSV
                         }
                         break;
                     }
-                case ModuleKeyCode.Discount: // 折扣
+                case ModuleKeyCode.单品折扣: // 折扣
                     // Unlike the cases above, no AuthDialogForm is opened here. Lacking the
-                    // permission only changes the AuthOperator passed, from APPROVE to
-                    // LIMITED_APPROVAL.
+                    // permission only changes the AuthOperator passed, from 输入操作 to
+                    // 授权操作.
                     if (cashierAutoLockDisable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
-                            OrderItemDiscount(sender, permissionCode, AuthOperator.APPROVE);
+                            OrderItemDiscount(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
-                            OrderItemDiscount(sender, permissionCode, AuthOperator.LIMITED_APPROVAL);
+                            OrderItemDiscount(sender, permissionCode, AuthOperator.授权操作);
                         }
                     }
                     else
@@ -429,18 +427,18 @@ namespace POSV
                         ShowToastNotify(this, "您目前没有操作该功能的权限!");
                     }
                     break;
-                case ModuleKeyCode.Special: // 特价
+                case ModuleKeyCode.单品议价: // 特价
                     // Same rule as Discount: the lock setting gates the action, and the cashier's
-                    // permission only selects APPROVE or LIMITED_APPROVAL.
+                    // permission only selects 输入操作 or 授权操作.
                     if (cashierAutoLockDisable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
-                            OrderItemBargain(sender, permissionCode, AuthOperator.APPROVE);
+                            OrderItemBargain(sender, permissionCode, AuthOperator.输入操作);
                         }
                         else
                         {
-                            OrderItemBargain(sender, permissionCode, AuthOperator.LIMITED_APPROVAL);
+                            OrderItemBargain(sender, permissionCode, AuthOperator.授权操作);
                         }
                     }
                     else

@@ -137,9 +137,9 @@ namespace POSV
                 MsgEvent.Send("msgCenter", new MsgEntity
                 {
                     Subject = "menutitle:notify",
-                    SubSubject = ModuleKeyCode.开台 + "",
-                    Operate = MsgEntityOperate.Add,
-                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.开台, MenuTileNotifyType.数据, _orderObject.TableName)
+                    SubSubject = ModuleKeyCode.桌号 + "",
+                    Operate = MsgEntityOperate.发布,
+                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.桌号, MenuTileNotifyType.名称, _orderObject.TableName)
                 });
                 //根据配置选择一个默认的点单类型
                 if (Global.Instance.GlobalConfigBoolValue("OrderTypeDefaultTS", true))
@@ -148,20 +148,20 @@ namespace POSV
                     MsgEvent.Send("msgCenter", new MsgEntity
                     {
                         Subject = "menutitle:notify",
-                        SubSubject = ModuleKeyCode.点单类型 + "",
-                        Operate = MsgEntityOperate.Add,
-                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.点单类型, MenuTileNotifyType.单据, OrderType.堂食 + "")
+                        SubSubject = ModuleKeyCode.外带 + "",
+                        Operate = MsgEntityOperate.发布,
+                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.堂食 + "")
                     });
                 }
                 else
                 {
-                    _orderObject.OrderType = OrderType.外卖;
+                    _orderObject.OrderType = OrderType.外带;
                     MsgEvent.Send("msgCenter", new MsgEntity
                     {
                         Subject = "menutitle:notify",
-                        SubSubject = ModuleKeyCode.点单类型 + "",
-                        Operate = MsgEntityOperate.Add,
-                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.点单类型, MenuTileNotifyType.单据, OrderType.外卖 + "")
+                        SubSubject = ModuleKeyCode.外带 + "",
+                        Operate = MsgEntityOperate.发布,
+                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, OrderType.外带 + "")
                     });
                 }
             }
@@ -197,7 +197,7 @@ namespace POSV
         private OrderObject DestoryOrderObject(bool forced, bool newOrder = true)
         {
             //历史订单选择第一个消息
-            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.选择, 0));
+            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, 0));
             bool allowShowPrev = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowPreOrder"); //是否允许显示挂单结算界面
             // The order is cleared when forced or when the CashierNotAllowShowPreOrder setting is
             // false. Otherwise the order and its items stay; only the member is dropped and the
@@ -213,7 +213,7 @@ namespace POSV
                 _orderObject = null;
                 if (Global.Instance.EnableVice)
                 {
-                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.清空, null));
+                    MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.CLEARALLITEMS, null));
                 }
                 if (newOrder)
                 {
@@ -227,7 +227,7 @@ namespace POSV
             if (Global.Instance.EnableVice)
             {
                 //这是一个挂单动作
-                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.转回, null));
+                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.FINISHEDORDER, null));
             }
             return _orderObject;
         }
@@ -299,7 +299,7 @@ namespace POSV
             {
                 // A customer display failure is logged and swallowed so the order screen still
                 // refreshes. The amount is sent with two decimals.
-                GuestShowUtils.Instance.DisplayData(CustomerDisplayType.态客, _orderObject.ReceivableAmount.ToString("f2"));
+                GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Total, _orderObject.ReceivableAmount.ToString("f2"));
             }
             catch (Exception e)
             {
@@ -310,11 +310,11 @@ namespace POSV
         private void CalPromotion()
         {
             // For an updated row, promotions are recalculated on the row in the same Group whose
-            // RowState is Add. Otherwise they are calculated on _orderItem, which may be null and
+            // RowState is 套餐主. Otherwise they are calculated on _orderItem, which may be null and
             // then does nothing. Order-level promotions always run afterwards.
-            if (_orderItem != null && _orderItem.RowState == OrderRowState.Update) //更新
+            if (_orderItem != null && _orderItem.RowState == OrderRowState.套餐明) //更新
             {
-                var item = _orderObject.Items.Find(x => x.Group == _orderItem.Group && x.RowState == OrderRowState.Add);
+                var item = _orderObject.Items.Find(x => x.Group == _orderItem.Group && x.RowState == OrderRowState.套餐主);
                 if (item != null)
                 {
                     //先还原订单优惠
@@ -343,8 +343,8 @@ namespace POSV
                 if (promotionEntities.Count > 0)
                 {
                     //存在双数价特价，需要特殊处理
-                    if (promotionEntities.Exists(x => x.Type == PromotionType.ItemFineDoublePromotion ||
-                        x.Type == PromotionType.ItemDoublePromotionGive))
+                    if (promotionEntities.Exists(x => x.Type == PromotionType.双数特价优惠 ||
+                        x.Type == PromotionType.双数特价赠送))
                     {
                         ApplyDoublePromMain(promotionEntities, item);
                         return;
@@ -372,17 +372,17 @@ namespace POSV
         private void ApplyDoublePromMain(List<PromotionEntity> promResult, OrderItem item)
         {
             //双数特价只会产生一种优惠
-            var fineProm = promResult.FirstOrDefault(x => x.Type == PromotionType.ItemFineDoublePromotion ||
-                                                          x.Type == PromotionType.ItemDoublePromotionGive);
+            var fineProm = promResult.FirstOrDefault(x => x.Type == PromotionType.双数特价优惠 ||
+                                                          x.Type == PromotionType.双数特价赠送);
             //处理赠品优惠
-            if (fineProm.Type == PromotionType.ItemDoublePromotionGive)
+            if (fineProm.Type == PromotionType.双数特价赠送)
             {
                 // fineProm is not null here, since the caller only gets this far when such an
                 // entry exists. Only the first matching entry is used.
                 ApplyDoublePromGive(fineProm, item);
                 return;
             }
-            if (fineProm.Type == PromotionType.ItemFineDoublePromotion)
+            if (fineProm.Type == PromotionType.双数特价优惠)
             {
                 ApplyDoublePromDiscount(fineProm, item);
             }
@@ -408,7 +408,7 @@ namespace POSV
                 _orderObject.Items.FindAll(x =>
                     x.SpecId == giveProduct.SpecId
                     && x.Promotions.Count == 1
-                    && x.Promotions[0].PromotionType == PromotionType.ItemFineDoublePromotion
+                    && x.Promotions[0].PromotionType == PromotionType.双数特价优惠
                     && x.Promotions[0].PlanNo == fineProm.PromotionId);
             decimal orderQuantity = orderProducts.Sum(x => x.Quantity);//订单内不带优惠的特价菜的数量
             decimal result = orderGiveProducts.Sum(x => x.Quantity);//订单内优惠比例数量
@@ -438,7 +438,7 @@ namespace POSV
                             UpdateSuitSubQuantity(item);
                             //新增优惠条目
                             OrderItem newItem = BusinessUtils.Instance.NewOrderItem(_orderObject,
-                                item.ProductExt.Copy());
+                                ObjectUtils.Copy(item.ProductExt));
                             newItem.Quantity = dQuantity;
                             newItem.ParentId = item.Id;
                             BusinessUtils.Instance.ApplyPromotionEntity(_orderObject, newItem, fineProm);
@@ -523,7 +523,7 @@ namespace POSV
             decimal giveQuantity = _orderObject.Items.FindAll(x =>
                     x.SpecId == giveProduct.SpecId
                     && x.Promotions.Count == 1
-                    && x.Promotions[0].PromotionType == PromotionType.ItemDoublePromotionGive
+                    && x.Promotions[0].PromotionType == PromotionType.双数特价赠送
                     && x.Promotions[0].PlanNo == fineProm.PromotionId)
                 .Sum(x => x.Quantity);//订单内已赠送的数量
             // This is the target minus units already given across all rows of this plan, e.g. 2 −
@@ -536,7 +536,7 @@ namespace POSV
                     x.SpecId == giveProduct.SpecId
                     && x.ParentId == item.Id
                     && x.Promotions.Count == 1
-                    && x.Promotions[0].PromotionType == PromotionType.ItemDoublePromotionGive
+                    && x.Promotions[0].PromotionType == PromotionType.双数特价赠送
                     && x.Promotions[0].PlanNo == fineProm.PromotionId);
                 if (giveItem != null)
                 {
@@ -546,7 +546,7 @@ namespace POSV
                 }
                 //新增赠品条目
                 OrderItem newItem = BusinessUtils.Instance.NewOrderItem(_orderObject,
-                    item.ProductExt.Copy());
+                    ObjectUtils.Copy(item.ProductExt));
                 newItem.Quantity = dQuantity;
                 newItem.ParentId = item.Id;
                 BusinessUtils.Instance.ApplyPromotionEntity(_orderObject, newItem, fineProm);
@@ -562,12 +562,12 @@ namespace POSV
                 decimal reduceQuantity = dQuantity * -1;//需要减少的数量
                 if (reduceQuantity > 0)
                 {
-                    // The row picked is the first child of item not in Update state, with no check
+                    // The row picked is the first child of item not in 套餐明 state, with no check
                     // of spec or promotion. It is reduced only when it holds more than
                     // reduceQuantity; otherwise nothing changes.
                     OrderItem giveItem = _orderObject.Items.FirstOrDefault(x =>
                         x.ParentId == item.Id
-                        && x.RowState != OrderRowState.Update);
+                        && x.RowState != OrderRowState.套餐明);
                     if (giveItem != null && giveItem.Quantity > reduceQuantity)
                     {
                         giveItem.Quantity -= reduceQuantity;
@@ -607,13 +607,13 @@ namespace POSV
             else
             {
                 // Otherwise a different undiscounted row of exactly dQuantity is taken whole. It
-                // must have no children, or be newly added and have none outside Update state.
+                // must have no children, or be newly added and have none outside 套餐明 state.
                 OrderItem gTempItem = masterList.FirstOrDefault(x =>
                     x.Id != masterItem.Id
                     && x.Quantity == dQuantity &&
                     (!_orderObject.Items.Exists(y => y.ParentId == x.Id) ||
-                    (x.RowState == OrderRowState.Add
-                     && !_orderObject.Items.Exists(y => y.ParentId == x.Id && y.RowState != OrderRowState.Update)))
+                    (x.RowState == OrderRowState.套餐主
+                     && !_orderObject.Items.Exists(y => y.ParentId == x.Id && y.RowState != OrderRowState.套餐明)))
                     );
                 if (gTempItem != null)
                 {

@@ -1,13 +1,9 @@
 using DevComponents.DotNetBar.SuperGrid;
-using POSV.Backup;
 using POSV.Business;
-using POSV.Cache;
 using POSV.Component;
-using POSV.Controls;
 using POSV.Entity;
 using POSV.MessageEvent;
 using POSV.Printer;
-using POSV.Process;
 using POSV.ShoppingCart;
 using POSV.Utils;
 using System;
@@ -36,7 +32,7 @@ namespace POSV
             {
                 if (tmp.Id != item.Id)
                 {
-                    if (tmp.RowState == OrderRowState.New)
+                    if (tmp.RowState == OrderRowState.普通)
                     {
                         // For a New master, the free quantity is its quantity minus every sub line
                         // already tied to it. For example, quantity 3 with 2 tied leaves 1, which
@@ -50,11 +46,11 @@ namespace POSV
                             break;
                         }
                     }
-                    else if (tmp.RowState == OrderRowState.Suit)
+                    else if (tmp.RowState == OrderRowState.套餐主)
                     {
                         // For a Suit master, only sub lines that are themselves Suit rows count
                         // against it.
-                        decimal decTotalQuantityBasic = subList.FindAll(x => { return x.ParentId == tmp.Id && x.RowState == OrderRowState.Suit; }).Sum(x => x.Quantity);
+                        decimal decTotalQuantityBasic = subList.FindAll(x => { return x.ParentId == tmp.Id && x.RowState == OrderRowState.套餐主; }).Sum(x => x.Quantity);
                         if (tmp.Quantity - decTotalQuantityBasic >= dQuantity)
                         {
                             sameOrderItem = tmp;
@@ -122,7 +118,7 @@ namespace POSV
             PromotionUtils.Calculate(_orderObject, item, prom);
             // Suit rows refresh their details and main row inside UpdateSuitSubQuantity. Other
             // rows refresh only themselves.
-            if (item.RowState == OrderRowState.Suit)
+            if (item.RowState == OrderRowState.套餐主)
             {
                 UpdateSuitSubQuantity(item);
             }
@@ -147,7 +143,7 @@ namespace POSV
         /// <param name="orderNo"></param>
         private void MoveItemPosition(OrderItem item, int orderNo)
         {
-            if (item.RowState == OrderRowState.New)
+            if (item.RowState == OrderRowState.普通)
             {
                 // OrderNo is 1-based, while Maps and grid indexes are 0-based. Maps and the grid
                 // rows are moved to the same index so both keep the same order.
@@ -158,7 +154,7 @@ namespace POSV
                     gridControl.PrimaryGrid.Rows.Insert(orderNo, item.GridRow);
                 }));
             }
-            else if (item.RowState == OrderRowState.Suit)
+            else if (item.RowState == OrderRowState.套餐主)
             {
                 _orderObject.Maps.Move(item.OrderNo - 1, orderNo);
                 Invoke(new Action(() =>
@@ -167,7 +163,7 @@ namespace POSV
                     gridControl.PrimaryGrid.Rows.Insert(orderNo, item.GridRow);
                 }));
                 // Only S rows under this set move with it.
-                List<OrderItem> suitSubList = _orderObject.Items.FindAll(x => { return x.RowState == OrderRowState.S && x.ParentId == item.Id; });
+                List<OrderItem> suitSubList = _orderObject.Items.FindAll(x => { return x.RowState == OrderRowState.套餐明 && x.ParentId == item.Id; });
                 foreach (OrderItem sub in suitSubList)
                 {
                     // orderNo is advanced before each move, so the first sub row lands right after
@@ -190,7 +186,7 @@ namespace POSV
         /// </summary>
         private void UpdateSuitSubQuantity(OrderItem item)
         {
-            if (item.RowState == OrderRowState.Suit)
+            if (item.RowState == OrderRowState.套餐主)
             {
                 // Details belong to this main row only when both ParentId and Group match.
                 List<OrderItem> detailItems = _orderObject.Items.FindAll(x => { return x.ParentId == item.Id && x.Group == item.Group; });
@@ -229,7 +225,7 @@ namespace POSV
             Invoke(new Action(() =>
             {
                 // This is sent even when the list is empty, so listeners reload with no offers.
-                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.ReloadOrderProm, orderPromResult));
+                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Promotion, orderPromResult));
                 if (orderPromResult.Count > 0)
                 {
                     this.btnOrderProm.Text = "订单优惠";
@@ -298,7 +294,7 @@ namespace POSV
 
             // An open order with items blocks exit unless CashierAllowAccountEnRoute is on. In
             // that case no confirmation follows.
-            if (!enableClose && _orderObject != null && _orderObject.OrderStatus == OrderStatus.None && _orderObject.Items.Count > 0)
+            if (!enableClose && _orderObject != null && _orderObject.OrderStatus == OrderStatus.新建单 && _orderObject.Items.Count > 0)
             {
                 DialogForm dlg = new DialogForm("操作提醒", "有正在操作的单据,不允许退出系统", MessageBoxIcon.Warning, MessageBoxButtons.OK);
                 dlg.ShowDialog();
@@ -385,7 +381,7 @@ namespace POSV
             bool isValidate = true;
             // A finished internal order or a revoked order is cleared, so the product starts a new
             // order.
-            if ((_orderObject.OrderType == OrderType.Internal && _orderObject.OrderStatus == OrderStatus.ReadyCheckOut) || _orderObject.OrderStatus == OrderStatus.Revoker)
+            if ((_orderObject.OrderType == OrderType.电话外卖 && _orderObject.OrderStatus == OrderStatus.等待付款) || _orderObject.OrderStatus == OrderStatus.已完成)
             {
                 this.DestoryOrderObject(true, true);
                 isValidate = true;
@@ -510,7 +506,7 @@ namespace POSV
             {
                 var permissionCode = "10007";
                 bool isAuthed = true;
-                var disableProductAuth = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+                var disableProductAuth = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
                 // isAuthed starts true, so multi-spec products are refused unless
                 // CashierAutoLockDisable is on.
                 if (isAuthed && !disableProductAuth)
@@ -602,7 +598,7 @@ namespace POSV
                 item.CouponId = spc.Id;
                 item.DiscountAmount = spc.CouponPrice;
                 item.IsOrder = false;
-                item.Type = PromotionType.Ticket;
+                item.Type = PromotionType.商品优惠券;
                 // The row is refreshed only when the coupon was applied.
                 if (BusinessUtils.Instance.ApplyItemFinePromotion(_orderObject, _orderItem, item))
                 {
@@ -693,7 +689,7 @@ namespace POSV
                     GridRow row = null;
                     switch (item.RowState)
                     {
-                        case OrderRowState.S:
+                        case OrderRowState.套餐明:
                             {
                                 // Set detail rows show no unit price or subtotal. An add-on price
                                 // shows as "+" followed by the amount.
@@ -750,7 +746,7 @@ namespace POSV
                     {
                         GridRow viceRow = new GridRow(item.DisplayName, item.Quantity, item.SalePrice, item.Amount, item.FlavorNames);
                         viceRow.Tag = item;
-                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.OrderRow, viceRow));
+                        MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ADDORDERITEM, viceRow));
                     }
                 }
 

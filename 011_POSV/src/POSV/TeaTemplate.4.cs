@@ -15,15 +15,11 @@
   using POSV.Business;
   using POSV.Common;
   using POSV.Component;
-  using POSV.Component.PowerBox;
-  using POSV.Core.Utils;
-  using POSV.CustomerDisplay;
   using POSV.Entity;
   using POSV.Language;
   using POSV.MessageEvent;
   using POSV.Printer;
   using POSV.ShoppingCart;
-  using POSV.Tea;
   using POSV.Template.Component;
   using POSV.Utils;
   
@@ -58,7 +54,7 @@
                   foreach (var item in orderItems)
                   {
                       GridRow row1 = null;
-                      if (item.RowState == OrderRowState.Set)
+                      if (item.RowState == OrderRowState.套餐明)
                       {
                           // Combo sub-item row: the price and discount cells stay blank, and the
                           // amount cell shows "+add-price" only when the add-price is above zero.
@@ -90,7 +86,7 @@
                           // and the flavour names as text.
                           GridRow row2 = new GridRow(new object[] { item.DisplayName, item.Quantity, item.SalePrice, item.Amount, item.FlavorNames });
                           row2.Tag = item;
-                          MsgEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.Add, row2));
+                          MessageEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.ADDORDERITEM, row2));
                       }
                   }
                   RefreshUi();
@@ -137,7 +133,7 @@
                   foreach (var item in items)
                   {
                       GridRow row = null;
-                      if (item.RowState == OrderRowState.Set)
+                      if (item.RowState == OrderRowState.套餐明)
                       {
                           row = new GridRow(new object[] { item.OrderNo, item.DisplayName, item.Quantity, item.ProductUnitName, 
                               "",item.SuitAddPrice>0?"+"+item.SuitAddPrice:"", "", 
@@ -222,7 +218,7 @@
   
               // Combo sub-items override the values above. Their price lives in the combo, so the
               // item's Discount is also reset to zero, not just hidden.
-              if (orderItem.RowState == OrderRowState.Set)
+              if (orderItem.RowState == OrderRowState.套餐明)
               {
                   row["quantity"].Value = (object)orderItem.Quantity;
                   row["price"].Value = "";
@@ -245,7 +241,7 @@
               //副屏刷新
               if(Global.Instance.EnableVice)
               {
-                  MsgEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.Refresh, orderItem));
+                  MessageEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.UPDATEORDERITEM, orderItem));
               }
           }
           /// <summary>
@@ -257,10 +253,10 @@
               // For a combo or one of its sub-items, the flavour totals of all sub-items in the
               // same Group are added onto the combo row. With no sub-items, the totals become
               // zero.
-              if (item.RowState == OrderRowState.Master || item.RowState == OrderRowState.Set)
+              if (item.RowState == OrderRowState.套餐主 || item.RowState == OrderRowState.套餐明)
               {
-                  OrderItem suitMain = _orderObject.Items.Find(x => x.Group == item.Group && x.RowState == OrderRowState.Master);
-                  List<OrderItem> items = _orderObject.Items.FindAll(x => x.Group == item.Group && x.RowState == OrderRowState.Set);
+                  OrderItem suitMain = _orderObject.Items.Find(x => x.Group == item.Group && x.RowState == OrderRowState.套餐主);
+                  List<OrderItem> items = _orderObject.Items.FindAll(x => x.Group == item.Group && x.RowState == OrderRowState.套餐明);
                   if (suitMain != null && items != null)
                   {
                       suitMain.FlavorCount = items.Sum(x => x.FlavorCount);
@@ -396,7 +392,7 @@
                   //副屏刷新行
                   if(Global.Instance.EnableVice)
                   {
-                      MsgEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.Refresh, orderItem));
+                      MessageEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.UPDATEORDERITEM, orderItem));
                   }
               }
           }
@@ -428,7 +424,7 @@
                   removeRows.AddRange(subItems);
                   foreach(var subRow in subItems)
                   {
-                      if (subRow.RowState == OrderRowState.Master)
+                      if (subRow.RowState == OrderRowState.套餐主)
                       {
                           List<OrderItem> subOrderItems = _orderObject.Items.FindAll(x => x.ParentId == subRow.Id);
                           removeRows.AddRange(subOrderItems);
@@ -456,7 +452,7 @@
                               //副屏
                               if (Global.Instance.EnableVice)
                               {
-                                  MsgEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.Remove, row.GridRow.RowIndex));
+                                  MessageEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, row.GridRow.RowIndex));
                               }
                           }
                           Thread.Sleep(5);
@@ -482,7 +478,7 @@
                       var orderItem = panel.ActiveRow.Tag as OrderItem;
                       recordItem = orderItem;
                       //不允许单独删除子套餐商品
-                      if (orderItem.RowState == OrderRowState.Set)
+                      if (orderItem.RowState == OrderRowState.套餐明)
                       {
                           invokeRemove = false;
                           ShowToastNotify(this, "请选择套餐删除!");
@@ -535,7 +531,7 @@
                       {
                           // Combo sub-items are skipped, so only combos and single items return
                           // their quantity to the sold-out counts.
-                          if (item.RowState!= OrderRowState.Set)
+                          if (item.RowState!= OrderRowState.套餐明)
                           {
                               SaleClear saleClear = null;
                               if (SaleClearUtils.Instance.Maps.ContainsKey(item.ProductId))
@@ -560,7 +556,7 @@
           }
   
   
-          private void OrderItemQuantity(object sender, string permissionCode, AuthOperator auth = AuthOperator.Staff, Tuple<decimal, decimal, List<string>, POSV.Entity.Worker> authz = null)
+          private void OrderItemQuantity(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, POSV.Entity.Worker> authz = null)
           {
               try
               {
@@ -573,7 +569,7 @@
                   panelEx.AcceptButtonClick += delegate(object o, FlyoutEventArgs args)
                   {
                       //套餐业务逻辑处理
-                      if (_orderItem.RowState == OrderRowState.Master)
+                      if (_orderItem.RowState == OrderRowState.套餐主)
                       {
                           // After a combo's quantity changes, each sub-item is scaled from it. For
                           // example, combo quantity 2, SuitQuantity 1 and SuitAddPrice 3 give a

@@ -5,27 +5,15 @@ using DevComponents.DotNetBar.SuperGrid;
 using NLog;
 using NPoco;
 using POSV.Business;
-using POSV.Cache;
 using POSV.Card;
-using POSV.CharacteristicResponsibility;
 using POSV.Component;
 using POSV.Entity;
-using POSV.Entity.Customer;
-using POSV.Entity.Enums;
 using POSV.Entity.Pormotion;
-using POSV.Entity.PosBackup.Enum;
-using POSV.Entity.View;
-using POSV.GridColumn;
 using POSV.Language;
-using POSV.ManageSystem.Modules;
-using POSV.ManageSystem.SaleForms;
 using POSV.MessageEvent;
 using POSV.MsgCenter;
 using POSV.Printer;
-using POSV.Printer.Report;
-using POSV.ScaleMachine;
 using POSV.ShoppingCart;
-using POSV.TaskSchedule;
 using POSV.Template;
 using POSV.Utils;
 using System;
@@ -51,7 +39,7 @@ namespace POSV
             // it is already on the order and is withdrawn.
             ElectronCoupon eCoupon = e.Data as ElectronCoupon;
             MemberCouponStatus status =(MemberCouponStatus)eCoupon.ErrorType;
-            if (status == MemberCouponStatus.enum_status_unused)
+            if (status == MemberCouponStatus.可用)
             {
                 //*************POSV-10290 电子券-核销接口****
                 Tuple<bool, string, CheckCouponConsumeResponse> consumeCoupon = CardUtils.CheckCouponConsume(eCoupon.Code,(int)(_orderObject.Amount * (decimal)100));
@@ -150,7 +138,7 @@ namespace POSV
                                         this.Invoke(new Action(() =>
                                         {
                                             //小票数量更新
-                                            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon, couponlist.Count), null);
+                                            MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, couponlist.Count), null);
                                         }));
                                     }
                                 }
@@ -189,8 +177,8 @@ namespace POSV
                 OrderItem promitem = null;
                 switch (eCoupon.CardType)
                 {
-                    case MemberCouponType.Discount:
-                        promotion.Type = PromotionType.MemberCouponDiscount;
+                    case MemberCouponType.DISCOUNT:
+                        promotion.Type = PromotionType.电子折扣券;
                         decimal temp = 1 - (eCoupon.Discount / 10);
                         decimal _reduceAmount = amount * temp;
                         // This caps the reduction at the eligible amount. With a non-negative
@@ -204,8 +192,8 @@ namespace POSV
                             promotion.DiscountAmount = amount;
                         }
                         break;
-                    case MemberCouponType.ReduceCast:
-                        promotion.Type = PromotionType.MemberCouponReduce;
+                    case MemberCouponType.CASH:
+                        promotion.Type = PromotionType.电子代金券;
                         // ReduceCost is in cents, so 500 gives a 5.00 voucher.
                         decimal _reduce = ((decimal)eCoupon.ReduceCost / 100);
                         //*******************POSV-10244 会员电子券使用规则*1***************
@@ -214,7 +202,7 @@ namespace POSV
                             // A voucher with a minimum spend is refused once the order already
                             // holds any MemberCouponReduce promotion. Vouchers without a minimum
                             // can still stack.
-                            List<PromotionOrder> ypromotion = _orderObject.Promotions.FindAll(x => x.PromotionType == PromotionType.MemberCouponReduce);
+                            List<PromotionOrder> ypromotion = _orderObject.Promotions.FindAll(x => x.PromotionType == PromotionType.电子代金券);
                             if (ypromotion.Count>0)
                             {
                                 DialogForm dialog = new DialogForm("优惠券不可用提示", "已使用过代金券,不能再使用有最低消费金额的代金券！", MessageBoxIcon.Error, MessageBoxButtons.OK);
@@ -252,7 +240,7 @@ namespace POSV
                         RefreshUi();
                         // Marking the coupon offline is what routes a second click on it to the
                         // withdrawal branch below.
-                        eCoupon.ErrorType = (int)MemberCouponStatus.enum_status_offline;
+                        eCoupon.ErrorType = (int)MemberCouponStatus.使用中;
                         //*******************POSV-10243-优惠记录厂属会员电子券********************
                         eCoupon.RealMoney = promotion.DiscountAmount;
                         //*******************POSV-10244 会员电子券使用规则********************
@@ -260,11 +248,11 @@ namespace POSV
                         //*******************POSV-10243-优惠记录厂属会员电子券********************
                         ShowToastNotify(this, string.Format("成功使用<{0}>,优惠<{1}>元", eCoupon.Title,promotion.DiscountAmount), 3000);
                         return;
-                    case MemberCouponType.Gift:
+                    case MemberCouponType.GIFT:
                         bool is_cz = false;
                         // && binds tighter than ||, so this reads (Vip and Approval) or Paid. A
                         // paid order of any type is reset before the gift item is added.
-                        if (_orderObject.OrderType == OrderType.Vip && _orderObject.OrderStatus == OrderStatus.Approval || _orderObject.OrderStatus == OrderStatus.Paid)
+                        if (_orderObject.OrderType == OrderType.电话外卖 && _orderObject.OrderStatus == OrderStatus.等待付款 || _orderObject.OrderStatus == OrderStatus.已完成)
                         {
                             //单据状态
                             DestoryOrderObject(true, true);
@@ -332,7 +320,7 @@ namespace POSV
                         {
                             return;
                         }
-                        promotion.Type = PromotionType.MemberCouponProductGift;
+                        promotion.Type = PromotionType.电子兑换券;
                         // Gift holds a JSON list of gift entries. The first entry that matches a
                         // product wins, and the loop stops there.
                         List<CouponProductGift> productGift = JsonUtils.Deserialize<List<CouponProductGift>>(eCoupon.Gift);
@@ -380,7 +368,7 @@ namespace POSV
                 // whose product price is zero.
                 if (promotion.DiscountAmount > 0)
                 {
-                    if (promotion.Type == PromotionType.MemberCouponProductGift)
+                    if (promotion.Type == PromotionType.电子兑换券)
                     {
                         promotion.IsOrder = false;
                         SaleClear saleClear = null;
@@ -411,7 +399,7 @@ namespace POSV
                     }
                     UpdateGrid();
                     RefreshUi();
-                    eCoupon.ErrorType = (int)MemberCouponStatus.enum_status_offline;
+                    eCoupon.ErrorType = (int)MemberCouponStatus.使用中;
                     //*******************POSV-10243-优惠记录厂属会员电子券********************
                     eCoupon.RealMoney = promotion.DiscountAmount;
                     //*******************POSV-10244 会员电子券使用规则********************
@@ -427,11 +415,11 @@ namespace POSV
                     return;
                 }
             }
-            else if (status == MemberCouponStatus.enum_status_offline)
+            else if (status == MemberCouponStatus.使用中)
             {
                 // A gift is withdrawn by removing its whole row. Other coupon types remove only
                 // the promotion carrying the code.
-                if ( MemberCouponType.Gift == eCoupon.CardType)
+                if ( MemberCouponType.GIFT == eCoupon.CardType)
                 {
                     //*************POSV-10252 优惠券增加核销策略*****************
                     OrderItem item = null;
@@ -453,7 +441,7 @@ namespace POSV
                 {
                     PromotionUtils.Remove(_orderObject, eCoupon.Code);
                 }
-                eCoupon.ErrorType = (int)MemberCouponStatus.enum_status_unused;
+                eCoupon.ErrorType = (int)MemberCouponStatus.可用;
                 //*******************POSV-10244 会员电子券使用规则********************
                 MsgEvent.Send("memberCoupon:changed", new Tuple<ElectronCoupon, bool>(eCoupon, false), null);
                 // After a withdrawal, the member is dropped only when no member coupon promotion
@@ -469,7 +457,7 @@ namespace POSV
 
                     BusinessUtils.Instance.RemoveMemberPromotion(_orderObject);
                     //小票数量更新
-                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon, 0), null);
+                    MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, 0), null);
                 }
                 UpdateGrid();
                 RefreshUi();
@@ -491,9 +479,9 @@ namespace POSV
                 MsgEntity entity = new MsgEntity
                 {
                     Subject = "menutitle:notify",
-                    SubSubject = ModuleKeyCode.DESK_NO.ToString(),
-                    Operate = MsgEntityOperate.UPDATE,
-                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.DESK_NO, MenuTileNotifyType.Desk, _orderObject.TableName)
+                    SubSubject = ModuleKeyCode.桌号.ToString(),
+                    Operate = MsgEntityOperate.发布,
+                    Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.桌号, MenuTileNotifyType.名称, _orderObject.TableName)
                 };
                 MsgEvent.Send("msgCenter", entity, null);
             };
@@ -504,7 +492,7 @@ namespace POSV
         private void OnCashValueChanged(object sender, EnterEventArg e)
         {
             // Once the order is paid, the change shown is frozen.
-            if (_orderObject.OrderStatus == OrderStatus.Paid)
+            if (_orderObject.OrderStatus == OrderStatus.已完成)
             {
                 return;
             }
@@ -524,7 +512,7 @@ namespace POSV
                 // receivable amount.
                 if (_orderObject.ReceivableAmount != shishou)
                 {
-                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Text, shishou.ToString("f2"));
+                    GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Recive, shishou.ToString("f2"));
                 }
             }
         }
@@ -548,8 +536,8 @@ namespace POSV
 
                     UpdateGridRow(tempItem);
                     //更新配送信息
-                    OrderItem orderItem = rows.ToList().Find(x => x.RowState == OrderRowState.Suit);//主菜单
-                    List<OrderItem> suitList = rows.ToList().FindAll(x => x.RowState == OrderRowState.SuitItem);//子菜单
+                    OrderItem orderItem = rows.ToList().Find(x => x.RowState == OrderRowState.套餐主);//主菜单
+                    List<OrderItem> suitList = rows.ToList().FindAll(x => x.RowState == OrderRowState.套餐明);//子菜单
                     // The main item's price is its sale price plus each choice's surcharge, so
                     // 20.00 + 3.00 + 2.00 = 25.00. DiscountPrice is reset to match, which drops
                     // any earlier line discount.

@@ -5,27 +5,17 @@ using System.Text;
 using System.Windows.Forms;
 using POSV.Component;
 using System.Net.Sockets;
-using POSV.Core;
 using System.Linq;
 using POSV.Entity;
-using POSV.Component.Functional;
 using DevComponents.DotNetBar;
-using POSV.Setting;
 using POSV.MessageEvent;
 using POSV.Template;
 using POSV.Helper;
 using POSV.Printer;
-using POSV.Printer.Format;
-using POSV.Component.Input;
-using POSV.Popup.Message;
 using DevComponents.DotNetBar.Controls;
-using POSV.Popup;
 using System.Diagnostics;
-using POSV.Database;
-using POSV.Popup.Input;
 using DevComponents.DotNetBar.Rendering;
 using System.ServiceProcess;
-using POSV.Disignor.Yande;
 
 namespace POSV
 {
@@ -97,7 +87,7 @@ namespace POSV
                             {
                                 WindowState = FormWindowState.Maximized;
                                 btnOrderProm.CloseFlyout();
-                                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.CallVoiceToFront, telphone), null);
+                                MsgEvent.Send("history:changed", new Tuple<HistoryMsgType, object>(HistoryMsgType.WaiMai, telphone), null);
                                 btnOrderProm.Notify = true;
                                 btnOrderProm.Text = "新来电";
                                 btnOrderProm.NotifyText = "电";

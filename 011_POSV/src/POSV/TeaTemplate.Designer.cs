@@ -110,7 +110,7 @@ namespace POSV
             this.productControl.BackColor2 = "DimGray";
             this.productControl.Columns = 7;
             this.productControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productControl.FontSize = SystemFont.DefaultFont;
+            this.productControl.FontSize = SystemFont.默认;
             this.productControl.ItemHeight = 70;
             this.productControl.ItemWidth = 90;
             this.productControl.Location = new System.Drawing.Point(0, 90);
@@ -118,16 +118,16 @@ namespace POSV
             this.productControl.PageNumber = 0;
             this.productControl.PagerColor1 = "DimGray";
             this.productControl.PagerColor2 = "DimGray";
-            this.productControl.ProductCornerType = POSV.Bean.CornerType.Combo;
+            this.productControl.ProductCornerType = POSV.Bean.CornerType.默认;
             this.productControl.SaleClearColor = null;
-            this.productControl.SaleClearFont = SystemFont.DefaultFont;
+            this.productControl.SaleClearFont = SystemFont.默认;
             this.productControl.SaleClearNotifyColor = null;
             this.productControl.SaleClearTextColor = null;
             this.productControl.SaleStopColor = null;
             this.productControl.SelBackColor = null;
-            this.productControl.SelProductFont = SystemFont.DefaultFont;
+            this.productControl.SelProductFont = SystemFont.默认;
             this.productControl.SelTextColor = null;
-            this.productControl.ShowType = POSV.Bean.ProductShowType.TabbedGrid;
+            this.productControl.ShowType = POSV.Bean.ProductShowType.品项全称;
             this.productControl.Size = new System.Drawing.Size(509, 316);
             this.productControl.TabIndex = 1;
             this.productControl.TextColor = "White";
@@ -159,7 +159,7 @@ namespace POSV
             // 
             this.categoryControl.AutoSize = true;
             this.categoryControl.BackColor = System.Drawing.Color.Transparent;
-            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.Text;
+            this.categoryControl.CategoryCornerType = POSV.Bean.CornerType.默认;
             this.categoryControl.Dock = System.Windows.Forms.DockStyle.Top;
             this.categoryControl.Location = new System.Drawing.Point(0, 0);
             this.categoryControl.MainAutoItemWidth = true;
@@ -168,14 +168,14 @@ namespace POSV
             this.categoryControl.MainCategoryBackColor2 = "DimGray";
             this.categoryControl.MainCategoryCode = false;
             this.categoryControl.MainCategoryColumns = 1;
-            this.categoryControl.MainCategoryFont = SystemFont.DefaultFont;
+            this.categoryControl.MainCategoryFont = SystemFont.默认;
             this.categoryControl.MainCategoryItemHeight = 45;
             this.categoryControl.MainCategoryRows = 1;
             this.categoryControl.MainCategorySelectedColor = "DimGray";
             this.categoryControl.MainCategoryTextColor = "White";
             this.categoryControl.MainCustomItemWidth = 80;
             this.categoryControl.Name = "categoryControl";
-            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.Main;
+            this.categoryControl.ShowCagegoryType = POSV.Bean.CategoryShowType.系统默认;
             this.categoryControl.Size = new System.Drawing.Size(509, 90);
             this.categoryControl.SubAutoItemWidth = true;
             this.categoryControl.SubAutoPager = true;
@@ -183,7 +183,7 @@ namespace POSV
             this.categoryControl.SubCategoryBackColor2 = "DimGray";
             this.categoryControl.SubCategoryCode = false;
             this.categoryControl.SubCategoryColumns = 1;
-            this.categoryControl.SubCategoryFont = SystemFont.DefaultFont;
+            this.categoryControl.SubCategoryFont = SystemFont.默认;
             this.categoryControl.SubCategoryItemHeight = 45;
             this.categoryControl.SubCategoryRows = 1;
             this.categoryControl.SubCategorySelectedColor = "DimGray";
@@ -803,7 +803,7 @@ namespace POSV
             this.makeControl.BackColor2 = "DimGray";
             this.makeControl.Columns = 4;
             this.makeControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.makeControl.FontSize = SystemFont.DefaultFont;
+            this.makeControl.FontSize = SystemFont.默认;
             this.makeControl.ItemHeight = 70;
             this.makeControl.ItemWidth = 90;
             this.makeControl.Location = new System.Drawing.Point(0, 64);
@@ -872,7 +872,7 @@ namespace POSV
             this.specControl.BackColor1 = "DimGray";
             this.specControl.BackColor2 = "DimGray";
             this.specControl.Dock = System.Windows.Forms.DockStyle.Top;
-            this.specControl.FontSize = SystemFont.DefaultFont;
+            this.specControl.FontSize = SystemFont.默认;
             this.specControl.ItemHeight = 70;
             this.specControl.ItemWidth = 70;
             this.specControl.Location = new System.Drawing.Point(0, 0);

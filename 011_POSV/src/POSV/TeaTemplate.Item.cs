@@ -34,7 +34,7 @@ namespace POSV
             var tileItem = sender as MetroTileItem;
             // The suit panel opens only when the current row is the main dish or one of its sides.
             // Otherwise the click does nothing.
-            if (_orderItem.RowState == OrderRowState.Enter || _orderItem.RowState== OrderRowState.Joint)
+            if (_orderItem.RowState == OrderRowState.套餐主 || _orderItem.RowState== OrderRowState.套餐明)
             {
                 var suitPanel = new SuitPanelEx(rows, permissionCode, authz);
                 suitPanel.CancelButtonClick += delegate (object o, FlyoutEventArgs args) { };
@@ -42,11 +42,11 @@ namespace POSV
                 {
                     OrderItem item = args.Data as OrderItem;
                     UpdateGridRow(item);
-                    // Suit rows are marked by RowState: exactly one Enter row is the main dish and
-                    // the Joint rows are its sides. With no Enter row, Mcai is null and the next
+                    // Suit rows are marked by RowState: exactly one 套餐主 row is the main dish and
+                    // the 套餐明 rows are its sides. With no 套餐主 row, Mcai is null and the next
                     // lines fail.
-                    OrderItem Mcai = rows.ToList().Find(x => x.RowState == OrderRowState.Enter);//获取主菜
-                    List<OrderItem> subItems = rows.ToList().FindAll(x => x.RowState == OrderRowState.Joint);//获取子菜
+                    OrderItem Mcai = rows.ToList().Find(x => x.RowState == OrderRowState.套餐主);//获取主菜
+                    List<OrderItem> subItems = rows.ToList().FindAll(x => x.RowState == OrderRowState.套餐明);//获取子菜
                     // The main price is the sale price plus every side's add-on. For example, 20 +
                     // 3 + 2 gives 25. DiscountPrice is reset to that full price, so an earlier
                     // discount on the main does not carry over.
@@ -80,9 +80,9 @@ namespace POSV
         /// <param name="sender"></param>
         private void OrderItemFlavor(object sender, OrderItem orderItem,string permissionCode,Tuple<decimal,decimal,List<string>,Worker> authz=null)
         {
-            // Flavours may not be set on a suit main (Enter) row; they go on the side rows.
+            // Flavours may not be set on a suit main (套餐主) row; they go on the side rows.
             // UpdateSuitMain then passes the change up to the main for printing.
-            if (_orderItem.RowState == POSV.ShoppingCart.OrderRowState.Enter)
+            if (_orderItem.RowState == POSV.ShoppingCart.OrderRowState.套餐主)
             {
                 this.ShowToastNotify(this, "不允许在套菜主菜设置!");
                 return;
@@ -167,7 +167,7 @@ namespace POSV
 
                 // A member action on an already settled bill starts a new order. This runs before
                 // Member is assigned, so the member ends up on the new order.
-                if (_orderObject.OrderStatus == OrderStatus.SettledBill)
+                if (_orderObject.OrderStatus == OrderStatus.已完成)
                 {
                     //如果订单已经结账而且设置了会员操作,那么就是换单.
                     DestoryOrderObject(true, true);
@@ -226,7 +226,7 @@ namespace POSV
                                 this.Invoke((Action)(() =>
                                 {
                                     POSV.MessageEvent.MsgEvent.Send("history:changed",
-                                        new Tuple<HistoryMsgType, object>(HistoryMsgType.Coupon, list.Count), null);
+                                        new Tuple<HistoryMsgType, object>(HistoryMsgType.MemberPromCount, list.Count), null);
 
 
                                     this.btnOrderProm.Notify = true;
@@ -279,10 +279,10 @@ namespace POSV
 
         #region 折扣
 
-        private void OrderItemDiscount(object sender, string permissionCode, AuthOperator auth = AuthOperator.None,Tuple<decimal,decimal,List<string>,Worker> authz=null)
+        private void OrderItemDiscount(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作,Tuple<decimal,decimal,List<string>,Worker> authz=null)
         {
            var tileItem = sender as MetroTileItem;
-            var discount = new DiscountPanelEx(ModuleKeyCode.OrderDiscount, _orderItem, _orderObject   , permissionCode, auth, authz);
+            var discount = new DiscountPanelEx(ModuleKeyCode.单品折扣, _orderItem, _orderObject   , permissionCode, auth, authz);
 
 
             discount.CancelButtonClick += delegate (object o, FlyoutEventArgs args) { };
@@ -299,7 +299,7 @@ namespace POSV
                     {
                         if (ox.Promotions != null)
                         {
-                            if (ox.Promotions.FindAll(x => x.PromotionType != PromotionType.Member).Count > 0)
+                            if (ox.Promotions.FindAll(x => x.PromotionType != PromotionType.会员价).Count > 0)
                             {
                                 enableItemBeforeOperation = false;
                                 break;
@@ -346,10 +346,10 @@ namespace POSV
         }
 
 
-        private void OrderItemBargain(object sender, string permissionCode, AuthOperator auth = AuthOperator.None, Tuple<decimal, decimal, List<string>, Worker> authz = null)
+        private void OrderItemBargain(object sender, string permissionCode, AuthOperator auth = AuthOperator.输入操作, Tuple<decimal, decimal, List<string>, Worker> authz = null)
         {
             var tileItem = sender as MetroTileItem;
-            var promotion = new BargainPanelEx(ModuleKeyCode.OrderBargain, _orderItem, _orderObject, permissionCode, auth, authz);
+            var promotion = new BargainPanelEx(ModuleKeyCode.单品议价, _orderItem, _orderObject, permissionCode, auth, authz);
             promotion.CancelButtonClick += delegate (object o, FlyoutEventArgs args) { };
             promotion.AcceptButtonClick += delegate (object o, FlyoutEventArgs args)
             {
@@ -364,7 +364,7 @@ namespace POSV
                     {
                         if (ox.Promotions != null)
                         {
-                            if (ox.Promotions.FindAll(x => x.PromotionType != PromotionType.Member).Count > 0)
+                            if (ox.Promotions.FindAll(x => x.PromotionType != PromotionType.会员价).Count > 0)
                             {
                                 goSign = false;
                                 break;

@@ -17,9 +17,6 @@ using POSV.Bean;
 using POSV.ShoppingCart;
 using POSV.Entity;
 using POSV.Helper;
-using POSV.Template.HtmlTemplate;
-using POSV.Template.Component.Input;
-using POSV.Template.Component.Order;
 using POSV.Utils;
 using POSV.Component;
 using NPoco;
@@ -110,15 +107,15 @@ namespace POSV
             txtCash.Multiline = false;
             //购物车变化通知
             MsgEvent.RemoveListener("cart:changed", CartChangedEventNotify);
-            MsgEvent.Receive("cart:changed", CartChangedEventNotify, false);
+            MsgEvent.Receive("cart:changed", CartChangedEventNotify, isOnce: false);
 
             //订单支付通知
             MsgEvent.RemoveListener(Constant.ORDER_PAYMENT_NOTIFY, OrderPaymentEventNotify);
-            MsgEvent.Receive(Constant.ORDER_PAYMENT_NOTIFY, OrderPaymentEventNotify, false);
+            MsgEvent.Receive(Constant.ORDER_PAYMENT_NOTIFY, OrderPaymentEventNotify, isOnce: false);
 
             //练习模式
             MsgEvent.RemoveListener("studyMode:changed", StudyModeChangedNotify);
-            MsgEvent.Receive("studyMode:changed", StudyModeChangedNotify, false);
+            MsgEvent.Receive("studyMode:changed", StudyModeChangedNotify, isOnce: false);
 
             //初始化控制器
             InitializeControlBox();
@@ -270,10 +267,7 @@ namespace POSV
                             }
                             // DataReceived is raised on a pool thread, so the handler marshals to
                             // the UI thread before touching the control.
-                            Invoke(new Action(() =>
-                            {
-                                defaultTelephoneCategoryControl.PortDataReceiver();
-                            }));
+                            sp_DataReceived(sender, e);
                         };
                         // Open runs before RTS/DTR are set. An exception here jumps to the outer
                         // catch, and later entries in Parameter are never opened.
@@ -334,14 +328,14 @@ namespace POSV
                         {
                             // Dine-in only changes the order type; delivery info is left as it
                             // was.
-                            case NotifyAction.就地:
-                                _orderObject.OrderType = OrderType.厅食;
+                            case NotifyAction.Accept:
+                                _orderObject.OrderType = OrderType.堂食;
                                 break;
-                            case NotifyAction.外送:
+                            case NotifyAction.OK:
 
                                 // The delivery form opens only if the menu permission check
                                 // passes. On failure the order is left unchanged.
-                                var va1 = BusinessUtils.Instance.MenuOperateValidate(this._orderObject, this._orderItem, ModuleKeyCode.KEY_WAIMAI.ToString());
+                                var va1 = BusinessUtils.Instance.MenuOperateValidate(this._orderObject, this._orderItem, ModuleKeyCode.门店外卖.ToString());
                                 if (!va1.Item1)
                                 {
                                     this.ShowToastNotify(this, va1.Item2);
@@ -352,25 +346,25 @@ namespace POSV
                                 this.OpenDeliveryForm(tnObject);
 
                                 break;
-                            case NotifyAction.自取:
+                            case NotifyAction.Cancel:
                                 //清空配送信息
                                 _orderObject.Delivery = null;
-                                _orderObject.OrderType = OrderType.外卖;
+                                _orderObject.OrderType = OrderType.外带;
                                 break;
-                            case NotifyAction.进线:
-                            case NotifyAction.挂断:
+                            case NotifyAction.Notify:
+                            case NotifyAction.None:
                                 break;
                         }
                     }
                     break;
                 case "orderPromotion":
                     // A settled order rejects both adding and cancelling promotions.
-                    if (_orderObject.OrderStatus == OrderStatus.已结账)
+                    if (_orderObject.OrderStatus == OrderStatus.已完成)
                     {
                         this.ShowToastNotify(this, "不支持的操作,交易已结账");
                         return;
                     }
-                    if (e.Action == NotifyAction.下单)
+                    if (e.Action == NotifyAction.Accept)
                     {
                         if (e.Data is PromotionEntity)
                         {
@@ -409,7 +403,7 @@ namespace POSV
                             }
                         }
                     }
-                    else if (e.Action == NotifyAction.取消)
+                    else if (e.Action == NotifyAction.Cancel)
                     {
                         if (e.Data is PromotionEntity)
                         {
@@ -429,12 +423,13 @@ namespace POSV
                     btnOrderProm.CloseFlyout();
                     break;
                 case "memberProm":
-                    OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.KEY_MEMBER_HISPROM.ToString(), null, new ModuleMenu() { PermissionCode = "10017" }));
+                    if (e.Action == NotifyAction.Accept)
+                        OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.会员价.ToString(), null, new ModuleMenu() { PermissionCode = "10017" }));
                     break;
                 case "memberRecharge":
                     // e.Data must be non-null here, or ToString throws.
                     string COUPONVALID = e.Data.ToString();
-                    OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.KEY_MEMBER_UCHARGE.ToString(), COUPONVALID, new ModuleMenu() { PermissionCode = "20002" }));
+                    OnMenuMouseDown(this, new MenuEventArgs(ModuleKeyCode.会员卡充值.ToString(), COUPONVALID, new ModuleMenu() { PermissionCode = "20002" }));
                     break;
             }
 

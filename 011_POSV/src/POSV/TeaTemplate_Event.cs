@@ -1,9 +1,7 @@
 using NLog;
-using POSV.CardConsume;
 using POSV.Component;
 using POSV.Entity;
 using POSV.MessageEvent;
-using POSV.ShoppingCart.Extend;
 using POSV.Utils;
 using POSV.WaiMai;
 using POSV.WeiXin;
@@ -14,16 +12,11 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using POSV.Bean;
-using POSV.CardConsume.Models;
 using POSV.Common;
 using POSV.Helper;
 using POSV.MsgCenter;
 using POSV.Template;
-using POSV.ShoppingCart.Model;
-using POSV.Weight;
-using POSV.DL;
 using DevComponents.DotNetBar.Rendering;
-using POSV.CardRecharge;
 using OnAuthorizeListener = System.Action<System.Tuple<decimal, decimal, System.Collections.Generic.List<string>, POSV.Entity.Worker>>;
 
 namespace POSV
@@ -61,9 +54,9 @@ namespace POSV
             // finally to clear it. From here on the try/finally owns the flag. A second press that
             // arrives while this call is still running is logged and dropped, not queued.
             isDoubleHit = true;
-            // This setting is read once per press, with a default of false. The give key (Menu137)
-            // and the clear-sales key (Menu131) refuse to run unless it is true.
-            bool disableAutoLock = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // The give key (单品赠送) and the clear-sales key (沽清) refuse a worker without the
+            // key's permission unless this setting (default false) is on.
+            bool disableAutoLock = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(e.PermissionCode);
             try
             {
                 // Validation runs against the current order and selected item before any branch. A
@@ -84,17 +77,17 @@ namespace POSV
                 Enum.TryParse<ModuleKeyCode>(e.KeyCode, out _keyCode);
                 switch (_keyCode)
                 {
-                    case ModuleKeyCode.Menu103://"1"
-                    case ModuleKeyCode.Menu104://"2"
-                    case ModuleKeyCode.Menu105://"3"
-                    case ModuleKeyCode.Menu106://"4"
-                    case ModuleKeyCode.Menu107://"5"
-                    case ModuleKeyCode.Menu108://"6"
-                    case ModuleKeyCode.Menu109://"7"
-                    case ModuleKeyCode.Menu110://"8"
-                    case ModuleKeyCode.Menu111://"9"
-                    case ModuleKeyCode.Menu112://"0"
-                    case ModuleKeyCode.Menu126://"."
+                    case ModuleKeyCode.VK_1://"1"
+                    case ModuleKeyCode.VK_2://"2"
+                    case ModuleKeyCode.VK_3://"3"
+                    case ModuleKeyCode.VK_4://"4"
+                    case ModuleKeyCode.VK_5://"5"
+                    case ModuleKeyCode.VK_6://"6"
+                    case ModuleKeyCode.VK_7://"7"
+                    case ModuleKeyCode.VK_8://"8"
+                    case ModuleKeyCode.VK_9://"9"
+                    case ModuleKeyCode.VK_0://"0"
+                    case ModuleKeyCode.DOT://"."
                         {
                             // Focus has to move to the cash box first, because the simulated
                             // keystroke goes to whichever control has focus. The digit is typed at
@@ -107,7 +100,7 @@ namespace POSV
                         }
 
                         break;
-                    case ModuleKeyCode.Menu113://"10"
+                    case ModuleKeyCode.VK_10://"10"
                         {
                             // The box is cleared first so the preset is not appended to earlier
                             // input. Example: "5" followed by the 20 key gives "20", not "520".
@@ -120,7 +113,7 @@ namespace POSV
                             txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Menu114://"20"
+                    case ModuleKeyCode.VK_20://"20"
                         {
                             txtCash.Text = "";
                             txtCash.Focus();
@@ -129,7 +122,7 @@ namespace POSV
                             txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Menu115://"50"
+                    case ModuleKeyCode.VK_50://"50"
                         {
                             txtCash.Text = "";
                             txtCash.Focus();
@@ -138,7 +131,7 @@ namespace POSV
                             txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Menu116://"100"
+                    case ModuleKeyCode.VK_100://"100"
                         {
                             txtCash.Text = "";
                             txtCash.Focus();
@@ -149,7 +142,7 @@ namespace POSV
                             txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Menu117://"0.00"
+                    case ModuleKeyCode.CLEAR://"0.00"
                         {
                             // This key only empties the box and leaves it focused for new input.
                             // No keystroke is simulated.
@@ -158,7 +151,7 @@ namespace POSV
                             txtCash.SelectAll();
                         }
                         break;
-                    case ModuleKeyCode.Menu100://挂单
+                    case ModuleKeyCode.桌号://挂单
                         {
                             // A cashier who holds the permission runs the action at once.
                             // Otherwise a supervisor must authorize it through the dialog below.
@@ -206,7 +199,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu101://提门
+                    case ModuleKeyCode.现金结账://提门
                         {
                             // curr form use
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
@@ -224,7 +217,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu164://现金找零
+                    case ModuleKeyCode.会员卡://现金找零
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -254,10 +247,10 @@ namespace POSV
                                     // 30, NpAmount 50 and AvailableAmount 40 the card form opens.
                                     // With AvailableAmount 25 the normal bill screen opens
                                     // instead.
-                                    if (mci.PaymentType == (int)PaymentType.All
+                                    if (mci.PaymentType == 1
                                         && memberCard.IsNoPwd == 1
                                         && memberCard.NpAmount >= _orderObject.PaidAmount
-                                        && _orderObject.Member.GetWay != MemberCardNoType.APPNAME
+                                        && _orderObject.Member.GetWay != MemberCardNoType.手机号
                                         && _orderObject.PaidAmount <= memberCard.AvailableAmount)
                                     {
                                         isMemberPay = true;
@@ -273,7 +266,7 @@ namespace POSV
                                 }
                                 // All payment keys share one _billForm and differ only in the code
                                 // passed here: 02 for this key, 05, 04, 01 and 00 for the others,
-                                // and the raw KeyData string for Menu121. The form is refreshed
+                                // and the raw KeyData string for 自定义支付. The form is refreshed
                                 // against the current order before it is shown.
                                 _billForm.RefreshUi("02", _orderObject);
 
@@ -300,7 +293,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu163://电子外卖
+                    case ModuleKeyCode.微信扫码://电子外卖
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -325,7 +318,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu162://便民外卖
+                    case ModuleKeyCode.支付宝扫码://便民外卖
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -350,7 +343,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu160://便利店:全职
+                    case ModuleKeyCode.其他支付://便利店:全职
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -375,7 +368,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu152://东跑西颠:电子支付
+                    case ModuleKeyCode.扫码支付://东跑西颠:电子支付
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -400,7 +393,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu121://东跑西颠:微信支付
+                    case ModuleKeyCode.自定义支付://东跑西颠:微信支付
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -427,11 +420,11 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu138://赠品
+                    case ModuleKeyCode.挂单://赠品
                         {
                             if (Global.Instance.HasPermission(e.PermissionCode))
                             {
-                                ProcessGd(true, null);
+                                ProcessGd(true);
                             }
                             else
                             {
@@ -444,7 +437,7 @@ namespace POSV
                                         if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
                                         {
                                             Tuple<decimal, decimal, List<string>, Worker> tuple = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
-                                            ProcessGd(true, null);
+                                            ProcessGd(true);
                                         }
                                     }
                                 };
@@ -456,7 +449,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu139://清单
+                    case ModuleKeyCode.取单://清单
                         {
                             if (Global.Instance.HasPermission(e.PermissionCode))
                             {
@@ -486,39 +479,39 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu140://单多拿
+                    case ModuleKeyCode.外带://单多拿
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
-                                // The order type toggles. TakeOut becomes SitDown, and any other
-                                // type, SitDown included, becomes TakeOut. Example: two presses
-                                // starting from SitDown give TakeOut, then SitDown.
-                                if (_orderObject.OrderType == ShoppingCart.OrderType.TakeOut)
+                                // The order type toggles. 外带 becomes 堂食, and any other
+                                // type, 堂食 included, becomes 外带. Example: two presses
+                                // starting from 堂食 give 外带, then 堂食.
+                                if (_orderObject.OrderType == ShoppingCart.OrderType.外带)
                                 {
-                                    _orderObject.OrderType = ShoppingCart.OrderType.SitDown;
+                                    _orderObject.OrderType = ShoppingCart.OrderType.堂食;
                                     // The message tells the menu tile to relabel itself.
-                                    // SubSubject and the first tuple item carry Menu140 so the
+                                    // SubSubject and the first tuple item carry 外带 so the
                                     // listener can match the tile, and the last item is the new
                                     // order type name. It must be sent after OrderType changes so
                                     // the label and the order agree.
                                     MsgEvent.Send("msgCenter", new MsgEntity
                                     {
                                         Subject = "menutitle:notify",
-                                        SubSubject = ModuleKeyCode.Menu140.ToString(),
-                                        Operate = MsgEntityOperate.Insert,
-                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Menu140, MenuTileNotifyType.GENERIC, ShoppingCart.OrderType.SitDown.ToString())
+                                        SubSubject = ModuleKeyCode.外带.ToString(),
+                                        Operate = MsgEntityOperate.发布,
+                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, ShoppingCart.OrderType.堂食.ToString())
                                     });
                                 }
                                 else
                                 {
-                                    _orderObject.OrderType = ShoppingCart.OrderType.TakeOut;
+                                    _orderObject.OrderType = ShoppingCart.OrderType.外带;
 
                                     MsgEvent.Send("msgCenter", new MsgEntity
                                     {
                                         Subject = "menutitle:notify",
-                                        SubSubject = ModuleKeyCode.Menu140.ToString(),
-                                        Operate = MsgEntityOperate.Insert,
-                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.Menu140, MenuTileNotifyType.GENERIC, ShoppingCart.OrderType.TakeOut.ToString())
+                                        SubSubject = ModuleKeyCode.外带.ToString(),
+                                        Operate = MsgEntityOperate.发布,
+                                        Data = new Tuple<ModuleKeyCode, MenuTileNotifyType, string>(ModuleKeyCode.外带, MenuTileNotifyType.名称, ShoppingCart.OrderType.外带.ToString())
                                     });
                                 }
                             });
@@ -530,7 +523,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu301://外卖-电话:自由
+                    case ModuleKeyCode.门店外卖://外卖-电话:自由
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -551,7 +544,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu302://外卖-饿了么
+                    case ModuleKeyCode.饿了么://外卖-饿了么
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -575,7 +568,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu303://外卖-美团
+                    case ModuleKeyCode.美团外卖://外卖-美团
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -596,7 +589,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu304://外卖-百度
+                    case ModuleKeyCode.百度外卖://外卖-百度
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -617,7 +610,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu305://外卖-微信小店
+                    case ModuleKeyCode.微信订单://外卖-微信小店
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -638,7 +631,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu401://会员开卡
+                    case ModuleKeyCode.会员卡开户://会员开卡
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> arg) =>
                             {
@@ -698,7 +691,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu402://会员充值
+                    case ModuleKeyCode.会员卡充值://会员充值
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -723,7 +716,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu403://会员储值
+                    case ModuleKeyCode.礼品卡销售://会员储值
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -738,7 +731,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu416://会员储值小票
+                    case ModuleKeyCode.礼品卡销售记录://会员储值小票
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -753,7 +746,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu404://会员消息通知
+                    case ModuleKeyCode.会员查询://会员消息通知
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -768,7 +761,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu405://会员修改密码
+                    case ModuleKeyCode.修改卡密码://会员修改密码
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -783,7 +776,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu406://会员卡销户
+                    case ModuleKeyCode.会员退卡://会员卡销户
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -798,7 +791,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu407://会员积分兑换
+                    case ModuleKeyCode.积分兑换://会员积分兑换
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -813,7 +806,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu408://会员卡替换
+                    case ModuleKeyCode.积分合并://会员卡替换
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -827,7 +820,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu409://会员消费记录
+                    case ModuleKeyCode.门店消费查询://会员消费记录
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -842,7 +835,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu410://会员金额调整
+                    case ModuleKeyCode.金额变动历史://会员金额调整
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -857,7 +850,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu411://会员积分调整
+                    case ModuleKeyCode.积分变动历史://会员积分调整
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -872,7 +865,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu413://会员卡片兑换
+                    case ModuleKeyCode.会员换卡://会员卡片兑换
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -887,7 +880,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu414://会员信息关系表
+                    case ModuleKeyCode.门店会员查询://会员信息关系表
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -902,7 +895,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu415://会员操作流水明细
+                    case ModuleKeyCode.会员日志://会员操作流水明细
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -917,7 +910,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu417://会员密码重置
+                    case ModuleKeyCode.密码重置://会员密码重置
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                              {
@@ -932,7 +925,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu418://会员优惠券消费记录
+                    case ModuleKeyCode.卡券核销记录://会员优惠券消费记录
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -946,7 +939,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu145://会员价
+                    case ModuleKeyCode.会员价://会员价
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener(new Action<Tuple<decimal, decimal,
                                 List<string>, Worker>>((Tuple<decimal, decimal, List<string>, Worker> args) =>
@@ -986,7 +979,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu412://功能-优惠券
+                    case ModuleKeyCode.代金券://功能-优惠券
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1006,11 +999,11 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu146://功能-设置
+                    case ModuleKeyCode.云参数上传://功能-设置
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
-                                TransparentForm f = new TransparentForm(this, new Business.PosSetForm());
+                                TransparentForm f = new TransparentForm(this, new SettingsForm());
                                 f.Show(this);
                             });
 
@@ -1021,7 +1014,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu701://前台管理:到货提醒
+                    case ModuleKeyCode.要货单://前台管理:到货提醒
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1036,7 +1029,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu702://前台管理:收货
+                    case ModuleKeyCode.入库单://前台管理:收货
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1059,7 +1052,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu703://前台管理：发货
+                    case ModuleKeyCode.配送验收://前台管理：发货
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1074,7 +1067,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu704://前台管理：盘点
+                    case ModuleKeyCode.库存盘点://前台管理：盘点
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1095,7 +1088,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu705://前台管理：库存明细
+                    case ModuleKeyCode.库存查询://前台管理：库存明细
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1110,7 +1103,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu712://前台管理：出库汇总
+                    case ModuleKeyCode.商品耗料://前台管理：出库汇总
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1125,7 +1118,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu706://前台管理:报损
+                    case ModuleKeyCode.报损单://前台管理:报损
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1146,7 +1139,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu707://前台管理:兑领
+                    case ModuleKeyCode.耗料单://前台管理:兑领
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1167,7 +1160,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu708://前台管理:调配
+                    case ModuleKeyCode.要货账户://前台管理:调配
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                                 {
@@ -1181,7 +1174,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu709://前台管理:退货
+                    case ModuleKeyCode.要货充值://前台管理:退货
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1195,7 +1188,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu710://前台管理:其他出库
+                    case ModuleKeyCode.账单查询://前台管理:其他出库
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1209,7 +1202,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu711://前台管理:其他出库
+                    case ModuleKeyCode.发票申请://前台管理:其他出库
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1223,7 +1216,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu141://功能-免单
+                    case ModuleKeyCode.取消优惠://功能-免单
                         {
                             // The free-order action runs directly for a cashier with the
                             // permission, or after a supervisor accepts.
@@ -1255,7 +1248,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu137://赠送
+                    case ModuleKeyCode.单品赠送://赠送
                         {
                             // Give goes through three gates in order, and only the first failure
                             // is reported because access short-circuits the rest.
@@ -1309,8 +1302,8 @@ namespace POSV
                         break;
                     // Item discount and whole-order discount share one handler. ProcessDiscount
                     // receives _keyCode to tell them apart.
-                    case ModuleKeyCode.Menu122://打折
-                    case ModuleKeyCode.Menu123://整单打折
+                    case ModuleKeyCode.整单折扣://打折
+                    case ModuleKeyCode.单品折扣://整单打折
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             //直接执行
@@ -1339,8 +1332,8 @@ namespace POSV
                         break;
                     // Item and whole-order price change share one handler, distinguished by
                     // _keyCode, as with discounts.
-                    case ModuleKeyCode.Menu124://改价
-                    case ModuleKeyCode.Menu125://整单改价
+                    case ModuleKeyCode.整单议价://改价
+                    case ModuleKeyCode.单品议价://整单改价
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             //直接执行
@@ -1369,7 +1362,7 @@ namespace POSV
                         break;
                     // Cancel-give and split-activity both call ProcessErect with the same
                     // arguments. _keyCode and e.ModuleMenu are what tell them apart.
-                    case ModuleKeyCode.Menu147://取消赠送
+                    case ModuleKeyCode.单品立减://取消赠送
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             //直接执行
@@ -1396,7 +1389,7 @@ namespace POSV
                         break;
                     // This uses the same handler as cancel-give. The key code passed in selects
                     // the operation.
-                    case ModuleKeyCode.Menu148://拆分活动
+                    case ModuleKeyCode.整单立减://拆分活动
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             //直接执行
@@ -1423,7 +1416,7 @@ namespace POSV
                         break;
                     // The per-item variant works on the selected _orderItem. The order-wide
                     // variant below is given only the order.
-                    case ModuleKeyCode.Menu132://赠送于人
+                    case ModuleKeyCode.单品定额优惠://赠送于人
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // The direct path omits the authorization tuple, which is passed only
@@ -1449,7 +1442,7 @@ namespace POSV
                             trans.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.Menu133://订单赠送于人
+                    case ModuleKeyCode.整单定额优惠://订单赠送于人
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // The whole order is passed, with no selected item.
@@ -1476,8 +1469,8 @@ namespace POSV
                         break;
                     // Both offset keys call ProcessQuickDiscount without the key code. Only
                     // e.ModuleMenu tells the amount offset and the percentage offset apart.
-                    case ModuleKeyCode.Menu134://使用金额抵消
-                    case ModuleKeyCode.Menu135://使用百分比抵消
+                    case ModuleKeyCode.单品定率折扣://使用金额抵消
+                    case ModuleKeyCode.整单定率折扣://使用百分比抵消
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             ProcessQuickDiscount(e.ModuleMenu, _orderObject);
@@ -1501,7 +1494,7 @@ namespace POSV
                             trans.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.Menu142://集满赠
+                    case ModuleKeyCode.清零://集满赠
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // The direct path omits the authorization tuple, which is passed only
@@ -1529,7 +1522,7 @@ namespace POSV
                         break;
                     // Both paths call SelectProductCouponDialog the same way. The authorization
                     // tuple is checked for type but not passed on.
-                    case ModuleKeyCode.Menu149://优惠券使用区间
+                    case ModuleKeyCode.优惠券://优惠券使用区间
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             SelectProductCouponDialog();
@@ -1552,7 +1545,7 @@ namespace POSV
                             trans.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.Menu136://修改登录密码
+                    case ModuleKeyCode.登录密码://修改登录密码
                         {
                             bool access = true;
                             // Changing the login password requires a connection. The online check
@@ -1579,7 +1572,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu127://交接班
+                    case ModuleKeyCode.交班://交接班
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1605,7 +1598,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu129://备用金监控
+                    case ModuleKeyCode.非营业支出://备用金监控
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1620,7 +1613,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu128://金额监控
+                    case ModuleKeyCode.非营业收入://金额监控
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1637,14 +1630,14 @@ namespace POSV
                         break;
                     // This key opens its form directly, with no HasPermission or CheckAuthz step.
                     // Only MenuOperateValidate above applies to it.
-                    case ModuleKeyCode.Menu130://备用金操作
+                    case ModuleKeyCode.备用金://备用金操作
                         {
                             // curr form use
                             TransparentForm f = new TransparentForm(this, new Shift.WorkerImprestForm());
                             f.Show(this);
                         }
                         break;
-                    case ModuleKeyCode.Menu601://报表-销售汇总
+                    case ModuleKeyCode.销售流水://报表-销售汇总
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1669,7 +1662,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu602://报表-类别销售
+                    case ModuleKeyCode.销售汇总://报表-类别销售
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1690,7 +1683,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu603://报表-支付汇总
+                    case ModuleKeyCode.收银报表://报表-支付汇总
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1711,7 +1704,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu605://报表-时段汇总
+                    case ModuleKeyCode.时段报表://报表-时段汇总
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1732,7 +1725,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu604://报表-营业日报
+                    case ModuleKeyCode.营业日报://报表-营业日报
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1753,7 +1746,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu607://报表-交班日报
+                    case ModuleKeyCode.交班查询://报表-交班日报
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1774,7 +1767,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu608://报表-其他外卖汇总
+                    case ModuleKeyCode.外卖汇总://报表-其他外卖汇总
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1795,7 +1788,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu609://报表-配送明细账
+                    case ModuleKeyCode.外送汇总://报表-配送明细账
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1816,7 +1809,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu102://钱箱
+                    case ModuleKeyCode.开钱箱://钱箱
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1832,7 +1825,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu131://清除销售
+                    case ModuleKeyCode.沽清://清除销售
                         {
                             bool access = true;
                             // Clear-sales needs CashierAutoLockDisable set to true before any
@@ -1884,7 +1877,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu306://外卖-微信小店-商品管理
+                    case ModuleKeyCode.微信商品管理://外卖-微信小店-商品管理
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1905,7 +1898,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu419://会员消费排行
+                    case ModuleKeyCode.卡消费汇总://会员消费排行
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {
@@ -1926,7 +1919,7 @@ namespace POSV
                             }
                         }
                         break;
-                    case ModuleKeyCode.Menu420://会员资料维护
+                    case ModuleKeyCode.会员信息变更://会员资料维护
                         {
                             OnAuthorizeListener listener = new OnAuthorizeListener((Tuple<decimal, decimal, List<string>, Worker> args) =>
                             {

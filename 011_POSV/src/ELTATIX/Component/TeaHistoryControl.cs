@@ -45,7 +45,7 @@ namespace POSV.Component
 
                 switch (msgType)
                 {
-                    case HistoryMsgType.WaimaiTips:
+                    case HistoryMsgType.WaiMai:
                         // Item2 must be non-null here, since ToString is called on it directly.
                         var telephone = data.Item2.ToString();
                         if (_waimai != null)
@@ -62,7 +62,7 @@ namespace POSV.Component
                         }
                         this.ShowWaimaiNotify(telephone);
                         break;
-                    case HistoryMsgType.PromotionTips:
+                    case HistoryMsgType.Promotion:
                         var proms = data.Item2 as List<PromotionEntity>;
                         // A null, non-list or empty payload removes the promotion panel instead of
                         // showing it.
@@ -78,7 +78,7 @@ namespace POSV.Component
                             }
                         }
                         break;
-                    case HistoryMsgType.MemberPromTips:
+                    case HistoryMsgType.MemberPromCount:
                         var memberCount = StringUtils.GetInt(data.Item2);
                         // A count of zero or less removes the coupon tips.
                         if (memberCount > 0)
@@ -134,11 +134,11 @@ namespace POSV.Component
         {
             switch (e.Action)
             {
-                case NotifyAction.Close:
-                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Close, "memberProm", e.Data));
+                case NotifyAction.Cancel:
+                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Cancel, "memberProm", e.Data));
                     break;
-                case NotifyAction.Ok:
-                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Ok, "memberProm", e.Data));
+                case NotifyAction.Accept:
+                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Accept, "memberProm", e.Data));
                     break;
             }
         }
@@ -199,11 +199,11 @@ namespace POSV.Component
         {
             switch (e.Action)
             {
-                case NotifyAction.Close:
-                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Close, "orderPromotion", e.Data));
+                case NotifyAction.Cancel:
+                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Cancel, "orderPromotion", e.Data));
                     break;
-                case NotifyAction.Ok:
-                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Ok, "orderPromotion", e.Data));
+                case NotifyAction.Accept:
+                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Accept, "orderPromotion", e.Data));
                     break;
             }
         }
@@ -274,14 +274,14 @@ namespace POSV.Component
             {
                 // Close on the phone panel is handled locally and is not forwarded to the host. Ok
                 // and ViewOrder go out tagged "waimai".
-                case NotifyAction.Close:
+                case NotifyAction.Cancel:
                     this.CloseWaimaiNotify (  );
                     break;
-                case NotifyAction.Ok:
-                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Ok, "waimai", e.Data));
+                case NotifyAction.Accept:
+                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.Accept, "waimai", e.Data));
                     break;
-                case NotifyAction.ViewOrder:
-                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.ViewOrder, "waimai", e.Data));
+                case NotifyAction.OK:
+                    OnNotifyChanged(new NotifyEventArgs(NotifyAction.OK, "waimai", e.Data));
                     break;
             }
         }
@@ -332,7 +332,7 @@ namespace POSV.Component
         /// </summary>
         private void OnCloseClick(object sender, EventArgs e)
         {
-            this.OnNotifyChanged(new NotifyEventArgs(NotifyAction.Close,"flyoutClose", null));
+            this.OnNotifyChanged(new NotifyEventArgs(NotifyAction.Cancel,"flyoutClose", null));
         }
 
         #endregion
