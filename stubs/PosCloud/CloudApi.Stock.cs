@@ -90,7 +90,7 @@ namespace PosCloud
                 return Fail("要货单" + AskgoodsStatusNames[status] + ",不能执行该操作");
             }
             ticket["checkMan"] = r["operator"] ?? "";
-            ticket["checkDate"] = Now();
+            ticket["checkDate"] = Now;
             ticket["status"] = type == 4 ? 0 : type;
             if (type == 2)
             {
@@ -151,7 +151,7 @@ namespace PosCloud
             }
             ticket["status"] = 5;
             ticket["receiveUser"] = r["receiveUser"];
-            ticket["receiveDate"] = r["receiveDate"] ?? Now();
+            ticket["receiveDate"] = r["receiveDate"] ?? Now;
             var ask = Store.Find("askgoodsTickets", "id", (string)ticket["askGoodsId"]);
             if (ask != null)
             {
@@ -203,7 +203,7 @@ namespace PosCloud
             {
                 ticket[name] = json[name];
             }
-            ticket["setDate"] = string.IsNullOrEmpty((string)json["setDate"]) ? Now() : json["setDate"];
+            ticket["setDate"] = string.IsNullOrEmpty((string)json["setDate"]) ? Now : json["setDate"];
             ticket["storageName"] = Store.Find("storages", "id", (string)json["storageId"])?["name"] ?? json["storageName"];
             ticket["typeName"] = isOut ? ((int)json["type"] == 1 ? "报损" : "耗料")
                 : (string)Store.Table("storageTicketTypes").FirstOrDefault(x => (int)x["sign"] == (int)json["type"])?["description"];
@@ -237,7 +237,7 @@ namespace PosCloud
             ticket["status"] = action;
             ticket["statusStr"] = StorageStatusNames[action];
             ticket["checkMan"] = r["operator"];
-            ticket["checkDate"] = Now();
+            ticket["checkDate"] = Now;
             Store.Save("storageTickets");
             return Entity(new JObject { ["ticketId"] = ticket["id"] }, "操作成功");
         }
@@ -255,7 +255,7 @@ namespace PosCloud
             var ticket = new JObject
             {
                 ["id"] = NewKey(), ["storeId"] = storeId, ["no"] = json["no"], ["status"] = 0, ["setMan"] = json["setMan"],
-                ["setDate"] = string.IsNullOrEmpty((string)json["setDate"]) ? Now() : json["setDate"], ["description"] = json["description"], ["checkMan"] = "", ["checkDate"] = ""
+                ["setDate"] = string.IsNullOrEmpty((string)json["setDate"]) ? Now : json["setDate"], ["description"] = json["description"], ["checkMan"] = "", ["checkDate"] = ""
             };
             ticket["detail"] = new JArray(lines.Select(x =>
             {
@@ -326,7 +326,7 @@ namespace PosCloud
                 }
                 ticket["status"] = status;
                 ticket["checkMan"] = r["checkMan"];
-                ticket["checkDate"] = Now();
+                ticket["checkDate"] = Now;
             }
             Store.Save("stocks");
             Store.Save("stockCheckTickets");
@@ -454,7 +454,7 @@ namespace PosCloud
             {
                 ticket["status"] = 2;
                 ticket["checkMan"] = r["operator"];
-                ticket["checkDate"] = Now();
+                ticket["checkDate"] = Now;
                 Ship(ticket);
             }
             Store.Save("askgoodsTickets");
@@ -477,7 +477,7 @@ namespace PosCloud
             var unstamped = rows.Where(x => x["setDate"] != null && string.IsNullOrEmpty((string)x["setDate"])).ToList();
             foreach (var row in unstamped)
             {
-                row["setDate"] = Now();
+                row["setDate"] = Now;
             }
             if (unstamped.Count > 0)
             {
@@ -527,7 +527,7 @@ namespace PosCloud
             {
                 ticket[name] = json[name];
             }
-            ticket["setDate"] = Now();
+            ticket["setDate"] = Now;
             ticket["detail"] = new JArray(json["detail"].Select(x => Pick(x, "productId", "specId", "amount", "price", "money", "description")));
         }
 
@@ -539,7 +539,7 @@ namespace PosCloud
             Store.Table("dispatchTickets").Add(new JObject
             {
                 ["id"] = NewKey(), ["storeId"] = ask["storeId"], ["askGoodsId"] = ask["id"], ["askGoodsNo"] = ask["no"], ["no"] = "PS" + DateTime.Now.ToString("yyyyMMddHHmmssfff"),
-                ["status"] = 4, ["isUse"] = 1, ["setMan"] = "配送中心", ["setDate"] = Now(), ["checkMan"] = "配送中心", ["checkDate"] = Now(),
+                ["status"] = 4, ["isUse"] = 1, ["setMan"] = "配送中心", ["setDate"] = Now, ["checkMan"] = "配送中心", ["checkDate"] = Now,
                 ["arrivalDate"] = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"), ["address"] = store?["address"], ["linkMan"] = store?["manager"],
                 ["linkTelephone"] = store?["tel"], ["logisticsNo"] = "", ["logisticsName"] = ask["deliveryModeDesc"] ?? "", ["logisticsFee"] = ask["dispatchMoney"] ?? 0,
                 ["orderMoney"] = money, ["money"] = money, ["description"] = ask["description"],
@@ -635,11 +635,6 @@ namespace PosCloud
             var value = (string)row[field] ?? "";
             return (string.IsNullOrEmpty(r["startTime"]) || string.CompareOrdinal(value, r["startTime"]) >= 0)
                 && (string.IsNullOrEmpty(r["endTime"]) || string.CompareOrdinal(value, r["endTime"]) <= 0);
-        }
-
-        private static string Now()
-        {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
     }
 }
