@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using POSV.Component;
-using POSV.Core;
 using POSV.Entity;
 using POSV.MessageEvent;
 using POSV.Tabs;
@@ -114,6 +113,7 @@ namespace POSV
                 if (args.Data is Table) //table
                 {
                     var table = args.Data as Table;
+                    this._dishMenuItem.Table = table;
                     this._mainControlBox.IconBox = true;
                     var tabItem = this.tabControl.SelectedTab;
                     var controlPanel = (this.tabControl.SelectedPanel);
@@ -169,6 +169,7 @@ namespace POSV
         private void OnTabControlSelectedTabChanged(object sender, SuperTabStripSelectedTabChangedEventArgs e)
         {
             var tabItem = e.NewValue as DevComponents.DotNetBar.SuperTabItem;
+            if (tabItem == null) return;
             TabCollection tab = TabCollection.LOGO;
             // A null Tag is read as LOGO. If the parse fails, TryParse sets tab to the enum's zero
             // value, not to the LOGO set above.
