@@ -492,7 +492,7 @@ namespace POSV
         private void OnCashValueChanged(object sender, EnterEventArg e)
         {
             // Once the order is paid, the change shown is frozen.
-            if (_orderObject.OrderStatus == OrderStatus.已完成)
+            if (_orderObject == null || _orderObject.OrderStatus == OrderStatus.已完成)
             {
                 return;
             }

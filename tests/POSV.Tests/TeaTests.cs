@@ -1,0 +1,54 @@
+using POSV.Entity;
+using POSV.ShoppingCart;
+using POSV.Template;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POSV.Tests
+{
+    // One order through the tea layout's own cart: rung up, discounted, hung, recalled and paid in cash.
+    [Collection("pos")]
+    public class TeaTests
+    {
+        [Fact]
+        public void AnOrderRungUpOnTheTeaLayoutIsDiscountedHungRecalledAndPaid()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("delete from [pos_order_item]; delete from [pos_order_pay]; delete from [pos_order]; delete from [pos_order_temp];");
+                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
+            }
+            Global.Instance.ReloadConfig();
+            TestPos.OnShift();
+            var tea = new TeaTemplate();
+            var screen = (ISaleScreen)tea;
+            _ = tea.Handle;
+            screen.ShowOrder(null);
+
+            tea.AddGridRow(new ProductExt { Id = "40001", SpecId = "s40001", Name = "牛肉面", Price = 18, DiscountFlag = 1 });
+            tea.AddGridRow(new ProductExt { Id = "40003", SpecId = "s40003", Name = "柠檬茶", Price = 8, DiscountFlag = 1 });
+            SaleScreenLogic.DoQuickDiscount(screen, new ModuleMenu { KeyCode = ModuleKeyCode.整单定率折扣.ToString() }, 0.5m);
+            Assert.Equal(new[] { "牛肉面", "柠檬茶" }, screen.Order.Maps.Select(x => x.Name));
+            Assert.Equal(13m, screen.Order.ReceivableAmount);
+
+            var tradeNo = screen.Order.TradeNo = "T0001";
+            SaleScreenLogic.ProcessGd(screen, true);
+            Assert.Empty(screen.Order.Items);
+            string json;
+            using (var db = Global.Instance.OpenDataBase) json = db.Single<string>("select [orderJson] from [pos_order_temp]");
+            screen.ShowOrder(SaleScreenLogic.TakeOrderTemp(json));
+            Assert.Equal(13m, screen.Order.ReceivableAmount);
+
+            SaleScreenLogic.QuickPay(screen);
+            Application.DoEvents();
+            Assert.Empty(screen.Order.Items);
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                Assert.Equal(13m, db.Single<decimal>("select [receivableAmount] from [pos_order] where [tradeNo] = @0", tradeNo));
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(1) from [pos_order_temp]"));
+            }
+            tea.Dispose();
+        }
+    }
+}
