@@ -1,6 +1,9 @@
+using Newtonsoft.Json.Linq;
 using POSV.Entity;
 using POSV.ShoppingCart;
 using POSV.Template;
+using POSV.Utils;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -19,6 +22,10 @@ namespace POSV.Tests
                 db.Execute("delete from [pos_order_item]; delete from [pos_order_pay]; delete from [pos_order]; delete from [pos_order_temp];");
                 db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
             }
+            // The seeded cart grid sits in the layout group, which SettingsTests clears: its seed row goes back in.
+            string script;
+            using (var reader = new StreamReader(typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))) script = reader.ReadToEnd();
+            SqliteUtils.Execute((string)JObject.Parse(script)["global"]["all"].First(x => ((string)x).Contains("'cart_json_template'")));
             Global.Instance.ReloadConfig();
             TestPos.OnShift();
             var tea = new TeaTemplate();
@@ -48,6 +55,8 @@ namespace POSV.Tests
                 Assert.Equal(13m, db.Single<decimal>("select [receivableAmount] from [pos_order] where [tradeNo] = @0", tradeNo));
                 Assert.Equal(0, db.ExecuteScalar<int>("select count(1) from [pos_order_temp]"));
             }
+            // The layout's promotion passes run on worker threads and call back into the form: they finish before it goes.
+            for (var i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             tea.Dispose();
         }
     }
