@@ -91,9 +91,20 @@ namespace POSV
 
         }
 
+        // Without a window manager (Xvfb) Activated never comes, so showing the window counts as its first activation.
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            OnActivated(e);
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
+            if (flyout.IsOpen)
+            {
+                return;
+            }
 
             // Room above and below the pointer's top edge, each less a 30 margin.
             int top_height = _pointerBounds.Y - Location.Y - 30;

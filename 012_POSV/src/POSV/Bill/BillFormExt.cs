@@ -95,6 +95,14 @@ namespace POSV
             {
                 return false;
             }
+            var cardPaid = CardPayForm.PayPendingCards(_orderObject);
+            if (!cardPaid.Item1)
+            {
+                _messageShown = true;
+                this.lblInfo.ForeColor = System.Drawing.Color.Red;
+                this.lblInfo.Text = cardPaid.Item2;
+                return false;
+            }
             var order = _orderObject;
             _orderObject = null;
             order.OrderStatus = OrderStatus.已支付;

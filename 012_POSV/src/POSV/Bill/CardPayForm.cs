@@ -339,11 +339,11 @@ namespace POSV.Bill
                     this._orderObject.CardPayResult = cardPayResult.Item3;
                     //支付结果
                     var result = cardPayResult.Item3;
-                    // The server returns points and balances scaled by 10000. For example, 125000
+                    // The server returns points and balances in hundredths. For example, 1250
                     // becomes 12.5 before ToRound.
-                    this._orderObject.PrePoint = POSV.ShoppingCart.OrderUtils.ToRound(result.PrePoint / 10000.00M);
-                    this._orderObject.AddPoint = POSV.ShoppingCart.OrderUtils.ToRound(result.GiftPoint / 10000.00M);
-                    this._orderObject.AftPoint = POSV.ShoppingCart.OrderUtils.ToRound(result.AftPoint / 10000.00M);
+                    this._orderObject.PrePoint = POSV.ShoppingCart.OrderUtils.ToRound(result.PrePoint / 100M);
+                    this._orderObject.AddPoint = POSV.ShoppingCart.OrderUtils.ToRound(result.GiftPoint / 100M);
+                    this._orderObject.AftPoint = POSV.ShoppingCart.OrderUtils.ToRound(result.AftPoint / 100M);
 
                     //更新支付后的会员卡支付信息
                     foreach (var item in cardPays)
@@ -357,8 +357,8 @@ namespace POSV.Bill
                         }
                         else
                         {
-                            item.CardBeforeBalance = POSV.ShoppingCart.OrderUtils.ToRound(giftResult.PreAmount / 10000.00M);
-                            item.CardAftAmount = POSV.ShoppingCart.OrderUtils.ToRound(giftResult.AftAmount / 10000.00M);
+                            item.CardBeforeBalance = POSV.ShoppingCart.OrderUtils.ToRound(giftResult.PreAmount / 100M);
+                            item.CardAftAmount = POSV.ShoppingCart.OrderUtils.ToRound(giftResult.AftAmount / 100M);
                         }
                         item.Status = (int)POSV.ShoppingCart.OrderPaymentStatus.已付款;
                         item.StatusDesc = cardPayResult.Item2;
@@ -378,6 +378,23 @@ namespace POSV.Bill
                 valid = new Tuple<bool, string>(false, "会员卡支付发生异常");
             }
             return valid;
+        }
+
+        /// <summary>
+        /// 结账窗口完成时扣款:订单上预下单未扣款的会员卡支付(同一凭证)一并提交
+        /// </summary>
+        public static Tuple<bool, string> PayPendingCards(POSV.ShoppingCart.OrderObject order)
+        {
+            var pending = order.Pays.Find(x => x.No.Equals("02") && x.Status == (int)POSV.ShoppingCart.OrderPaymentStatus.未付款);
+            if (pending == null)
+            {
+                return new Tuple<bool, string>(true, string.Empty);
+            }
+            using (var form = new CardPayForm(order))
+            {
+                form._orderObject = order;
+                return form.CardPay(pending.TradeVoucherNo);
+            }
         }
 
         private void AddCardPayType(string cardNo, string passwd,string prePayNO, string tradeVoucherNo)
