@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Resources;
 using POSV.Bean;
+using POSV.Bill;
 using POSV.Card;
 using POSV.Entity;
+using POSV.ShoppingCart;
 using POSV.Utils;
 using Xunit;
 
@@ -82,6 +85,32 @@ namespace POSV.Tests
             Assert.Equal(before.TotalPoint + 30, Query(Li).TotalPoint);
             Assert.True(Pay(Li, 12, null).Item1);
             Assert.Equal(before.TotalAmount - 42, Query(Li).TotalAmount);
+        }
+
+        [Fact]
+        public void TheBillFormsPreAuthorisedCardPayIsTakenWhenTheBillFinishes()
+        {
+            TestPos.OnShift();
+            var before = Query(Li);
+            var order = BusinessUtils.Instance.NewOrderObject();
+            order.TradeNo = "T" + IdWorkerUtils.Instance.NextId();
+            order.Maps = new ObservableCollection<OrderItem>();
+            var product = new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", Price = 18 };
+            var item = BusinessUtils.Instance.NewOrderItem(order, product);
+            item.Quantity = 1;
+            foreach (var row in BusinessUtils.Instance.BuildGridRow(order, product, item)) order.Maps.Add(row);
+            var voucher = CardUtils.CardTradeCreateVoucherNo(new CardTradeCreateVoucherNoRequest { TradeNo = order.TradeNo, TotalAmount = 1800, Subject = "消费" }).Item3.TradeVoucherNo;
+            var card = CardUtils.CardTradeCreateCard(new CardTradeCreateCardRequest { TradeVoucherNo = voucher, TradeNo = order.TradeNo, CardNo = Li, Amount = 1800 });
+            var pay = new PayItem { No = "02", Name = "会员卡", Amount = 18, CardNo = Li, UseConfirmed = true, Passwd = DesUtils.Encrypt("123456"), PrePayNo = card.Item3.PrePayment, TradeVoucherNo = voucher };
+            order.Pays.Add(pay);
+            Assert.Equal(18M, order.ReceivableAmount);
+
+            var result = CardPayForm.PayPendingCards(order);
+
+            Assert.True(result.Item1, result.Item2);
+            Assert.Equal(new[] { 1M, before.TotalAmount - 18, before.TotalAmount - 18, 18M }, new[] { pay.Status, pay.CardAftAmount, Query(Li).TotalAmount, order.AddPoint });
+            Assert.True(CardPayForm.PayPendingCards(order).Item1);
+            Assert.Equal(before.TotalAmount - 18, Query(Li).TotalAmount);
         }
 
         [Fact]
