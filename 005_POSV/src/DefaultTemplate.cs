@@ -248,7 +248,7 @@ namespace POSV
                         sp.BaudRate = item.Baud;
                         // This handler runs on a secondary thread, so the window change below goes
                         // through Invoke.
-                        sp.DataReceived += (o, args) =>
+                        SerialDataReceivedEventHandler received = (o, args) =>
                         {
                             LOGGER.Error("串口接收数据....");
                             var isError = false;
@@ -289,21 +289,10 @@ namespace POSV
                                             {
                                                 case 0xA0:
                                                     LOGGER.Info("检测到来电号码");
-                                                    var ss = new List<byte>();
                                                     // The number starts at offset 8 and ends at the
                                                     // first carriage return (13) or at the end of the
-                                                    // bytes read. With an 8-byte header followed by
-                                                    // digits and 0x0D, only the digits become the ASCII
-                                                    // string. The length byte at offset 4 is only logged
-                                                    // and does not bound this loop.
-                                                    for (int i = 8; i < bytes; i++)
-                                                    {
-                                                        var b = readBuffer[i];
-                                                        if (b == 13) break;
-                                                        ss.Add(b);
-                                                    }
-
-                                                    var tel = Encoding.ASCII.GetString(ss.ToArray());
+                                                    // bytes read. The length byte at offset 4 is only logged.
+                                                    var tel = TelephoneNotifyPanelEx.ParseCallerNumber(readBuffer, bytes);
                                                     LOGGER.Info(tel);
                                                     Invoke(new Action(() => { WindowState = FormWindowState.Maximized; }));
                                                     // The number goes to the history control as an ADD
@@ -332,6 +321,7 @@ namespace POSV
                         sp.Open();
                         sp.RtsEnable = true;
                         sp.DtrEnable = true;
+                        StartTelephoneCatReader(sp, received);
                         if (sp.IsOpen)
                         {
                             LOGGER.Info("来电参数<{0},{1},{2}>启动正常", item.Name, item.Port, item.Baud);
@@ -355,6 +345,20 @@ namespace POSV
             {
                 LOGGER.Error(e, "加载来电参数异常");
             }
+        }
+
+        /// <summary>
+        /// Mono不触发DataReceived:后台线程等到串口有数据再交给同一个处理
+        /// </summary>
+        private static void StartTelephoneCatReader(SerialPort sp, SerialDataReceivedEventHandler received)
+        {
+            new System.Threading.Thread(() =>
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0) received(sp, null); else System.Threading.Thread.Sleep(100);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         private void OnTelephoneHistoryControlNotifyChanged(object sender, NotifyEventArgs e)
