@@ -181,7 +181,8 @@ namespace PosCloud
         private static Tuple<decimal, decimal, decimal, decimal> Totals(JObject o)
         {
             var goods = o["items"].Sum(i => (decimal)i["price"] * (int)i["qty"]);
-            var box = (decimal)o["boxFee"] * o["items"].Count();
+            // WeChat's boxNum counts boxes per unit (the till multiplies it by the count); the others one box a line
+            var box = (decimal)o["boxFee"] * ((string)o["platform"] == "weixin" ? o["items"].Sum(i => (int)i["qty"]) : o["items"].Count());
             return Tuple.Create(goods, box, (decimal)o["deliverFee"], goods + box + (decimal)o["deliverFee"]);
         }
 
