@@ -711,6 +711,14 @@ namespace POSV.Component
 
         #region 对外提交
         /// <summary>
+        /// 快捷功能相对载入时(或上次提交后)是否有改动
+        /// </summary>
+        public bool Changed()
+        {
+            return _dataSource != null && JsonUtils.Serialize(_dataSource) != JsonUtils.Serialize(_oldValue);
+        }
+
+        /// <summary>
         /// 对外提交
         /// </summary>
         public Tuple<bool, string> SaveChanged()
@@ -730,6 +738,7 @@ namespace POSV.Component
                 }
             }
 
+            _oldValue = ObjectUtils.Copy(_dataSource);
             MessageEvent.MsgEvent.Send("shortcut:changed", _dataSource, null);
 
             return new Tuple<bool, string>(true, "更新成功");

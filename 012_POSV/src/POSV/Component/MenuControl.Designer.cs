@@ -10,6 +10,11 @@ namespace POSV.Component
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                POSV.MessageEvent.MsgEvent.RemoveListener("menu:changed", MenuChangedEventNotify, null);
+                POSV.MessageEvent.MsgEvent.RemoveListener("menutitle:notify", MenuNotifyChangedEventNotify, null);
+            }
             base.Dispose(disposing);
         }
 

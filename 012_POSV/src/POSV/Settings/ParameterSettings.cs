@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using POSV.Entity;
+using POSV.Utils;
 
 namespace POSV.Component
 {
@@ -90,6 +91,17 @@ namespace POSV.Component
         public CategorySettings() : base("收银功能配置,修改快捷功能后请点击应用")
         {
             AddParameter("快捷功能", shortcutControlDesigner);
+        }
+
+        public override List<Config> NewChanged()
+        {
+            // 快捷功能存于pos_shortcut,有改动时返回一行标记,切换页签时据此提示保存
+            var result = new List<Config>();
+            if (shortcutControlDesigner.Changed())
+            {
+                result.Add(new Config { Id = IdWorkerUtils.Instance.NextId(), Group = "shortcut", TenantId = Global.Instance.Authc.TenantId, Keys = "pos_shortcut" });
+            }
+            return result;
         }
 
         public override Tuple<bool, string> SaveChanged(List<Config> data)
