@@ -1,6 +1,7 @@
 using POSV.Component;
 using POSV.Entity;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -51,6 +52,7 @@ namespace POSV.Tests
                 Assert.Equal("layout", config.Group);
                 Assert.Equal("layout_theme", config.Keys);
                 Assert.True(layout.SaveChanged(changed).Item1);
+                Assert.Empty(layout.NewChanged());
             }
             using (var db = Global.Instance.OpenDataBase)
             {
@@ -59,6 +61,33 @@ namespace POSV.Tests
             Global.Instance.ReloadConfig("layout");
             Assert.True(Enum.TryParse(Global.Instance.GlobalConfigStringValue("layout_theme", ThemeEnum.快餐.ToString()), out ThemeEnum theme));
             Assert.Equal(ThemeEnum.茶饮, theme);
+        }
+
+        [Fact]
+        public void MenuAliasIsSavedToPosModuleAndSentToTheMenus()
+        {
+            List<ModuleMenu> sent = null;
+            EventHandler<MessageEvent.MsgEventArgs> handler = (o, e) => sent = e.Data as List<ModuleMenu>;
+            MessageEvent.MsgEvent.Receive("menu:changed", handler);
+            try
+            {
+                using (var page = new ModuleSettings())
+                {
+                    Assert.Empty(page.NewChanged());
+                    var changed = new List<Entity.Config> { new Entity.Config { Group = "module", Keys = "m17", Values = "MD" } };
+                    Assert.True(page.SaveChanged(changed).Item1);
+                }
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    Assert.Equal("MD", db.ExecuteScalar<string>("select [alias] from [pos_module] where [id] = 'm17'"));
+                    db.Execute("update [pos_module] set [alias] = '' where [id] = 'm17'");
+                }
+                Assert.Equal("MD", sent.Single(x => x.Id == "m17").Alias);
+            }
+            finally
+            {
+                MessageEvent.MsgEvent.RemoveListener("menu:changed", handler);
+            }
         }
 
         [Fact]

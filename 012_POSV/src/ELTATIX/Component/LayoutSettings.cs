@@ -43,45 +43,13 @@ namespace POSV.Component
 
         public override Tuple<bool, string> SaveChanged(List<Config> data)
         {
-            var sucess = true;
-            var msg = "参数更新成功";
+            // The parameter control saves the rows and takes them as its new baseline.
+            var result = layoutParameter1.SaveChanged(data);
+            //重载配置
+            if (result.Item1)
+                Global.Instance.ReloadConfig("layout");
 
-            // The layout config is reloaded only when no exception occurred.
-            try
-            {
-                // Shares the global lock so other database work cannot interleave with this batch.
-                lock (Global.Instance.SyncLock)
-                {
-
-                    using (var db = Global.Instance.OpenDataBase)
-                    {
-                        using (var tran = db.GetTransaction())
-                        {
-                            // If any Save throws, Complete is skipped and the transaction rolls
-                            // back, so the batch is saved all or nothing.
-                            foreach (var item in data)
-                                db.Save(item);
-
-                            tran.Complete();
-                        }
-                    }
-                }
-            }
-            catch (Exception err)
-            {
-                sucess = false;
-                msg = "参数更新异常";
-
-                LOGGER.Error(err, msg);
-            }
-            finally
-            {
-                //重载配置
-                if (sucess)
-                    Global.Instance.ReloadConfig("layout");
-            }
-
-            return new Tuple<bool, string>(sucess, msg);
+            return result;
         }
 
         private void OnButtonOKClick(object sender, EventArgs e)

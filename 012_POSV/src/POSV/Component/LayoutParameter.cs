@@ -233,6 +233,7 @@ namespace POSV.Component
                 // Pending changes are cleared only after a successful save.
                 if (result)
                 {
+                    data.ForEach(x => _oldValue[x.Keys] = x.Values);
                     _newValue.Clear();
                 }
             }
