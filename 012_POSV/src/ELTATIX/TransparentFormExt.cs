@@ -48,11 +48,11 @@ namespace POSV
             this.form = form;
         }
 
-        // Without a window manager (Xvfb) Activated never comes, so showing the window counts as its first activation.
-        protected override void OnShown(EventArgs e)
+        // Without a window manager (Xvfb) Activated never comes, so showing the window (first or again) counts as its activation.
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            base.OnShown(e);
-            OnActivated(e);
+            base.OnVisibleChanged(e);
+            if (Visible) OnActivated(e);
         }
 
         protected override void OnActivated(EventArgs e)

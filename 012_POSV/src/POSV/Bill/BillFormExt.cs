@@ -43,7 +43,8 @@ namespace POSV
             if (_orderObject.Pays == null) _orderObject.Pays = new List<PayItem>();
 
             var payModes = OrderUtils.GetPayModeList().FindAll(x => x.FrontFlag == 1);
-            var selected = payModes.Find(x => x.No == payNo) ?? OrderUtils.GetPayMode(payNo) ?? OrderUtils.GetDefaultPayMode();
+            // "00" (扫码支付) opens the combined-code view of the scan pay modes.
+            var selected = payModes.Find(x => x.No == payNo) ?? ("00".Equals(payNo) ? payModes.Find(x => Constant.HEMA_PAY.Contains(x.No)) : null) ?? OrderUtils.GetPayMode(payNo) ?? OrderUtils.GetDefaultPayMode();
             if (!payModes.Exists(x => x.No == selected.No)) payModes.Insert(0, selected);
 
             this.topPanel.Text = string.Format("结账  单号:{0}  应收:{1:f2}", _orderObject.TradeNo, _orderObject.ReceivableAmount);
