@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,7 +11,13 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json.Linq;
+using POSV.Bean;
 using POSV.Chinaums;
+using POSV.Entity;
+using POSV.MessageEvent;
+using POSV.PayApi;
+using POSV.Payment.CCB;
+using POSV.ShoppingCart;
 using POSV.Fubei.Models.Parameter;
 using POSV.Fubei.Utils;
 using POSV.Payment.DuoLaBao;
@@ -17,6 +26,7 @@ using POSV.Payment.FuYou;
 using POSV.Payment.Saobei;
 using POSV.Payment.Saobei.Parameter;
 using POSV.Payment.UPay;
+using System.Windows.Forms;
 using Xunit;
 
 namespace POSV.Tests
@@ -30,6 +40,9 @@ namespace POSV.Tests
         {
             _pos = pos;
         }
+
+        private const string Key = "MIIBVgIBADANBgkqhkiG9w0BAQEFAASCAUAwggE8AgEAAkEA2J+qByD965r7wbVYaBmksGQCGa861WViWb0SWjHpKsSmw6f8PTzzNUXAXAg5l/l5V0kDrb23PLXQgvjSfSwf7QIDAQABAkEAq8UXbuWzUyKm5PgmbQ2AcLosjC9NyK7G6P+q0Mho6pZkl0BcU+a48Rum/IMFGtXedXTNE0R8TXogF7ZYPy0Y4QIhAPuwgc07YA70GlsgCioi8SAiqjgNM4XOfqeokuoWSQ/JAiEA3FVqq3YqU88sm1kOlvVAgDRm+pphGc8/7Ogt776KyQUCIQCJH0PIhXWzD+igBtei10CZKmmkegS8/KBiRWQtJpENiQIgMO/XzVVleU/efHJ/RxAZz1/UL3zybCUX8apv6XvMn3ECIQCuiKGtsiocQFfq+7Sb/qxwjut7oHyEB+BcKa3S43C+9A==";
+        private static readonly RSAParameters PublicKey = new RSAParameters { Modulus = Convert.FromBase64String("2J+qByD965r7wbVYaBmksGQCGa861WViWb0SWjHpKsSmw6f8PTzzNUXAXAg5l/l5V0kDrb23PLXQgvjSfSwf7Q=="), Exponent = new byte[] { 1, 0, 1 } };
 
         private static int FreePort()
         {
@@ -132,13 +145,12 @@ namespace POSV.Tests
         [Fact]
         public void FuYou_sign_is_md5_with_rsa_over_the_sorted_fields_without_reserved_ones()
         {
-            const string key = "MIIBVgIBADANBgkqhkiG9w0BAQEFAASCAUAwggE8AgEAAkEA2J+qByD965r7wbVYaBmksGQCGa861WViWb0SWjHpKsSmw6f8PTzzNUXAXAg5l/l5V0kDrb23PLXQgvjSfSwf7QIDAQABAkEAq8UXbuWzUyKm5PgmbQ2AcLosjC9NyK7G6P+q0Mho6pZkl0BcU+a48Rum/IMFGtXedXTNE0R8TXogF7ZYPy0Y4QIhAPuwgc07YA70GlsgCioi8SAiqjgNM4XOfqeokuoWSQ/JAiEA3FVqq3YqU88sm1kOlvVAgDRm+pphGc8/7Ogt776KyQUCIQCJH0PIhXWzD+igBtei10CZKmmkegS8/KBiRWQtJpENiQIgMO/XzVVleU/efHJ/RxAZz1/UL3zybCUX8apv6XvMn3ECIQCuiKGtsiocQFfq+7Sb/qxwjut7oHyEB+BcKa3S43C+9A==";
             var map = FuYouPayUtils.QueryMap(new POSV.Payment.FuYou.Parameter.FuyouQueryParam { Ins_cd = "I", Mchnt_cd = "M", PosNo = "001", OrderNo = "S_1", PayType = "WECHAT" });
             map["reserved_x"] = "ignored";
-            var sign = Convert.FromBase64String(FuYouPayUtils.Sign(map, key));
+            var sign = Convert.FromBase64String(FuYouPayUtils.Sign(map, Key));
             var signed = string.Join("&", map.Where(p => !p.Key.StartsWith("reserved")).OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + "=" + p.Value));
             var rsa = RSA.Create();
-            rsa.ImportParameters(new RSAParameters { Modulus = Convert.FromBase64String("2J+qByD965r7wbVYaBmksGQCGa861WViWb0SWjHpKsSmw6f8PTzzNUXAXAg5l/l5V0kDrb23PLXQgvjSfSwf7Q=="), Exponent = new byte[] { 1, 0, 1 } });
+            rsa.ImportParameters(PublicKey);
             Assert.True(rsa.VerifyData(Encoding.GetEncoding("GBK").GetBytes(signed), sign, HashAlgorithmName.MD5, RSASignaturePadding.Pkcs1));
         }
 
@@ -156,6 +168,114 @@ namespace POSV.Tests
             var refund = new SaobeiRefundParam { Pay_type = "010", Out_trade_no = pay.Item3.Out_trade_no, Refund_fee = "3800" };
             Assert.True(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
             Assert.False(SaobeiUtils.SaobeiRefund("852000", "T01", "KEY", url, refund).Item1);
+        }
+        [Fact]
+        public void Alipay_sign_is_rsa2_over_the_sorted_form_of_the_request()
+        {
+            var sent = Capture("{\"alipay_trade_pay_response\":{\"code\":\"10000\",\"trade_status\":\"TRADE_SUCCESS\"}}", url =>
+                Assert.Equal("10000", new Aop.Api.DefaultAopClient(url + "/gateway.do", "2016001", Key, "json", "utf-8", "RSA2")
+                    .Execute(new Aop.Api.Request.AlipayTradePayRequest { BizContent = "{\"out_trade_no\":\"S_1\",\"auth_code\":\"281234567890123456\",\"total_amount\":12.50}" }, null, null).Code));
+            var form = sent.Item2.Split('&').Select(p => p.Split('=')).ToDictionary(p => p[0], p => WebUtility.UrlDecode(p[1]));
+            var signed = string.Join("&", form.Keys.Where(k => k != "sign").OrderBy(k => k, StringComparer.Ordinal).Select(k => k + "=" + form[k]));
+            var rsa = RSA.Create();
+            rsa.ImportParameters(PublicKey);
+            Assert.Equal("alipay.trade.pay", form["method"]);
+            Assert.True(rsa.VerifyData(Encoding.UTF8.GetBytes(signed), Convert.FromBase64String(form["sign"]), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+        }
+
+        [Fact]
+        public void WeChat_sign_is_upper_md5_of_the_sorted_fields_and_the_key()
+        {
+            Tuple<HttpListenerRequest, string> sent;
+            try
+            {
+                sent = Capture("<xml><return_code>SUCCESS</return_code><result_code>SUCCESS</result_code></xml>", url =>
+                {
+                    Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", url);
+                    Assert.Equal("SUCCESS", WxPayAPI.WxPayV3.MicroPay(new WxPayAPI.WxPayV3MicroPayRequestData("wx01", "1900001", "", "KEY", "n1", "001", "店内消费", null, null, "S_1", "1250", "CNY", "127.0.0.1", null, "134567890123456789", "MD5")).result_code);
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null); }
+            var xml = System.Xml.Linq.XElement.Parse(sent.Item2);
+            var signed = string.Join("&", xml.Elements().Where(e => e.Name != "sign").OrderBy(e => e.Name.LocalName, StringComparer.Ordinal).Select(e => e.Name + "=" + e.Value)) + "&key=KEY";
+            Assert.Equal("/pay/micropay", sent.Item1.Url.AbsolutePath);
+            Assert.Equal(Hex(MD5.Create(), signed, "X2"), (string)xml.Element("sign"));
+        }
+
+        [Fact]
+        public void SSPay_sign_is_md5_of_timestamp_key_and_body_and_CCB_param_is_des_of_the_fields()
+        {
+            TestPos.OnShift();
+            Tuple<HttpListenerRequest, string> sent;
+            try
+            {
+                sent = Capture("{\"REFUND_RESP\":{\"RESULT\":{\"CODE\":\"SUCCESS\"}}}", url =>
+                {
+                    Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", url);
+                    Assert.True(SSPayApi.Refund(url, "B1", "KEY", "S_1", "R1", 12.5m).Item1);
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null); }
+            var sign = sent.Item1.QueryString["sign"].Split(':');
+            Assert.Equal("/openGateway/openService/refund", sent.Item1.Url.AbsolutePath);
+            Assert.Equal(Hex(MD5.Create(), sign[1] + "KEY" + sent.Item2.Trim(), "x2"), sign[0]);
+
+            var param = new PAY101Request { MerchantId = "M1", PosId = "P1", BranchId = "B1", OrderId = "S_1", QRCodeType = "4" }.ToCCBParam("0123456789012345678901234567890123456789");
+            var des = new DESCryptoServiceProvider { Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
+            var key = Encoding.ASCII.GetBytes("01234567890123456789012345678901234567890".Substring(10, 8));
+            var cipher = Convert.FromBase64String(WebUtility.UrlDecode(param));
+            var plain = des.CreateDecryptor(key, key).TransformFinalBlock(cipher, 0, cipher.Length);
+            Assert.Equal("MERFLAG=1&MERCHANTID=M1&POSID=P1&TERMNO1=&TERMNO2=&BRANCHID=B1&ORDERID=S_1&QRCODETYPE=4&QRYTIME=&TXCODE=PAY101", Encoding.BigEndianUnicode.GetString(plain, 2, plain.Length - 2));
+        }
+
+        [Fact]
+        public void Alipay_scan_pays_through_the_bill_form_and_is_refunded_once()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("delete from [pos_paymode] where [no] in ('01','04')");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag],[pbody]) values ('50004','880001','04','支付宝',1,1,1,@0)",
+                    "{\"channel\":\"alipay\",\"appid\":\"2016001\",\"signType\":\"RSA2\",\"privatekey\":\"" + Key + "\"}");
+            }
+            TestPos.OnShift();
+            var url = Global.Instance.AliPayServerUrl;
+            Global.Instance.AliPayServerUrl = _pos.Url + "/gateway.do";
+            var paid = new System.Collections.Generic.List<OrderObject>();
+            EventHandler<MsgEventArgs> notify = (o, e) => paid.Add((OrderObject)e.Data);
+            MsgEvent.Receive(Constant.ORDER_PAYMENT_NOTIFY, notify);
+            var bill = new BillFormExt();
+            try
+            {
+                var order = BusinessUtils.Instance.NewOrderObject();
+                order.TradeNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                order.Maps = new ObservableCollection<OrderItem>();
+                var p = new ProductExt { Id = "40002", SpecId = "s40002", No = "0102", Name = "炒饭", TypeId = "30001", Price = 15 };
+                var item = BusinessUtils.Instance.NewOrderItem(order, p);
+                item.Quantity = 1;
+                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, p, item)) order.Maps.Add(row);
+                bill.RefreshUi("00", order);
+                bill.Show();
+                var views = (IDictionary)typeof(POSV.Bill.BillControl).GetField("_bills", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(bill.Controls.Find("billControl", true)[0]);
+                var code = (Control)views[Constant.HEMA_CODE].GetType().GetField("txtPayCode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(views[Constant.HEMA_CODE]);
+                code.Text = "281234567890123456";
+                ((Button)bill.Controls.Find("buttonFinish", true)[0]).PerformClick();
+                var watch = Stopwatch.StartNew();
+                while (paid.Count == 0 && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var pay = Assert.Single(Assert.Single(paid).Pays);
+                Assert.Equal("04", pay.No);
+                Assert.Equal(15m, pay.PaidAmount);
+
+                Assert.True(AlipayApi.RefundAndQuery(AccountTypeEnum.SELF, pay.OutTradeNo, pay.PaidAmount, "R" + order.TradeNo, "正常退款", 10).Item1);
+                Assert.False(AlipayApi.RefundAndQuery(AccountTypeEnum.SELF, pay.OutTradeNo, pay.PaidAmount, "R2" + order.TradeNo, "正常退款", 10).Item1);
+            }
+            finally
+            {
+                MsgEvent.RemoveListener(Constant.ORDER_PAYMENT_NOTIFY, notify);
+                bill.Dispose();
+                Global.Instance.AliPayServerUrl = url;
+            }
         }
     }
 }
