@@ -179,6 +179,7 @@ namespace POSV.Component
             cmbPrinter.Tag = defaultPrinter;
 
             List<POSV.Entity.Printer> dbPrinteList = null;
+            List<KitPlan> kitPlans = null;
 
 
             lock(Global.Instance.SyncLock)
@@ -186,6 +187,7 @@ namespace POSV.Component
                 using(var db = Global.Instance.OpenDataBase)
                 {
                     dbPrinteList = db.Query<POSV.Entity.Printer>().ToList();
+                    kitPlans = db.Query<KitPlan>().ToList();
                 }
             }
 
@@ -235,6 +237,15 @@ namespace POSV.Component
             // The indexer throws if the ticket key is absent. After OnUpdateKitPlans deletes that
             // row, the reload depends on the default set to put it back.
             var dict = JsonUtils.Deserialize<Dictionary<string, KitchenPrinterItem>>(data["PeripheralKitchenTicket"]);
+
+            // Each kitchen plan without a stored entry is offered with the default printer.
+            foreach(var k in kitPlans.Where(k => !dict.Values.Any(x => x.KitId == k.Id)))
+            {
+                var item = Global.Instance.GetDefaultKitchenPrinterItem();
+                item.KitId = k.Id;
+                item.KitType = StringUtils.GetInt(k.Type);
+                dict[string.IsNullOrEmpty(k.Keys) ? string.Format("{0}-{1}({2})", k.No, k.Name, Global.Instance.GetKitchenTypeName(k.Type)) : k.Keys] = item;
+            }
 
             // Binding a dictionary yields KeyValuePair entries, which is why the handlers cast
             // SelectedValue to KeyValuePair. Setting the source and index runs OnKitPlanChanged,

@@ -50,7 +50,11 @@ namespace POSV.Component
             // The direct call loads the stored template whether or not setting the index raised
             // the event.
             LabelTypeCom_SelectedIndexChanged(null, null);
+            _inited = true;
         }
+
+        // Until the page has been shown and loaded, its controls hold no template to save.
+        private bool _inited;
 
         private void LabelTypeCom_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -78,6 +82,7 @@ namespace POSV.Component
         public List<Config> NewChanged()
         {
             List<Config> datas = new List<Config>();
+            if (!_inited) return datas;
 
             // The list holds only the template on screen, under the same group and key that the
             // loader reads.

@@ -29,7 +29,7 @@ namespace POSV.Component
             _printer = printer;
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(460, 420);
+            this.ClientSize = new Size(460, 440);
             this.BackColor = Color.White;
             this.Font = new Font("宋体", 10.5F);
 
@@ -66,6 +66,13 @@ namespace POSV.Component
             if (cmbPageWidth.SelectedIndex < 0) cmbPageWidth.SelectedIndex = 0;
             var commands = new[] { item.InitCommand, item.CutPageCommand, item.CashboxCommand, item.DoubleWidthCommand, item.DoubleHeightCommand, item.DoubleWidthHeightCommand, item.NormalCommand };
             for (int i = 0; i < commands.Length; i++) txtCommands[i].Text = commands[i];
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            // The dimmed overlay that hosts this form closes with it.
+            Owner?.Close();
         }
 
         private void AddRow(string caption, Control input, ref int y)
@@ -125,7 +132,7 @@ namespace POSV.Component
                 entity.DoubleHeightCommand = txtCommands[4].Text;
                 entity.DoubleWidthHeightCommand = txtCommands[5].Text;
                 entity.NormalCommand = txtCommands[6].Text;
-                entity.DynamicLibrary = _printer?.DynamicLibrary;
+                entity.DynamicLibrary = _printer?.DynamicLibrary ?? "通用打印模式";
                 entity.Type = _printer?.Type ?? 0;
                 entity.UserDefined = 1;
                 lock (Global.Instance.SyncLock)
