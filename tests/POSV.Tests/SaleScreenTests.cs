@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using POSV.Business;
 using POSV.Entity;
 using POSV.ShoppingCart;
 using POSV.Template;
@@ -105,6 +106,20 @@ namespace POSV.Tests
             Assert.Empty(screen.Shown);
             using (var db = Global.Instance.OpenDataBase)
                 Assert.Equal(1, db.ExecuteScalar<int>("select count(1) from pos_order_temp where orderId = @0", order.Id));
+        }
+
+        [Fact]
+        public void TheItemDiscountPanelOpensOnItsInputTabWithoutTheApprovalSetting()
+        {
+            var order = Order();
+            using (var form = new Form())
+            {
+                var panel = new DiscountPanelEx(ModuleKeyCode.单品折扣, order.Maps[0], order, "", AuthOperator.输入操作);
+                form.Controls.Add(panel);
+                form.Show();
+                var tabs = (DevComponents.DotNetBar.SuperTabControl)typeof(DiscountPanelEx).GetField("tabControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+                Assert.Equal("tabInput", tabs.SelectedTab?.Name);
+            }
         }
     }
 }

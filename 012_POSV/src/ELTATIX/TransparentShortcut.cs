@@ -91,6 +91,16 @@ namespace POSV
 
         }
 
+        // Without a window manager (Xvfb) Activated never comes, so showing the window opens the flyout.
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (!flyout.IsOpen)
+            {
+                OnActivated(e);
+            }
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);

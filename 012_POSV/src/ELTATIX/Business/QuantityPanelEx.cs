@@ -272,9 +272,9 @@ namespace POSV.Business
         }
         private void OnTabChanging(object sender, SuperTabStripSelectedTabChangingEventArgs e)
         {
-            // Unless CashierAutoLockDisable is set to true, every tab change raised through this
-            // event is cancelled.
-            e.Cancel = !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // The tabs are switched in code; a switch from the tab strip goes through only when
+            // CashierAutoLockDisable is true.
+            e.Cancel = e.EventSource != eEventSource.Code && !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
         }
 
         protected override void Dispose(bool disposing)

@@ -401,9 +401,9 @@ namespace POSV.Business
 
         private void OnTabChanging(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangingEventArgs e)
         {
-            // A selection change is refused unless the CashierAutoLockDisable setting is true.
-            // That setting defaults to false.
-            e.Cancel = !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // The tabs are switched in code; a switch from the tab strip goes through only when
+            // CashierAutoLockDisable is true.
+            e.Cancel = e.EventSource != DevComponents.DotNetBar.eEventSource.Code && !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
         }
     }
 }

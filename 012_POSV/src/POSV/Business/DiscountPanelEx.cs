@@ -372,12 +372,12 @@ namespace POSV.Business
         }
 
         /// <summary>
-        /// Every selection change is cancelled unless the CashierAutoLockDisable setting is true.
+        /// The tabs are switched in code; a switch from the tab strip goes through only when
+        /// CashierAutoLockDisable is true.
         /// </summary>
         private void OnTabChanging(object sender, SuperTabStripSelectedTabChangingEventArgs e)
         {
-            //开启了自动锁定了
-            e.Cancel = !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable");
+            e.Cancel = e.EventSource != eEventSource.Code && !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable");
         }
     }
 }

@@ -258,9 +258,9 @@ namespace POSV.Business
 
         void OnTabChanging(object sender, SuperTabStripSelectedTabChangingEventArgs e)
         {
-            // A tab switch, including the ones made in code, goes through only when the global
-            // setting CashierAutoLockDisable is true. If the setting is absent, it reads as false.
-            e.Cancel = !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
+            // The tabs are switched in code; a switch from the tab strip goes through only when
+            // CashierAutoLockDisable is true.
+            e.Cancel = e.EventSource != eEventSource.Code && !Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false);
         }
         #endregion
 
