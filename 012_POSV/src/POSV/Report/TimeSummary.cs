@@ -203,7 +203,7 @@ namespace POSV.Report
                         DateTime end = DateTime.Parse(endTime.ToString("yyyy-MM-dd 23:59:59"));
                         while (begin < end)
                         {
-                            string dateHour = string.Format("{0}-{1}", begin.ToString("yyyy-MM-dd HH:00:00"), begin.AddHours(Index).ToString("yyyy-MM-dd HH:59:59"));
+                            string dateHour = string.Format("{0}-{1}", begin.ToString("yyyy-MM-dd HH:00:00"), begin.AddHours(Index - 1).ToString("yyyy-MM-dd HH:59:59"));
                             TimeSummaryTicket TimeSummaryTicket = new TimeSummaryTicket();
                             decimal sumCount = 0.0M;
                             decimal sumAmount = 0.0M;

@@ -184,7 +184,7 @@ namespace POSV.Shift
                 Global.isHaveUpLoadFyy = true;
                 DialogForm form = new DialogForm("操作提醒", "非营业支出保存成功",
                     MessageBoxIcon.Warning, MessageBoxButtons.OK);
-                form.ShowDialog();
+                form.ShowDialog(this);
                 if (this.Owner != null)
                 {
                     this.Owner.Close();

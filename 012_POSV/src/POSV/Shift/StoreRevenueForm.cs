@@ -160,7 +160,7 @@ namespace POSV.Shift
                 // Raise the upload flag only after the queue row is written, so the timer finds
                 // something to send.
                 Global.isHaveUpLoadFyy = true;
-                new DialogForm( "操作提醒", "非营业收入保存成功", MessageBoxIcon.Exclamation, MessageBoxButtons.OK).ShowDialog();
+                new DialogForm( "操作提醒", "非营业收入保存成功", MessageBoxIcon.Exclamation, MessageBoxButtons.OK).ShowDialog(this);
 
                 if (this.Owner != null)
                 {
