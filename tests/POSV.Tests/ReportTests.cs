@@ -1,5 +1,8 @@
 using Newtonsoft.Json.Linq;
 using POSV.Entity;
+using POSV.Entity.ReportPrint;
+using POSV.Helper;
+using POSV.Printer;
 using POSV.Report;
 using POSV.Shift;
 using POSV.ShoppingCart;
@@ -99,6 +102,27 @@ namespace POSV.Tests
                 Assert.Equal(77.5m, ticket.ShiftAmount);
                 var cash = Assert.Single(form.getHandOverDetail());
                 Assert.Equal(new[] { 2m, 70m }, new[] { (decimal)cash.Count, cash.Money });
+            }
+        }
+
+        [Fact]
+        public void EveryReportPrintHasItsTemplateAndTheDishSummaryPrintsTodaysRows()
+        {
+            var dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template", "reportPrinter");
+            foreach (var prefix in new[] { "单品汇总", "分类汇总", "规格分析", "做法分析", "优惠明细", "营业分析", "销售分析", "收银方式汇总", "时段分析", "营业日报", "外卖汇总" })
+            {
+                foreach (var width in new[] { 58, 76, 80 }) Assert.True(File.Exists(Path.Combine(dir, prefix + "_通用模版_" + width + ".designer")), prefix + width);
+            }
+            using (var form = new SaleSummary())
+            {
+                var dishes = form.getDishList("", Today + " 00:00:00", Today + " 23:59:59");
+                var args = ReportHelper.BuilderDishVariable(new PrintSalesSummaryDish { StoreName = "演示门店", TotalCount = "5", TotalMoney = "70", Items = dishes.Where(x => x.ProductName != "合计").ToList() });
+                // As ReportHelper.PrinterTicket does: the template of the ticket printer's width, bound to the variables.
+                var printer = ReportHelper.GetTicketPrinterObject(true, false);
+                var template = JSON.Deserialize<DesignerSurface>(File.ReadAllText(Path.Combine(dir, "单品汇总_通用模版_" + printer.PageWidth + ".designer"))).Parse(args);
+                var lines = template.Parse(printer, args).Select(x => x.Content.ToString()).ToList();
+                Assert.Contains(lines, x => x.Contains("牛肉面") && x.Contains("54"));
+                Assert.Contains(lines, x => x.Contains("总金额") && x.TrimEnd().EndsWith("70"));
             }
         }
     }
