@@ -45,7 +45,7 @@ namespace POSV
             d.Add("ServiceCenterPort", "0");
             d.Add("guestShow_enable", "0");
             d.Add("guestShow_parameter", JsonUtils.Serialize(Global.Instance.GetDefaultGuestShowItem()));
-            d.Add("telephone_parameter", JsonUtils.Serialize(new TelephoneCatParameter()));
+            d.Add("telephone_parameter", JsonUtils.Serialize(new TelephoneCatParameter() { Parameter = new List<CatParameter>() { new CatParameter() { Name = "电话1" }, new CatParameter() { Name = "电话2" } } }));
             return d;
         }
 
