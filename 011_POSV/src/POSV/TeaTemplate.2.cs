@@ -206,11 +206,12 @@ namespace POSV
             {
                 gridControl.PrimaryGrid.Rows.Clear();
                 checkoutControl.Visible = false;
-                txtCash.Text = "0";
                 // _orderObject must be null before calling NewOrderObject, which only builds an
                 // order when none exists. With newOrder false it stays null, and RefreshUiEx
-                // cannot run until a new order is made.
+                // cannot run until a new order is made. Cleared before the cash box, so the
+                // old order's change is not recomputed against 0.
                 _orderObject = null;
+                txtCash.Text = "0";
                 if (Global.Instance.EnableVice)
                 {
                     MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.CLEARALLITEMS, null));

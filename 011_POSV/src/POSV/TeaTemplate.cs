@@ -259,13 +259,13 @@ namespace POSV
                         var serialPort = new SerialPort();
                         serialPort.PortName = item.Port;
                         serialPort.BaudRate = item.Baud;
-                        serialPort.DataReceived += (sender, e) =>
+                        SerialDataReceivedEventHandler received = (sender, e) =>
                         {
                             if (sender == null || !(sender is SerialPort))
                             {
                                 return;
                             }
-                            // DataReceived is raised on a pool thread, so the handler marshals to
+                            // The reader thread calls this, so the handler marshals to
                             // the UI thread before touching the control.
                             sp_DataReceived(sender, e);
                         };
@@ -274,6 +274,7 @@ namespace POSV
                         serialPort.Open();
                         serialPort.RtsEnable = true;
                         serialPort.DtrEnable = true;
+                        StartTelephoneCatReader(serialPort, received);
                         if (serialPort.IsOpen)
                         {
                             LOGGER.Info("来电参数<{0},{1},{2}>启动正常", item.Name, item.Port, item.Baud);
@@ -296,6 +297,20 @@ namespace POSV
             {
                 LOGGER.Error(e, "加载来电参数异常");
             }
+        }
+
+        /// <summary>
+        /// Mono不触发DataReceived:后台线程等到串口有数据再交给同一个处理
+        /// </summary>
+        private static void StartTelephoneCatReader(SerialPort sp, SerialDataReceivedEventHandler received)
+        {
+            new System.Threading.Thread(() =>
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0) received(sp, null); else System.Threading.Thread.Sleep(100);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         private void OnTelephoneHistoryControlNotifyChanged(object sender, NotifyEventArgs e)

@@ -319,7 +319,7 @@ namespace POSV
                         System.IO.Ports.SerialPort sp = new System.IO.Ports.SerialPort();
                         sp.PortName = param.Port;
                         sp.BaudRate = param.Baud;
-                        sp.DataReceived += new SerialDataReceivedEventHandler((object o, SerialDataReceivedEventArgs args) =>
+                        SerialDataReceivedEventHandler received = new SerialDataReceivedEventHandler((object o, SerialDataReceivedEventArgs args) =>
                         {
                             LOGGER.Error("串口接收数据....");
                             bool d = false;
@@ -412,6 +412,7 @@ namespace POSV
                         sp.Open();
                         sp.RtsEnable = true;
                         sp.DtrEnable = true;
+                        StartTelephoneCatReader(sp, received);
                         if (sp.IsOpen)
                         {
                             LOGGER.Info("来电参数<{0},{1},{2}>启动正常", param.Name, param.Port, param.Baud);
@@ -435,6 +436,20 @@ namespace POSV
             {
                 LOGGER.Error(exp, "加载来电参数异常");
             }
+        }
+
+        /// <summary>
+        /// Mono不触发DataReceived:后台线程等到串口有数据再交给同一个处理
+        /// </summary>
+        private static void StartTelephoneCatReader(System.IO.Ports.SerialPort sp, SerialDataReceivedEventHandler received)
+        {
+            new System.Threading.Thread(() =>
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0) received(sp, null); else System.Threading.Thread.Sleep(100);
+                }
+            }) { IsBackground = true }.Start();
         }
         #endregion
 
