@@ -20,6 +20,16 @@ namespace POSV
             d.Add("CashierQuantityDigit", "2");
             d.Add("CashierSubTotalDigit", "2");
             d.Add("CashierProductOrder", "不排序");
+            // 交班打印:未设置时交班单照打这些部分(ShiftHelper的缺省值)
+            d.Add("ShiftPrintSalePayType", "1");
+            d.Add("ShiftPrintCardPayType", "1");
+            d.Add("ShiftPrintSaleCardPayType", "1");
+            d.Add("ShiftPrintSaleMode", "1");
+            d.Add("ShiftPrintHJ", "1");
+            d.Add("ShiftPrintCJ", "1");
+            d.Add("ShiftPrintTD", "1");
+            d.Add("ShiftPrintKW", "1");
+            d.Add("ShiftPrintFYY", "1");
             return d;
         }
 

@@ -35,8 +35,10 @@ namespace PosCloud
             {
                 ["id"] = x["specId"], ["tenantId"] = x["tenantId"], ["productId"] = x["productId"], ["no"] = x["productNo"], ["name"] = x["specName"],
                 ["dispatchPrice"] = x["dispatchPrice"], ["isdefault"] = 1, ["deleteFlag"] = 0
-            }).Concat(Store.Table("products").Select(x => new JObject { ["id"] = "s" + x["id"], ["tenantId"] = x["tenantId"], ["productId"] = x["id"], ["no"] = x["no"], ["name"] = "标准",
-                ["price"] = x["price"], ["memberPrice"] = x["memberPrice"], ["costPrice"] = x["costPrice"], ["isdefault"] = 1, ["deleteFlag"] = 0 })), r);
+            }).Concat(Store.Table("products").SelectMany(x => new[] { new JObject { ["id"] = "s" + x["id"], ["tenantId"] = x["tenantId"], ["productId"] = x["id"], ["no"] = x["no"], ["name"] = "标准",
+                ["price"] = x["price"], ["memberPrice"] = x["memberPrice"], ["costPrice"] = x["costPrice"], ["isdefault"] = 1, ["deleteFlag"] = 0 } }
+                .Concat((x["specs"] as JArray ?? new JArray()).Select(v => new JObject { ["id"] = v["id"], ["tenantId"] = x["tenantId"], ["productId"] = x["id"], ["no"] = x["no"], ["name"] = v["name"],
+                ["price"] = v["price"], ["memberPrice"] = v["memberPrice"], ["costPrice"] = x["costPrice"], ["isdefault"] = 0, ["deleteFlag"] = 0 })))), r);
         }
 
         /// <summary>Every unit the stock goods name (stock, sales, pack and dispatch units).</summary>

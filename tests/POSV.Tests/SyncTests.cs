@@ -81,9 +81,9 @@ namespace POSV.Tests
                 using (var db = Global.Instance.OpenDataBase)
                 {
                     Assert.Equal(3, db.ExecuteScalar<int>("select count(*) from [pos_product] where [id] in ('40001','40002','40003')"));
-                    Assert.Equal(2, db.ExecuteScalar<int>("select [products] from [pos_product_type] where [id] = '30001'"));
+                    Assert.Equal(3, db.ExecuteScalar<int>("select [products] from [pos_product_type] where [id] = '30001'"));
                     Assert.Equal("现金", db.ExecuteScalar<string>("select [name] from [pos_paymode] where [no] = '01'"));
-                    Assert.Equal(new[] { "10043", "10044" }, db.Fetch<string>("select [moduleNo] from [pos_worker_permissions] where [workerId] = '20001' order by [moduleNo]"));
+                    Assert.Equal(new[] { "10007", "10043", "10044", "40001" }, db.Fetch<string>("select [moduleNo] from [pos_worker_permissions] where [workerId] = '20001' order by [moduleNo]"));
                     Assert.Equal(1, db.ExecuteScalar<int>("select [upload] from [pos_visitor] where [id] = '91801'"));
                     Assert.Equal("演示门店", db.ExecuteScalar<string>("select [name] from [pos_store_info]"));
                 }

@@ -85,7 +85,7 @@ namespace POSV.Utils
                     to = from.AddMonths(1).AddDays(-1);
                     break;
             }
-            return new Tuple<DateTime, DateTime>(from + start.TimeOfDay, to + end.TimeOfDay);
+            return new Tuple<DateTime, DateTime>(from + start.TimeOfDay, (end.TimeOfDay <= start.TimeOfDay ? to.AddDays(1) : to) + end.TimeOfDay);
         }
     }
 }

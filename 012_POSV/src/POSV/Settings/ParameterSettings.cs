@@ -125,6 +125,7 @@ namespace POSV.Component
     {
         public PrinterSettings() : base("厨打方案和打印机配置,修改后请点击应用")
         {
+            AddParameter("收银小票", new TicketPrinterParameter());
             AddParameter("厨打设置", new KitchenPrinter());
         }
     }
