@@ -27,6 +27,7 @@ namespace POSV
                 _orderObject = order;
                 _orderObject.Maps.CollectionChanged += OrderItemCollectionChanged;
                 ShowAllOrderItem(order);
+                UpdateGrid();
                 _orderItem = order.Items.LastOrDefault();
             }
             RefreshUi();

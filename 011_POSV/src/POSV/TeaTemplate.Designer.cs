@@ -1046,9 +1046,10 @@ namespace POSV
             // 
             // TeaTemplate
             // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
-            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.ClientSize = new System.Drawing.Size(1124, 779);
             this.Controls.Add(this.rightPanel);
             this.Controls.Add(this.leftContainer);
             this.Controls.Add(this.bottomPanel);
