@@ -10,7 +10,7 @@ using Xunit;
 
 namespace POSV.Tests
 {
-    // One order through the tea layout's own cart: rung up, discounted, hung, recalled and paid in cash.
+    // One order through the tea layout's own cart: rung up, discounted, an add-on, hung, recalled and paid in cash.
     [Collection("pos")]
     public class TeaTests
     {
@@ -38,6 +38,11 @@ namespace POSV.Tests
             SaleScreenLogic.DoQuickDiscount(screen, new ModuleMenu { KeyCode = ModuleKeyCode.整单定率折扣.ToString() }, 0.5m);
             Assert.Equal(new[] { "牛肉面", "柠檬茶" }, screen.Order.Maps.Select(x => x.Name));
             Assert.Equal(13m, screen.Order.ReceivableAmount);
+            // An add-on on 柠檬茶 draws its line under the row, after the recall as before it.
+            var lemon = screen.Order.Items.Last();
+            lemon.Flavors.Add(new FlavorItem { Id = "f1", Group = "f1", ItemId = lemon.Id, Name = "加牛肉", Price = 5, BaseQuantity = 1, OrderItemQuantity = 1 });
+            screen.RefreshOrder();
+            Assert.Equal(18m, screen.Order.ReceivableAmount);
 
             var tradeNo = screen.Order.TradeNo = "T0001";
             SaleScreenLogic.ProcessGd(screen, true);
@@ -45,14 +50,15 @@ namespace POSV.Tests
             string json;
             using (var db = Global.Instance.OpenDataBase) json = db.Single<string>("select [orderJson] from [pos_order_temp]");
             screen.ShowOrder(SaleScreenLogic.TakeOrderTemp(json));
-            Assert.Equal(13m, screen.Order.ReceivableAmount);
+            Assert.Equal(18m, screen.Order.ReceivableAmount);
+            Assert.Equal(1, screen.Order.Items.Last().GridRow["flavor"].Value);
 
             SaleScreenLogic.QuickPay(screen);
             Application.DoEvents();
             Assert.Empty(screen.Order.Items);
             using (var db = Global.Instance.OpenDataBase)
             {
-                Assert.Equal(13m, db.Single<decimal>("select [receivableAmount] from [pos_order] where [tradeNo] = @0", tradeNo));
+                Assert.Equal(18m, db.Single<decimal>("select [receivableAmount] from [pos_order] where [tradeNo] = @0", tradeNo));
                 Assert.Equal(0, db.ExecuteScalar<int>("select count(1) from [pos_order_temp]"));
             }
             // The layout's promotion passes run on worker threads and call back into the form: they finish before it goes.
