@@ -935,7 +935,7 @@ namespace POSV
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FloralWhite;
-            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.ClientSize = new System.Drawing.Size(1124, 779);
             this.Controls.Add(this.mainPanel);
             this.Controls.Add(this.shortcutPanel);
             this.Controls.Add(this.leftContainer);
