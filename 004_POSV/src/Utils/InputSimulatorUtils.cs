@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -98,19 +101,28 @@ namespace POSV.Utils
         {
             if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
             {
-                // No user32 under Mono: the key goes to the focused control through SendKeys.
-                SendKeys.SendWait(key >= VirtualKeyCode.VK_0 && key <= VirtualKeyCode.VK_9 ? ((char)key).ToString() : key switch
+                // No user32 under Mono, and SendKeys goes to the focused window, which without a window manager is not always the
+                // newest form (a flyout's overlay keeps it): characters, Enter and Backspace go to the newest form's active control.
+                var text = key >= VirtualKeyCode.VK_0 && key <= VirtualKeyCode.VK_9 ? ((char)key).ToString() : key switch
                 {
                     VirtualKeyCode.DECIMAL or VirtualKeyCode.OEM_PERIOD => ".", VirtualKeyCode.SUBTRACT => "-", VirtualKeyCode.SPACE => " ",
                     VirtualKeyCode.BACK => "{BACKSPACE}", VirtualKeyCode.RETURN => "{ENTER}", VirtualKeyCode.ESCAPE => "{ESC}",
                     VirtualKeyCode.PRIOR => "{PGUP}", VirtualKeyCode.NEXT => "{PGDN}", _ => "{" + key + "}"
-                });
+                };
+                Control c = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                while (c is ContainerControl cc && cc.ActiveControl != null) c = cc.ActiveControl;
+                if (c is TextBoxBase tb && key == VirtualKeyCode.BACK) { if (tb.SelectionLength == 0 && tb.SelectionStart > 0) tb.Select(tb.SelectionStart - 1, 1); tb.SelectedText = ""; }
+                else if (c != null && (text.Length == 1 || key == VirtualKeyCode.RETURN))
+                    WndProc.Invoke(c, new object[] { Message.Create(c.Handle, text.Length == 1 ? 0x102 : 0x100, (IntPtr)(text.Length == 1 ? text[0] : (int)Keys.Enter), IntPtr.Zero) });
+                else SendKeys.SendWait(text);
                 return;
             }
             // Every key is sent with the extended-key flag, both on press and on release.
             keybd_event((byte)key, 0, KEYEVENTF_EXTENDEDKEY, 0);
             keybd_event((byte)key, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
         }
+
+        static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>
         /// 同时按下CTRL和SHIFT键
