@@ -292,7 +292,9 @@ namespace POSV
                 // When newOrder is false, the result is null and _orderObject is left null.
                 if (newOrder)
                 {
-                    return NewOrderObject();
+                    NewOrderObject();
+                    RefreshUiEx();
+                    return _orderObject;
                 }
                 else
                 {

@@ -330,6 +330,7 @@ namespace POSV
                     gridRow.Tag = item;
                     item.GridRow = gridRow;
                     panel.Rows.Add(gridRow);
+                    RefreshRow(item);
                     panel.SetSelected(gridRow, true);
                     panel.SetActiveRow(gridRow);
                 }

@@ -1547,8 +1547,8 @@ namespace POSV
                         }
                         break;
 
-                    //订单单品的抹零
-                    case ModuleKeyCode.清零:
+                    //免单
+                    case ModuleKeyCode.免单:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
                             // Only the menu definition and order are passed to ProcessMd, not the

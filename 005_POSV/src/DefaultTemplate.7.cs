@@ -675,7 +675,7 @@ namespace POSV
         }
 
         /// <summary>
-        /// 处理权限操作(抹零)
+        /// 处理权限操作(免单)
         /// </summary>
         /// <param name="module"></param>
         /// <param name="orderObject"></param>

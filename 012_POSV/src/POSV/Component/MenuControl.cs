@@ -162,7 +162,8 @@ namespace POSV.Component
                         }
                         break;
                     case MenuTileNotifyType.名称:
-                        item.Text = value;
+                        var menu = item.Tag as ModuleMenu;
+                        item.Text = string.IsNullOrEmpty(value) ? (string.IsNullOrEmpty(menu.Alias) ? menu.Name : menu.Alias) : value;
                         break;
                 }
                 
