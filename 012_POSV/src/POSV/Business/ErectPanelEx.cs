@@ -137,14 +137,14 @@ namespace POSV.Business
             // keeps its KeyCode, and the KeyCode alone decides what OnTouchClick builds.
             switch (_keyCode )
             {
-                case ModuleKeyCode.整单立减:
+                case ModuleKeyCode.单品立减:
                     {
                         this.tableLayoutPanel.Controls.Remove(this.touchButtonX13);
                         this.tableLayoutPanel.SetRowSpan(this.touchButtonX5, 2);
                         this.touchButtonX5.Text = "确定";
                         break;
                     }
-                case ModuleKeyCode.单品立减:
+                case ModuleKeyCode.整单立减:
                     {
                         this.tableLayoutPanel.Controls.Remove(this.touchButtonX13);
                         this.tableLayoutPanel.Controls.Remove(this.touchButtonX5);
