@@ -140,6 +140,7 @@ namespace POSV
                     {
                         // 段数量增加
                         saleClear.SaleQuantity += 1.0M;
+                        saleClear.Quantity -= 1.0M;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -267,6 +268,7 @@ namespace POSV
                     {
                         // 段数量增加
                         saleClear.SaleQuantity += 1.0M;
+                        saleClear.Quantity -= 1.0M;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -745,6 +747,7 @@ namespace POSV
                     {
                         // 段数量减少
                         saleClear.SaleQuantity -= item.Quantity;
+                        saleClear.Quantity += item.Quantity;
                         SaleClearUtils.Instance.Maps[item.ProductId] = saleClear;
                     }
                 }
@@ -793,6 +796,7 @@ namespace POSV
                             {
                                 // 段数量减少
                                 saleClear.SaleQuantity -= row.Quantity;
+                                saleClear.Quantity += row.Quantity;
                                 SaleClearUtils.Instance.Maps[row.ProductId] = saleClear;
                             }
                         }

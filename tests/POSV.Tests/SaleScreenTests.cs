@@ -3,6 +3,7 @@ using POSV.Business;
 using POSV.Entity;
 using POSV.ShoppingCart;
 using POSV.Template;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -119,6 +120,41 @@ namespace POSV.Tests
                 form.Show();
                 var tabs = (DevComponents.DotNetBar.SuperTabControl)typeof(DiscountPanelEx).GetField("tabControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
                 Assert.Equal("tabInput", tabs.SelectedTab?.Name);
+            }
+        }
+
+        [Fact]
+        public void TheWholeOrderErectPanelAcceptsAnOrderOfferAndTheItemOneAnItemOffer()
+        {
+            var order = Order();
+            foreach (var pair in new[] { Tuple.Create(ModuleKeyCode.整单立减, "order"), Tuple.Create(ModuleKeyCode.单品立减, "item") })
+                using (var form = new Form())
+                {
+                    var panel = new ErectPanelEx(pair.Item1, order.Maps[0], order, "", AuthOperator.输入操作);
+                    form.Controls.Add(panel);
+                    form.Show();
+                    var layout = (Control)typeof(ErectPanelEx).GetField("tableLayoutPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+                    var accept = layout.Controls.OfType<POSV.Component.TouchButtonX>().Single(x => x.Text == "确定");
+                    Assert.Equal(pair.Item2, accept.KeyCode);
+                }
+        }
+
+        [Fact]
+        public void ASoldOutLimitRefusesTheItemOnceItsRemainingQuantityIsUsed()
+        {
+            var order = Order();
+            var tea = order.Maps[1];
+            SaleClearUtils.Instance.Maps[tea.ProductId] = new SaleClear { ProductId = tea.ProductId, TotalQuantity = 2, Quantity = 1, SaleQuantity = 1, StartTime = DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), EndTime = DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            try
+            {
+                Assert.True(BusinessUtils.Instance.OrderItemQuantityPlusEx(order, tea).Item1);
+                Assert.Equal(0, SaleClearUtils.Instance.Maps[tea.ProductId].Quantity);
+                Assert.Equal("沽清售完了", BusinessUtils.Instance.OrderItemQuantityPlusEx(order, tea).Item2);
+            }
+            finally
+            {
+                SaleClearUtils.Instance.Maps.Remove(tea.ProductId);
+                using (var db = Global.Instance.OpenDataBase) db.Execute("delete from pos_sale_clear");
             }
         }
     }

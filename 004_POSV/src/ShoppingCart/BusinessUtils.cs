@@ -2152,6 +2152,7 @@ namespace POSV.ShoppingCart
                     {
                         //处理售清
                         saleClear.SaleQuantity += Decimal.One;
+                        saleClear.Quantity -= Decimal.One;
                         SaleClearUtils.Instance.Maps[orderItem.ProductId] = saleClear;
                     }
 
@@ -2240,6 +2241,7 @@ namespace POSV.ShoppingCart
                     {
                         //处理售清
                         saleClear.SaleQuantity -= Decimal.One;
+                        saleClear.Quantity += Decimal.One;
                     }
                 }
                 var index = orderObject.Maps.IndexOf(orderItem);
