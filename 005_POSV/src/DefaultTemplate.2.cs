@@ -278,9 +278,9 @@ namespace POSV
                 //总金额
                 checkoutControl.Visible = false;
 
-                this.txtCash.Text = "0";
-
                 this._orderObject = null;
+
+                this.txtCash.Text = "0";
 
                 txtSearch.Text = string.Empty;
                 txtSearch.Focus();

@@ -518,7 +518,7 @@ namespace POSV
 
         private void OnCashValueChanged(object sender, EnterEventArg e)
         {
-            if (_orderObject.OrderStatus == OrderStatus.已完成)
+            if (_orderObject != null && _orderObject.OrderStatus == OrderStatus.已完成)
             {
                 return;
             }

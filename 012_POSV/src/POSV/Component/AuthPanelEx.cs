@@ -138,7 +138,7 @@ namespace POSV.Component
 
                     // All three checks always run. Accept is raised only when every one of them
                     // passes.
-                    var codeValidate = PermissionCode.Equals(_permissionCode) || permission.Item3.Contains(_permissionCode);
+                    var codeValidate = string.IsNullOrEmpty(_permissionCode) || PermissionCode.Equals(_permissionCode) || permission.Item3.Contains(_permissionCode);
                     if (!codeValidate)
                         ShowMessage(lblInfo, string.Format("授权人[{0}]没有该权限", permission.Item4.No));
                     // The supervisor's Item1 must not exceed the expected rate. For example, an
