@@ -147,9 +147,9 @@ namespace POSV.ShoppingCart
                 {
                     if (Promotions != null)
                     {
-                        // These "NotAllow" settings default to true, so the give, discount and
-                        // bargain badges appear only when a setting is explicitly turned off.
-                        bool ex = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowGive", true);
+                        // The give, discount and bargain badges appear unless their "NotAllow"
+                        // setting is turned on.
+                        bool ex = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowGive", false);
                         if (!ex)
                         {
                             bool show = Promotions.Exists(x => x.PromotionType == PromotionType.赠送);
@@ -159,7 +159,7 @@ namespace POSV.ShoppingCart
                             }
                         }
 
-                        ex = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowDiscount", true);
+                        ex = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowDiscount", false);
                         if (!ex)
                         {
                             bool show = Promotions.Exists(x => x.PromotionType == PromotionType.折扣 || x.PromotionType == PromotionType.整单折扣);
@@ -169,7 +169,7 @@ namespace POSV.ShoppingCart
                             }
                         }
 
-                        ex = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowBargain", true);
+                        ex = Global.Instance.GlobalConfigBoolValue("CashierNotAllowShowBargain", false);
                         if (!ex)
                         {
                             bool show = Promotions.Exists(x => x.PromotionType == PromotionType.议价 || x.PromotionType == PromotionType.整单议价);
