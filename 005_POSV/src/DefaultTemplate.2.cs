@@ -278,9 +278,9 @@ namespace POSV
                 //总金额
                 checkoutControl.Visible = false;
 
-                this.txtCash.Text = "0";
-
                 this._orderObject = null;
+
+                this.txtCash.Text = "0";
 
                 txtSearch.Text = string.Empty;
                 txtSearch.Focus();
@@ -292,7 +292,9 @@ namespace POSV
                 // When newOrder is false, the result is null and _orderObject is left null.
                 if (newOrder)
                 {
-                    return NewOrderObject();
+                    NewOrderObject();
+                    RefreshUiEx();
+                    return _orderObject;
                 }
                 else
                 {

@@ -140,6 +140,7 @@ namespace POSV
                     {
                         // 段数量增加
                         saleClear.SaleQuantity += 1.0M;
+                        saleClear.Quantity -= 1.0M;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -267,6 +268,7 @@ namespace POSV
                     {
                         // 段数量增加
                         saleClear.SaleQuantity += 1.0M;
+                        saleClear.Quantity -= 1.0M;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -330,6 +332,7 @@ namespace POSV
                     gridRow.Tag = item;
                     item.GridRow = gridRow;
                     panel.Rows.Add(gridRow);
+                    RefreshRow(item);
                     panel.SetSelected(gridRow, true);
                     panel.SetActiveRow(gridRow);
                 }
@@ -744,6 +747,7 @@ namespace POSV
                     {
                         // 段数量减少
                         saleClear.SaleQuantity -= item.Quantity;
+                        saleClear.Quantity += item.Quantity;
                         SaleClearUtils.Instance.Maps[item.ProductId] = saleClear;
                     }
                 }
@@ -792,6 +796,7 @@ namespace POSV
                             {
                                 // 段数量减少
                                 saleClear.SaleQuantity -= row.Quantity;
+                                saleClear.Quantity += row.Quantity;
                                 SaleClearUtils.Instance.Maps[row.ProductId] = saleClear;
                             }
                         }

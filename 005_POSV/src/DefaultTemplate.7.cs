@@ -518,7 +518,7 @@ namespace POSV
 
         private void OnCashValueChanged(object sender, EnterEventArg e)
         {
-            if (_orderObject.OrderStatus == OrderStatus.已完成)
+            if (_orderObject != null && _orderObject.OrderStatus == OrderStatus.已完成)
             {
                 return;
             }
@@ -675,7 +675,7 @@ namespace POSV
         }
 
         /// <summary>
-        /// 处理权限操作(抹零)
+        /// 处理权限操作(免单)
         /// </summary>
         /// <param name="module"></param>
         /// <param name="orderObject"></param>
