@@ -304,6 +304,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             control?.EndEdit(false);
             Rows.Clear();
             var list = ResolveList();
+            // A bound table or view that gains or loses rows shows them, as the real grid does.
+            if (list is IBindingList bl && bl != boundList)
+            {
+                if (boundList != null) boundList.ListChanged -= OnBoundListChanged;
+                (boundList = bl).ListChanged += OnBoundListChanged;
+            }
             if (list != null)
             {
                 PropertyDescriptorCollection props = list is ITypedList tl ? tl.GetItemProperties(null)
@@ -332,6 +338,12 @@ namespace DevComponents.DotNetBar.SuperGrid
                 if (activeRow != null) activeRow.IsSelected = true;
             InvalidateLayout();
             control?.OnDataBindingComplete(this);
+        }
+
+        IBindingList boundList;
+        void OnBoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (sender == boundList && (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted || e.ListChangedType == ListChangedType.Reset)) DataBind();
         }
 
         static PropertyDescriptorCollection ListItemProperties(IList list)
