@@ -87,7 +87,7 @@ namespace PosCloud
             {
                 case "baidu": return Entity(new JObject { ["name"] = name, ["status"] = open == 1 ? 1 : 3, ["start"] = "09:00", ["end"] = "22:00" });
                 case "eleme": return Entity(new JObject { ["id"] = shop["storeId"], ["name"] = name, ["isOpen"] = open, ["servingTime"] = new JArray("09:00-22:00") });
-                default: return Entity(new JObject { ["id"] = shop["storeId"], ["epoiId"] = shop["storeId"], ["name"] = name, ["isOpen"] = open, ["isOnline"] = 1, ["openTime"] = "09:00-22:00" });
+                default: return Entity(new JObject { ["id"] = shop["storeId"], ["epoiId"] = shop["storeId"], ["name"] = name, ["isOpen"] = platform == "meituan" && open == 0 ? 3 : open, ["isOnline"] = 1, ["openTime"] = "09:00-22:00" });
             }
         }
 
@@ -103,7 +103,7 @@ namespace PosCloud
             var shop = WaiMaiShop(platform, r);
             shop["bound"] = bound;
             Store.Save("waimaiShops");
-            return Entity(new JObject { ["no"] = shop["storeId"], ["url"] = r.BaseUrl + "/files/bind-" + platform + "-" + shop["storeId"] });
+            return Entity(new JObject { ["no"] = shop["storeId"], ["url"] = r.BaseUrl + (bound == 1 ? "/files/bind-" : "/files/unbind-") + platform + "-" + shop["storeId"] });
         }
 
         // ---- orders ----

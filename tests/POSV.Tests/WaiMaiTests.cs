@@ -140,6 +140,19 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void BaiduBoxFeeLinesAddUpToThePackageFeeNotTimesTheDishCount()
+        {
+            var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "baidu")["data"]["OrderBody"]["OrderData"]["OrderInfo"]["Order_id"];
+            Assert.True(OtherWaiMaiUtils.BaiDuOrderConfirm(new BaiDuOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
+
+            var order = OtherWaiMaiApi.getOrderLocalBaiDu(OtherWaiMaiUtils.BaiDuOrder(new BaiDuOrderRequest { StoreId = StoreId, OrderId = orderId }).Item3.Data);
+            Assert.Equal("6" + orderId, order.TradeNo);
+            // 炒饭 x2 comes with one box at 1 (Package_amount 1): the box lines come to 2, the order to 48 + 2
+            Assert.Equal(2m, order.Items.SelectMany(i => i.Flavors).Sum(f => f.Amount));
+            Assert.Equal(order.Amount, order.Items.Sum(i => i.Amount + i.Flavors.Sum(f => f.Amount)));
+        }
+
+        [Fact]
         public void ARefusedOrderCannotBeConfirmedAndAnAgreedRefundCannotBeRefused()
         {
             var refused = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];

@@ -223,7 +223,8 @@ namespace POSV.OtherWaiMai
                 List<FlavorItem> flavors = new List<FlavorItem>();
                 //加料项
                 FlavorItem flavorItem = new FlavorItem();
-                flavorItem.BaseQuantity = Decimal.One;
+                flavorItem.BaseQuantity = deliveryItem.Package_amount;
+                flavorItem.isWaiMaiTicket = true;
                 flavorItem.Code = "";
                 flavorItem.Color = "";
                 flavorItem.CreateDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
@@ -243,10 +244,9 @@ namespace POSV.OtherWaiMai
                 flavorItem.MakeId = "";
                 flavorItem.Name = "餐盒费";
                 flavorItem.OrderId = orderObject.Id;
-                // Quantity follows the product count, not Package_amount.
                 flavorItem.OrderItemQuantity = StringUtils.GetDecimal(deliveryItem.Product_amount) * Convert.ToDecimal(1.00);
                 flavorItem.Price = Convert.ToDecimal(deliveryItem.Package_price) / Convert.ToDecimal(100);
-                flavorItem.QtyFlag = 0;
+                flavorItem.QtyFlag = 1;
                 flavorItem.RefundQuantity = new decimal(0.00);
                 flavorItem.TenantId = Global.Instance.Authc.TenantId;
                 // Every trade number in this order is the platform Order_id with "6" in front.
