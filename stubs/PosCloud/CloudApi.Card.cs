@@ -109,14 +109,14 @@ namespace PosCloud
             };
         }
 
-        /// <summary>The member a property names (mobile, mebId) with its cards, or the one card a card number names (cardNo, surfaceNo, scanCode = "700" + cardNo).</summary>
+        /// <summary>The member a property names (mobile, mebId) with its open cards, or the one card a card number names (cardNo, surfaceNo, scanCode = "700" + cardNo), closed ones too.</summary>
         private Tuple<JObject, List<JObject>> FindMember(string property, string keyword)
         {
-            var cards = Cards.OfType<JObject>().Where(x => x["memberId"] != null && (int)x["status"] != 5).ToList();
+            var cards = Cards.OfType<JObject>().Where(x => x["memberId"] != null).ToList();
             if (property == "mobile" || property == "mebId")
             {
                 var member = Store.Find("members", property == "mobile" ? "mobile" : "id", keyword);
-                var own = cards.Where(x => member != null && (string)x["memberId"] == (string)member["id"]).ToList();
+                var own = cards.Where(x => member != null && (string)x["memberId"] == (string)member["id"] && (int)x["status"] != 5).ToList();
                 if (own.Count == 0)
                 {
                     throw new Refusal("会员不存在");
