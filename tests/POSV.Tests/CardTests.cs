@@ -140,5 +140,16 @@ namespace POSV.Tests
             Assert.True(Pay(real.Item3.CardNo, 10, "8888").Item1);
             Assert.Equal(40M, Query(real.Item3.CardNo).TotalAmount);
         }
+
+        [Fact]
+        public void AReturnedCardIsClosedYetFoundByItsNumber()
+        {
+            var open = CardUtils.CardOpen(new CardOpenRequest { CardNo = "8800010000000004", Passwd = "1234", Mobile = "13900000004", Name = "钱七", Sex = "0" });
+            Assert.True(open.Item1, open.Item2);
+            var destroy = CardUtils.CardAccountDestroy(new CardAccountDestroyRequest { CardNo = open.Item3.CardNo, Passwd = DesUtils.Encrypt("1234"), Type = 0 });
+            Assert.True(destroy.Item1, destroy.Item2);
+            Assert.Equal(5, Query(open.Item3.CardNo).Status);
+            Assert.Equal("会员卡已注销", Pay(open.Item3.CardNo, 1, "1234").Item2);
+        }
     }
 }
