@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
 using System.Resources;
 using POSV.Bean;
 using POSV.Bill;
 using POSV.Card;
 using POSV.Entity;
+using POSV.Helper;
+using POSV.Printer;
 using POSV.ShoppingCart;
 using POSV.Utils;
 using Xunit;
@@ -150,6 +154,24 @@ namespace POSV.Tests
             Assert.True(destroy.Item1, destroy.Item2);
             Assert.Equal(5, Query(open.Item3.CardNo).Status);
             Assert.Equal("会员卡已注销", Pay(open.Item3.CardNo, 1, "1234").Item2);
+        }
+
+        [Fact]
+        public void EveryCardSlipHasItsTemplateAndTheRechargeSlipPrintsTheBalance()
+        {
+            var dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template", "cardPrinter");
+            foreach (var prefix in new[] { "会员卡开户", "会员卡充值", "礼品卡销售", "会员卡补换", "积分兑换", "会员退卡余额", "会员卡券核销" })
+            {
+                foreach (var width in new[] { 58, 76, 80 }) Assert.True(File.Exists(Path.Combine(dir, prefix + "_通用模版_" + width + ".designer")), prefix + width);
+            }
+            // As CardHelper.PrinterTicket does, with the cents the recharge response carries.
+            var args = CardHelper.BuilderRechargeVariable(new CardRechargeRequest { PayType = "现金" }, new CardRechargeResponse { CardNo = Wang, PreAmount = 5000, Amount = 10000, GiftAmount = 1000, AftAmount = 16000 });
+            var printer = CardHelper.GetTicketPrinterObject(true, false);
+            var template = JSON.Deserialize<DesignerSurface>(File.ReadAllText(Path.Combine(dir, "会员卡充值_通用模版_" + printer.PageWidth + ".designer"))).Parse(args);
+            var lines = template.Parse(printer, args).Select(x => x.Content.ToString()).ToList();
+            Assert.Contains(lines, x => x.Contains(Wang));
+            Assert.Contains(lines, x => x.Contains("充值后余额") && x.TrimEnd().EndsWith("160"));
+            Assert.DoesNotContain(lines, x => x.Contains("赠品") || System.Text.RegularExpressions.Regex.IsMatch(x, "@.+@"));
         }
     }
 }

@@ -17,11 +17,10 @@ namespace POSV.Helper
             var printerObject = new PrinterObject();
             var cashierTicketJson = Global.Instance.GlobalConfigStringValue("PeripheralCashierTicket");
 
-            // When nothing is configured, the built-in default peripheral group is serialized and
-            // then read back, so both paths go through the same deserialization below.
+            // When nothing is configured, the built-in default receipt printer is used.
             if (string.IsNullOrEmpty(cashierTicketJson))
             {
-                cashierTicketJson = JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                cashierTicketJson = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralCashierTicket"];
             }
             var ticketPrinterItem = JsonUtils.Deserialize<PrinterItem>(cashierTicketJson);
             printerObject.Id = ticketPrinterItem.Id;
