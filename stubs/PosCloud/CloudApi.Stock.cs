@@ -79,7 +79,7 @@ namespace PosCloud
             return Entity(new JObject { ["ticketId"] = ticket["id"] }, "要货单修改成功");
         }
 
-        /// <summary>Type 2 approves (and the head office ships it at once as a dispatch ticket), 3 voids, 4 takes an approval back.</summary>
+        /// <summary>Type 2 approves, 3 voids, 4 takes an approval back (until the head office ships it).</summary>
         private JObject AskgoodsStatus(ApiRequest r)
         {
             var ticket = FindRow("askgoodsTickets", r.Required("ticketId"));
@@ -92,10 +92,6 @@ namespace PosCloud
             ticket["checkMan"] = r["operator"] ?? "";
             ticket["checkDate"] = Now;
             ticket["status"] = type == 4 ? 0 : type;
-            if (type == 2)
-            {
-                Ship(ticket);
-            }
             Store.Save("askgoodsTickets");
             return Entity(new JObject(), "操作成功");
         }
@@ -113,8 +109,14 @@ namespace PosCloud
 
         // ---- dispatch tickets ----
 
+        /// <summary>The head office ships the store's approved ask-goods tickets by the time the store looks for dispatches.</summary>
         private JObject DispatchTicketList(ApiRequest r)
         {
+            foreach (var ask in Rows("askgoodsTickets", r).Where(x => (int)x["status"] == 2).ToList())
+            {
+                Ship(ask);
+            }
+            Store.Save("askgoodsTickets");
             var status = string.IsNullOrEmpty(r["status"]) ? -1 : int.Parse(r["status"]);
             var rows = Rows("dispatchTickets", r).Where(x => Like(x, "no", r["no"]) && (status == -1 || (int)x["status"] == status) && InWindow(x, "setDate", r))
                 .OrderByDescending(x => (string)x["setDate"]);
