@@ -21,11 +21,11 @@ namespace POSV.Helper
         {
             PrinterObject pobject = new PrinterObject();
             String printerMasterData = Global.Instance.GlobalConfigStringValue("PeripheralCashierTicket");
-            // With no saved cashier ticket printer, the default peripheral group is serialized and
-            // parsed again, so both paths go through the same deserialization below.
+            // With no saved cashier ticket printer, the group's default ticket printer is parsed
+            // instead, so both paths go through the same deserialization below.
             if (String.IsNullOrEmpty(printerMasterData))
             {
-                printerMasterData = JsonUtils.Serialize(ConfigConstant.PeripheralGroupDefaultValue());
+                printerMasterData = ConfigConstant.PeripheralGroupDefaultValue()["PeripheralCashierTicket"];
             }
             PrinterItem item = JsonUtils.Deserialize<PrinterItem>(printerMasterData);
 

@@ -49,9 +49,11 @@ namespace POSV
         #region  注册窗体事件
 
         // Without a window manager (Xvfb) Activated never comes, so showing the window counts as its first activation.
+        // A modal overlay shows its form once the modal loop has disabled the other windows, so the form stays enabled.
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
+            if (Modal) { BeginInvoke(new Action(() => OnActivated(e))); return; }
             OnActivated(e);
         }
 

@@ -127,7 +127,7 @@ namespace POSV.Stock
             child.OnSaveSuccess += delegate (object o, EventArgs args) {
                 this.OnQueryClick(o, args);
             };
-            new TransparentForm(this, child).Show(this);
+            new TransparentForm(this, child).ShowDialog(this);
         }
 
         private void OnCancelClick(object sender, EventArgs e)
@@ -255,7 +255,7 @@ namespace POSV.Stock
                     child.OnSaveSuccess += delegate (object o, EventArgs args) {
                         this.OnQueryClick(o, args);
                     };
-                    new TransparentForm(this, child).Show(this);
+                    new TransparentForm(this, child).ShowDialog(this);
                 }
             }
         }

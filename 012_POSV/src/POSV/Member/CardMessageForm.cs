@@ -156,7 +156,7 @@ namespace POSV.Member
             }
             var form = new CardMissForm(cardNo);
             form.OnResultClick += (s, args) => OnFinishedClick(s, EventArgs.Empty);
-            new TransparentForm(this, form).Show(this);
+            new TransparentForm(this, form).ShowDialog(this);
         }
 
         /// <summary>

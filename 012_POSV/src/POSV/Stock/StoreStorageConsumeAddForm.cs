@@ -257,7 +257,7 @@ namespace POSV.Stock
             var form = new SelectProductForm(this._ids, null);
             form.OnProductClick += Form_OnProductClick;
             var transparentServiceModeForm = new TransparentForm(this, form);
-            transparentServiceModeForm.Show(this);
+            transparentServiceModeForm.ShowDialog(this);
         }
 
         private void Form_OnProductClick(object sender, MaterialDetailEventArgs e)

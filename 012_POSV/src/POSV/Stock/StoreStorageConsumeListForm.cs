@@ -255,7 +255,7 @@ namespace POSV.Stock
                 OnQueryClick(o, args);
             };
             var tran = new TransparentForm(this, form);
-            tran.Show(this);
+            tran.ShowDialog(this);
         }
         /// <summary>
         /// 关闭窗体
@@ -323,7 +323,7 @@ namespace POSV.Stock
                 OnQueryClick(o, args);
             };
             var tran = new TransparentForm(this, form);
-            tran.Show(this);
+            tran.ShowDialog(this);
         }
 
         /// <summary>

@@ -287,7 +287,7 @@ namespace POSV.Stock
             SelectProductForm childForm = new SelectProductForm(this._ids, null);
             childForm.OnProductClick += Form_OnProductClick;
             TransparentForm tranform = new TransparentForm(this, childForm);
-            tranform.Show(this);
+            tranform.ShowDialog(this);
         }
 
         private void Form_OnProductClick(object sender, MaterialDetailEventArgs e)

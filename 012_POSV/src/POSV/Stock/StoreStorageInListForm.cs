@@ -317,9 +317,9 @@ namespace POSV.Stock
                 // A successful save reloads the list from page 1 so new or changed tickets appear.
                 OnQueryClick(o, args);
             };
-            // The edit form is shown inside a translucent overlay owned by this form.
+            // The edit form is shown modally inside a translucent overlay owned by this form.
             var transparentForm = new TransparentForm(this, addForm);
-            transparentForm.Show(this);
+            transparentForm.ShowDialog(this);
         }
         /// <summary>
         /// 修改操作
@@ -349,7 +349,7 @@ namespace POSV.Stock
                     OnQueryClick(o, args);
                 };
                 var transparentForm = new TransparentForm(this, addForm);
-                transparentForm.Show(this);
+                transparentForm.ShowDialog(this);
             }
             else
             {

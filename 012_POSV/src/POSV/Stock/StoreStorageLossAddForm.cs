@@ -214,7 +214,7 @@ namespace POSV.Stock
             SelectProductForm form = new SelectProductForm(_ids, null);
             form.OnProductClick += new SelectProductForm.EventHandler(Form_OnProductClick);
             TransparentForm transparent = new TransparentForm(this, form);
-            transparent.Show(this);
+            transparent.ShowDialog(this);
         }
 
         private void Form_OnProductClick(Object sender, MaterialDetailEventArgs e)
