@@ -6,59 +6,8 @@ namespace POSV.Card
 {
     [JsonObject(MemberSerialization.OptIn)]
     [Serializable]
-    public class WeiXinOrderResponse
+    public class WeiXinOrderResponse : WeiXinOrderListResponse
     {
-        [JsonProperty(PropertyName = "ticketNo")]
-        public string TicketNo { get; set; }
-
-        [JsonProperty(PropertyName = "takeNo")]
-        public string TakeNo { get; set; }
-
-        [JsonProperty(PropertyName = "tableNo")]
-        public string TableNo { get; set; }
-
-        [JsonProperty(PropertyName = "saleDate")]
-        public string SaleDate { get; set; }
-
-        [JsonProperty(PropertyName = "amount")]
-        public decimal Amount { get; set; }
-
-        [JsonProperty(PropertyName = "discountTotal")]
-        public decimal DiscountTotal { get; set; }
-
-        [JsonProperty(PropertyName = "distributionFee")]
-        public decimal DistributionFee { get; set; }
-
-        [JsonProperty(PropertyName = "boxFee")]
-        public decimal BoxFee { get; set; }
-
-        [JsonProperty(PropertyName = "busMode")]
-        public int BusMode { get; set; }
-
-        [JsonProperty(PropertyName = "status")]
-        public int Status { get; set; }
-
-        [JsonProperty(PropertyName = "phone")]
-        public string Phone { get; set; }
-
-        [JsonProperty(PropertyName = "receiveName")]
-        public string ReceiveName { get; set; }
-
-        [JsonProperty(PropertyName = "receiveMobile")]
-        public string ReceiveMobile { get; set; }
-
-        [JsonProperty(PropertyName = "receiveAddress")]
-        public string ReceiveAddress { get; set; }
-
-        [JsonProperty(PropertyName = "description")]
-        public string Description { get; set; }
-
-        [JsonProperty(PropertyName = "backCause")]
-        public string BackCause { get; set; }
-
-        [JsonProperty(PropertyName = "items")]
-        public List<WeiXinOrderItems> Items { get; set; }
-
         [JsonProperty(PropertyName = "tableName")]
         public string TableName { get; set; }
 
