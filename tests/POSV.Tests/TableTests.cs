@@ -73,7 +73,8 @@ namespace POSV.Tests
             {
                 form.Show();
                 var tables = Find<TableX>(form, "tableX");
-                Until(() => Tile(tables, Free) != null && Tile(tables, Other) != null);
+                // OnLoad builds the dish view on a task; 点单 needs it.
+                Until(() => Tile(tables, Free) != null && Tile(tables, Other) != null && typeof(TableTemplate).GetField("_dishMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form) != null);
                 var tile = Tile(tables, Free);
                 Assert.Equal("A1桌", tile.TitleText);
                 Assert.Equal("可供4人", tile.Text);
