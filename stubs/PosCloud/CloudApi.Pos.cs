@@ -84,7 +84,7 @@ namespace PosCloud
             return Entity(null, "会员系统已登记POS" + terminal["posNo"]);
         }
 
-        /// <summary>The store's licence: authDays below zero once its dueDate has passed.</summary>
+        /// <summary>The store's licence, always run out: CloudStore keeps every store's dueDate in the past, so authDays is below zero.</summary>
         private JObject PosAuth(ApiRequest r)
         {
             var store = TerminalStore(r);

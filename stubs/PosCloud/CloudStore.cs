@@ -1,5 +1,4 @@
 // Stand-in for the cloud platform's database: one JSON file per table in the data folder, seeded from seed.json.
-using System;
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
@@ -10,6 +9,8 @@ namespace PosCloud
 {
     public class CloudStore
     {
+        private const string ExpiredDueDate = "2000-01-01 23:59:59";
+
         private readonly Dictionary<string, JArray> _tables = new Dictionary<string, JArray>();
 
         public string Folder { get; }
@@ -32,6 +33,14 @@ namespace PosCloud
                     _tables[Path.GetFileNameWithoutExtension(file)] = JArray.Parse(File.ReadAllText(file));
                 }
             }
+            // A stand-in for a licence server refuses every licence: whatever the seed or the data
+            // folder says, each store is in the annual-fee mode and ran out on a fixed past day.
+            foreach (JObject store in Table("stores"))
+            {
+                store["costMode"] = 0;
+                store["dueDate"] = ExpiredDueDate;
+            }
+            Save("stores");
         }
 
         public JArray Table(string name)
@@ -54,8 +63,7 @@ namespace PosCloud
         }
 
         /// <summary>
-        /// Workers' passwords are kept as BCrypt hashes, the form the client checks; a store's
-        /// licence runs licenceDays from the first start.
+        /// Workers' passwords are kept as BCrypt hashes, the form the client checks.
         /// </summary>
         private void Seed(JObject seed)
         {
@@ -67,10 +75,6 @@ namespace PosCloud
             {
                 worker["passwd"] = BCrypt.Net.BCrypt.HashPassword((string)worker["password"]);
                 worker.Remove("password");
-            }
-            foreach (JObject store in Table("stores"))
-            {
-                store["dueDate"] = DateTime.Today.AddDays((int)store["licenceDays"]).ToString("yyyy-MM-dd 23:59:59");
             }
             foreach (var name in _tables.Keys.ToList())
             {
