@@ -1,3 +1,5 @@
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Metro;
 using POSV.Component;
 using POSV.Entity;
 using System;
@@ -87,6 +89,31 @@ namespace POSV.Tests
             finally
             {
                 MessageEvent.MsgEvent.RemoveListener("menu:changed", handler);
+            }
+        }
+
+        // The designer's palette is the seeded 快捷类 keys its own query finds, the bar's keys checked through their resourceId;
+        // a key taken off and one put on by the palette are what it saves to pos_shortcut.
+        [Fact]
+        public void ShortcutPaletteOffersTheSeededKeysAndEditsTheBar()
+        {
+            var designer = new ShortcutControlDesigner();
+            using (var form = new Form())
+            {
+                form.Controls.Add(designer);
+                form.Show();
+                var palette = Field<Dictionary<ResourcesGroup, ItemPanel>>(designer, "_resourceItemPanel")[ResourcesGroup.快捷类];
+                var tiles = ((ItemContainer)palette.Items[0]).SubItems.Cast<MetroTileItem>().ToDictionary(x => ((Resources)x.Tag).KeyCode);
+                Assert.All(tiles.Keys, x => Assert.True(Enum.IsDefined(typeof(ModuleKeyCode), x)));
+                Assert.Equal(new[] { "换菜", "规格" }, tiles.Where(x => !x.Value.Checked).Select(x => x.Key).OrderBy(x => x));
+                tiles["赠送"].Checked = false;
+                tiles["规格"].Checked = true;
+                Assert.True(designer.SaveChanged().Item1);
+            }
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                var bar = db.Fetch<string>("select [resourceId] from [pos_shortcut] where [parentId] = 's0' order by [orderNo]");
+                Assert.Equal(new[] { "r1", "r2", "r3", "r4", "r5", "r6", "r7", "r8", "r10", "r11" }, bar);
             }
         }
 
