@@ -117,6 +117,26 @@ namespace POSV.Tests
             }
         }
 
+        // After a successful save the caller-ID and customer-display pages compare against what they saved: nothing more to save.
+        [Fact]
+        public void PeripheralPagesReportNothingAfterTheirSave()
+        {
+            var telephone = new TelephoneParameter();
+            var guestShow = new GuestShowParameter();
+            using (Show(telephone))
+            using (Show(guestShow))
+            {
+                Field<DevComponents.DotNetBar.Controls.CheckBoxX>(telephone, "chkCat1").Checked = true;
+                Field<DevComponents.DotNetBar.Controls.SwitchButton>(guestShow, "enableGuestShowCom").Value = true;
+                var changed = telephone.NewChanged();
+                Assert.True(telephone.SaveChanged(changed).Item1);
+                Assert.Empty(telephone.NewChanged());
+                changed = guestShow.NewChanged();
+                Assert.True(guestShow.SaveChanged(changed).Item1);
+                Assert.Empty(guestShow.NewChanged());
+            }
+        }
+
         [Fact]
         public void ServiceCenterWithPortZeroIsRefused()
         {

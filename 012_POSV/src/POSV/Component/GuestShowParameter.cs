@@ -273,6 +273,7 @@ namespace POSV.Component
             {
                 if (saveSuccess)
                 {
+                    data.ForEach(x => _oldValue[x.Keys] = x.Values);
                     _newValue.Clear();
                     POSV.Global.Instance.ReloadConfig("device");
                     GuestShowUtils.RefreshInstance();

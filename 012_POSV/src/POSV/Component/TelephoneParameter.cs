@@ -226,10 +226,11 @@ namespace POSV.Component
             }
             finally
             {
-                // Only after a successful save is _newValue cleared and the "device" group
-                // reloaded.
+                // Only after a successful save is _newValue cleared, the saved parameters made the
+                // baseline in Tag and the "device" group reloaded.
                 if (bl)
                 {
+                    data.FindAll(x => x.Keys == "telephone_parameter").ForEach(x => this.Tag = JsonUtils.Deserialize<TelephoneCatParameter>(x.Values));
                     _newValue.Clear();
                     Global.Instance.ReloadConfig("device");
                 }
