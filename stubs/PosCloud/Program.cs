@@ -14,6 +14,7 @@ namespace PosCloud
                 return 2;
             }
             var store = new CloudStore(args[1], Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            Gateways.Store = store;
             var server = new CloudServer(int.Parse(args[0]), new CloudApi(store));
             Console.WriteLine("PosCloud listening on http://127.0.0.1:{0}/ data {1}", args[0], Path.GetFullPath(args[1]));
             server.Run();

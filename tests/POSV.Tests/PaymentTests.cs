@@ -229,6 +229,39 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void Gateway_refuses_refunding_a_trade_it_does_not_hold_and_keeps_its_trades_over_a_restart()
+        {
+            var modes = Path.Combine(_pos.Data, "payModes.json");
+            var wx = JArray.Parse(File.ReadAllText(modes)).OfType<JObject>().Single(m => (string)m["no"] == "05");
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("delete from [pos_paymode] where [no] = '05'");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pbody],[certText]) values ('50005','880001','05','微信',@0,@1)", wx["pbody"].ToString(), (string)wx["certText"]);
+            }
+            var trade = "S01_" + Guid.NewGuid().ToString("N");
+            var pay = new WxPayAPI.WxPayV3MicroPayRequestData((string)wx["pbody"]["appid"], "1900000001", "", "KEY", "n1", "001", "店内消费", null, null, trade, "1500", "CNY", "127.0.0.1", null, "134567890123456789", "MD5");
+            var ccb = new JObject { { "channel", "ccb" }, { "merchantId", "105000000000001" }, { "secretKey", "0123456789abcdef0123456789abcdef0123456789" } };
+            try
+            {
+                Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", _pos.Url);
+                Assert.Equal(Tuple.Create(false, "ORDERNOTEXIST订单不存在"), WeixinApi.RefundAndQuery(AccountTypeEnum.SELF, trade, 15m, 15m, "R" + trade, "正常退款"));
+                Assert.Equal("SUCCESS", WxPayAPI.WxPayV3.MicroPay(pay).result_code);
+                Assert.Equal("ORDERPAID", WxPayAPI.WxPayV3.MicroPay(pay).err_code);
+
+                File.WriteAllText(modes, new JArray(JArray.Parse(File.ReadAllText(modes)).Concat(new[] { new JObject { { "id", "50098" }, { "tenantId", "880001" }, { "no", "98" }, { "name", "建行" }, { "pbody", ccb } } })).ToString());
+                _pos.Restart();
+                Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", _pos.Url);
+                Assert.True(WeixinApi.RefundAndQuery(AccountTypeEnum.SELF, trade, 15m, 15m, "R" + trade, "正常退款").Item1);
+                var paid = CCBUtils.Instance.PostPay(_pos.Url, (string)ccb["secretKey"], new PAY100Request { MerchantId = "105000000000001", PosId = "P1", BranchId = "B1", OrderId = "C" + trade, QRCode = "134567890123456789", Amount = 15m }).Item3;
+                Assert.Equal("Y", paid.Result);
+                var refund = new PAY104Request { REQUEST_SN = "1", TX_CODE = "5W1024", MONEY = "15.00", ORDER = paid.OrderId, Mrch_No = "105000000000001" };
+                Assert.Equal("000000", CCBUtils.PosPay104(refund).RETURN_CODE);
+                Assert.Equal("订单已全额退款", CCBUtils.PosPay104(refund).RETURN_MSG);
+            }
+            finally { Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null); }
+        }
+
+        [Fact]
         public void Alipay_scan_pays_through_the_bill_form_and_is_refunded_once()
         {
             using (var db = Global.Instance.OpenDataBase)

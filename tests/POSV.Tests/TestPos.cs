@@ -73,6 +73,16 @@ namespace POSV.Tests
             }
         }
 
+        /// <summary>Stops the stand-in and starts it again on its data folder; the endpoint rows follow its new port.</summary>
+        public void Restart()
+        {
+            _server.Kill();
+            _server.WaitForExit();
+            _server = null;
+            Start();
+            PointUrlsAt(Port);
+        }
+
         /// <summary>A new database file made by the statements Program.AutoUpdateDatabase runs from the embedded script.</summary>
         public static void NewDatabase()
         {
