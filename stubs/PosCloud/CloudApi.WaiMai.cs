@@ -21,25 +21,34 @@ namespace PosCloud
 
         // ---- admin (open channel): a customer places an order / asks for a refund ----
 
-        /// <summary>type=waimai.order.place&amp;platform=meituan|eleme|baidu|weixin[&amp;storeId=]: a new paid order, announced as the platform does.</summary>
+        /// <summary>type=waimai.order.place&amp;platform=meituan|eleme|baidu|weixin&amp;items=0101:2,0103:1&amp;name=&amp;phone=&amp;address=[&amp;remark=][&amp;storeId=]: a new paid order of the store's products
+        /// (product no:quantity) at their prices, announced as the platform does; a closed or unbound shop and (WeChat) sold-out goods are refused.</summary>
         private JObject WaiMaiPlace(ApiRequest r)
         {
             var platform = r.Required("platform");
             if (!Platforms.Contains(platform)) throw new ApiError("isv.invalid-parameter", "platform:" + platform);
             var store = r["storeId"] != null ? Store.Find("stores", "id", r["storeId"]) : Store.Table("stores").OfType<JObject>().First();
+            var shop = WaiMaiShop(platform, (string)store["id"]);
+            if ((int)shop["bound"] == 0) throw new ApiError("isv.shop-unbound", "门店未绑定");
+            if ((int)shop["isOpen"] == 0) throw new ApiError("isv.shop-closed", "门店休息中,暂不接单");
+            var sold = platform == "weixin" ? Store.Table("wxdcSoldOut").Select(x => (string)x).ToList() : new List<string>();
+            var items = new JArray(r.Required("items").Split(',').Select(x =>
+            {
+                var pair = x.Split(':');
+                var p = Store.Find("products", "no", pair[0]);
+                if (p == null || !int.TryParse(pair.Length > 1 ? pair[1] : "1", out var qty) || qty < 1) throw new ApiError("isv.invalid-parameter", "items:" + x);
+                if (sold.Contains((string)p["id"])) throw new ApiError("isv.goods-sold-out", "商品已售罄:" + p["name"]);
+                return new JObject { ["productId"] = p["id"], ["specId"] = p["id"], ["name"] = p["name"], ["price"] = p["price"], ["qty"] = qty };
+            }));
             var orders = Store.Table("waimaiOrders");
             var now = DateTime.Now;
             var id = now.ToString("yyMMddHHmmss") + (orders.Count % 100).ToString("00");
-            var items = new JArray(Store.Table("products").OfType<JObject>().Take(2).Select((p, i) => new JObject
-            {
-                ["productId"] = p["id"], ["specId"] = p["id"], ["name"] = p["name"], ["price"] = p["price"], ["qty"] = i + 1
-            }));
             var order = new JObject
             {
                 ["platform"] = platform, ["id"] = id, ["ticketId"] = "T" + id, ["tenantId"] = store["tenantId"], ["storeId"] = store["id"], ["shopName"] = store["name"],
                 ["daySn"] = orders.Count(o => (string)o["platform"] == platform && ((string)o["createdAt"]).StartsWith(now.ToString("yyyy-MM-dd"))) + 1,
                 ["status"] = "new", ["refund"] = "", ["createdAt"] = now.ToString("yyyy-MM-dd HH:mm:ss"),
-                ["name"] = "王先生", ["phone"] = "13800138000", ["address"] = "演示路8号", ["remark"] = "少辣",
+                ["name"] = r.Required("name"), ["phone"] = r.Required("phone"), ["address"] = r.Required("address"), ["remark"] = r["remark"] ?? "",
                 ["items"] = items, ["boxFee"] = 1m, ["deliverFee"] = 5m
             };
             orders.Add(order);
@@ -51,7 +60,7 @@ namespace PosCloud
         /// <summary>type=waimai.order.refund&amp;orderId=: the customer asks for the money back of an accepted order; the notice makes the open form reload.</summary>
         private JObject WaiMaiRefundApply(ApiRequest r)
         {
-            var order = Order(r.Required("orderId"), "status", "confirmed");
+            var order = Order(null, r.Required("orderId"), "status", "confirmed");
             order["refund"] = "applied";
             Store.Save("waimaiOrders");
             Notify(order, (string)order["platform"] == "baidu" ? "baiduwaimai" : (string)order["platform"]);
@@ -67,9 +76,8 @@ namespace PosCloud
 
         // ---- shop and binding ----
 
-        private JObject WaiMaiShop(string platform, ApiRequest r)
+        private JObject WaiMaiShop(string platform, string storeId)
         {
-            var storeId = (string)Terminal(r)["storeId"];
             var shop = Store.Table("waimaiShops").OfType<JObject>().FirstOrDefault(x => (string)x["platform"] == platform && (string)x["storeId"] == storeId);
             if (shop == null)
             {
@@ -80,7 +88,7 @@ namespace PosCloud
 
         private JObject ShopInfo(string platform, ApiRequest r)
         {
-            var shop = WaiMaiShop(platform, r);
+            var shop = WaiMaiShop(platform, (string)Terminal(r)["storeId"]);
             var name = (string)Store.Find("stores", "id", (string)shop["storeId"])["name"];
             int open = (int)shop["isOpen"];
             switch (platform)
@@ -93,14 +101,14 @@ namespace PosCloud
 
         private JObject ShopOpen(string platform, ApiRequest r, int? open)
         {
-            WaiMaiShop(platform, r)["isOpen"] = open ?? ((r["isOpen"] ?? r["openStatus"]) == "1" ? 1 : 0);
+            WaiMaiShop(platform, (string)Terminal(r)["storeId"])["isOpen"] = open ?? ((r["isOpen"] ?? r["openStatus"]) == "1" ? 1 : 0);
             Store.Save("waimaiShops");
             return Entity(new JObject());
         }
 
         private JObject ShopBind(string platform, ApiRequest r, int bound)
         {
-            var shop = WaiMaiShop(platform, r);
+            var shop = WaiMaiShop(platform, (string)Terminal(r)["storeId"]);
             shop["bound"] = bound;
             Store.Save("waimaiShops");
             return Entity(new JObject { ["no"] = shop["storeId"], ["url"] = r.BaseUrl + (bound == 1 ? "/files/bind-" : "/files/unbind-") + platform + "-" + shop["storeId"] });
@@ -108,9 +116,10 @@ namespace PosCloud
 
         // ---- orders ----
 
-        private JObject Order(string id, string field = null, string value = null)
+        /// <summary>An order of the platform called (any platform for the customer's own refund request, which names only the order).</summary>
+        private JObject Order(string platform, string id, string field = null, string value = null)
         {
-            var order = Store.Table("waimaiOrders").OfType<JObject>().FirstOrDefault(x => (string)x["id"] == id || (string)x["ticketId"] == id);
+            var order = Store.Table("waimaiOrders").OfType<JObject>().FirstOrDefault(x => (platform == null || (string)x["platform"] == platform) && ((string)x["id"] == id || (string)x["ticketId"] == id));
             if (order == null) throw new ApiError("isv.order-not-exists", "订单不存在:" + id);
             if (field != null && (string)order[field] != value) throw new ApiError("isv.order-status-error", "订单状态不允许此操作");
             return order;
@@ -128,7 +137,7 @@ namespace PosCloud
 
         private JObject OrderInfo(string platform, ApiRequest r)
         {
-            return Entity(Shape(Order(r.Required(platform == "weixin" ? "ticketId" : "orderId")), "info"));
+            return Entity(Shape(Order(platform, r.Required(platform == "weixin" ? "ticketId" : "orderId")), "info"));
         }
 
         private JObject OrderPending(string platform, ApiRequest r)
@@ -147,7 +156,7 @@ namespace PosCloud
         /// <summary>Moves an order from one state to the next; a repeated confirm is refused.</summary>
         private JObject OrderStep(string platform, ApiRequest r, string field, string from, string to, string status = null)
         {
-            var order = Order(r.Required(platform == "weixin" ? "ticketId" : "orderId"));
+            var order = Order(platform, r.Required(platform == "weixin" ? "ticketId" : "orderId"));
             if (from != null && !from.Split('|').Contains((string)order[field])) throw new ApiError("isv.order-status-error", "订单状态不允许此操作");
             order[field] = to;
             if (status != null) order["status"] = status;

@@ -80,13 +80,21 @@ namespace POSV.Tests
             }
 
             /// <summary>A customer's action on the platform (the stand-in's open channel).</summary>
-            public JObject Customer(string type, string name, string value)
+            public JObject Customer(string type, params string[] pairs)
             {
                 using (var client = new WebClient { Encoding = Encoding.UTF8 })
                 {
-                    var reply = client.UploadValues(Open, new NameValueCollection { { "type", type }, { name, value } });
+                    var form = new NameValueCollection { { "type", type } };
+                    for (int i = 0; i < pairs.Length; i += 2) form.Add(pairs[i], pairs[i + 1]);
+                    var reply = client.UploadValues(Open, form);
                     return JObject.Parse(Encoding.UTF8.GetString(reply));
                 }
+            }
+
+            /// <summary>A customer's order of the dishes (product no:quantity).</summary>
+            public JObject Place(string platform, string items = "0101:1,0102:2")
+            {
+                return Customer("waimai.order.place", "platform", platform, "items", items, "name", "王先生", "phone", "13800138000", "address", "演示路8号");
             }
 
             public void Dispose()
@@ -105,10 +113,18 @@ namespace POSV.Tests
         private string StoreId => Global.Instance.BusinessPlanLog.StoreId;
 
         [Fact]
-        public void MeituanOrderIsConfirmedOnceAndBecomesALocalOrderUnderTheMeituanPrefix()
+        public void MeituanOrderOfTheDishesAskedIsConfirmedOnceAndBecomesALocalOrderAndAClosedShopTakesNone()
         {
-            var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
-            Assert.Contains(OtherWaiMaiUtils.QueryMeiTuanOrderHandle(new MeiTuanOrderHandleRequest { StoreId = StoreId }).Item3.List, x => x.OrderId == orderId);
+            var pending = OtherWaiMaiUtils.QueryMeiTuanOrderHandle(new MeiTuanOrderHandleRequest { StoreId = StoreId }).Item3.List.Count;
+            Assert.True(OtherWaiMaiUtils.MeiTuanPoiClose(new MeiTuanPoiCloseRequest { StoreId = StoreId }).Item1);
+            var refused = _cloud.Place("meituan");
+            Assert.True(OtherWaiMaiUtils.MeiTuanPoiOpen(new MeiTuanPoiOpenRequest { StoreId = StoreId }).Item1);
+            Assert.Equal("isv.shop-closed", (string)refused["code"]);
+
+            var orderId = (string)_cloud.Place("meituan", "0201:3,0103:1")["data"]["orderId"];
+            var handle = OtherWaiMaiUtils.QueryMeiTuanOrderHandle(new MeiTuanOrderHandleRequest { StoreId = StoreId }).Item3.List;
+            Assert.Equal(pending + 1, handle.Count);
+            Assert.Contains(handle, x => x.OrderId == orderId);
 
             Assert.True(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
             Assert.False(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
@@ -117,10 +133,10 @@ namespace POSV.Tests
             var order = OtherWaiMaiApi.getOrderLocalMeiTuan(response);
             Assert.Equal("4" + orderId, order.TradeNo);
             Assert.Equal(OrderType.美团外卖, order.OrderType);
-            Assert.Equal(2, order.Items.Count);
+            Assert.Equal(new[] { "柠檬茶 3", "卤牛肉 1" }, order.Items.Select(i => i.Name + " " + i.Quantity.ToString("0")));
             Assert.All(order.Items, i => Assert.Equal(order.TradeNo, i.TradeNo));
-            // 牛肉面 18 + 炒饭 15 x2, two boxes at 1, delivery 5
-            Assert.Equal(18m + 30m + 2m, order.Amount);
+            // 柠檬茶 8 x3 + 卤牛肉 60, two boxes at 1, delivery 5
+            Assert.Equal(24m + 60m + 2m, order.Amount);
             Assert.Equal("22", order.Pays.Single().No);
             Assert.Equal(order.Amount, order.Pays.Sum(p => p.PaidAmount));
         }
@@ -128,7 +144,7 @@ namespace POSV.Tests
         [Fact]
         public void ElemeOrderKeepsItsBoxFeeLinesUnderTheElemePrefix()
         {
-            var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "eleme")["data"]["id"];
+            var orderId = (string)_cloud.Place("eleme")["data"]["id"];
             Assert.True(OtherWaiMaiUtils.EleMeOrderConfirm(new EleMeOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
 
             var order = OtherWaiMaiApi.getOrderLocalEleme(OtherWaiMaiUtils.EleMeOrder(new EleMeOrderRequest { StoreId = StoreId, OrderId = orderId }).Item3.Data);
@@ -142,7 +158,7 @@ namespace POSV.Tests
         [Fact]
         public void BaiduBoxFeeLinesAddUpToThePackageFeeNotTimesTheDishCount()
         {
-            var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "baidu")["data"]["OrderBody"]["OrderData"]["OrderInfo"]["Order_id"];
+            var orderId = (string)_cloud.Place("baidu")["data"]["OrderBody"]["OrderData"]["OrderInfo"]["Order_id"];
             Assert.True(OtherWaiMaiUtils.BaiDuOrderConfirm(new BaiDuOrderConfirmRequest { StoreId = StoreId, OrderId = orderId }).Item1);
 
             var order = OtherWaiMaiApi.getOrderLocalBaiDu(OtherWaiMaiUtils.BaiDuOrder(new BaiDuOrderRequest { StoreId = StoreId, OrderId = orderId }).Item3.Data);
@@ -155,11 +171,11 @@ namespace POSV.Tests
         [Fact]
         public void ARefusedOrderCannotBeConfirmedAndAnAgreedRefundCannotBeRefused()
         {
-            var refused = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+            var refused = (string)_cloud.Place("meituan")["data"]["orderId"];
             Assert.True(OtherWaiMaiUtils.MeiTuanOrderCancel(new MeiTuanOrderCancelRequest { StoreId = StoreId, OrderId = refused, ReasonCode = "2007", Reason = "店铺太忙" }).Item1);
             Assert.False(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = refused }).Item1);
 
-            var refunded = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+            var refunded = (string)_cloud.Place("meituan")["data"]["orderId"];
             Assert.True(OtherWaiMaiUtils.MeiTuanOrderConfirm(new MeiTuanOrderConfirmRequest { StoreId = StoreId, OrderId = refunded }).Item1);
             _cloud.Customer("waimai.order.refund", "orderId", refunded);
             Assert.True(OtherWaiMaiUtils.MeiTuanOrderRefundAgree(new MeiTuanOrderRefundAgreeRequest { StoreId = StoreId, OrderId = refunded, Reason = "同意" }).Item1);
@@ -182,7 +198,7 @@ namespace POSV.Tests
             Global.Instance.ReloadConfig();
             try
             {
-                var orderId = (string)_cloud.Customer("waimai.order.place", "platform", "meituan")["data"]["orderId"];
+                var orderId = (string)_cloud.Place("meituan")["data"]["orderId"];
                 OtherWaiMaiApi.sendWaiMaiMessage(new JObject { ["meituan"] = orderId, ["date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }.ToString());
 
                 var file = Path.Combine(dir, "COM9.bin");
