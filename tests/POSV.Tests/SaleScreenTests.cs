@@ -124,16 +124,16 @@ namespace POSV.Tests
         }
 
         [Fact]
-        public void TheWholeOrderErectPanelAcceptsAnOrderOfferAndTheItemOneAnItemOffer()
+        public void TheWholeOrderErectAndBargainPanelsAcceptAnOrderOfferAndTheItemOnesAnItemOffer()
         {
             var order = Order();
-            foreach (var pair in new[] { Tuple.Create(ModuleKeyCode.整单立减, "order"), Tuple.Create(ModuleKeyCode.单品立减, "item") })
+            foreach (var pair in new[] { Tuple.Create(ModuleKeyCode.整单立减, "order"), Tuple.Create(ModuleKeyCode.单品立减, "item"), Tuple.Create(ModuleKeyCode.整单议价, "order"), Tuple.Create(ModuleKeyCode.单品议价, "item") })
                 using (var form = new Form())
                 {
-                    var panel = new ErectPanelEx(pair.Item1, order.Maps[0], order, "", AuthOperator.输入操作);
+                    var panel = pair.Item1.ToString().EndsWith("议价") ? (Control)new BargainPanelEx(pair.Item1, order.Maps[0], order, "") : new ErectPanelEx(pair.Item1, order.Maps[0], order, "", AuthOperator.输入操作);
                     form.Controls.Add(panel);
                     form.Show();
-                    var layout = (Control)typeof(ErectPanelEx).GetField("tableLayoutPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+                    var layout = (Control)panel.GetType().GetField("tableLayoutPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
                     var accept = layout.Controls.OfType<POSV.Component.TouchButtonX>().Single(x => x.Text == "确定");
                     Assert.Equal(pair.Item2, accept.KeyCode);
                 }
@@ -158,4 +158,5 @@ namespace POSV.Tests
             }
         }
     }
+
 }

@@ -116,7 +116,7 @@ namespace POSV.Business
 
             this.SetStyle(ControlStyles.Selectable, true);
 
-            if (_keyCode == ModuleKeyCode.单品议价)
+            if (_keyCode == ModuleKeyCode.整单议价)
             {
                 tableLayoutPanel.Controls.Remove(touchButtonX13);
                 tableLayoutPanel.Controls.Remove(touchButtonX5);
@@ -126,7 +126,7 @@ namespace POSV.Business
                 touchButtonX13.Text = "确定";
             }
 
-            if (_keyCode == ModuleKeyCode.整单议价)
+            if (_keyCode == ModuleKeyCode.单品议价)
             {
                 tableLayoutPanel.Controls.Remove(touchButtonX13);
                 tableLayoutPanel.SetRowSpan(touchButtonX5, 2);
