@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -90,6 +91,23 @@ namespace POSV.Tests
             Assert.Equal(30m, order.ReceivedAmount);
             Assert.Equal(4m, order.ChangeAmount);
             Assert.False(_bill.Visible);
+        }
+
+        [Fact]
+        public void Cash_after_a_voucher_is_saved_with_the_part_of_the_order_it_pays()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50030','880001','30','团购券',1,1,1)");
+            _bill.RefreshUi("30", Order());
+            _bill.Show();
+            ((TextBox)Field(PayView("30"), "txtAmount")).Text = "20";
+            Finish();
+            var bill = Field(_bill, "billControl");
+            ((DevComponents.DotNetBar.SuperTabControl)Field(bill, "tabPayMode")).SelectedTab = (DevComponents.DotNetBar.SuperTabItem)((IDictionary)Field(bill, "_tabs"))["01"];
+            ((TextBox)Field(PayView("01"), "txtCash")).Text = "10";
+            Finish();
+            var order = Assert.Single(_notified);
+            Assert.Equal(new[] { 20m, 6m }, order.Pays.Select(x => x.Amount));
         }
 
         [Fact]

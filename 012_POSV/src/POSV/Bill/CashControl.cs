@@ -195,9 +195,9 @@ namespace POSV.Bill
             payItem.TradeNo = _orderObject.TradeNo;
             payItem.PaidAmount = inputMoney;
             payItem.ChangeAmount = changeAmount;
-            // Amount holds the order total being paid, while PaidAmount holds the cumulative cash
-            // tendered, which includes the merged earlier cash.
-            payItem.Amount = _orderObject.PaidAmount;
+            // Amount holds the part of the order this cash pays (the cash less the change), while
+            // PaidAmount holds the cumulative cash tendered, which includes the merged earlier cash.
+            payItem.Amount = inputMoney - changeAmount;
             payItem.CardNo = "";
             payItem.Memo = "现金结账";
             payItem.Status = 1;
