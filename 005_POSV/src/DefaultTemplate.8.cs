@@ -34,8 +34,10 @@ namespace POSV
 
         void ISaleScreen.OrderPaid()
         {
-            lblOddChange.Text = string.Format(lblOddChange.Tag.ToString(), _orderObject.ChangeAmount);
+            // The change is shown after the order is cleared, which resets the cash box and the label.
+            var changeAmount = _orderObject.ChangeAmount;
             DestoryOrderObject(false);
+            lblOddChange.Text = string.Format(lblOddChange.Tag.ToString(), changeAmount);
         }
 
         private void ProcessGd(bool newOrder) => SaleScreenLogic.ProcessGd(this, newOrder);

@@ -693,12 +693,7 @@ namespace POSV
                 }
                 this.Invoke(new Action(() =>
                 {
-                    // Change is shown only when positive. At zero or below the label keeps its
-                    // previous text.
-                    if (_orderObject.ChangeAmount > 0)
-                    {
-                        lblOddChange.Text = string.Format(lblOddChange.Tag.ToString(), _orderObject.ChangeAmount);
-                    }
+                    var changeAmount = _orderObject.ChangeAmount;
                     var tuple = BusinessUtils.Instance.OrderFinished(_orderObject);
                     // On success the order is dropped without printing. On failure it stays open
                     // and the reason is shown.
@@ -710,6 +705,12 @@ namespace POSV
                     else
                     {
                         this.ShowToastNotify(this, tuple.Item2);
+                    }
+                    // Change is shown only when positive, after the order is cleared (which resets
+                    // the label). At zero or below the label keeps its previous text.
+                    if (changeAmount > 0)
+                    {
+                        lblOddChange.Text = string.Format(lblOddChange.Tag.ToString(), changeAmount);
                     }
                 }));
             }

@@ -159,4 +159,41 @@ namespace POSV.Tests
         }
     }
 
+    // The default layout's quick cash pay: the change stays on show once the paid order is cleared, and the saved order carries the time of payment.
+    [Collection("pos")]
+    public class SaleScreenPayTests
+    {
+        [Fact]
+        public void QuickCashShowsItsChangeAfterThePaidOrderIsClearedAndStampsTheOrderWithThePaymentTime()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
+            // The seeded cart grid sits in the layout group, which SettingsTests clears: its seed row goes back in.
+            string script;
+            using (var reader = new StreamReader(typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))) script = reader.ReadToEnd();
+            SqliteUtils.Execute((string)JObject.Parse(script)["global"]["all"].First(x => ((string)x).Contains("'cart_json_template'")));
+            Global.Instance.ReloadConfig();
+            TestPos.OnShift();
+            var template = new DefaultTemplate();
+            var screen = (ISaleScreen)template;
+            _ = template.Handle;
+            screen.ShowOrder(null);
+            template.AddGridRow(new ProductExt { Id = "40001", SpecId = "s40001", Name = "牛肉面", Price = 18, DiscountFlag = 1 });
+            var order = screen.Order;
+            // Rung up a while before it is paid.
+            order.FinishDate = order.Items.Single().FinishDate = "2000-01-01 00:00:00";
+            Func<string, Control> field = name => (Control)typeof(DefaultTemplate).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(template);
+            field("txtCash").Text = "20";
+            var paidFrom = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+
+            SaleScreenLogic.QuickPay(screen);
+
+            Assert.Empty(screen.Order.Items);
+            Assert.Equal("找零:2", field("lblOddChange").Text);
+            using (var db = Global.Instance.OpenDataBase)
+                Assert.Equal(new[] { true, true }, db.Fetch<string>("select [finishDate] from [pos_order] where [id] = @0 union all select [finishDate] from [pos_order_item] where [orderId] = @0", order.Id).Select(x => string.CompareOrdinal(x, paidFrom) >= 0));
+            for (var i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            template.Dispose();
+        }
+    }
 }

@@ -585,6 +585,7 @@ namespace POSV.ShoppingCart
                     }
 
                     GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Change, orderObject.ChangeAmount.ToString("f2"));
+                    OrderUtils.SetFinishDate(orderObject);
                     // Status is set just before saving, so the stored record carries 已完成 and 已付款.
                     orderObject.OrderStatus = OrderStatus.已完成;
                     orderObject.PaymentStatus = OrderPaymentStatus.已付款;
@@ -662,6 +663,7 @@ namespace POSV.ShoppingCart
                 Instance.BuilderMalingPayMode(orderObject);
 
                 GuestShowUtils.Instance.DisplayData(CustomerDisplayType.Change, orderObject.ChangeAmount.ToString("f2"));
+                OrderUtils.SetFinishDate(orderObject);
                 // OrderType 电话外卖 together with OrderStatus 等待付款 is the combination that the menu
                 // validation below checks for when it refuses further edits.
                 orderObject.OrderType = OrderType.电话外卖;
@@ -717,6 +719,7 @@ namespace POSV.ShoppingCart
             // order without that line, but the save still goes ahead.
             BuilderMalingPayMode(orderObject);
 
+            OrderUtils.SetFinishDate(orderObject);
             orderObject.OrderStatus = OrderStatus.已完成;
             orderObject.PaymentStatus = OrderPaymentStatus.已付款;
             var result = OrderUtils.Instance.SaveOrderObject(orderObject);

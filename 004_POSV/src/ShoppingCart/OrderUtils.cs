@@ -256,6 +256,23 @@ namespace POSV.ShoppingCart
         }
 
         /// <summary>
+        /// 结账时刻记为订单及其明细、做法、优惠和支付的完成时间(同退单)
+        /// </summary>
+        public static void SetFinishDate(OrderObject order)
+        {
+            string nowStr = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            order.FinishDate = nowStr;
+            foreach (var item in order.Items ?? new List<OrderItem>())
+            {
+                item.FinishDate = nowStr;
+                (item.Flavors ?? new List<FlavorItem>()).ForEach(x => x.FinishDate = nowStr);
+                (item.Promotions ?? new List<PromotionItem>()).ForEach(x => x.FinishDate = nowStr);
+            }
+            (order.Promotions ?? new List<PromotionOrder>()).ForEach(x => x.FinishDate = nowStr);
+            (order.Pays ?? new List<PayItem>()).ForEach(x => x.FinishDate = nowStr);
+        }
+
+        /// <summary>
         /// 在一个事务中保存订单及明细、做法、优惠、支付、外送和耗料;返回false表示保存成功。
         /// 练习模式的订单不入库,不上传
         /// </summary>

@@ -212,6 +212,11 @@ namespace POSV
                 // old order's change is not recomputed against 0.
                 _orderObject = null;
                 txtCash.Text = "0";
+                // A cancelled or hung order (forced) shows no change; a paid one keeps its change.
+                if (forced)
+                {
+                    lblOddChange.Text = string.Format(lblOddChange.Tag.ToString(), "0");
+                }
                 if (Global.Instance.EnableVice)
                 {
                     MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.CLEARALLITEMS, null));

@@ -273,6 +273,12 @@ namespace POSV
                 gridControl.PrimaryGrid.Rows.Clear();
                 checkoutControl.Visible = false;
                 txtCash.Text = "0";
+                // The cash box above counts against the old order; a cancelled or hung order
+                // (forced) shows no change, a paid one keeps its change.
+                if (forced)
+                {
+                    lblOddChange.Text = string.Format(lblOddChange.Tag.ToString(), "0");
+                }
                 // The field must be null before NewOrderObject, or the old order would be
                 // returned.
                 _orderObject = null;
