@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
 using POSV.Bean;
+using POSV.Card;
+using POSV.Component;
 using POSV.Entity;
 using POSV.Entity.Pormotion;
 using POSV.Helper;
@@ -151,6 +153,39 @@ namespace POSV.Tests
             Assert.DoesNotContain("柠檬茶", kitchen);
             Assert.Contains("柠檬茶", bar);
             Assert.All(order.Items, x => Assert.Equal(x.Quantity, x.ChudaQty));
+        }
+
+        [Fact]
+        public void ACashCouponsMinimumSpendCountsTheLinesItIsSpreadOver()
+        {
+            // The seed's 10元代金券 of member 13800000001 asks a spend of 50; 炒饭 here may not be discounted.
+            var noodles = new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30003", Price = 18, MemberPrice = 16, DiscountFlag = 1, PromotionFlag = 1 };
+            var rice = new ProductExt { Id = "40002", SpecId = "s40002", No = "0102", Name = "炒饭", TypeId = "30001", Price = 15, DiscountFlag = 0, PromotionFlag = 1 };
+            var member = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "mobile", Keyword = "13800000001" }).Item3;
+            Func<OrderObject, string> tabs = order =>
+            {
+                order.Member = member;
+                BusinessUtils.Instance.ApplyItemFinePromotion(order, order.Items[0], new PromotionEntity { Type = PromotionType.会员价 });
+                using (var form = new CouponForm(order))
+                {
+                    Func<string, string> tab = name => ((DevComponents.DotNetBar.SuperTabItem)typeof(CouponForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Text;
+                    form.Show();
+                    for (var i = 0; i < 100 && !tab("superTabItem1").EndsWith(")"); i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    return tab("superTabItem1") + tab("superTabItem2");
+                }
+            };
+            var reaches = Order(Tuple.Create(noodles, 3m), Tuple.Create(rice, 1m));
+            var below = Order(Tuple.Create(noodles, 1m), Tuple.Create(rice, 4m));
+
+            Assert.Equal("可用优惠券(1)不可用优惠券(0)", tabs(reaches));
+            Assert.Equal("可用优惠券(0)不可用优惠券(1)", tabs(below));
+            Assert.Equal(PromotionType.会员价, Assert.Single(reaches.Items[0].Promotions).PromotionType);
+            Assert.Equal(54m, PromotionUtils.GetValidPromItemsByCoupon(reaches, MemberCouponType.CASH));
+            Assert.Equal(18m, PromotionUtils.GetValidPromItemsByCoupon(below, MemberCouponType.CASH));
+
+            // Applied as the sale screen applies it, the whole 10 goes to the line it may discount.
+            BusinessUtils.Instance.ApplyOrderPromotionDZDJQ(reaches, new PromotionEntity { Type = PromotionType.电子代金券, DiscountAmount = 10m, PromotionId = "900000000001", CouponId = "64001" });
+            Assert.Equal(new[] { 38m, 15m }, reaches.Items.Select(x => x.ReceivableAmount));
         }
     }
 }

@@ -2577,9 +2577,10 @@ namespace POSV.ShoppingCart
                     order.PlanName = fineProm.PromotionDesc;
                     order.CouponId = fineProm.CouponId;
 
-                    // The total and the index both count non-detail rows only, so each share is
-                    // the row's part of that total. sumRecAmount must be non-zero.
-                    var sumRecAmount = _orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明).Sum(x => x.ReceivableAmount);
+                    // The total counts the non-detail rows that may be discounted, the rows the
+                    // shares go to, so each share is the row's part of that total. sumRecAmount
+                    // must be non-zero.
+                    var sumRecAmount = _orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明 && x.DiscountFlag != 0).Sum(x => x.ReceivableAmount);
                     decimal discountZS = 0;
 
                     for (var i = 0; i < _orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明).Count; i++)
@@ -2609,9 +2610,8 @@ namespace POSV.ShoppingCart
                         item.CouponId = order.CouponId;
                         var discountDJQ = OrderUtils.ToRound(subItem.ReceivableAmount / sumRecAmount * order.DiscountAmount);
 
-                        // The last row is detected by its position among non-detail rows, whatever
-                        // its discount flag is.
-                        if (i + 1 == _orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明).Count)
+                        // The last non-detail row that may be discounted takes the remainder.
+                        if (subItem == _orderObject.Items.FindLast(x => x.RowState != OrderRowState.套餐明 && x.DiscountFlag != 0))
                         {
                             discountDJQ = order.DiscountAmount - discountZS;
                         }

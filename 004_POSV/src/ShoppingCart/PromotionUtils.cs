@@ -62,9 +62,9 @@ namespace POSV.ShoppingCart
             }
             else if (type == MemberCouponType.CASH)
             {
-                // This scope counts only rows with DiscountFlag 0, which is the opposite of the
-                // other eligibility filters.
-                couponAmount = orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明 && x.Promotions.Count == 0 && x.DiscountFlag == 0
+                // This scope counts the rows that may be discounted, whatever promotions they
+                // carry: the rows the voucher is spread over (ApplyOrderPromotionDZDJQ).
+                couponAmount = orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明 && x.DiscountFlag != 0
                                             && !orderObject.Items.Exists(y => y.RowState != OrderRowState.套餐明 && y.ParentId == x.Id)).Sum(x => x.Amount);
             }
             else if (type == MemberCouponType.GIFT)

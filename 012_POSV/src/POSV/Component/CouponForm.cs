@@ -281,11 +281,11 @@ namespace POSV.Component
                         //再分析券组合规则 
                         if (coupon.CardType == MemberCouponType.CASH)
                         {//抵现券，应该扣除优惠后金额大于抵用金额
-                            // A cash coupon's minimum spend is checked only against live rows with
-                            // no discount flag that carry no promotion, or just this coupon's own
-                            // promotion. Rows that have a live child row are left out, so only the
-                            // lowest rows of a hierarchy are summed.
-                            decimal comAmt = _orderObject.Items.FindAll(x => (x.Promotions.Count == 0 || (x.Promotions.Count == 1 && x.Promotions[0].PlanNo == coupon.Code)) && x.DiscountFlag == 0 && !_orderObject.Items.Exists(y => y.ParentId == x.Id)).Sum(x => x.Amount);
+                            // A cash coupon's minimum spend is checked against the live rows that
+                            // may be discounted, the rows the coupon is spread over, whatever
+                            // promotions they carry. Rows that have a live child row are left out,
+                            // so only the lowest rows of a hierarchy are summed.
+                            decimal comAmt = _orderObject.Items.FindAll(x => x.DiscountFlag != 0 && !_orderObject.Items.Exists(y => y.ParentId == x.Id)).Sum(x => x.Amount);
                             if (coupon.LeastCost > 0)
                             {
                                 // LeastCost is in cents; 5000 becomes 50.00.
