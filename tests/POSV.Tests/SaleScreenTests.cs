@@ -166,14 +166,7 @@ namespace POSV.Tests
         [Fact]
         public void QuickCashShowsItsChangeAfterThePaidOrderIsClearedAndStampsTheOrderWithThePaymentTime()
         {
-            using (var db = Global.Instance.OpenDataBase)
-                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
-            // The seeded cart grid sits in the layout group, which SettingsTests clears: its seed row goes back in.
-            string script;
-            using (var reader = new StreamReader(typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))) script = reader.ReadToEnd();
-            SqliteUtils.Execute((string)JObject.Parse(script)["global"]["all"].First(x => ((string)x).Contains("'cart_json_template'")));
-            Global.Instance.ReloadConfig();
-            TestPos.OnShift();
+            TestPos.OnShiftWithCashAndCartGrid();
             var template = new DefaultTemplate();
             var screen = (ISaleScreen)template;
             _ = template.Handle;

@@ -1,9 +1,7 @@
-using Newtonsoft.Json.Linq;
 using POSV.Entity;
 using POSV.ShoppingCart;
 using POSV.Template;
 using POSV.Utils;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -20,14 +18,8 @@ namespace POSV.Tests
             using (var db = Global.Instance.OpenDataBase)
             {
                 db.Execute("delete from [pos_order_item]; delete from [pos_order_pay]; delete from [pos_order]; delete from [pos_order_temp];");
-                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
             }
-            // The seeded cart grid sits in the layout group, which SettingsTests clears: its seed row goes back in.
-            string script;
-            using (var reader = new StreamReader(typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))) script = reader.ReadToEnd();
-            SqliteUtils.Execute((string)JObject.Parse(script)["global"]["all"].First(x => ((string)x).Contains("'cart_json_template'")));
-            Global.Instance.ReloadConfig();
-            TestPos.OnShift();
+            TestPos.OnShiftWithCashAndCartGrid();
             var tea = new TeaTemplate();
             var screen = (ISaleScreen)tea;
             _ = tea.Handle;

@@ -135,6 +135,18 @@ namespace POSV.Tests
             Global.Instance.Authc = register.Item3;
         }
 
+        /// <summary>The cash pay mode, and the seeded cart grid back in the layout group (SettingsTests clears it); then OnShift.</summary>
+        public static void OnShiftWithCashAndCartGrid()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+                db.Execute("insert or replace into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50001','880001','01','现金',1,1,1)");
+            string script;
+            using (var reader = new StreamReader(typeof(Global).Assembly.GetManifestResourceStream("POSV.data.db_100.txt"))) script = reader.ReadToEnd();
+            SqliteUtils.Execute((string)System.Linq.Enumerable.First(JObject.Parse(script)["global"]["all"], x => ((string)x).Contains("'cart_json_template'")));
+            Global.Instance.ReloadConfig();
+            OnShift();
+        }
+
         /// <summary>Cashier 00002 of the seed on shift B1, as after login; tests that sell call it, since others set their own worker.</summary>
         public static void OnShift()
         {
