@@ -8,7 +8,6 @@ using POSV.Helper;
 using POSV.ShoppingCart;
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -41,20 +40,6 @@ namespace POSV.Tests
             if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
         }
 
-        private OrderObject Order(params Tuple<ProductExt, decimal>[] lines)
-        {
-            var order = BusinessUtils.Instance.NewOrderObject();
-            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
-            order.Maps = new ObservableCollection<OrderItem>();
-            foreach (var line in lines)
-            {
-                var item = BusinessUtils.Instance.NewOrderItem(order, line.Item1);
-                item.Quantity = line.Item2;
-                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, line.Item1, item)) order.Maps.Add(row);
-            }
-            return order;
-        }
-
         private static void Config(string group, string key, string value)
         {
             using (var db = Global.Instance.OpenDataBase)
@@ -77,7 +62,7 @@ namespace POSV.Tests
                 db.Execute("insert into [pos_promotion_task] ([id],[promotionSn],[promotionType],[isAll],[valueId],[startDate],[startTime],[endDate],[endTime],[rule],[isOnlyMember]) values ('t1','P1','goods',0,'s40001','2000-01-01','00:00:00','2099-12-31','23:59:59',@0,0)",
                     "{\"discountType\":0,\"discount\":80}");
             }
-            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+            var order = TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
             var noodles = order.Items[0];
             var tea = order.Items[1];
 
@@ -98,7 +83,7 @@ namespace POSV.Tests
         public void ACashCheckoutSavesTheOrderItsItemsAndItsPayment()
         {
             Config("peripheral", "KitchenAllowChuda", "0");
-            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+            var order = TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
 
             Assert.False(BusinessUtils.Instance.QuickPay(order, 30m).Item1);
             var paid = BusinessUtils.Instance.QuickPay(order, 50m);
@@ -120,7 +105,7 @@ namespace POSV.Tests
         {
             Config("peripheral", "PeripheralCashierTicket", JsonConvert.SerializeObject(Printer("COM7")));
             Config("cashier", "CashierTicketPrintDelay", "0");
-            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+            var order = TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
             var cash = OrderUtils.ToPayItem(OrderUtils.GetDefaultPayMode());
             cash.Amount = 34m;
             cash.PaidAmount = 50m;
@@ -142,7 +127,7 @@ namespace POSV.Tests
             Func<string, string, KitchenPrinterItem> plan = (kid, com) => new KitchenPrinterItem { KitId = kid, KitType = (int)ChuDaEnum.混合合并, Delay = 0, PrinterItem = Printer(com) };
             Config("peripheral", "KitchenAllowChuda", "1");
             Config("peripheral", "PeripheralKitchenTicket", JsonConvert.SerializeObject(new Dictionary<string, KitchenPrinterItem> { { "热菜", plan("k1", "COM8") }, { "水吧", plan("k2", "COM9") } }));
-            var order = Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
+            var order = TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 2m));
 
             ChuDaHelper.KitchenPrinter(order, false);
 
@@ -174,8 +159,8 @@ namespace POSV.Tests
                     return tab("superTabItem1") + tab("superTabItem2");
                 }
             };
-            var reaches = Order(Tuple.Create(noodles, 3m), Tuple.Create(rice, 1m));
-            var below = Order(Tuple.Create(noodles, 1m), Tuple.Create(rice, 4m));
+            var reaches = TestPos.Order(Tuple.Create(noodles, 3m), Tuple.Create(rice, 1m));
+            var below = TestPos.Order(Tuple.Create(noodles, 1m), Tuple.Create(rice, 4m));
 
             Assert.Equal("可用优惠券(1)不可用优惠券(0)", tabs(reaches));
             Assert.Equal("可用优惠券(0)不可用优惠券(1)", tabs(below));

@@ -6,7 +6,6 @@ using POSV.ShoppingCart;
 using POSV.Utils;
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -74,20 +73,6 @@ namespace POSV.Tests
             return Encoding.Default.GetString(File.ReadAllBytes(file));
         }
 
-        private static OrderObject Order(params Tuple<ProductExt, decimal>[] lines)
-        {
-            var order = BusinessUtils.Instance.NewOrderObject();
-            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
-            order.Maps = new ObservableCollection<OrderItem>();
-            foreach (var line in lines)
-            {
-                var item = BusinessUtils.Instance.NewOrderItem(order, line.Item1);
-                item.Quantity = line.Item2;
-                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, line.Item1, item)) order.Maps.Add(row);
-            }
-            return order;
-        }
-
         [Fact]
         public void TheShippedLabelTemplateTurnsEachLabelledItemIntoTsplOnTheLabelPrinter()
         {
@@ -100,7 +85,7 @@ namespace POSV.Tests
             Config("peripheral", "LabelPrintDelay", "0");
             var tea = new ProductExt { Id = "40003", SpecId = "s40003", No = "0201", Name = "柠檬茶", ShortName = "柠檬茶", TypeId = "30002", Price = 8, LabelPrintFlag = 1 };
             var noodles = new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", ShortName = "牛肉面", TypeId = "30001", Price = 18 };
-            var order = Order(Tuple.Create(tea, 2m), Tuple.Create(noodles, 1m));
+            var order = TestPos.Order(Tuple.Create(tea, 2m), Tuple.Create(noodles, 1m));
 
             LabelPrintHelper.PrintOrderLabel(order, false);
 
@@ -125,7 +110,7 @@ namespace POSV.Tests
             File.Delete(Path.Combine(_dir, "COM6.bin"));
             Config("cashier", "CashierTicketAllowOpenCashBox", "1");
             Config("cashier", "CashierTicketPrintDelay", "0");
-            var order = Order(Tuple.Create(new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", Price = 18 }, 1m));
+            var order = TestPos.Order(Tuple.Create(new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", Price = 18 }, 1m));
             var cash = OrderUtils.ToPayItem(OrderUtils.GetDefaultPayMode());
             cash.No = "01";
             cash.Amount = cash.PaidAmount = 18m;

@@ -8,7 +8,6 @@ using POSV.Shift;
 using POSV.ShoppingCart;
 using POSV.Utils;
 using System;
-using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -46,15 +45,7 @@ namespace POSV.Tests
 
         private static void Sell(params Tuple<ProductExt, decimal>[] lines)
         {
-            var order = BusinessUtils.Instance.NewOrderObject();
-            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
-            order.Maps = new ObservableCollection<OrderItem>();
-            foreach (var line in lines)
-            {
-                var item = BusinessUtils.Instance.NewOrderItem(order, line.Item1);
-                item.Quantity = line.Item2;
-                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, line.Item1, item)) order.Maps.Add(row);
-            }
+            var order = TestPos.Order(lines);
             var paid = BusinessUtils.Instance.QuickPay(order, order.ReceivableAmount);
             Assert.True(paid.Item1, paid.Item2);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -9,6 +10,7 @@ using Newtonsoft.Json.Linq;
 using POSV.Bean;
 using POSV.Entity;
 using POSV.HttpApi;
+using POSV.ShoppingCart;
 using POSV.Utils;
 using Xunit;
 
@@ -133,6 +135,21 @@ namespace POSV.Tests
             }
             OpenApiUtils.Instance.Refresh();
             Global.Instance.Authc = register.Item3;
+        }
+
+        /// <summary>A new order holding the lines as the cart builds them (product, quantity).</summary>
+        public static OrderObject Order(params Tuple<ProductExt, decimal>[] lines)
+        {
+            var order = BusinessUtils.Instance.NewOrderObject();
+            order.TradeNo = OrderUtils.Instance.GenerateTicketNoEx(4).Item3;
+            order.Maps = new ObservableCollection<OrderItem>();
+            foreach (var line in lines)
+            {
+                var item = BusinessUtils.Instance.NewOrderItem(order, line.Item1);
+                item.Quantity = line.Item2;
+                foreach (var row in BusinessUtils.Instance.BuildGridRow(order, line.Item1, item)) order.Maps.Add(row);
+            }
+            return order;
         }
 
         /// <summary>The cash pay mode, and the seeded cart grid back in the layout group (SettingsTests clears it); then OnShift.</summary>
