@@ -261,7 +261,7 @@ namespace POSV
                     {
                         // The catch stops an exception from faulting the task, so WaitAll does not
                         // throw and EndDownload still runs. Items later in the throwing worker are
-                        // not attempted and land in neither dictionary.
+                        // not attempted, and the worker itself is recorded as a download error.
                         try
                         {
                             this.Download1();
@@ -269,6 +269,7 @@ namespace POSV
                         catch(Exception e)
                         {
                             LOGGER.Error(e, "Download1发生错误");
+                            this.AddDownloadError("Download1", new DownloadNotify { Message = "Download1发生错误" });
                         }
                     }),
                     
@@ -281,6 +282,7 @@ namespace POSV
                         catch (Exception e)
                         {
                             LOGGER.Error(e, "Download2发生错误");
+                            this.AddDownloadError("Download2", new DownloadNotify { Message = "Download2发生错误" });
                         }
                     }),
 
@@ -293,6 +295,7 @@ namespace POSV
                         catch (Exception e)
                         {
                             LOGGER.Error(e, "Download3发生错误");
+                            this.AddDownloadError("Download3", new DownloadNotify { Message = "Download3发生错误" });
                         }
                     })
 
