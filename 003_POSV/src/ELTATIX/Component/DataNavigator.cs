@@ -275,7 +275,15 @@ namespace POSV.Component
 		/// </summary> 
 		private void CreateNavigacion() 
 		{
+			Control[] oldControls = new Control[bottomPanel.Controls.Count];
+			bottomPanel.Controls.CopyTo(oldControls, 0);
 			bottomPanel.Controls.Clear();
+			foreach(Control oldCtrl in oldControls)
+			{
+				System.Drawing.Font oldFont = oldCtrl.Font;
+				oldCtrl.Dispose();
+				oldFont.Dispose();
+			}
 			// Zero or one page is shown as a single page, so the last-page target and the jump box
 			// maximum are never below 1. The whole panel is disabled in that case.
 			if(pagesCount <= 1)
