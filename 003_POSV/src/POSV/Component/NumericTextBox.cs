@@ -63,6 +63,7 @@ namespace POSV.Component
 
             if (this.OnValueChanged != null)
                 this.OnValueChanged(this, new EnterEventArg(Text.Trim()));
+            base.OnTextChanged(e);
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
