@@ -11,7 +11,7 @@ namespace POSV.Bean
     /// </summary>
     [Serializable]
     [JsonObject(MemberSerialization.OptIn)]
-    public class ProductMakeItem : IEquatable<ProductSpecItem>
+    public class ProductMakeItem : IEquatable<ProductSpecItem>, IEquatable<ProductMakeItem>
     {
         private string _backColor1 = ColorTranslator.ToHtml(Color.DimGray);
 
@@ -91,6 +91,25 @@ namespace POSV.Bean
         {
             if (other == null) return false;
             return JsonUtils.Serialize(this).Equals(JsonUtils.Serialize(other));
+        }
+
+        /// <summary>
+        /// Compares this object's JSON with the argument's JSON; a null argument gives false.
+        /// </summary>
+        public bool Equals(ProductMakeItem other)
+        {
+            if (other == null) return false;
+            return JsonUtils.Serialize(this).Equals(JsonUtils.Serialize(other));
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ProductMakeItem);
+        }
+
+        public override int GetHashCode()
+        {
+            return JsonUtils.Serialize(this).GetHashCode();
         }
     }
 }
