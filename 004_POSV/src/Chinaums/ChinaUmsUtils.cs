@@ -27,6 +27,8 @@ namespace POSV.Chinaums
         private static object _lock = new object();
         private static HttpClient httpClient = null;
         private static ChinaUmsUtils _instance = null;
+        [ThreadStatic]
+        private static string _authorization;
         #region 构造函数
         /// <summary>
         /// Lazily builds the shared client and the single instance. The null check is repeated only
@@ -105,8 +107,8 @@ namespace POSV.Chinaums
         }
 
         /// <summary>
-        /// Writes the Authorization header onto the shared client's default headers, so two
-        /// concurrent requests can overwrite each other's signature before sending.
+        /// Builds the Authorization value for the next request sent from the calling thread; it is
+        /// not written onto the shared client's default headers.
         /// </summary>
         private void SetRequestAuthorization(string appId, string appKey, string content)
         {
@@ -124,13 +126,15 @@ namespace POSV.Chinaums
             //构造报文
             string authorization = string.Format("OPEN-BODY-SIG AppId=\"{0}\",Timestamp=\"{1}\",Nonce=\"{2}\",Signature=\"{3}\"", appId, timestamp, nonce, signature);
 
-            // Removing first is needed because Add on default headers would otherwise append a
-            // second Authorization value.
-            if (httpClient.DefaultRequestHeaders.Contains("Authorization"))
-            {
-                httpClient.DefaultRequestHeaders.Remove("Authorization");
-            }
-            httpClient.DefaultRequestHeaders.Add("Authorization", authorization);
+            // Kept per thread and attached to the next request sent from this thread.
+            _authorization = authorization;
+        }
+
+        private Task<HttpResponseMessage> PostWithAuthorization(string requestUri, HttpContent content)
+        {
+            var message = new HttpRequestMessage(HttpMethod.Post, requestUri) { Content = content };
+            message.Headers.Add("Authorization", _authorization);
+            return httpClient.SendAsync(message);
         }
 
         /// <summary>
@@ -149,7 +153,7 @@ namespace POSV.Chinaums
                 var content = new StringContent(request.ToString(), Encoding.UTF8, "application/json");
                 // Blocks on Result; a non-success HTTP status throws here and is reported as a
                 // false result rather than a parsed error body.
-                Task<string> task = httpClient.PostAsync(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+                Task<string> task = PostWithAuthorization(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
                 logger.Info("Resp:<{0}>", task.Result);
                 re = new Tuple<bool, string, ActiveTerminalResponse>(true, "", JsonUtils.Deserialize<ActiveTerminalResponse>(task.Result));
 
@@ -182,7 +186,7 @@ namespace POSV.Chinaums
 
                 var content = new StringContent(request.ToString(), Encoding.UTF8, "application/json");
                 // Blocking call; any network, timeout or HTTP status failure ends up in the catch.
-                Task<string> task = httpClient.PostAsync(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+                Task<string> task = PostWithAuthorization(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
                 logger.Info("Resp:<{0}>", task.Result);
                 re = new Tuple<bool, string, PayResponse>(true, "", JsonUtils.Deserialize<PayResponse>(task.Result));
 
@@ -213,7 +217,7 @@ namespace POSV.Chinaums
                 SetRequestAuthorization(appId, appKey, request.ToString());
 
                 var content = new StringContent(request.ToString(), Encoding.UTF8, "application/json");
-                Task<string> task = httpClient.PostAsync(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+                Task<string> task = PostWithAuthorization(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
                 logger.Info("Resp:<{0}>", task.Result);
                 re = new Tuple<bool, string, QueryResponse>(true, "", JsonUtils.Deserialize<QueryResponse>(task.Result));
 
@@ -243,7 +247,7 @@ namespace POSV.Chinaums
                 SetRequestAuthorization(appId, appKey, request.ToString());
 
                 var content = new StringContent(request.ToString(), Encoding.UTF8, "application/json");
-                Task<string> task = httpClient.PostAsync(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+                Task<string> task = PostWithAuthorization(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
                 logger.Info("Resp:<{0}>", task.Result);
                 re = new Tuple<bool, string, RefundResponse>(true, "", JsonUtils.Deserialize<RefundResponse>(task.Result));
 
@@ -272,7 +276,7 @@ namespace POSV.Chinaums
                 SetRequestAuthorization(appId, appKey, request.ToString());
 
                 var content = new StringContent(request.ToString(), Encoding.UTF8, "application/json");
-                Task<string> task = httpClient.PostAsync(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+                Task<string> task = PostWithAuthorization(requestUri, content).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
                 logger.Info("Resp:<{0}>", task.Result);
                 re = new Tuple<bool, string, VoidPaymentResponse>(true, "", JsonUtils.Deserialize<VoidPaymentResponse>(task.Result));
 
