@@ -302,17 +302,16 @@ namespace POSV.Helper
             specialVariables.Add("@充值后积分@", StringUtils.GetString(response.AftPoint));
             if (response.Gifts != null)
             {
-                // Each variable key can hold only one value. A second gift in the list would call
-                // Add with a key already present, and Dictionary.Add throws ArgumentException on a
-                // repeated key.
+                // Each variable key can hold only one value. A later gift in the list overwrites
+                // the values written for an earlier one.
                 foreach (var gift in response.Gifts)
                 {
-                    specialVariables.Add("@是否赠品@", "true");
-                    specialVariables.Add("@赠品编码@", gift.No == null ? "" : gift.No);
-                    specialVariables.Add("@赠品名称@", gift.Name == null ? "" : gift.Name);
-                    specialVariables.Add("@赠品单位@", gift.Unit == null ? "" : gift.Unit);
-                    specialVariables.Add("@赠品规格@", gift.Spec == null ? "" : gift.Spec);
-                    specialVariables.Add("@赠品数量@", string.Format("{0}", gift.Num));
+                    specialVariables["@是否赠品@"] = "true";
+                    specialVariables["@赠品编码@"] = gift.No == null ? "" : gift.No;
+                    specialVariables["@赠品名称@"] = gift.Name == null ? "" : gift.Name;
+                    specialVariables["@赠品单位@"] = gift.Unit == null ? "" : gift.Unit;
+                    specialVariables["@赠品规格@"] = gift.Spec == null ? "" : gift.Spec;
+                    specialVariables["@赠品数量@"] = string.Format("{0}", gift.Num);
                 }
             }
             else
@@ -323,17 +322,17 @@ namespace POSV.Helper
             }
             if (response.Coupons != null)
             {
-                // The same one-value-per-key rule applies to coupons: only a single coupon can be
-                // written without a repeated key.
+                // The same one-value-per-key rule applies to coupons: a later coupon overwrites
+                // the values written for an earlier one.
                 foreach (var coupon in response.Coupons)
                 {
-                    specialVariables.Add("@是否优惠券@", "true");
+                    specialVariables["@是否优惠券@"] = "true";
                     // The match is exact and case-sensitive. Any other type, including null or
                     // "discount", prints as a cash voucher.
-                    specialVariables.Add("@优惠券类型@",  "DISCOUNT".Equals(coupon.CouponType)?"折扣券":"代金券");
-                    specialVariables.Add("@优惠券标题@", coupon.Title == null ? "" : coupon.Title);
-                    specialVariables.Add("@优惠券数量@", string.Format("{0}", coupon.Num));
-                    specialVariables.Add("@优惠券描述@", coupon.CouponDesc == null ? "" : coupon.CouponDesc);
+                    specialVariables["@优惠券类型@"] =  "DISCOUNT".Equals(coupon.CouponType)?"折扣券":"代金券";
+                    specialVariables["@优惠券标题@"] = coupon.Title == null ? "" : coupon.Title;
+                    specialVariables["@优惠券数量@"] = string.Format("{0}", coupon.Num);
+                    specialVariables["@优惠券描述@"] = coupon.CouponDesc == null ? "" : coupon.CouponDesc;
                 }
             }
             else
