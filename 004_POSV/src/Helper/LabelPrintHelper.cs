@@ -16,6 +16,9 @@ namespace POSV.Helper
     {
         private static Logger logger = LogManager.GetCurrentClassLogger();
 
+        [ThreadStatic]
+        private static bool labelPrintFailed;
+
         public static PrinterObject GetLabelPrinterObject()
         {
             string labelPrinterJson = Global.Instance.GlobalConfigStringValue("PeripheralLabelPrinter");
@@ -102,9 +105,14 @@ namespace POSV.Helper
                         LabelTemplate template = labelTemplateList.Find(x => x.Name == "普通标签");
                         if (template != null)
                         {
-                            // PrintLabel logs its exceptions and does not rethrow them, so the
-                            // steps below still mark the items as labelled after a printing error.
+                            // PrintLabel logs its exceptions and does not rethrow them, so a
+                            // printing error is checked here before the items are marked as labelled.
                             PrintLabel(template, dicOrderList);
+                            if (labelPrintFailed)
+                            {
+                                logger.Error("标签打印失败，不更新标签打印状态");
+                                return;
+                            }
 
                             logger.Info("打印订单所有标签完成");
 
@@ -352,7 +360,9 @@ namespace POSV.Helper
         /// <param name="list"></param>
         public static void PrintLabel(PrinterObject pObject, LabelTemplate template, List<Dictionary<string, string>> list)
         {
-            // Any failure stops the remaining labels in the list. It is logged only.
+            // Any failure stops the remaining labels in the list. It is logged and flagged, as is
+            // a label the printer refused.
+            labelPrintFailed = false;
             try
             {
 
@@ -474,7 +484,7 @@ namespace POSV.Helper
                     printContet.Format = RowFormat.None;
                     all.Add(printContet);
                     logger.Info("向打印机发送打印标签：" + allBuilder);
-                    LabelPrinterUtils.PrintContent(pObject, all);
+                    if (!LabelPrinterUtils.PrintContent(pObject, all).Item1) labelPrintFailed = true;
                     logger.Info("打印标签完成");
                     // A pause of this many seconds after each label, default 1. A value of 0 or
                     // less sends labels back to back.
@@ -489,6 +499,7 @@ namespace POSV.Helper
             }
             catch (Exception e)
             {
+                labelPrintFailed = true;
                 logger.Error(e, "标签打印异常");
             }
         }
