@@ -160,10 +160,11 @@ namespace POSV.HttpApi
                     {
                         if (_instance == null)
                         {
-                            _instance = new DownloadCache();
+                            var instance = new DownloadCache();
                             // Init runs inside the lock, so no other thread can get the instance
                             // before its tables are registered and opened.
-                            _instance.Init();
+                            instance.Init();
+                            _instance = instance;
                         }
                     }
                 }
