@@ -293,7 +293,7 @@ namespace POSV.Job
 
         /// <summary>
         /// Picks one pending handover record, ordered so the one with the fewest recorded upload
-        /// errors goes first. The failure count is read here but not increased in this method.
+        /// errors goes first. The failure count is increased here only for a row with no ticket.
         /// </summary>
         private void InstallAndUploadHandover()
         {
@@ -330,9 +330,10 @@ namespace POSV.Job
                     }
                 }
                 // A pending row with no ticket is skipped without clearing the flag. It stays
-                // pending and is picked again on later runs.
+                // pending, its error count is raised, and it is picked again on later runs.
                 if (handover == null)
                 {
+                    IncreaseUploadErrors(upload);
                     return;
                 }
                 // 将当次交班单封装成json字符串
@@ -521,21 +522,40 @@ namespace POSV.Job
                     else
                     {
                         // The server rejected the record, so it stays pending and will be retried
-                        // every run.
+                        // on later runs.
                         string error = string.Format("<{0}>-{1}", res.ErrCode, res.ErrMessage);
                         logger.Info(string.Format("上传出错:{0}", error));
+                        IncreaseUploadErrors(upload);
                     }
                 }
                 else
                 {
                     string error = PaserErrors(json);
                     logger.Info(string.Format("报文解析出错:{0}", error));
+                    IncreaseUploadErrors(upload);
                 }
             }
             catch (Exception e)
             {
                 logger.Error(e, "上传交班发生异常");
                 Global.Instance.BugReport(e, "上传交班发生异常");
+            }
+        }
+
+        private void IncreaseUploadErrors(UploadHandoverObject upload)
+        {
+            if (upload == null)
+            {
+                return;
+            }
+            upload.UploadErrors++;
+            using (Database database = Global.Instance.OpenDataBase)
+            {
+                using (ITransaction tran = database.GetTransaction())
+                {
+                    database.Update(upload);
+                    tran.Complete();
+                }
             }
         }
     }
