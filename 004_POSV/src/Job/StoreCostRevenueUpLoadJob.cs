@@ -80,9 +80,11 @@ namespace POSV.Job
                     }
                 }
 
-                // A pending row without a StoreCostRevenue is not sent and keeps SyncStatus 0.
+                // A pending row without a StoreCostRevenue is not sent and keeps SyncStatus 0; its
+                // error count is raised so that other rows go first.
                 if (dbStoreCostRevenue == null)
                 {
+                    IncreaseUploadErrors(dbUpload);
                     return;
                 }
 
@@ -179,6 +181,7 @@ namespace POSV.Job
                         //出错，上传失败
                         string message = String.Format("<{0}>-{1}", callResult.ErrCode, callResult.ErrMessage);
                         logger.Info(String.Format("上传出错:{0}", message));
+                        IncreaseUploadErrors(upload);
                     }
                 }
                 else
@@ -186,6 +189,7 @@ namespace POSV.Job
                     //将返回的Json解析
                     string parseErrors = BaseApi.PaserErrors(returnMsg);
                     logger.Info(String.Format("报文解析出错:{0}", parseErrors));
+                    IncreaseUploadErrors(upload);
                 }
 
             }
@@ -196,6 +200,18 @@ namespace POSV.Job
                 string errorMessage = string.Format("上传发生异常", new object[] { });
                 logger.Error(ex, errorMessage);
                 Global.Instance.BugReport(ex, "非营业数据上传异常");
+            }
+        }
+
+        private void IncreaseUploadErrors(UploadStoreCostRevenueObject upload)
+        {
+            if (upload != null)
+            {
+                upload.UploadErrors++;
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    db.Update(upload);
+                }
             }
         }
     }
