@@ -596,9 +596,9 @@ namespace POSV.OtherWaiMai
                             var size2 = 0;
                             foreach (var item3 in list2)
                             {
-                                // Food_property must be non-null for a set meal. A null value
-                                // throws here and the whole order returns null.
-                                string[] str = detail.Food_property.Split(',');
+                                // A null Food_property gives no parts, so the default component
+                                // is kept.
+                                string[] str = detail.Food_property == null ? new string[0] : detail.Food_property.Split(',');
 
                                 List<SuitExt> listSuit = new List<SuitExt>();
 
@@ -1171,9 +1171,9 @@ namespace POSV.OtherWaiMai
                             var size2 = 0;
                             foreach (var item3 in list2)
                             {
-                                // A null Food_property on a set meal throws here, and the order
-                                // returns null.
-                                string[] str = detail.Food_property.Split(',');
+                                // A null Food_property on a set meal gives no parts, and the
+                                // default component is kept.
+                                string[] str = detail.Food_property == null ? new string[0] : detail.Food_property.Split(',');
 
                                 List<SuitExt> listSuit = new List<SuitExt>();
 
