@@ -320,15 +320,18 @@ namespace POSV.OtherWaiMai
             order.PaymentStatus = OrderPaymentStatus.已付款;
 
             List<PayItem> payList = new List<PayItem>();
+            decimal remainingFee = response.DistributionFee;
 
             foreach (WeiXinOrderPays pay in response.Pays)
             {
                 var payMode = OrderUtils.GetPayMode(pay.PayMode);
 
                 PayItem payItem = new PayItem();////收款方式
-                // The whole DistributionFee is taken off each payment line on its own, e.g. Paid
-                // 30.00 with fee 5.00 records 25.00. With two payments the fee is taken off twice.
-                payItem.Amount = pay.Paid - response.DistributionFee;
+                // The whole DistributionFee is taken off the first payment line only, e.g. Paid
+                // 30.00 with fee 5.00 records 25.00. Later payment lines keep their full amount.
+                decimal feeShare = remainingFee;
+                remainingFee = decimal.Zero;
+                payItem.Amount = pay.Paid - feeShare;
                 payItem.ChangeAmount =pay.Rchange;
                 payItem.CreateDate = response.PayDate;
                 payItem.CreateUser = "weixin";
@@ -354,7 +357,7 @@ namespace POSV.OtherWaiMai
                 payItem.OrderId = order.Id;
                 payItem.OutTradeNo = pay.VoucherNo;//第三方支付交易号
                 payItem.OverAmount = decimal.Zero;
-                payItem.PaidAmount = pay.Paid- response.DistributionFee;
+                payItem.PaidAmount = pay.Paid - feeShare;
                 payItem.PayNo = "7" + response.TicketNo;
                 payItem.PayTime = response.PayDate;
                 // The current shift is used rather than anything from the chat-app order, so the
