@@ -422,7 +422,7 @@ namespace POSV.OtherWaiMai
                                                 #endregion
 
                                             }
-                                        });
+                                        }).ContinueWith(t => logger.Error(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
                                     }
                                 }
                             }
