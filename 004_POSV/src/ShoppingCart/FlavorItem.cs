@@ -251,7 +251,7 @@ namespace POSV.ShoppingCart
             {
                 // Prints the per-dish multiple: Quantity 6 over 3 dishes gives "*2". A multiple of
                 // 1 prints nothing.
-                decimal makeMultiple = Quantity / OrderItemQuantity;
+                decimal makeMultiple = (isWaiMaiTicket || OrderItemQuantity == 0) ? Quantity : Quantity / OrderItemQuantity;
                 if (makeMultiple != 1)
                 {
                     desc += "*" + makeMultiple;
