@@ -309,10 +309,9 @@ namespace POSV.ShoppingCart
         {
             get
             {
-                // Uses the backing field, not the ReceivableAmount getter, so this is only current
-                // after ReceivableAmount has been read or set. Example: receivable 100.37 and
-                // MalingAmount 0.37 give 99.00.
-                _paidAmount = _receivableAmount - MalingAmount;
+                // Uses the ReceivableAmount getter when there are items, otherwise the backing
+                // field. Example: receivable 100.37 and MalingAmount 0.37 give 99.00.
+                _paidAmount = (Items == null ? _receivableAmount : ReceivableAmount) - MalingAmount;
                 return _paidAmount;
             }
             set { _paidAmount = value; }
