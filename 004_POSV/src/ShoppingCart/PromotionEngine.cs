@@ -241,7 +241,7 @@ namespace POSV.ShoppingCart
                     {
                         DateTime start = Convert.ToDateTime($"{now.ToString("yyyy-MM-dd")} {coupon.StartTime}");
                         DateTime end = Convert.ToDateTime($"{now.ToString("yyyy-MM-dd")} {coupon.EndTime}");
-                        if (now.CompareTo(startDate) < 0 && now.CompareTo(endDate) > 0)
+                        if (now.CompareTo(start) < 0 || now.CompareTo(end) > 0)
                         {
                             isValid = false;
                         }
@@ -1022,13 +1022,12 @@ namespace POSV.ShoppingCart
                     //2.判断卡有时间是否在时间点上
                     if(isCaled)
                     {
-                        // The start and end times are built here, but the check below compares
-                        // against startDate and endDate. That condition needs a time both before
-                        // the start and after the end.
+                        // The start and end times are built here for the sale day. The check below
+                        // rejects a time before the start or after the end.
                         DateTime start = Convert.ToDateTime($"{now.ToString("yyyy-MM-dd")} {cardPro.StartTime}:00");
                         DateTime end = Convert.ToDateTime($"{now.ToString("yyyy-MM-dd")} {cardPro.EndTime}:59");
                         //不在一个时间段内
-                        if (now.CompareTo(startDate) < 0 && now.CompareTo(endDate) > 0)
+                        if (now.CompareTo(start) < 0 || now.CompareTo(end) > 0)
                         {
                             isCaled = false;
                             logger.Info($"存在卡友日优惠，但是当前时间点不在卡友日规定时间点，不能执行卡友日优惠");
