@@ -240,15 +240,15 @@ namespace POSV.ShoppingCart
 
         public int GetHashCode(PromotionItem obj)
         {
-            // The hash must stay consistent with Equals, which compares only Id; this uses the
-            // object's own hash instead, so items with equal Ids can fall into different hash
-            // buckets.
+            // The hash must stay consistent with Equals, which compares only Id, so it is taken
+            // from Id alone.
             if (obj == null)
             {
                 return 0;
             }
 
-            return obj.GetHashCode();
+            object id = obj.Id;
+            return id == null ? 0 : id.GetHashCode();
         }
 
         /// <summary>
