@@ -16,6 +16,10 @@ namespace POSV
         /// </summary>
         const int WS_EX_APPWINDOW = 0x40000;
         /// <summary>
+        /// Extended style bit that keeps a window out of the taskbar and alt-tab.
+        /// </summary>
+        const int WS_EX_TOOLWINDOW = 0x80;
+        /// <summary>
         /// Selects the extended style in GetWindowLong and SetWindowLong.
         /// </summary>
         const int GWL_EXSTYLE = (-20);
@@ -35,8 +39,8 @@ namespace POSV
         {
             // get the current window style. 
             int style = GetWindowLong(pMainWindow, GWL_EXSTYLE);
-            // add the appwindow to the window style:
-            SetWindowLong(pMainWindow, GWL_EXSTYLE, style | WS_EX_APPWINDOW);
+            // add the appwindow to the window style and remove the toolwindow:
+            SetWindowLong(pMainWindow, GWL_EXSTYLE, (style | WS_EX_APPWINDOW) & (~WS_EX_TOOLWINDOW));
 
             // hide the window, then unhide it. 
             ShowWindow(pMainWindow, SW_HIDE);
@@ -54,8 +58,8 @@ namespace POSV
         {
             // get the current window style. 
             int style = GetWindowLong(pMainWindow, GWL_EXSTYLE);
-            // remove the appwindow from the window style:
-            SetWindowLong(pMainWindow, GWL_EXSTYLE, style & (~WS_EX_APPWINDOW));
+            // remove the appwindow from the window style and add the toolwindow:
+            SetWindowLong(pMainWindow, GWL_EXSTYLE, (style & (~WS_EX_APPWINDOW)) | WS_EX_TOOLWINDOW);
 
             // hide the window, then unhide it. 
             ShowWindow(pMainWindow, SW_HIDE);
