@@ -1266,6 +1266,7 @@ namespace POSV
                                 if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
                                 {
                                     var tdv = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                    _orderObject.IsUserMemberPrice = false;
                                     this.OrderRemovePromotion(sender);
                                 }
                             };
