@@ -76,7 +76,7 @@ namespace POSV
                         return;
                     }
 
-                    // This is taken before a member is attached and before the order is
+                    // This is taken before a member is attached and taken again after the order is
                     // recalculated. It is the base for a DISCOUNT coupon's deduction further down.
                     decimal discountAmount = PromotionUtils.GetValidPromItemsAmount(_orderObject);
 
@@ -168,6 +168,7 @@ namespace POSV
 
                     //优惠券限制商品类型 查找能优惠的商品范围
                     decimal validAmount = PromotionUtils.GetValidPromItemsByCoupon(_orderObject, coupon.CardType);
+                    discountAmount = PromotionUtils.GetValidPromItemsAmount(_orderObject);
 
                     //最低消费
                     if (coupon.LeastCost > 0)
@@ -444,7 +445,7 @@ namespace POSV
                         OrderItem orderItem = null;
                         foreach (var item in _orderObject.Items)
                         {
-                            List<PromotionItem> isValidDzdzList = item.Promotions.FindAll(x => x.PlanNo == coupon.Code);
+                            List<PromotionItem> isValidDzdzList = item.Promotions != null ? item.Promotions.FindAll(x => x.PlanNo == coupon.Code) : null;
                             if (isValidDzdzList != null && isValidDzdzList.Count > 0)
                             {
                                 orderItem = item;
