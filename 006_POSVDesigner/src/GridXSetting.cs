@@ -108,7 +108,12 @@ namespace POSV.Designer
             DesignerTableLayoutPanelX layout = _table.Table;
             // Clearing controls and styles first keeps the rebuild from stacking a second set of
             // labels and column styles on the old ones.
+            Control[] oldControls = layout.Controls.Cast<Control>().ToArray();
             layout.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
             layout.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
             layout.Refresh();
             layout.ColumnStyles.Clear();
