@@ -125,14 +125,19 @@ namespace POSV.Bean
                 return false;
             }
 
-            // Data must be non-null on both sides or this throws; an empty dictionary on both
+            // A null Data equals only a null Data; an empty dictionary on both
             // passes the check.
-            if (this.Data.Keys.Count != other.Data.Keys.Count)
+            if (this.Data == null || other.Data == null)
+            {
+                if (this.Data != other.Data)
+                    return false;
+            }
+            else if (this.Data.Keys.Count != other.Data.Keys.Count)
                 return false;
 
             // Same key count plus every key of this found in other with the same value means the
             // dictionaries hold identical pairs.
-            foreach (string item in this.Data.Keys)
+            foreach (string item in this.Data?.Keys ?? Enumerable.Empty<string>())
             {
                 // 如果对应的键值对，存在于this中，但不存在于other中，返回false
                 string otherValue;
