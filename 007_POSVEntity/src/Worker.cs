@@ -116,7 +116,6 @@ namespace POSV.Entity {
         /// <summary>
         /// 最大折扣率
         /// </summary>
-         [JsonProperty(PropertyName = "maxDiscountRate")]
         [Ignore]
         public decimal MaxDiscountRate
         {
@@ -140,6 +139,16 @@ namespace POSV.Entity {
                 _maxDiscountRate = tmp;
             }
         }
+
+        // JSON carries the rate as a percentage, the same form the setter takes.
+        [JsonProperty(PropertyName = "maxDiscountRate")]
+        [Ignore]
+        private decimal MaxDiscountRateJson
+        {
+            get { return _maxDiscountRate * 100; }
+            set { MaxDiscountRate = value; }
+        }
+
         /// <summary>
         /// 最大可赠送金额
         /// </summary>
