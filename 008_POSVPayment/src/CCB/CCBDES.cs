@@ -46,7 +46,7 @@ namespace POSV.Payment.CCB
             catch (Exception e)
             {
                 Console.WriteLine(e);
-                return encryptString;
+                throw;
             }
         }
 
