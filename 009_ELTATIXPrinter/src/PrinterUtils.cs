@@ -13,7 +13,7 @@ namespace POSV.Printer
         private static Logger logger = LogManager.GetCurrentClassLogger();
         /// <summary>
         /// Unlike the other port helpers, this one catches its own exceptions and always closes the
-        /// ByPos port in its finally block. Because of that, a serial failure never reaches the
+        /// ByPos port in its finally block. A caught exception is logged and then rethrown to the
         /// catch in PrintContent.
         /// </summary>
         private static void OpenSerialPort(PrinterObject pobj, List<PrintContent> content)
@@ -102,6 +102,7 @@ namespace POSV.Printer
             catch (Exception ex)
             {
                 logger.Error(ex, "串口打印异常");
+                throw;
             }
             finally
             {
@@ -119,7 +120,7 @@ namespace POSV.Printer
             var ip = pobj.Data["ip"];
             temp = ByPosDll.POS_Open(ip, 0, 0, 0, 0, 21);
             // A network printer gets one retry after a 1000 ms pause. If the second open also
-            // fails, nothing is printed and only a log entry records it.
+            // fails, nothing is printed; the failure is logged and thrown to the caller.
             if ((int)temp == -1) {
                 logger.Error($"网口打开失败!重试一次！");
                 Thread.Sleep(1000);
@@ -127,6 +128,7 @@ namespace POSV.Printer
                 if ((int)temp == -1)
                 {
                     logger.Error($"重试网口依然打开失败!放弃打印！");
+                    throw new IOException("网口打开失败");
                 }
             }
             if ((int)temp != -1 && content != null && content.Count > 0)
@@ -301,8 +303,9 @@ namespace POSV.Printer
         {
             IntPtr temp = IntPtr.Zero;
             temp = ByPosDll.POS_Open("BYUSB-0", 0, 0, 0, 0, 19); //19代表USB-0通道
-            // Only the content is checked before printing; the handle from POS_Open is not
-            // compared with -1 here.
+            // An invalid handle from POS_Open is treated as an error before the content is
+            // checked.
+            if ((int)temp == -1) { logger.Error($"北洋USB打开失败!"); throw new IOException("北洋USB打开失败"); }
             if (content != null && content.Count > 0)
             {
                 if (ByPosDll.POS_StartDoc())
@@ -357,7 +360,8 @@ namespace POSV.Printer
         {
             // This path goes through YkPosDll instead of ByPosDll. The device is closed in
             // PrintContent's finally block.
-            YkPosDll.YkOpenDevice(13, 0);
+            var pdt = YkPosDll.YkOpenDevice(13, 0);
+            if (pdt != 0) { logger.Error($"USB打开失败!"); throw new IOException("USB打开失败"); }
             foreach (var item in content)
             {
                 switch (item.Format)
@@ -395,7 +399,7 @@ namespace POSV.Printer
 
         /// <summary>
         /// This is the single entry point for printing. It returns true whenever no exception
-        /// reaches this method. Open failures inside the helpers are only logged, so they still
+        /// reaches this method. Some open failures inside the helpers are only logged, so they still
         /// give a true result.
         /// </summary>
         public static Tuple<bool, string> PrintContent(PrinterObject pobj, List<PrintContent> content)
