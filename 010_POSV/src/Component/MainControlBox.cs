@@ -32,7 +32,6 @@ namespace POSV.Component
 
             lblClose.TouchClick += OnCloseTouchClick;
             lblMin.TouchClick += OnMinTouchClick;
-            lblIcon.TouchClick += OnIconTouchClick;
         }
 
         /// <summary>OnLoad</summary>
