@@ -53,14 +53,14 @@ namespace POSV.Component {
                 if (subs.Count > 0) {
                     // Only tiles on the page now shown are restyled; tables without TableExt or on
                     // other pages are skipped.
-                    Parallel.ForEach(_dataSource.FindAll(x => x.TableExt != null), table => {
+                    foreach (var table in _dataSource.FindAll(x => x.TableExt != null)) {
                         if (subs.Count > 0 && subs.Contains(table.Id)) {
                             // Tiles are keyed by Name, which BindDataSource sets to the table Id,
                             // so Ids must be unique within a page for this lookup.
                             var item = subs[table.Id] as MetroTileItem;
                             ChangedStyle(table, item);
                         }
-                    });
+                    }
                 }
             }
         }
