@@ -163,13 +163,13 @@ namespace POSV.Tabs
                    args.Add(tableArea.Id);
                }
                // Status 0 matches tables with no ext row, which the left join returns with a null
-               // tableStatus. Statuses 1 and 2 compare the stored value. Any other status adds no
-               // status filter.
+               // tableStatus, and tables whose stored status is 0. Statuses 1 and 2 compare the
+               // stored value. Any other status adds no status filter.
                TableStatus ts = (TableStatus)tableAttribute.TableStatus;
                switch (ts)
                {
                    case TableStatus.空闲:
-                       _sql += string.Format(" and e.tableStatus is null ");
+                       _sql += string.Format(" and (e.tableStatus is null or e.tableStatus = 0) ");
                        break;
                    case TableStatus.在用:
                    case TableStatus.预订:
