@@ -113,7 +113,7 @@ namespace POSV.Component
             // The width follows the control's current Width. At the designer size of 386 it gives
             // 383.
             _memberPromTips.Size = new Size(Width - 3, 50);
-            _memberPromTips.Dock = DockStyle.Top;
+            _memberPromTips.Dock = DockStyle.None;
             // Remove before add, because the same instance is reused on every call and would
             // otherwise raise ButtonClick once per earlier show.
             _memberPromTips.ButtonClick -= OnMemberPromButtonClick;
