@@ -425,7 +425,7 @@ namespace POSV
                     OrderItem item = null;
                     foreach (OrderItem item_item in _orderObject.Items)
                     {
-                        List<PromotionItem> pList = item_item.Promotions.FindAll(x => x.PlanNo == eCoupon.Code);
+                        List<PromotionItem> pList = item_item.Promotions == null ? null : item_item.Promotions.FindAll(x => x.PlanNo == eCoupon.Code);
                         if (pList!=null && pList.Count>0)
                         {
                             item = item_item;
@@ -448,7 +448,7 @@ namespace POSV
                 // is left, the card balance is zero or less, and CashierCardPaySkipNoMoney is "1".
                 // The coupon count is then reset to 0.
                 string cashierCardPaySkipNoMoney = Global.Instance.GlobalConfigStringValue("CashierCardPaySkipNoMoney", "0");
-                if (!BusinessUtils.Instance.HavMemberPromotionCoup(_orderObject) && _orderObject.Member.CurrentCard.AvailableAmount <= 0 && "1".Equals(cashierCardPaySkipNoMoney))
+                if (!BusinessUtils.Instance.HavMemberPromotionCoup(_orderObject) && _orderObject.Member != null && _orderObject.Member.CurrentCard.AvailableAmount <= 0 && "1".Equals(cashierCardPaySkipNoMoney))
                 {
                     _orderObject.Member = null;
                     lblMemberCardNo.Text = string.Format(lblMemberCardNo.Tag.ToString(), string.Empty);
