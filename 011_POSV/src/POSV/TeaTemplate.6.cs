@@ -21,6 +21,7 @@ namespace POSV
 {
     public partial class TeaTemplate : BaseForm
     {
+        private readonly Dictionary<SerialPort, List<byte>> serialPending = new Dictionary<SerialPort, List<byte>>();
         /// <summary>
         /// Runs on a serial-port worker thread, so UI changes below must go through Invoke; each
         /// call handles only the bytes buffered at that moment.
@@ -36,8 +37,9 @@ namespace POSV
             int bytecount;
             SerialPort com = (SerialPort)pSender;
             string hexstr;
-            // A frame can arrive split across several events; each chunk is parsed on its own, so
-            // a caller-ID frame is recognised only when its header and number arrive in one read.
+            // A frame can arrive split across several events; an unfinished frame (fewer than
+            // 6 + length bytes, and for a call no '\r' yet) is kept per port and joined with the
+            // next chunk before it is parsed.
             bytecount = com.BytesToRead;
             bytes = new byte[bytecount];
             try
@@ -52,6 +54,18 @@ namespace POSV
 
             if (!err)
             {
+                List<byte> pending;
+                lock (serialPending)
+                {
+                    if (!serialPending.TryGetValue(com, out pending)) serialPending[com] = pending = new List<byte>();
+                }
+                pending.AddRange(bytes);
+                bytes = pending.ToArray();
+                bytecount = bytes.Length;
+                bool isHead = new byte[] { 0xFF, 0x55, 0xAA, 0x00 }.Take(bytes.Length).SequenceEqual(bytes.Take(4));
+                bool isWhole = bytes.Length >= 6 && (bytes.Length >= 6 + bytes[4] || bytes[5] == 0xA0 && bytes.Length > 8 && Array.IndexOf(bytes, (byte)'\r', 8) >= 0);
+                if (isHead && !isWhole) return;
+                pending.Clear();
                 hexstr = BitConverter.ToString(bytes);
                 LOGGER.Info("Received Data<{0}>:{1} ", bytes.Length, hexstr);
 
