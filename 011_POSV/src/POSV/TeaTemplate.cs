@@ -715,8 +715,10 @@ namespace POSV
             {
                 List<ProductExt> list = Global.Product._productList;
                 //默认分类
-                List<ProductExt> enableList = new List<ProductExt>();
-                // For the "__APT__" category, enableList stays empty, so no products are bound.
+                List<ProductExt> enableList = new List<ProductExt>(list);
+                // For the "__APT__" category, enableList is a copy of the full product list: all
+                // products are bound, and the page markers the control inserts stay out of the
+                // shared list.
                 // Otherwise the match is a prefix match on TypePath, so a type with Path "01" also
                 // lists products with TypePath "0102". Products with an empty TypePath never
                 // match.
