@@ -80,9 +80,9 @@ namespace POSV.Bill
                 }
             }
 
-            // The loop above also locks the decimal key, so this line resets it to follow
-            // AllowDecimalSeparator. Here it ends up unlocked whenever decimals are allowed.
-            this.touchButtonX17.Lock = false == this.allowDecimalSeparator;
+            // The loop above also locks the decimal key, so this line keeps it locked
+            // whatever AllowDecimalSeparator says.
+            this.touchButtonX17.Lock = true;
         }
 
         /// <summary>
