@@ -280,14 +280,13 @@ namespace POSV.Bill
 
         /// <summary>
         /// Validation runs before every keyboard key, including keys pressed while a result is
-        /// being polled. PaymentVerify and CurrentPayMode are cleared first, so an earlier
-        /// successful check cannot carry over to this key. The poll methods read CurrentPayMode on
-        /// each tick, and here it is rebuilt from the code still in the box.
+        /// being polled. PaymentVerify is cleared first, so an earlier successful check cannot
+        /// carry over to this key. The poll methods read CurrentPayMode on each tick, so here it
+        /// is replaced only when the code in the box matches a pay mode.
         /// </summary>
         private void OnKeyboardBefore(object sender, BillKeyboardEventArgs e)
         {
             PaymentVerify = false;
-            CurrentPayMode = null;
 
             if (_orderObject == null)
             {
@@ -312,13 +311,14 @@ namespace POSV.Bill
                 return;
             }
             // Null when the code is shorter than 16 characters or has an unmapped prefix.
-            CurrentPayMode = GetPayMode(payCode);
-            if (CurrentPayMode == null)
+            PayMode payMode = GetPayMode(payCode);
+            if (payMode == null)
             {
                 MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "支付码不合法或尚未适配..."));
                 PaymentVerify = false;
                 return;
             }
+            CurrentPayMode = payMode;
             MsgEvent.Send("pay:message", new Tuple<bool, string>(false, "扫描" + CurrentPayMode.Name + "付款码..."));
             // 验证付款码输入
             PaymentVerify = VerifyInputValue(payCode, CurrentPayMode);
@@ -1015,8 +1015,8 @@ namespace POSV.Bill
         private bool WxPayResult()
         {
             // Sends a WeChat micropay for the amount still owed. It returns true when polling
-            // should settle the outcome: SUCCESS, SYSTEMERROR, BANKERROR, USERPAYING, or any
-            // exception. It returns false on definite failures and when return_code is not
+            // should settle the outcome: SUCCESS, SYSTEMERROR, BANKERROR, USERPAYING, ORDERPAID, or
+            // any exception. It returns false on definite failures and when return_code is not
             // SUCCESS.
             bool isOK = false;
             try
@@ -1048,7 +1048,7 @@ namespace POSV.Bill
                 Dictionary<string,object> body = CurrentPayMode.Body;
                 string appId = body["appid"].ToString();
                 string mchId = body["mchid"].ToString();
-                string subMchId = body["submchid"].ToString();
+                string subMchId = body.ContainsKey("submchid") ? body["submchid"].ToString() : "";
                 string appSecret = body["appsecret"].ToString();
                 LOGGER.Info("订单[{0}]发起微信扣款[{1}]分", outTradeNoFormat, singnleFee);
                 MicropayResult micropayResult = WxPayV3.MicroPay(new WxPayV3MicroPayRequestData(
@@ -1095,9 +1095,9 @@ namespace POSV.Bill
                                 isOK = true;
                                 break;
                             case WxPayErrCode.ORDERPAID://商户订单已支付\r\n该错误是前一笔订单支付成功，而状态未完成同步次后，又重复支付。将直接显示上一笔支付成功的状态
-                                PayStep2.Value = PayStep2.Minimum;
-                                MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "订单号重复支付,请使用新订单"));
-                                isOK = false;
+                                PayStep2.Value = PayStep2.Maximum;
+                                MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "订单已支付,正在查询支付状态,请稍候..."));
+                                isOK = true;
                                 break;
                             case WxPayErrCode.AUTHCODEEXPIRE:
                                 PayStep2.Value = PayStep2.Minimum;
