@@ -261,6 +261,10 @@ namespace POSV.Business
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                POSV.MessageEvent.MsgEvent.RemoveListener("spec:keyboard", SpecKeyboardEventNotify);
+            }
             base.Dispose(disposing);
         }
 
