@@ -249,6 +249,10 @@ namespace POSV.Business
       /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
       protected override void Dispose(bool disposing)
       {
+         if (disposing)
+         {
+            MsgEvent.RemoveListener("spec:keyboard", SpecKeyboardEventNotify, null);
+         }
          if (disposing && (components != null))
          {
             components.Dispose();
