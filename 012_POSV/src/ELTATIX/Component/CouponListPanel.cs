@@ -53,7 +53,15 @@ namespace POSV.Component
             // Ceiling division gives the page count. At the default height of 282, PageSize is 5,
             // so 11 coupons give (11 + 4) / 5 = 3 pages.
             TotalPage = (coupons.Count + PageSize - 1) / PageSize;
+            if (PageNum > TotalPage)
+            {
+                PageNum = Math.Max(TotalPage, 1);
+            }
             List<ElectronCoupon> list = this.ListPager();
+            foreach (ElectronCouponItemControl oldControl in this._controlList)
+            {
+                oldControl.Dispose();
+            }
             this._controlList = new List<ElectronCouponItemControl>();
             this.Controls.Clear();
             for (int i = 0; i < list.Count; i++)
