@@ -222,6 +222,7 @@ namespace POSV.Component
                 }
             }
 
+            this.PageNumber = 1;
             this.BindDataSource(data);
 
         }
