@@ -400,6 +400,8 @@ namespace POSV.Component
                     // Only values that differ from the baseline, or keys it lacks, are queued.
                     if(!_oldValue.ContainsKey(key) || !_oldValue[key].Equals(value))
                         _newValue[key] = value;
+                    else
+                        _newValue.Remove(key);
                 }
             }
 
@@ -515,7 +517,7 @@ namespace POSV.Component
         {
             var cmb = (DevComponents.DotNetBar.Controls.ComboBoxEx)sender;
             var selectedParamter = cmb.Tag as PrinterItem;
-            var selectedPrinter = cmb.SelectedItem as PrinterItem;
+            var selectedPrinter = (cmb.SelectedItem as PrinterItem) ?? selectedParamter;
 
             // Only user-defined printers can be edited or deleted. Adding is always allowed.
             if(selectedPrinter.UserDefined == 1)
