@@ -210,7 +210,8 @@ namespace POSV.Component
         {
             var btn = (MetroTileItem)sender;
             btn.TileColor = (btn.Checked) ? eMetroTileColor.Warning : eMetroTileColor.Transparent;
-            if (_dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId)).Count + 1 > MenuMaxCount)
+            if (btn.Checked && !_dataSource.Exists(x => !string.IsNullOrEmpty(x.ParentId) && x.ResourceId == (btn.Tag as Resources).Id)
+                && _dataSource.FindAll(x => !string.IsNullOrEmpty(x.ParentId)).Count + 1 > MenuMaxCount)
             {
                 btn.Checked = false;
             }
@@ -313,9 +314,9 @@ namespace POSV.Component
                     break;
             }
 
-            RefreshOrderNo();
-
             BuilderItemPanel(module);
+
+            RefreshOrderNo();
         }
 
         /// <summary>
@@ -728,8 +729,8 @@ namespace POSV.Component
                 using (var tx = repository.GetTransaction())
                 {
                     //1.删除快捷方式表
-                    var deleteSql = "delete from pos_shortcut;";
-                    repository.Execute(deleteSql);
+                    var deleteSql = "delete from pos_shortcut where area = @0;";
+                    repository.Execute(deleteSql, _selectedArea.ToString());
 
                     //2.插入
                     repository.InsertBatch(_dataSource);
