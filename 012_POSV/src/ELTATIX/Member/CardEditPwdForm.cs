@@ -91,6 +91,7 @@ namespace POSV.Member {
         }
         private Boolean CardInfoMessage(String property) {
             var result = false;
+            this.cardNo = null;
             try {
                 var request = new MemberInfoQueryRequest() {
                     Property = property,
