@@ -120,6 +120,8 @@ namespace POSV.Member
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                ShowToastNotify(this, "获取充值单据数据失败!");
+                return;
             }
 
             // The recharge record must belong to the card this form was opened for.
