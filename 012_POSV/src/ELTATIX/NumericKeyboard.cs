@@ -325,6 +325,10 @@ namespace POSV
             {
                 this.components.Dispose();
             }
+            if (disposing && (this._timer != null))
+            {
+                this._timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
