@@ -188,6 +188,8 @@ namespace POSV.Report
             this.lblAverageOrder.Text = string.Empty;
             this.lblRefund.Text = string.Empty;
             this.lblOverAmount.Text = string.Empty;
+            this.lblNonoperatingIn.Text = string.Empty;
+            this.lblNonoperatingOut.Text = string.Empty;
 
             this.promotionGrid.PrimaryGrid.Rows.Clear();
             this.nonoperatingGrid.PrimaryGrid.Rows.Clear();
