@@ -27,6 +27,8 @@ namespace POSV.Shift
     {
         //交班实体
         private HandOverTicket handOverTicket;
+        //交班保存是否成功
+        private bool handOverSaved;
 
         #region 构造方法
         public ShiftForm()
@@ -1011,11 +1013,12 @@ namespace POSV.Shift
         /// <summary>
         /// Saves the ticket, its detail and pay rows, and marks the shift log as handed over. All
         /// of this runs in one transaction under SyncLock, and without Complete the transaction
-        /// rolls back. Errors are only logged, so the caller cannot tell whether the save went
+        /// rolls back. Errors are only logged, and handOverSaved records whether the save went
         /// through.
         /// </summary>
         public void saveHandOver(HandOverTicket entity)
         {
+            handOverSaved = false;
             try
             {
                 lock (Global.Instance.SyncLock)
@@ -1056,6 +1059,7 @@ namespace POSV.Shift
                                 entity.DatetimeShift, entity.TenantId, entity.StoreId, entity.WorkId,entity.PosNo,
                                 entity.ShiftNo);
                             transaction.Complete();
+                            handOverSaved = true;
                         }
                     }
                 }
@@ -1153,6 +1157,11 @@ namespace POSV.Shift
                 }
                 //保存交班单
                 saveHandOver(handOverTicket);
+                if (!handOverSaved)
+                {
+                    ShowToastNotify(this, "交班保存失败,请重试");
+                    return;
+                }
 
                 //增加上传交班记录
                 UploadHandoverObject upHandoverObject = new UploadHandoverObject();
