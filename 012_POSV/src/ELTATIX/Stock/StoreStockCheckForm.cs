@@ -519,9 +519,9 @@ namespace POSV.Stock
                         if (responseTuple.Item1)
                         {
                             this.ShowToastNotify(this, responseTuple.Item2);
-                            // The row leaves the grid only after the server confirms. details is
-                            // not changed here, so printing still uses the list from the last
-                            // query.
+                            // The row leaves the grid and details only after the server confirms,
+                            // so printing matches what is on screen.
+                            this.details.Remove(gridRow.DataItem as StockUncheckTicketDetailResponse);
                             stockListTable.PrimaryGrid.Rows.Remove(gridRow);
                         }
                         else
