@@ -212,7 +212,7 @@ namespace POSV.Stock
 
         /// <summary>
         /// An item is sent only when its product/spec exists in the local database and its key
-        /// isn't in selectMaterialList. Each new key is recorded before the validity check runs.
+        /// isn't in selectMaterialList. Each key is recorded once its item passes the validity check.
         /// </summary>
         private void BtnSelect(object sender, EventArgs e)
         {
@@ -224,10 +224,6 @@ namespace POSV.Stock
                     if (selectMaterialList.Contains(string.Format("{0}-{1}", storageId, item.SpecId)))
                     {
                         continue;
-                    }
-                    else
-                    {
-                        selectMaterialList.Add(string.Format("{0}-{1}", storageId, item.SpecId));
                     }
                     ids += item.SpecId + ",";
                 }
@@ -255,8 +251,9 @@ namespace POSV.Stock
                           {
                               return x.SpecId.Equals(item.SpecId);
                           });
-                        if (response != null)
+                        if (response != null && !selectMaterialList.Contains(string.Format("{0}-{1}", storageId, response.SpecId)))
                         {
+                            selectMaterialList.Add(string.Format("{0}-{1}", storageId, response.SpecId));
                             FoodMaterialDetailEntity entity = new FoodMaterialDetailEntity();
                             entity.ProductId = response.ProductId;
                             entity.ProductNo = response.ProductNo;
