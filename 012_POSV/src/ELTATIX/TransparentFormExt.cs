@@ -97,18 +97,22 @@ namespace POSV
         }
 
         /// <summary>
-        /// Closing is cancelled and the overlay is only hidden. Clearing the flag lets the next
+        /// A user close is cancelled and the overlay is only hidden. Clearing the flag lets the next
         /// activation show the form again. The owner is activated first so focus has a place to go.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (Owner != null)
+            if (e.CloseReason == CloseReason.UserClosing || e.CloseReason == CloseReason.None)
             {
-                Owner.Activate();
+                if (Owner != null)
+                {
+                    Owner.Activate();
+                }
+                isShow = false;
+                Visible = false;
+                e.Cancel = true;
             }
-            isShow = false;
-            Visible = false;
-            e.Cancel = true;
+            base.OnFormClosing(e);
         }
 
         // Dispose
