@@ -436,7 +436,7 @@ namespace POSV.WaiMai {
             this.gridColumn8.CellStyles.Default.AllowWrap = DevComponents.DotNetBar.SuperGrid.Style.Tbool.True;
             this.gridColumn8.CellStyles.Default.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.gridColumn8.ColumnSortMode = DevComponents.DotNetBar.SuperGrid.ColumnSortMode.None;
-            this.gridColumn8.DataPropertyName = "refundQuantity";
+            this.gridColumn8.DataPropertyName = "rquantity";
             this.gridColumn8.EditorType = typeof(DevComponents.DotNetBar.SuperGrid.GridLabelXEditControl);
             this.gridColumn8.FillWeight = 80;
             this.gridColumn8.HeaderStyles.Default.Font = new System.Drawing.Font("微软雅黑", 14F);
