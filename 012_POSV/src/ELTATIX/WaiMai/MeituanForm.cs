@@ -89,9 +89,9 @@ namespace POSV.WaiMai
 					{
 						Dictionary<string, string> dictionary = JsonUtils.Deserialize<Dictionary<string, string>>(message);
 						bool flag2 = dictionary.ContainsKey("meituan") && !"".Equals(dictionary["meituan"]);
-						if (flag2)
+						if (flag2 && !base.IsDisposed && base.IsHandleCreated)
 						{
-							this.DoHandQuery();
+							base.BeginInvoke(new Action(this.DoHandQuery));
 						}
 					}
 				}
@@ -909,8 +909,12 @@ namespace POSV.WaiMai
 									Thread.Sleep(100);
 								}
 								this.LOGGER.Info("美团外卖订单存储本地数据");
+								this.ShowToastNotify(this, "补单成功");
 							}
-							this.ShowToastNotify(this, "补单成功");
+							else
+							{
+								this.ShowToastNotify(this, (tuple != null) ? tuple.Item2 : "美团补单异常");
+							}
 						}
 						catch (Exception ex)
 						{
@@ -1202,6 +1206,7 @@ namespace POSV.WaiMai
 						catch (Exception ex)
 						{
 							this.LOGGER.Error(ex, "美团接单异常");
+							this.ShowToastNotify(this, "美团接单异常");
 						}
 						int selectType = this.SelectType;
 						int num3 = selectType;
