@@ -287,7 +287,7 @@ namespace POSV.WeiXin
             }
             else
             {                
-                this.ShowToastNotify(this, result.Item2);
+                this.ShowToastNotify(this, (result != null) ? result.Item2 : "操作失败");
             }
         }
 
@@ -296,6 +296,10 @@ namespace POSV.WeiXin
             DialogForm form = new DialogForm("微信商品提醒", "是否全部开卖？", MessageBoxIcon.Question, MessageBoxButtons.OKCancel);
             if (form.ShowDialog(this) == DialogResult.OK)
             {
+                if (this.poiInfo == null)
+                {
+                    return;
+                }
                 // No ProductIds are set, which makes this the all-products request that the dialog
                 // asks to confirm.
                 Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellin(new WxdcGoodsSellinRequest { StoreId = poiInfo.Id });
@@ -307,7 +311,7 @@ namespace POSV.WeiXin
                 }
                 else
                 {
-                    this.ShowToastNotify(this, result.Item2);
+                    this.ShowToastNotify(this, (result != null) ? result.Item2 : "操作失败");
                 }
             }
         }
@@ -340,7 +344,7 @@ namespace POSV.WeiXin
             }
             else
             {
-                this.ShowToastNotify(this, result.Item2);
+                this.ShowToastNotify(this, (result != null) ? result.Item2 : "操作失败");
             }
         }
 
@@ -349,6 +353,10 @@ namespace POSV.WeiXin
             DialogForm form = new DialogForm("微信商品提醒", "是否全部售罄？", MessageBoxIcon.Question, MessageBoxButtons.OKCancel);
             if (form.ShowDialog(this) == DialogResult.OK)
             {
+                if (this.poiInfo == null)
+                {
+                    return;
+                }
                 // As with sell-all, leaving ProductIds unset applies sold-out to every product of
                 // the store.
                 Tuple<bool, string, OtherWaiMaiEntityResponse<string>> result = WeiXinOrderUtils.WxdcGoodsSellOut(new WxdcGoodsSellOutRequest { StoreId = poiInfo.Id });
@@ -360,7 +368,7 @@ namespace POSV.WeiXin
                 }
                 else
                 {
-                    this.ShowToastNotify(this, result.Item2);
+                    this.ShowToastNotify(this, (result != null) ? result.Item2 : "操作失败");
                 }
             }
         }
