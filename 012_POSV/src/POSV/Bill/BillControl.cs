@@ -31,6 +31,7 @@ namespace POSV.Bill
             // Removing first keeps the handler registered at most once.
             MsgEvent.RemoveListener(Constant.ORDER_PAYMENT_FINISHED, this.OrderFinishedEventNotify);
             MsgEvent.Receive(Constant.ORDER_PAYMENT_FINISHED, this.OrderFinishedEventNotify);
+            this.Disposed += (s, e) => MsgEvent.RemoveListener(Constant.ORDER_PAYMENT_FINISHED, this.OrderFinishedEventNotify);
 
             _tabs = new Dictionary<string, SuperTabItem>();
             tabPayMode.SelectedTabChanging -= OnTabPayModeSelectedTabChanging;
