@@ -300,6 +300,13 @@ namespace POSV.Bill
                 {
                     _orderObject.ChangeAmount = 0;
                 }
+                else
+                {
+                    var cashItem = _orderObject.Pays.Find(x => x.No == PayModeNo);
+                    cashItem.ChangeAmount = CalculateChangeAmount(cashItem.PaidAmount);
+                    cashItem.Amount = cashItem.PaidAmount - cashItem.ChangeAmount;
+                    _orderObject.ChangeAmount = cashItem.ChangeAmount;
+                }
 
                 billSummary1.Refresh(_orderObject);
                 billGrid1.RefreshGrid(_orderObject.Pays);
