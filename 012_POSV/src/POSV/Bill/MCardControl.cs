@@ -380,7 +380,7 @@ namespace POSV.Bill
                             return false;
                         }
 
-                        if (paying > this._orderObject.ReceivableAmount)
+                        if (paying > this._orderObject.ReceivableAmount - this._orderObject.ReceivedAmount)
                         {
                             MsgEvent.Send("pay:message", new Tuple<bool, string>(true, "不允许超出应收金额"));
                             this.txtAmount.SelectAll();
