@@ -396,7 +396,7 @@ namespace POSV.Bill
                 billSummary1.Refresh(_orderObject);
                 billGrid1.RefreshGrid(_orderObject.Pays);
 
-                var amt = _orderObject.ReceivableAmount - _orderObject.ReceivedAmount;
+                var amt = _orderObject.PaidAmount - _orderObject.ReceivedAmount;
                 var _payMode = this.Tag as PayMode;
                 if (_payMode.FixeAmount > 0)
                 {
