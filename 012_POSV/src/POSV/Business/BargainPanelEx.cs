@@ -171,7 +171,7 @@ namespace POSV.Business
                     }
                     // Zero is the only value not above zero that the box can hold, because
                     // negative signs are disallowed.
-                    if (txtBargain.DecimalValue > 0)
+                    if (txtBargain.DecimalValue > 0 && txtBargain.DecimalValue <= _orderItem.Price)
                     {
                         bool allowMinLowerSale = Global.Instance.GlobalConfigBoolValue("CashierAllowMinPriceSale", false);
                         // hasError stays true while every check passes. Any failed check sets it
@@ -237,7 +237,7 @@ namespace POSV.Business
                             }
                         }
 
-                        if (hasError && NewAmount < _orderItem.MinPrice)
+                        if (hasError && !allowMinLowerSale && NewAmount < _orderItem.MinPrice)
                         {
                             ShowMessage(lblInfo, "不允许低于最低售价销售", true);
                             hasError = false;
@@ -281,7 +281,7 @@ namespace POSV.Business
                         ShowMessage(lblInfo, "整单议价当前不可用", true);
                         return;
                     }
-                    if (txtBargain.DecimalValue > 0)
+                    if (txtBargain.DecimalValue > 0 && txtBargain.DecimalValue <= _orderObject.Amount)
                     {
                         bool hasError = true;
                         if (string.IsNullOrEmpty(txtBargain.Text.Trim()))
