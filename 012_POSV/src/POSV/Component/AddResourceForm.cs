@@ -218,8 +218,8 @@ namespace POSV.Component
                             // neither does.
                             if (this.superTabItem1.Text == "修改资源")
                             {
-                                string sql = @"update [pos_module] set [keycode] = @0, [keydata] = @1, [name] = @2, [alias] = @3 where [keycode] = @4;";
-                                db.Execute(sql, res.KeyCode, res.KeyData, res.Name, res.Name, oldKeyCode);
+                                string sql = @"update [pos_module] set [keycode] = @0, [keydata] = @1, [name] = @2, [alias] = @3 where [keycode] = @4 and [resourceId] = @5;";
+                                db.Execute(sql, res.KeyCode, res.KeyData, res.Name, res.Name, oldKeyCode, res.Id);
                             }
 
                             trans.Complete();
