@@ -130,7 +130,7 @@ namespace POSV.Component
                 }
                 else
                 {
-                    DialogForm.ShowAlert(this, "操作提示", result.Item2);
+                    DialogForm.ShowAlert(this, "操作提示", result != null ? result.Item2 : "券码核销失败");
                 }
             }
         }
@@ -167,7 +167,7 @@ namespace POSV.Component
                         }
                         else
                         {
-                            DialogForm.ShowAlert(this, "操作提示", result.Item2);
+                            DialogForm.ShowAlert(this, "操作提示", result != null ? result.Item2 : "券码核销失败");
                         }
 
                     }
