@@ -307,7 +307,7 @@ namespace POSV.Component
 
         /// <summary>
         /// Only acts when an item is selected and the edited JSON differs from its current
-        /// parameter. Each time, it saves a new device row with a fresh Id.
+        /// parameter. It updates the device row with the same name, or saves a new one with a fresh Id.
         /// </summary>
         private void OnGuestShowParamModifySubmit(string kxParam)
         {
@@ -322,8 +322,12 @@ namespace POSV.Component
                     {
                         using (var db = Global.Instance.OpenDataBase)
                         {
-                            var device = new GuestShowDevice();
-                            device.Id = IdWorkerUtils.Instance.NextId();
+                            var device = db.Fetch<GuestShowDevice>().FirstOrDefault(x => x.Name == selectedItem.Name);
+                            if (device == null)
+                            {
+                                device = new GuestShowDevice();
+                                device.Id = IdWorkerUtils.Instance.NextId();
+                            }
                             device.TenantId = Global.Instance.Authc.TenantId;
                             device.Name = selectedItem.Name;
                             device.Param = kxParam;
