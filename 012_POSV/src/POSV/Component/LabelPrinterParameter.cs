@@ -216,7 +216,7 @@ namespace POSV.Component
                 // The stored code is turned into display text first, and any unknown code shows as
                 // "月-日 时:分".
                 dateFormatCom.SelectedIndex =
-                    dateFormatCom.FindString(TransDateCode2Show(data["LabelDateFormat"].ToString()));
+                    dateFormatCom.FindStringExact(TransDateCode2Show(data["LabelDateFormat"].ToString()));
             }
             else
             {
@@ -482,7 +482,7 @@ namespace POSV.Component
         }
 
         /// <summary>
-        /// This is the inverse of TransDateCode2Show for the four listed formats. Any other text
+        /// This is the inverse of TransDateCode2Show for the five listed formats. Any other text
         /// gives "MM-dd HH:mm".
         /// </summary>
         private String TransDateShow2Code(string show)
@@ -492,6 +492,9 @@ namespace POSV.Component
             {
                 case "年-月-日 时:分:秒":
                     result = "yyyy-MM-dd HH:mm:ss";
+                    break;
+                case "月-日 时:分:秒":
+                    result = "MM-dd HH:mm:ss";
                     break;
                 case "月-日 时:分":
                     result = "MM-dd HH:mm";
@@ -513,6 +516,9 @@ namespace POSV.Component
             {
                 case "yyyy-MM-dd HH:mm:ss":
                     result = "年-月-日 时:分:秒";
+                    break;
+                case "MM-dd HH:mm:ss":
+                    result = "月-日 时:分:秒";
                     break;
                 case "MM-dd HH:mm":
                     result = "月-日 时:分";
