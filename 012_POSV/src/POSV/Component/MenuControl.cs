@@ -386,6 +386,7 @@ namespace POSV.Component
         private void BuilderMainMenuItemPanel(ModuleMenu module)
         {
             menuItemPanel.Items.Clear();
+            _selectedItem = null;
             ItemContainer container = new ItemContainer();
             container.MultiLine = false;
             container.ItemSpacing = 0;
