@@ -649,6 +649,8 @@ namespace POSV.Component
             item.TitleTextColor = ColorTranslator.FromHtml(this.TextColor);
             item.TileStyle.BackColor = ColorTranslator.FromHtml(this.BackColor1);
             item.TileStyle.BackColor2 = ColorTranslator.FromHtml(this.BackColor2);
+            item.TileStyle.BorderColor = (this.ProductCornerType == POSV.Bean.CornerType.圆角) ? ColorTranslator.FromHtml(this.BackColor1) : Color.Transparent;
+            item.TileStyle.BorderColor2 = (this.ProductCornerType == POSV.Bean.CornerType.圆角) ? ColorTranslator.FromHtml(this.BackColor1) : Color.Transparent;
             this.UpdateSaleClear(item, tag);
         }
 
