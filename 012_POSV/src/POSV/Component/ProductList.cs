@@ -29,9 +29,9 @@ namespace POSV.Component
             //每页显示产品数
             int pageSize = rows * cols;    
             //总页数
-            int maxPage = (dataSource.Count - 1 + (pageSize - 2) - 1) / (pageSize-2);
-            // For example, 10 products on a 2x3 grid give pageSize 6 and maxPage (9 + 3) / 4 = 3,
-            // so the loop inserts two marker pairs.
+            int maxPage = (dataSource.Count - 2 + (pageSize - 2) - 1) / (pageSize-2);
+            // For example, 10 products on a 2x3 grid give pageSize 6 and maxPage (8 + 3) / 4 = 2,
+            // so the loop inserts one marker pair.
             int count = 0;
             // Each pass puts __NEXT__ in a page's last slot and __PREV__ in the next page's first
             // slot, e.g. indexes 5 and 6, then 11 and 12.
