@@ -235,8 +235,8 @@ namespace POSV.Component
 
         public void ResetMetroTileItemStyle(MetroTileItem item)
         {
-            ProductExt ext = item.Tag as ProductExt;
-            switch (ext.Name)
+            FoodMaterialDetailEntity entity = item.Tag as FoodMaterialDetailEntity;
+            switch (entity.ProductName)
             {
                 case "__PREV__":
                 case "__NEXT__":
