@@ -244,6 +244,10 @@ namespace POSV.Component
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                MessageEvent.MsgEvent.RemoveListener("shortcut:changed", MenuChangedEventNotify, null);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
