@@ -165,23 +165,27 @@ namespace POSV.Component
             item.Prefix = this.txtPrefix.Text.Trim();
             item.AreaCode = this.txtAreaCode.Text.Trim();
             item.Parameter = new List<CatParameter>();
+            TelephoneCatParameter tag = this.Tag as TelephoneCatParameter;
+            // A port or baud that is in none of the lists is bound with nothing selected; it is
+            // kept as bound.
+            CatParameter bound1 = tag.Parameter.Find(x => x.Name == "电话1") ?? new CatParameter();
+            CatParameter bound2 = tag.Parameter.Find(x => x.Name == "电话2") ?? new CatParameter();
             CatParameter cp = new CatParameter();
             cp.Name = "电话1";
             cp.Enable = chkCat1.Checked;
-            cp.Port = cmbSerialPort1.SelectedItem.ToString();
+            cp.Port = Convert.ToString(cmbSerialPort1.SelectedItem ?? bound1.Port);
             // TryParse sets baud to 0 when parsing fails, replacing the initial 9600. For example,
             // "abc" gives 0.
-            Int32.TryParse(cmbSerialPortBaud1.SelectedItem.ToString(), out baud);
+            Int32.TryParse(Convert.ToString(cmbSerialPortBaud1.SelectedItem ?? bound1.Baud), out baud);
             cp.Baud = baud;
             item.Parameter.Add(cp);
             CatParameter cp2 = new CatParameter();
             cp2.Name = "电话2";
             cp2.Enable = chkCat2.Checked;
-            cp2.Port = cmbSerialPort2.SelectedItem.ToString();
-            Int32.TryParse(cmbSerialPortBaud2.SelectedItem.ToString(), out baud);
+            cp2.Port = Convert.ToString(cmbSerialPort2.SelectedItem ?? bound2.Port);
+            Int32.TryParse(Convert.ToString(cmbSerialPortBaud2.SelectedItem ?? bound2.Baud), out baud);
             cp2.Baud = baud;
             item.Parameter.Add(cp2);
-            TelephoneCatParameter tag = this.Tag as TelephoneCatParameter;
             // A record is produced only when the edited values do not equal the bound baseline in
             // Tag.
             if (!item.Equals(tag))
