@@ -245,11 +245,15 @@ namespace POSV.Component
                     {
 
                         var value = check.Checked ? "1" : "0";
-                        // A key missing from _oldValue is always written. _newValue keeps its
-                        // entries across calls until a successful save clears it.
+                        // A key missing from _oldValue is always written. _newValue drops a key
+                        // whose value matches _oldValue again, and a successful save clears it.
                         if (!this._oldValue.ContainsKey(key) || !this._oldValue[key].Equals(value))
                         {
                             this._newValue[key] = value;
+                        }
+                        else
+                        {
+                            this._newValue.Remove(key);
                         }
                     }
                 }
@@ -353,9 +357,8 @@ namespace POSV.Component
 
         private void OnTestSteelyardClick(object sender, EventArgs e)
         {
-            // This stops the running scale reader before the test uses the same port. The BASHAN
-            // and KELI branches always send "start" afterwards. The YATELEC branch sends it only
-            // when no exception is thrown.
+            // This stops the running scale reader before the test uses the same port. The BASHAN,
+            // KELI and YATELEC branches always send "start" afterwards.
             MsgEvent.Send("currentSteelyardStatus:change", "close");
 
             var name = (SteelyardBrandEnum)Enum.Parse(typeof(SteelyardBrandEnum), this.cmbSteelyardBrand.Text);
@@ -479,6 +482,7 @@ namespace POSV.Component
                         {
                             MessageBox.Show("凯士PRPLUS检测异常！");
                             LOGGER.Error(ex, "测试凯士PRPLUS连接秤异常");
+                            MsgEvent.Send("currentSteelyardStatus:change", "start");
                         }
                     }
                     break;
