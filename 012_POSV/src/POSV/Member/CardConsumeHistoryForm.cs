@@ -135,6 +135,10 @@ namespace POSV.Member
                     PosNo = Global.Instance.Authc.PosNo,
                     WorkerNo = Global.Instance.Worker.No
                 });
+                // Cleared before the card list is bound: binding activates its first row, which
+                // picks that card.
+                cardNo = null;
+                historyListTable.PrimaryGrid.DataSource = new List<CardConsumeHistoryResponse>();
                 if (data.Item1)
                 {
                     result = true;
@@ -207,7 +211,7 @@ namespace POSV.Member
                 // Renaming that grid column breaks this lookup.
                 cardNo = row.Cells["cardNo"].Value.ToString();
             }
-            int pageNum = pagerControl1.CurrentPage;
+            int pageNum = 1;
             int pageSize = pagerControl1.RowsPerPage;
             CardConsumeHistory(pageNum, pageSize);
         }
