@@ -193,9 +193,8 @@ namespace POSV.Member
                     // Kept in the field so paging and later queries filter on this member without
                     // a new lookup.
                     memberId = response.Id;
-                    // Uses the pager's current page and size as they stand; the page is not reset
-                    // to 1 for a new member.
-                    int pageIndex = this.pagerControl1.CurrentPage;
+                    // Uses the pager's current page size; a new query always starts at page 1.
+                    int pageIndex = 1;
                     int pageSize = this.pagerControl1.RowsPerPage;
                     CardPointChange(pageIndex,pageSize);
                 }
@@ -465,7 +464,7 @@ namespace POSV.Member
                  // Empty or whitespace input clears the stored member, so the query is sent with
                  // MemberId null for the chosen range.
                  memberId = null;
-                 int pageIndex = this.pagerControl1.CurrentPage;
+                 int pageIndex = 1;
                  int pageSize = this.pagerControl1.RowsPerPage;
                  CardPointChange(pageIndex, pageSize);
             }
