@@ -196,6 +196,7 @@ namespace POSV.Member
                 };
 
                 Tuple<bool, string, MemberInfoQueryResponse> cardresult = POSV.Card.CardUtils.MemberInfoQuery(request);
+                cardNo = null;
                 if (cardresult.Item1)
                 {
                     result = true;
