@@ -434,7 +434,7 @@ namespace POSV.Member
             this.buttonX3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonX3.BackColor = System.Drawing.Color.Chocolate;
             this.buttonX3.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.buttonX3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonX3.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonX3.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.buttonX3.HotTrackingStyle = DevComponents.DotNetBar.eHotTrackingStyle.Color;
             this.buttonX3.Location = new System.Drawing.Point(329, 5);
