@@ -438,7 +438,7 @@ namespace POSV.Member
                 // Cells are read by the column Name set in the designer, not by DataPropertyName;
                 // cardTypeId comes from a hidden column.
                 cardNo = gridRow.Cells["cardNo"].Value.ToString();
-                faceNo = gridRow.Cells["faceNo"].Value.ToString();
+                faceNo = Convert.ToString(gridRow.Cells["faceNo"].Value);
                 cardTypeId = gridRow.Cells["cardTypeId"].Value.ToString();
                 cardTypeName = gridRow.Cells["cardTypeName"].Value.ToString();
                 string totalAmount = gridRow.Cells["totalAmount"].Value.ToString();
@@ -714,8 +714,8 @@ namespace POSV.Member
                                 }
                             }
                             // Without Complete the transaction rolls back on dispose, so the
-                            // deletes and inserts land together or not at all. Exceptions are only
-                            // logged and not passed to the caller.
+                            // deletes and inserts land together or not at all. Exceptions are
+                            // logged and passed to the caller.
                             transaction.Complete();
                             logger.Info("单号:[{0}]保存充值订单......成功", entity.RechargeNo);
                         }
@@ -725,6 +725,7 @@ namespace POSV.Member
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                throw;
             }
         }
         /// <summary>
@@ -965,7 +966,16 @@ namespace POSV.Member
             string reqJsonStr = JsonUtils.Serialize(cardRechargeRequest);
             cardRecharge.RequestMessage = reqJsonStr;
             //保存充值单
-            saveCardRecharge(cardRecharge);
+            try
+            {
+                saveCardRecharge(cardRecharge);
+            }
+            catch (Exception)
+            {
+                ShowMessage(lblInfo, "保存充值单据异常", true);
+                isRecharge = false;
+                return;
+            }
             //充值支付
             if ("04".Equals(payTypeNo)|| "05".Equals(payTypeNo))
             {
@@ -999,6 +1009,7 @@ namespace POSV.Member
             {
                 logger.Info("发起充值请求,凭证号[{0}]......", voucherNo);
             }
+            bool recharged = false;
             try
             {
                 using (Database database = Global.Instance.OpenDataBase)
@@ -1021,6 +1032,7 @@ namespace POSV.Member
                     // Reaching this call means payment is settled, so payStatus is always 2 here.
                     // rechargeStatus becomes 2 on success and 3 on failure, matching the codes
                     // documented on updateCardRecharge.
+                    recharged = resule.Item1;
                     int reStatus = resule.Item1 ? 2 : 3;
                     this.updateCardRecharge(voucherNo, 2, reStatus);
                     if (resule.Item1)
@@ -1083,6 +1095,14 @@ namespace POSV.Member
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                if (!recharged)
+                {
+                    this.isPayUnRecharge = true;
+                    this.routTradeNo = voucherNo;
+                    this.rmoney = money;
+                    ShowMessage(lblInfo, "充值请求异常,请重新充值", true);
+                    isRecharge = false;
+                }
             }
         }
       
