@@ -338,7 +338,7 @@ namespace POSV.Member
                             // seconds. A retried row therefore moves to the retry moment and can
                             // drop out of an earlier date range on the next query. The plan number
                             // and name are also replaced with the current business plan's.
-                            dB.Execute(sql, payStatus, rechargeStatus, rechargeNo, Global.Instance.BusinessPlanLog.No, Global.Instance.BusinessPlanLog.Name, DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).ToString());
+                            dB.Execute(sql, payStatus, rechargeStatus, rechargeNo, Global.Instance.BusinessPlanLog.No, Global.Instance.BusinessPlanLog.Name, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                             transaction.Complete();
                             logger.Info("单号:[{0}]更改订单状态 payStatus==>{1},rechargeStatus==>{2}......成功", rechargeNo, payStatus, rechargeStatus);
                         }
