@@ -169,6 +169,7 @@ namespace POSV.Member
                 checkBoxX1.CheckState = CheckState.Checked;
                 List<MemberCard> list = new List<MemberCard>();
                 cardListTable.PrimaryGrid.DataSource = list;
+                cardNo = null;
                 ShowMessage(lblInfo, result.Item2, false);
                 return;
             }
@@ -299,6 +300,7 @@ namespace POSV.Member
                     checkBoxX1.CheckState = CheckState.Checked;
                     List<MemberCard> list = new List<MemberCard>();
                     cardListTable.PrimaryGrid.DataSource = list;
+                    cardNo = null;
                     ShowMessage(lblInfo, result.Item2, true);
                     return isSuccess;
                 }
