@@ -416,7 +416,7 @@ namespace POSV.Member
             this.buttonX1.BackColor = System.Drawing.Color.Chocolate;
             this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
             this.buttonX1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.buttonX1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonX1.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonX1.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.buttonX1.HotTrackingStyle = DevComponents.DotNetBar.eHotTrackingStyle.Image;
             this.buttonX1.Location = new System.Drawing.Point(473, 5);
