@@ -825,7 +825,7 @@ namespace POSV.Member
                             // Only the part after the first '_' is matched against busNo, as
                             // SaveSaleTickt stores it that way: "A_123" looks up busNo "123". An
                             // order number without '_' throws here; the catch below logs it, and
-                            // the sale still goes ahead.
+                            // no sale is made.
                             POSV.Entity.CardSale sale = db.FirstOrDefault<POSV.Entity.CardSale>(sql, orderNo.Split(new char[] { '_' })[1]);
                             // A local sale with this busNo means the card was already sold for
                             // this payment. Only the ticket is marked paid, and the method returns
@@ -851,9 +851,11 @@ namespace POSV.Member
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                ShowToastNotify(this, "本地销售记录查询异常,请稍后重试");
+                return;
             }
-            // This line is reached when no local sale exists, and also when the lookup above
-            // threw. Every provider query reaches it only on a confirmed successful payment.
+            // This line is reached only when no local sale exists. Every provider query reaches
+            // it only on a confirmed successful payment.
             this.DoSale(orderNo, PayMoney);
 
         }
@@ -958,8 +960,8 @@ namespace POSV.Member
             {
                 // The ticket status update and the sale and pay rows are written in one
                 // transaction, so a failure leaves the ticket unpaid and no sale row behind. A
-                // failure is only logged; printing and the result dialog below still run, because
-                // the card server has already accepted the sale.
+                // failure is logged and shown to the cashier; printing and the result dialog below
+                // still run, because the card server has already accepted the sale.
                 lock (Global.Instance.SyncLock)
                 {
                     using (var db = Global.Instance.OpenDataBase)
@@ -988,6 +990,7 @@ namespace POSV.Member
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                ShowToastNotify(this, string.Format("礼品卡已销售成功,但本地订单[{0}]保存失败,请勿重复核销", this.outTradeNo));
             }
             ShowToastNotify(this, "开始打印");
             //打印票据
