@@ -114,9 +114,8 @@ namespace POSV.Member
             Tuple<DateTime, DateTime> date = DateTimeUtils.CalculateBusinessPlanDate((ReportQuickDate)Enum.Parse(typeof(ReportQuickDate), tab), this.startPicker.Value, this.endPicker.Value);
             this.startPicker.Value = date.Item1;
             this.endPicker.Value = date.Item2;
-            // The pager's current page is kept, not reset to the first page, when the date range
-            // changes.
-            int pageIndex = pagerControl1.CurrentPage;
+            // The query starts again from the first page when the date range changes.
+            int pageIndex = 1;
             int rowsPerpage = pagerControl1.RowsPerPage;
             MemberHistoryRecord(pageIndex, rowsPerpage);
         }
@@ -168,7 +167,7 @@ namespace POSV.Member
              // the radio button.
              txtInput.Focus();
             txtInput.SelectAll();
-            int pageIndex = pagerControl1.CurrentPage;
+            int pageIndex = 1;
             int rowsPerpage = pagerControl1.RowsPerPage;
              MemberHistoryRecord(pageIndex, rowsPerpage);
          
