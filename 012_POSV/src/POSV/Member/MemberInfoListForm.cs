@@ -175,9 +175,9 @@ namespace POSV.Member
                 property = string.Empty;
                 keyword = string.Empty;
             }
-            // A new search asks for the page the pager already shows rather than page 1; the
-            // reply's page number then replaces it.
-            var currentPage = pagerControl1.CurrentPage;
+            // A new search always asks for page 1; the reply's page number then replaces the
+            // pager's.
+            var currentPage = 1;
             var pageSize = pagerControl1.RowsPerPage;
 
             MemberInfoList(currentPage, pageSize);
