@@ -54,7 +54,7 @@ namespace POSV.PayApi
 							string item3 = weixinInfo.Item3;
 							string item4 = weixinInfo.Item4;
 							string item5 = weixinInfo.Item5;
-							WxPayV3OrderRefundRequestData inputObj = new WxPayV3OrderRefundRequestData(item, item2, item3, item4, text, null, tradeNo, refundNo, text2, text3, "SNY", reason, null);
+							WxPayV3OrderRefundRequestData inputObj = new WxPayV3OrderRefundRequestData(item, item2, item3, item4, text, null, tradeNo, refundNo, text2, text3, "CNY", reason, null);
 							X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(item5), item2);
 							OrderRefundResult orderRefundResult = WxPayV3.OrderRefund(inputObj, cert);
 							WeixinApi.logger.Info("订单[{0}]微信退款请求结果:{1}", tradeNo, JsonUtils.Serialize(orderRefundResult));
