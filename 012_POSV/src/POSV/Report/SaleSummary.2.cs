@@ -604,10 +604,10 @@ namespace POSV.Report
 
                     foreach (SelectProductType item in treedates)
                     {
-                        // A null or empty selection checks every entry. Otherwise this is a
-                        // substring test on the raw string, so an entry is checked whenever its id
-                        // text appears anywhere in selectIds.
-                        if (selectIds == null || "".Equals(selectIds) || selectIds.Contains(item.Id))
+                        // A null or empty selection checks every entry. Otherwise an entry is
+                        // checked only when its id equals one of the comma separated ids in
+                        // selectIds.
+                        if (selectIds == null || "".Equals(selectIds) || selectIds.Split(',').Select(s => s.Trim()).Contains(item.Id))
                         {
                             item.IsChecked = true;
                         }
