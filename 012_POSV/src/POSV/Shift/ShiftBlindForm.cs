@@ -30,6 +30,8 @@ namespace POSV.Shift
     {
         private HandOverTicket handOverTicket = null;
 
+        private bool handOverSaveFailed = false;
+
         public ShiftBlindForm()
         {
             InitializeComponent();
@@ -52,6 +54,14 @@ namespace POSV.Shift
 
             //加载员工数据
             this.handOverTicket = loadData();
+            if (this.handOverTicket == null)
+            {
+                Form errorForm = new DialogForm("交班", "加载交班数据失败", MessageBoxIcon.Warning, MessageBoxButtons.OK);
+                errorForm.TopLevel = true;
+                errorForm.ShowDialog();
+                this.OnCloseTouchClick(this, e);
+                return;
+            }
             //交班收银方式汇总
             List<HandOverDetail> list = getHandOverDetail();
             // Every pay mode starts with its handed amount equal to its summed amount.
@@ -1090,6 +1100,7 @@ namespace POSV.Shift
 
         public void saveHandOver(HandOverTicket entity)
         {
+            handOverSaveFailed = false;
             try
             {
                 // Holds Global.Instance.SyncLock for the whole write, so no other holder of that
@@ -1135,9 +1146,10 @@ namespace POSV.Shift
             }
             catch (Exception ex)
             {
-                // The error is only logged, so ButtonOk_Click carries on to queue, print and
-                // restart either way.
+                // The error is logged and flagged, so ButtonOk_Click stops before it queues,
+                // prints and restarts.
                 LOGGER.Error(ex);
+                handOverSaveFailed = true;
             }
         }
 
@@ -1236,9 +1248,13 @@ namespace POSV.Shift
                     }
                 }
 
-                // Saved before the upload record is queued, and each save logs and swallows its
-                // own errors.
+                // Saved before the upload record is queued, and each save logs its own errors.
                 this.saveHandOver(this.handOverTicket);
+                if (this.handOverSaveFailed)
+                {
+                    ShowToastNotify(this, "交班数据保存失败,请重试");
+                    return;
+                }
 
                 UploadHandoverObject upload = new UploadHandoverObject();
                 upload.Id = IdWorkerUtils.Instance.NextId();
