@@ -153,7 +153,13 @@ namespace POSV.Shift
                 entity.Name = "非营业支出";
                 // The box accepts no minus sign, at most 2 decimals and 10 characters, so text
                 // like "1234.56" becomes 1234.56m.
-                entity.Money = Convert.ToDecimal(money);
+                decimal amount;
+                if (!decimal.TryParse(money, out amount))
+                {
+                    this.ShowMessage(this.lblInfo, "请输入支出金额", true);
+                    return;
+                }
+                entity.Money = amount;
                 entity.Type = 1;
                 entity.Description = itemName;
                 entity.Memo = memo;
@@ -178,7 +184,15 @@ namespace POSV.Shift
                 uploadStoreCost.SyncStatus = 0;
                 uploadStoreCost.StoreCostRevenue = entity;
                 uploadStoreCost.UploadErrors = 0;
-                saveStoreCostRevenueObject(uploadStoreCost);
+                try
+                {
+                    saveStoreCostRevenueObject(uploadStoreCost);
+                }
+                catch (Exception)
+                {
+                    this.ShowMessage(this.lblInfo, "上传数据保存失败", true);
+                    return;
+                }
                 LOGGER.Info("有需要上传的非营业数据,isHaveUpLoadFyy=true");
                 // Set only after the queue row has been saved.
                 Global.isHaveUpLoadFyy = true;
@@ -238,6 +252,7 @@ namespace POSV.Shift
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                throw;
             }
 
         }
