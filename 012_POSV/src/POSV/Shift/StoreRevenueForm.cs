@@ -137,7 +137,15 @@ namespace POSV.Shift
                 entity.DeviceIp = DeviceUtils.Instance.IPAddress;
                 entity.DeviceMac = DeviceUtils.Instance.MacAddress;
                 entity.DeviceName = DeviceUtils.Instance.ComputerName;
-                saveStoreCost(entity);
+                try
+                {
+                    saveStoreCost(entity);
+                }
+                catch (Exception)
+                {
+                    this.ShowMessage(lblInfo, "保存失败", true);
+                    return;
+                }
 
                 //重置form
                 this.moneyTextBox.Text = "";
@@ -153,7 +161,15 @@ namespace POSV.Shift
                 uploadEntity.SyncStatus = 0;
                 uploadEntity.StoreCostRevenue = entity;
                 uploadEntity.UploadErrors = 0;
-                saveStoreCostRevenueObject(uploadEntity);
+                try
+                {
+                    saveStoreCostRevenueObject(uploadEntity);
+                }
+                catch (Exception)
+                {
+                    this.ShowMessage(lblInfo, "上传数据保存失败", true);
+                    return;
+                }
 
                 //触发,定时器,上传非营业数据
                 LOGGER.Info("有需要上传的非营业数据,isHaveUpLoadFyy=true");
@@ -193,6 +209,7 @@ namespace POSV.Shift
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                throw;
             }
         }
 
@@ -217,6 +234,7 @@ namespace POSV.Shift
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                throw;
             }
         }
 
