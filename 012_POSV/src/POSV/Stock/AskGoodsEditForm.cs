@@ -525,10 +525,10 @@ namespace POSV.Stock
                 foreach (GridElement gridElement in items)
                 {
                     GridRow gridRow = gridElement as GridRow;
-                    // A picked item is skipped when any row already has the same ProductId. A
-                    // second spec of the same product is therefore not added. Loading, by
-                    // contrast, compares SpecId.
-                    if (detail.ProductId.Equals(gridRow["ProductId"].Value.ToString()))
+                    // A picked item is skipped when any row already has the same SpecId. A
+                    // second spec of the same product can therefore be added. Loading also
+                    // compares SpecId.
+                    if (detail.SpecId.Equals(gridRow["SpecId"].Value.ToString()))
                     {
                         flag = true;
                         break;
