@@ -624,6 +624,7 @@ namespace POSV.Stock
             }
             catch (Exception ex)
             {
+                detailList = new List<AskgoodsDetailResponse>();
                 ShowToastNotify(this, "要货单明细查询异常");
                 LOGGER.Error(ex, "要货单明细查询异常");
             }
