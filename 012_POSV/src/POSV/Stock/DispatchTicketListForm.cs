@@ -332,6 +332,8 @@ namespace POSV.Stock
             }
             catch (Exception ex)
             {
+                detailList = new List<DispatchTicketDetailResponse>();
+                detailListTable.PrimaryGrid.DataSource = detailList;
                 ShowToastNotify(this, "配送单明细查询异常");
                 LOGGER.Error(ex, "配送单明细查询异常");
             }
