@@ -81,7 +81,7 @@ namespace POSV.Stock
                 detail.DifferenceAmount = "0.00";//差异数量
                 detail.DifferenceMoney = "0.00";//差异金额
                 detail.ReceiveAmount = detail.DispatchAmount;
-                detail.SubtotalPrice = detail.DispatchAmount;
+                detail.SubtotalPrice = detail.Money;
             }
             this.detailListTable.PrimaryGrid.DataSource = detailList;
 
@@ -571,7 +571,6 @@ namespace POSV.Stock
             this.controlBox1.TabIndex = 5;
             this.controlBox1.CloseClick += new POSV.Component.ControlBox.EventHandler(this.OnCloseTouchClick);
             this.controlBox1.KeyboardClick += new POSV.Component.ControlBox.EventHandler(this.OnControlBoxKeyboardClick);
-            this.controlBox1.Click += new System.EventHandler(this.btn_exit_Click);
 
             // 
             // doubleBufferPanelX1
