@@ -278,9 +278,8 @@ namespace POSV.Stock
             {
                 GoodsType = 12;
             }
-            // The query reuses the pager's current page rather than going back to page 1, so a new
-            // filter can ask for a page past its last one.
-            int currentPage = this.pagerControl1.CurrentPage;
+            // A new filter starts again from page 1, so it never asks for a page past its last one.
+            int currentPage = 1;
             int pageSize = this.pagerControl1.RowsPerPage;
             ProductStockQuery(currentPage, pageSize);
 
