@@ -34,6 +34,8 @@ namespace POSV.Stock
         private OperateType _OperateType;
         // 选中的规格
         private List<string> _ids = new List<string>();
+        // 入库单的类型名称
+        private string _typeName;
 
         public StoreStorageInAddForm(OperateType type,String id)
         {
@@ -142,6 +144,7 @@ namespace POSV.Stock
                         var reslt = res.Item1;
                         
                         this.txtBusNo.Text = reslt.No;// 单据编号
+                        this._typeName = reslt.TypeName;
                         this.boxType.Text = reslt.TypeName;
                         this.txtStatus.Text = reslt.StatusStr;
                         this.boxStorage.Text = reslt.StorageName;
@@ -207,6 +210,10 @@ namespace POSV.Stock
 
                     this.boxType.DataSource = res.Item3;
                     this.boxType.DisplayMember = "Description";
+                    if (!string.IsNullOrEmpty(this._typeName))
+                    {
+                        this.boxType.Text = this._typeName;
+                    }
                 }));
             }
             else
