@@ -95,7 +95,7 @@ namespace POSV
                 {
                     this.Invoke(new Action(() =>
                     {
-                        if (!_PicRollStatus)
+                        if (!_PicRollStatus && picRollTimer != null)
                         {
                             picRollTimer.Start();//开启图片轮播
                             _PicRollStatus = true;
@@ -589,6 +589,7 @@ namespace POSV
                         LOGGER.Error(ex, "双屏图片文件下载异常！");
                     }
 
+                    var loadedAds = new List<Bitmap>();
                     if (Directory.Exists(saveFolder))
                     {
                         foreach (String imageFile in imagePaths) //加载本次下载的文件
@@ -599,7 +600,7 @@ namespace POSV
                                 // bitmap lives, so the stream is not closed here.
                                 var fileStream = new FileStream(imageFile, FileMode.Open,
                                         FileAccess.Read);
-                                ads.Add((Bitmap)Image.FromStream(fileStream));
+                                loadedAds.Add((Bitmap)Image.FromStream(fileStream));
                             }
                             catch (Exception ex)
                             {
@@ -608,6 +609,9 @@ namespace POSV
                         }
                     }
 
+                    this.Invoke(new Action(() =>
+                    {
+                    ads = loadedAds;
                     if (ads.Count == 0)
                     {
 
@@ -618,6 +622,7 @@ namespace POSV
                     {
                         
                         int index = 0;
+                        List<Bitmap> pics = ads;
                         // Seconds to milliseconds: a setting of 5 gives 5000 ms. The setting must
                         // be at least 1, since System.Timers.Timer rejects a zero interval; the
                         // resulting exception ends in the outer catch and is only logged.
@@ -638,12 +643,12 @@ namespace POSV
                             // shown below and index then starts at 1, so with three pictures
                             // successive ticks show 1, 2, 0, 1. The wrap is checked before
                             // reading, so ads is never read at ads.Count.
-                            if (index == ads.Count)
+                            if (index == pics.Count)
                             {
                                 index = 0;//超出数组范围清零重新轮播
                             }
                             // 调用窗口的线程改变窗口界面值
-                            Bitmap image = ads[index];//赋值，匿名函数内一块使用，外部函数类型的变量直接使用
+                            Bitmap image = pics[index];//赋值，匿名函数内一块使用，外部函数类型的变量直接使用
                             this.Invoke(new Action(() =>
                             {
                                 switch (IMAGESIZEMODE)
@@ -667,6 +672,7 @@ namespace POSV
                         pictureBox1.Image = ads[0];//展示首张
                         index++;
                     }
+                    }));
                     //读取文件夹后，在清理不存在的文件
                     DirectoryInfo theFolder = new DirectoryInfo(saveFolder);
                     //遍历文件
