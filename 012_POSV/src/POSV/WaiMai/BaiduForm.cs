@@ -269,6 +269,8 @@ namespace POSV.WaiMai
             this.tableLayoutPanel1.Controls.Clear();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 BaiDuOrderHandleRequest request = new BaiDuOrderHandleRequest();
                 String startOrderDate = this.dateInputPicker.Text;
                 request.StoreId = Global.Instance.BusinessPlanLog.StoreId;
@@ -305,30 +307,34 @@ namespace POSV.WaiMai
                         // The menu badge gets the full pending count, taken before any auto-accept
                         // below.
                         sendNewView(paging.List.Count);
-
-                        // Re-read on every query, so switching auto-accept takes effect at the
-                        // next refresh without reopening the form.
-                        bool result = Global.Instance.GlobalConfigBoolValue("baidu_confirm_parameter", false);
-                        if (result && paging.List != null && paging.List.Count > 0)
-                        {
-                            foreach (var data in paging.List)
-                            {
-                                LOGGER.Info("百度外卖自动接单");
-
-                                // Orders are confirmed one at a time, 2 seconds apart. For
-                                // example, 3 pending orders take about 6 seconds. Each confirm's
-                                // own refresh finds handleQuerying still set and only shows the
-                                // querying toast.
-                                OrderOnConfirm(data.OrderBody.OrderData.OrderInfo.Order_id);
-
-                                System.Threading.Thread.Sleep(2000);
-                            }
-                        }
-
-
                     }));
+
+                    // Re-read on every query, so switching auto-accept takes effect at the
+                    // next refresh without reopening the form.
+                    bool result = Global.Instance.GlobalConfigBoolValue("baidu_confirm_parameter", false);
+                    var pending = response.Item3;
+                    if (result && pending.List != null && pending.List.Count > 0)
+                    {
+                        foreach (var data in pending.List)
+                        {
+                            LOGGER.Info("百度外卖自动接单");
+
+                            // Orders are confirmed one at a time, 2 seconds apart. For
+                            // example, 3 pending orders take about 6 seconds. Each confirm's
+                            // own refresh finds handleQuerying still set and only shows the
+                            // querying toast.
+                            string orderId = data.OrderBody.OrderData.OrderInfo.Order_id;
+                            this.Invoke(new Action(() => OrderOnConfirm(orderId)));
+
+                            System.Threading.Thread.Sleep(2000);
+                        }
+                    }
                 }
-                this.handleQuerying = false;
+                }
+                finally
+                {
+                    this.handleQuerying = false;
+                }
             });
         }
 
@@ -507,6 +513,7 @@ namespace POSV.WaiMai
                     catch (Exception ex)
                     {
                         LOGGER.Error(ex, "美团接单异常");
+                        this.ShowToastNotify(this, "百度外卖接单异常:" + ex.Message);
                     }
 
                     // Reloads whichever tab is active, so the accepted order leaves the pending
