@@ -425,6 +425,10 @@ namespace POSV.WaiMai
                     if (this._currentVisitor != null)
                     {
                         this._currentAddress = addressList[0];
+                        using (IDatabase database = Global.Instance.OpenDataBase)
+                        {
+                            this._address = database.Query<VisitorAddress>("where visitorId = @0 order by createDate desc", this._currentVisitor.Id).ToList();
+                        }
                     }
                     this.superTabControl.SelectedTab = null;
                     this._currentOperator = DeliveryOperator.外送登记;
@@ -770,6 +774,10 @@ namespace POSV.WaiMai
             {
                 // The contact name falls back to the customer name and the contact phone to the
                 // order phone, as for a new address.
+                if (this._currentAddress == null || !this.txtAddress.Text.Trim().Equals(this._currentAddress.Address))
+                {
+                    this._currentAddress = this._address.Find(x => x.Address.Equals(this.txtAddress.Text.Trim()));
+                }
                 this._currentAddress.Name = string.IsNullOrEmpty(this.txtLinker.Text.Trim()) ? this.txtCustomer.Text.Trim() : this.txtLinker.Text.Trim();
                 this._currentAddress.Telephone = string.IsNullOrEmpty(this.txtPhone.Text.Trim()) ? this.txtTelphone.Text.Trim() : this.txtPhone.Text.Trim();
                 this._address.Add(this._currentAddress);
