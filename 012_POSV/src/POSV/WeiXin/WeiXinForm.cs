@@ -695,7 +695,7 @@ namespace POSV.WeiXin
                             break;
 
                         case 1:
-                            this.DoQuery(1, this.pagerControl2.RowsPerPage);
+                            base.Invoke(new Action(() => this.DoQuery(1, this.pagerControl2.RowsPerPage)));
                             break;
                     }
                 }
@@ -987,21 +987,22 @@ namespace POSV.WeiXin
                                 this.tableLayoutPanel1.AutoScrollPosition = new Point(0, 0);
                             }
                             this.sendNewView(response.Item3.List.Count);
-                            // When auto-accept is on, every listed order is accepted in turn on
-                            // the UI thread, with a 2000 ms pause after each. For example, 5
-                            // pending orders block the form for at least 10 s plus the network and
-                            // database time. handleQuerying is still set during this loop, so the
-                            // pending-tab refresh that each OrderOnConfirm starts only shows the
-                            // busy toast.
-                            if ((Global.Instance.GlobalConfigBoolValue("weixin_confirm_parameter", false) && (response.Item3.List != null)) && (response.Item3.List.Count > 0))
-                            {
-                                foreach (WeiXinOrderListResponse pending in response.Item3.List)
-                                {
-                                    this.OrderOnConfirm(pending.TicketId);
-                                    Thread.Sleep(0x7d0);
-                                }
-                            }
                         }));
+                        // When auto-accept is on, every listed order is accepted in turn on
+                        // this background task, with a 2000 ms pause after each. For example, 5
+                        // pending orders take at least 10 s plus the network and
+                        // database time. handleQuerying is still set during this loop, so the
+                        // pending-tab refresh that each OrderOnConfirm starts only shows the
+                        // busy toast.
+                        if ((Global.Instance.GlobalConfigBoolValue("weixin_confirm_parameter", false) && (response.Item3.List != null)) && (response.Item3.List.Count > 0))
+                        {
+                            foreach (WeiXinOrderListResponse pending in response.Item3.List)
+                            {
+                                this.OrderOnConfirm(pending.TicketId);
+                                this.ConfirmOrCanceling = false;
+                                Thread.Sleep(0x7d0);
+                            }
+                        }
                     }
                     this.handleQuerying = false;
                 });
