@@ -863,7 +863,7 @@ namespace POSV
             try
             {
                 var datas = Global.Product._productList;
-                List<ProductExt> result = new List<ProductExt>();
+                List<ProductExt> result = new List<ProductExt>(datas);
                 if (!"__APT__".Equals(productType.No))
                 {
                     // This is a prefix match on the type path, so products in sub-categories are
