@@ -75,6 +75,7 @@ namespace POSV.Component
             timer.Interval = 500;
             timer.Tick += TimerQueryWeight;
             timer.Start();
+            this.FormClosed += (s, ev) => { timer.Stop(); timer.Dispose(); };
         }
 
         public WeightStatusEnum Status
