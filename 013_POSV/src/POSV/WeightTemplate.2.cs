@@ -733,7 +733,7 @@ namespace POSV
                         else
                         {
                             master.Quantity = weight;
-                            AddGridRowEx(product, master, true, null);
+                            AddGridRowEx(product, master, true, saleClear);
                         }
                     }
                     else if (weightState == WeightStatusEnum.异常)
