@@ -1161,8 +1161,8 @@ namespace POSV
                     case ModuleKeyCode.取消优惠:
                         if (Global.Instance.HasPermission(e.PermissionCode))
                         {
-                            // Only the direct-permission path clears IsUserMemberPrice before
-                            // promotions are removed.
+                            // Both the direct-permission and authorised paths clear
+                            // IsUserMemberPrice before promotions are removed.
                             this._orderObject.IsUserMemberPrice = false;
                             // The clicked menu item is passed on as the sender.
                             OrderRemovePromotion(sender);
@@ -1176,6 +1176,7 @@ namespace POSV
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
                                     {
                                         var data = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                        this._orderObject.IsUserMemberPrice = false;
                                         OrderRemovePromotion(sender);
                                     }
                                 };
