@@ -396,7 +396,7 @@ namespace POSV
 						while (enumerator4.MoveNext())
 						{
 							OrderItem current3 = enumerator4.Current;
-							List<PromotionItem> list4 = current3.Promotions.FindAll((PromotionItem x) => x.PlanNo == electronCoupon.Code);
+							List<PromotionItem> list4 = current3.Promotions == null ? null : current3.Promotions.FindAll((PromotionItem x) => x.PlanNo == electronCoupon.Code);
 							if (list4 != null && list4.Count > 0)
 							{
 								orderItem2 = current3;
