@@ -455,7 +455,7 @@ namespace POSV.OtherWaiMai
                                                 }
 
                                         }
-                                    });
+                                    }).ContinueWith(t => logger.Error(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
 
                                         }
                                     }
@@ -1197,7 +1197,7 @@ namespace POSV.OtherWaiMai
                                                 }
 
                                         }
-                                    });
+                                    }).ContinueWith(t => logger.Error(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
 
                                         }
                                     }
@@ -1524,7 +1524,7 @@ namespace POSV.OtherWaiMai
                                                 }
 
                                         }
-                                    });
+                                    }).ContinueWith(t => logger.Error(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
 
                                         }
                                     }
