@@ -173,5 +173,23 @@ namespace POSV.Tests
             Assert.Contains(lines, x => x.Contains("充值后余额") && x.TrimEnd().EndsWith("160"));
             Assert.DoesNotContain(lines, x => x.Contains("赠品") || System.Text.RegularExpressions.Regex.IsMatch(x, "@.+@"));
         }
+
+        [Fact]
+        public void TheRechargeQuerySlipOfARechargeWithTwoGiftsAndTwoCouponsIsBuilt()
+        {
+            // As CardRechargeLogForm reprints a recharge, with what the recharge query answers.
+            TestPos.OnShift();
+            var args = CardHelper.BuilderRechargeQueryVariable(new CardRechargeRequest { PayType = "现金" }, new CardRechargeQueryResponse
+            {
+                CardNo = Wang, PreAmount = 50, ChargeAmount = 100, GiftAmount = 10, AftAmount = 160,
+                Gifts = new List<CardRechargeQuerGift> { new CardRechargeQuerGift { No = "G1", Name = "毛巾", Num = 1 }, new CardRechargeQuerGift { No = "G2", Name = "水杯", Num = 1 } },
+                Coupons = new List<CardRechargeQueryCoupon> { new CardRechargeQueryCoupon { Title = "5元券" }, new CardRechargeQueryCoupon { Title = "8元券" } }
+            });
+            var printer = CardHelper.GetTicketPrinterObject(true, false);
+            var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template", "cardPrinter", "会员卡充值_通用模版_" + printer.PageWidth + ".designer");
+            var lines = JSON.Deserialize<DesignerSurface>(File.ReadAllText(file)).Parse(args).Parse(printer, args).Select(x => x.Content.ToString()).ToList();
+            Assert.Contains(lines, x => x.Contains("充值后余额") && x.TrimEnd().EndsWith("160"));
+            Assert.Contains(lines, x => x.Contains("水杯"));
+        }
     }
 }
