@@ -169,6 +169,21 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void AWeChatOrderPaidTwoWaysHasItsDeliveryFeeTakenOffOnce()
+        {
+            var ticketId = (string)_cloud.Place("weixin")["data"]["ticketId"];
+            var response = WeiXinOrderUtils.WeiXinOrder(new WeiXinOrderRequest { StoreId = StoreId, TicketId = ticketId }).Item3.Data;
+            // 10 of the total is paid a second way; the delivery fee 5 comes off once
+            response.Pays[0].Paid -= 10m;
+            response.Pays.Add(new WeiXinOrderPays { PayMode = "04", Paid = 10m, VoucherNo = ticketId + "-2" });
+
+            var order = OtherWaiMaiApi.getOrderLocalWeiXin(response);
+            Assert.Equal(5m, response.DistributionFee);
+            Assert.Equal(2, order.Pays.Count);
+            Assert.Equal(response.Paid - response.DistributionFee, order.Pays.Sum(p => p.PaidAmount));
+        }
+
+        [Fact]
         public void ARefusedOrderCannotBeConfirmedAndAnAgreedRefundCannotBeRefused()
         {
             var refused = (string)_cloud.Place("meituan")["data"]["orderId"];
