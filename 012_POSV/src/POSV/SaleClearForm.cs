@@ -86,8 +86,8 @@ namespace POSV {
             ProductType productType = e.Data;
             try {
                 List<ProductExt> tmpProductList = Global.Product._productList;
-                List<ProductExt> productList = new List<ProductExt>();
-                // The "__APT__" entry binds an empty list. Any other category matches by TypePath
+                List<ProductExt> productList = new List<ProductExt>(tmpProductList);
+                // The "__APT__" entry binds all products. Any other category matches by TypePath
                 // prefix, so products in its subcategories are included.
                 if (!"__APT__".Equals(productType.No)) {
                     productList = tmpProductList.FindAll(x => !String.IsNullOrEmpty(x.TypePath) && x.TypePath.StartsWith(productType.Path));
