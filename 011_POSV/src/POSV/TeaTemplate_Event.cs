@@ -1236,6 +1236,7 @@ namespace POSV
                                         if (args.Data is Tuple<decimal, decimal, List<string>, Worker>)
                                         {
                                             Tuple<decimal, decimal, List<string>, Worker> tuple = args.Data as Tuple<decimal, decimal, List<string>, Worker>;
+                                            _orderObject.IsUserMemberPrice = false;
                                             OrderRemovePromotion(sender);
                                         }
                                     }
