@@ -78,8 +78,8 @@ namespace POSV
                     return;
                 }
 
-                // This is read before any member is attached and recalculated below. The Discount
-                // case works from this figure.
+                // This is read before any member is attached and read again after the recalculation
+                // below. The Discount case works from the second figure.
                 decimal amount = PromotionUtils.GetValidPromItemsAmount(_orderObject);
                 // With no member on the order, the coupon's owner is looked up by mebId and
                 // attached. The first card in the list becomes the current card.
@@ -158,6 +158,7 @@ namespace POSV
                     }
                 }
                 decimal the_amount= PromotionUtils.GetValidPromItemsByCoupon(_orderObject, eCoupon.CardType);
+                amount = PromotionUtils.GetValidPromItemsAmount(_orderObject);
                 // LeastCost is in cents: 3000 means 30.00. It is compared with the amount this
                 // coupon type may discount, not the order total.
                 if (eCoupon.LeastCost > 0)
