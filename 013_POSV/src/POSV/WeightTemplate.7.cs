@@ -61,8 +61,8 @@ namespace POSV
 					form.ShowDialog(this);
 					return;
 				}
-				// Taken before any member lookup, so this amount reflects the order before member
-				// pricing is recalculated.
+				// Taken before any member lookup and again after member pricing is recalculated;
+				// the second figure is the base for a discount coupon.
 				decimal validPromItemsAmount = PromotionUtils.GetValidPromItemsAmount(this._orderObject);
 				// A coupon used with no member on the order loads its owner as the member, so the
 				// coupon and member stay consistent.
@@ -137,6 +137,7 @@ namespace POSV
 					return;
 				}
 				decimal validPromItemsByCoupon = PromotionUtils.GetValidPromItemsByCoupon(this._orderObject, electronCoupon.CardType);
+				validPromItemsAmount = PromotionUtils.GetValidPromItemsAmount(this._orderObject);
 				if (electronCoupon.LeastCost > 0)
 				{
 					// LeastCost is in fen, so 10000 requires at least 100.00 of items that this
@@ -419,7 +420,7 @@ namespace POSV
 				// promotion and no balance is dropped from the order, and member promotions go
 				// with them.
 				string text2 = Global.Instance.GlobalConfigStringValue("CashierCardPaySkipNoMoney", "0");
-				if (!BusinessUtils.Instance.HavMemberPromotionCoup(this._orderObject) && this._orderObject.Member.CurrentCard.AvailableAmount <= 0m && "1".Equals(text2))
+				if (!BusinessUtils.Instance.HavMemberPromotionCoup(this._orderObject) && this._orderObject.Member != null && this._orderObject.Member.CurrentCard.AvailableAmount <= 0m && "1".Equals(text2))
 				{
 					this._orderObject.Member = null;
 					this.lblMemberCardNo.Text = string.Format(this.lblMemberCardNo.Tag.ToString(), string.Empty);
