@@ -246,20 +246,31 @@ namespace POSV
                         var sp = new SerialPort();
                         sp.PortName = item.Port;
                         sp.BaudRate = item.Baud;
+                        var pending = new List<byte>();
                         // This handler runs on a secondary thread, so the window change below goes
                         // through Invoke.
                         SerialDataReceivedEventHandler received = (o, args) =>
                         {
                             LOGGER.Error("串口接收数据....");
                             var isError = false;
+                            var unfinished = false;
                             var bytes = sp.BytesToRead;
                             var readBuffer = new byte[bytes];
                             try
                             {
                                 sp.Read(readBuffer, 0, bytes);
+                                // A frame can arrive split across several reads: an unfinished one
+                                // (fewer than 6 + length bytes, and for a call no carriage return
+                                // yet) is kept and joined with the next read before it is parsed.
+                                pending.AddRange(readBuffer);
+                                readBuffer = pending.ToArray();
+                                bytes = readBuffer.Length;
+                                unfinished = new byte[] { 0xff, 0x55, 0xaa, 0x00 }.Take(bytes).SequenceEqual(readBuffer.Take(4))
+                                    && !(bytes >= 6 && (bytes >= 6 + readBuffer[4] || readBuffer[5] == 0xA0 && bytes > 8 && Array.IndexOf(readBuffer, (byte)13, 8) >= 0));
+                                if (!unfinished) pending.Clear();
                                 // The return still runs the finally block, so the frame is parsed
-                                // there whenever Read did not throw. After a read error nothing is
-                                // parsed.
+                                // there whenever Read did not throw and the frame is whole. After a
+                                // read error nothing is parsed.
                                 return;
                             }
                             catch (Exception e)
@@ -269,7 +280,7 @@ namespace POSV
                             }
                             finally
                             {
-                                if (!isError)
+                                if (!isError && !unfinished)
                                 {
                                     var strText = BitConverter.ToString(readBuffer);
                                     LOGGER.Info("Received Data<{0}>:{1} ", readBuffer.Length, strText);
@@ -721,8 +732,8 @@ namespace POSV
             try
             {
                 var productList = Global.Product._productList;
-                var list = new List<ProductExt>();
-                // The "__APT__" category binds an empty list. Other categories match by TypePath
+                var list = new List<ProductExt>(productList);
+                // The "__APT__" category binds all products. Other categories match by TypePath
                 // prefix, so sub-categories are included: Path "01" also matches "0102". Products
                 // with no TypePath never match.
                 if (!"__APT__".Equals(productType.No))
