@@ -319,10 +319,12 @@ namespace POSV
                         System.IO.Ports.SerialPort sp = new System.IO.Ports.SerialPort();
                         sp.PortName = param.Port;
                         sp.BaudRate = param.Baud;
+                        List<byte> pending = new List<byte>();
                         SerialDataReceivedEventHandler received = new SerialDataReceivedEventHandler((object o, SerialDataReceivedEventArgs args) =>
                         {
                             LOGGER.Error("串口接收数据....");
                             bool d = false;
+                            bool unfinished = false;
                             // The buffer is sized from the bytes available at this moment. If none
                             // are available, the buffer is empty and fails the header check below.
                             int i = sp.BytesToRead;//若不加判断，则读取出错。
@@ -330,6 +332,15 @@ namespace POSV
                             try
                             {
                                 sp.Read(buffer, 0, i);
+                                // A frame can arrive split across several reads: an unfinished one
+                                // (fewer than 6 + length bytes, and for a call no 0x0D yet) is kept
+                                // and joined with the next read before it is parsed.
+                                pending.AddRange(buffer);
+                                buffer = pending.ToArray();
+                                i = buffer.Length;
+                                unfinished = new byte[] { 0xFF, 0x55, 0xAA, 0x00 }.Take(i).SequenceEqual(buffer.Take(4))
+                                    && !(i >= 6 && (i >= 6 + buffer[4] || buffer[5] == 0xA0 && i > 8 && Array.IndexOf(buffer, (byte)0x0D, 8) >= 0));
+                                if (!unfinished) pending.Clear();
                             }
                             catch (Exception exp)
                             {
@@ -341,7 +352,7 @@ namespace POSV
                             }
                             finally
                             {
-                                if(!d)
+                                if(!d && !unfinished)
                                 {
                                     string rec = BitConverter.ToString(buffer);
                                     LOGGER.Info("Received Data<{0}>:{1} ", buffer.Length,rec);
