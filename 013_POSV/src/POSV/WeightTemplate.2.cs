@@ -714,7 +714,7 @@ namespace POSV
                 if (Global.Instance.GlobalConfigBoolValue(CashierParamEnum.CashierWieghtModeProduct.ToString(), false))
                 {
                     var weightDishForm = new POSV.Component.WeightDishShowForm(weightShowControl1, product, master);
-                    weightDishForm.WeightOKClick += this.OnWeightOKClick;
+                    weightDishForm.WeightOKClick += (o, args) => this.OnWeightOKClick(o, args, saleClear);
                     TransparentForm weightDishDialog = new TransparentForm(this, weightDishForm);
                     weightDishDialog.Show(this);
                 }

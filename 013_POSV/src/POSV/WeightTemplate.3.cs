@@ -21,7 +21,7 @@ namespace POSV
     /// </summary>  
     public partial class WeightTemplate : BaseForm
     {
-        private void OnWeightOKClick(object sender, NotifyEventArgs e)
+        private void OnWeightOKClick(object sender, NotifyEventArgs e, SaleClear saleClear)
         {
             var tuple = e.Data as Tuple<ProductExt, OrderItem, decimal>;
             var product = tuple.Item1;
@@ -33,7 +33,7 @@ namespace POSV
                 return;
             }
             masterItem.Quantity = weight;
-            AddGridRowEx(product, masterItem, true);
+            AddGridRowEx(product, masterItem, true, saleClear);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace POSV
             quantityForm.CancelButtonClick += (o, args) => { };
             quantityForm.AcceptButtonClick += (o, args) =>
             {
-                AddGridRowEx(product, master, true);
+                AddGridRowEx(product, master, true, saleClear);
             };
             var frm = new TransparentForm(this, quantityForm);
             frm.Show(this);
