@@ -76,6 +76,10 @@ namespace POSV.Tests
             Assert.True(Contains(bytes, "现金" + new string(' ', 39) + "25.00\n"));
             Assert.False(Contains(bytes, "会员:"));
             Assert.Equal(new byte[] { 0x1D, 0x56, 0x42, 0x0A }, bytes.Skip(bytes.Length - 4));
+
+            // A job the serial printer cannot finish (its logo file is gone) is reported as failed.
+            var logo = new List<PrintContent> { new PrintContent { Format = RowFormat.Bitmap, BitmapFile = Path.Combine(_dir, "logo.bmp") } };
+            Assert.False(PrinterUtils.PrintContent(printer, logo).Item1);
         }
 
         [Fact]
