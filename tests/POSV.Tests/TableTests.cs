@@ -113,6 +113,12 @@ namespace POSV.Tests
                 Assert.True(dishes.Visible);
                 Assert.Equal(Free, dishes.Table.Id);
                 Assert.Equal("A1桌 3人", Find<Control>(dishes, "leftContainer").Text);
+
+                // The status filter 空闲 also lists a table whose ext row holds the free status 0.
+                using (var db = Global.Instance.OpenDataBase) db.Insert(new TableExt { Id = "e2", TableId = Other, TableStatus = TableStatus.空闲 });
+                var free = attributes.Controls.Find("leftPanel", true)[0].Controls.OfType<TouchLabelX>().Single(x => Convert.ToInt32(x.Tag) == (int)TableStatus.空闲);
+                Call(free, typeof(Control), "OnClick", EventArgs.Empty);
+                Until(() => Tile(tables, Free) == null && Tile(tables, Other) != null);
             }
         }
     }
