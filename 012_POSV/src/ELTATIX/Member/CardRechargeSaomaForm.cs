@@ -142,10 +142,9 @@ namespace POSV.Member
         }
         private void OnKeyboardBefore(object sender, BillKeyboardEventArgs e)
         {
-            // Both are cleared first so that a rejected code cannot leave the previous scan's mode
-            // and verification in place for the accept step.
+            // Verification is cleared first so that a rejected code cannot pass the accept step.
+            // The poll reads CurrentPayMode on each tick, so it is replaced only by a matched mode.
             this.PaymentVerify = false;
-            this.CurrentPayMode = null;
             // A zero or negative amount is refused before the code is even read.
             if (PayMoney > 0)
             {
@@ -159,15 +158,16 @@ namespace POSV.Member
                 }
 
                 ///获取此支付码对应的支付方式
-                this.CurrentPayMode = RechargeSaomaUtils.GetPayMode(payCode).Item3;
+                PayMode payMode = RechargeSaomaUtils.GetPayMode(payCode).Item3;
                 // GetPayMode gives no mode for codes it does not recognise. Accept then does
                 // nothing, because PaymentVerify stays false.
-                if (CurrentPayMode == null)
+                if (payMode == null)
                 {
                     base.ShowMessage(this.lblInfo, "支付码不合法或尚未适配...", true);
                     this.PaymentVerify = false;
                     return;
                 }
+                this.CurrentPayMode = payMode;
                 base.ShowMessage(this.lblInfo, "扫描" + CurrentPayMode.Name + "付款码...", true);
                 // VerifyInputValue is called twice with the same input. Item1 decides whether
                 // accept may proceed, and Item3 gives the channel that both the charge switch and
@@ -646,12 +646,12 @@ namespace POSV.Member
                 base.ShowMessage(this.lblInfo, "发起微信扣款请求", true);
                 PayStep2.Value = PayStep2.Maximum / 3;
                 Dictionary<string, object> body = this.CurrentPayMode.Body;
-                // These four settings are read with the indexer, unlike the ContainsKey readers
-                // elsewhere. An absent key throws and ends in the catch below, which returns true
-                // and starts polling.
+                // appid, mchid and appsecret are read with the indexer, unlike the ContainsKey
+                // readers elsewhere. An absent key throws and ends in the catch below, which
+                // returns true and starts polling.
                 String appId = body["appid"].ToString();
                 String mchId = body["mchid"].ToString();
-                String subMchId = body["submchid"].ToString();
+                String subMchId = body.ContainsKey("submchid") ? body["submchid"].ToString() : "";
                 String key = body["appsecret"].ToString();
                 base.LOGGER.Info("订单[{0}]发起微信扣款[{1}]分", this.OutTradeNo, price);
                 MicropayResult micropayResult = WxPayV3.MicroPay(new WxPayV3MicroPayRequestData(appId, mchId, subMchId, key, visitid, posid, posname, pospass, remarks, this.OutTradeNo, price, unit, userip, openid, visitno, "MD5"));
@@ -672,9 +672,9 @@ namespace POSV.Member
                         Enum.TryParse(micropayResult.err_code, out p);
                         switch (p)
                         {
-                            // SYSTEMERROR, BANKERROR and USERPAYING leave the outcome open, so
-                            // they return true and hand over to polling. Every other error code
-                            // returns false, and the cashier has to scan again.
+                            // SYSTEMERROR, BANKERROR, USERPAYING and ORDERPAID leave the outcome
+                            // open, so they return true and hand over to polling. Every other error
+                            // code returns false, and the cashier has to scan again.
                             case WxPayErrCode.SYSTEMERROR:
                                 PayStep2.Value = PayStep2.Maximum;
                                 base.ShowMessage(this.lblInfo, "网络超时,正在查询支付状态,请稍候...", true);
@@ -691,11 +691,11 @@ namespace POSV.Member
                                 result = true;
                                 break;
                             // OutTradeNo is set only in the constructor, so an order reported as
-                            // already paid cannot be charged again from this form.
+                            // already paid was paid by an earlier scan from this form.
                             case WxPayErrCode.ORDERPAID:
-                                PayStep2.Value = PayStep2.Minimum;
-                                base.ShowMessage(this.lblInfo, "订单号重复支付,请使用新订单", true);
-                                result = false;
+                                PayStep2.Value = PayStep2.Maximum;
+                                base.ShowMessage(this.lblInfo, "订单已支付,正在查询支付状态,请稍候...", true);
+                                result = true;
                                 break;
                             case WxPayErrCode.AUTHCODEEXPIRE:
                                 PayStep2.Value = PayStep2.Minimum;
