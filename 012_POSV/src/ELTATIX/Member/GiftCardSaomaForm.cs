@@ -156,10 +156,10 @@ namespace POSV.Member
 
         private void OnKeyboardBefore(object sender, BillKeyboardEventArgs e)
         {
-            // PaymentVerify and CurrentPayMode are cleared first so that a rejected code cannot
-            // leave an earlier code's verification in place.
+            // PaymentVerify is cleared first so that a rejected code cannot leave an earlier
+            // code's verification in place. The poll reads CurrentPayMode on each tick, so it is
+            // replaced only by a matched mode.
             this.PaymentVerify = false;
-            this.CurrentPayMode = null;
             // A zero or negative amount is rejected before the pay code is even read.
             if (this.PayMoney > 0)
             {
@@ -172,13 +172,14 @@ namespace POSV.Member
                 }
                 // Item3 of the lookup is the pay mode matched from the code itself. Null means no
                 // configured mode accepts this code.
-                this.CurrentPayMode = RechargeSaomaUtils.GetPayMode(payCode).Item3;
-                if (this.CurrentPayMode == null)
+                PayMode payMode = RechargeSaomaUtils.GetPayMode(payCode).Item3;
+                if (payMode == null)
                 {
                     this.ShowMessage(this.lblInfo, "支付码不合法或尚未适配...", true);
                     this.PaymentVerify = false;
                     return;
                 }
+                this.CurrentPayMode = payMode;
                 this.ShowMessage(this.lblInfo, "扫描" + this.CurrentPayMode.Name + "付款码...", true);
                 // Item1 is the verification verdict. Item3 is the channel used by both the accept
                 // dispatch and the timer dispatch.
@@ -780,7 +781,7 @@ namespace POSV.Member
                 var _extra_param = CurrentPayMode.Body;
                 var appid = _extra_param["appid"].ToString();
                 var mchid = _extra_param["mchid"].ToString();
-                var submchid = _extra_param["submchid"].ToString();
+                var submchid = _extra_param.ContainsKey("submchid") ? _extra_param["submchid"].ToString() : "";
                 var SignKey = _extra_param["appsecret"].ToString();
 
                 LOGGER.Info("订单[{0}]发起微信扣款[{1}]分", OutTradeNo, total_fee);
@@ -822,9 +823,9 @@ namespace POSV.Member
                                 break;
 
                             case WxPayErrCode.ORDERPAID:
-                                this.PayStep2.Value = this.PayStep2.Minimum;
-                                this.ShowMessage(this.lblInfo, "订单号重复支付,请使用新订单", true);
-                                ret = false;
+                                this.PayStep2.Value = this.PayStep2.Maximum;
+                                this.ShowMessage(this.lblInfo, "订单已支付,正在查询支付状态,请稍候...", true);
+                                ret = true;
                                 break;
 
                             case WxPayErrCode.AUTHCODEEXPIRE:
