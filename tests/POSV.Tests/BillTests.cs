@@ -139,5 +139,32 @@ namespace POSV.Tests
                 Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null);
             }
         }
+
+        // An earlier scan of the order was charged but never confirmed: the gateway answers the new scan ORDERPAID,
+        // and the bill records the payment it already holds instead of dropping it.
+        [Fact]
+        public void WeChat_scan_of_an_order_already_paid_records_the_earlier_payment()
+        {
+            Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", _pos.Url);
+            try
+            {
+                var order = Order();
+                var earlier = new WxPayAPI.WxPayV3MicroPayRequestData("wx0001", "1900001", "", "key0001", "n1", "0001", "店内消费", null, null, "0001_" + order.TradeNo, "2600", "CNY", "127.0.0.1", null, "134567890123456789", "MD5");
+                Assert.Equal("SUCCESS", WxPayAPI.WxPayV3.MicroPay(earlier).result_code);
+                _bill.RefreshUi("05", order);
+                _bill.Show();
+                ((Control)Field(PayView(Constant.HEMA_CODE), "txtPayCode")).Text = "134567890123456789";
+                Finish();
+                var watch = Stopwatch.StartNew();
+                while (_notified.Count == 0 && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var pay = Assert.Single(Assert.Single(_notified).Pays);
+                Assert.Equal("05", pay.No);
+                Assert.Equal(26m, pay.PaidAmount);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", null);
+            }
+        }
     }
 }
