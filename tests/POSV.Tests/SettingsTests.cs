@@ -117,6 +117,31 @@ namespace POSV.Tests
             }
         }
 
+        // The designer edits the 快捷区 only: saving it leaves the shortcuts of the other areas in pos_shortcut.
+        [Fact]
+        public void ShortcutSaveKeepsTheOtherAreasShortcuts()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+                db.Execute("insert into [pos_shortcut] ([id],[tenantId],[area],[parentId],[name],[keycode],[orderNo],[enable]) values ('t1','','主菜单','','主菜单','主菜单',0,1)");
+            try
+            {
+                var designer = new ShortcutControlDesigner();
+                using (var form = new Form())
+                {
+                    form.Controls.Add(designer);
+                    form.Show();
+                    Assert.True(designer.SaveChanged().Item1);
+                }
+                using (var db = Global.Instance.OpenDataBase)
+                    Assert.Equal(1, db.ExecuteScalar<int>("select count(1) from [pos_shortcut] where [id] = 't1'"));
+            }
+            finally
+            {
+                using (var db = Global.Instance.OpenDataBase)
+                    db.Execute("delete from [pos_shortcut] where [id] = 't1'");
+            }
+        }
+
         // After a successful save the caller-ID and customer-display pages compare against what they saved: nothing more to save.
         [Fact]
         public void PeripheralPagesReportNothingAfterTheirSave()
