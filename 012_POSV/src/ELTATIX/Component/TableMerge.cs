@@ -18,7 +18,7 @@ namespace POSV.Component
             }
             dataSource.RemoveAll(x => "__PREV__".Equals(x.Name) || "__NEXT__".Equals(x.Name));
             int pageSize = rows * cols;
-            int maxPage = (dataSource.Count - 1 + (pageSize - 2) - 1) / (pageSize - 2);
+            int maxPage = (dataSource.Count - 2 + (pageSize - 2) - 1) / (pageSize - 2);
             int count = 0;
             for (int i = 1; i < maxPage; i++)
             {
