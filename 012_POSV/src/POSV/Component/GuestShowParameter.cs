@@ -197,6 +197,7 @@ namespace POSV.Component
             var result = new List<Config>();
             // Before binding completes, report nothing so unloaded control values are never saved.
             if (_inited == false) return result;
+            _newValue.Clear();
 
             var isEnableGuestShow = this.enableGuestShowCom.Value == true ? "1" : "0";
             // A missing old key counts as a change, so the key gets written.
@@ -223,8 +224,8 @@ namespace POSV.Component
                 _newValue["guestShow_parameter"] = ksParam;
             }
 
-            // _newValue keeps accumulating across calls until a save succeeds and clears it. Each
-            // row gets a fresh Id.
+            // _newValue is built afresh on each call, so a value set back to the saved one is not
+            // written. Each row gets a fresh Id.
             foreach (var kvp in _newValue)
             {
                 var config = new Config();
