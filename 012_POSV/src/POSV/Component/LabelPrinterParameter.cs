@@ -255,6 +255,7 @@ namespace POSV.Component
             {
                 return configs;
             }
+            _newValue.Clear();
 
             PrinterItem oldPrinterItem = cmbCashierTicketPrinter.SelectedItem as PrinterItem;
             PrinterItem currentPrinterItem = new PrinterItem();
@@ -338,9 +339,8 @@ namespace POSV.Component
                 }
             }
 
-            // _newValue is emptied only by a successful SaveChanged. Calling this again without
-            // saving returns the earlier changes plus any new ones, so each key still appears only
-            // once.
+            // _newValue is built afresh on each call, so a value set back to the saved one is not
+            // written.
             foreach (KeyValuePair<string, string> kvp in _newValue)
             {
                 Entity.Config config = new Entity.Config();
