@@ -183,6 +183,7 @@ namespace POSV.Component
             {
                 return datas;
             }
+            _newValue.Clear();
 
             //服务中心开关以及地址端口号
             string isEnable = enableServiceCenter.Value ? "1" : "0";
@@ -222,8 +223,8 @@ namespace POSV.Component
                 }
             }
 
-            // _newValue keeps entries across calls until a successful save clears it. Each row
-            // gets a fresh Id.
+            // _newValue is built afresh on each call, so a value set back to the saved one is not
+            // written. Each row gets a fresh Id.
             foreach (KeyValuePair<string, string> keyPair in _newValue)
             {
                 Config conf = new Config();
