@@ -10,8 +10,8 @@ namespace POSV.Component
     public partial class CashierSettings : AbstractSettings
     {
         /// <summary>
-        /// Builds the cashier config entries that differ from the last loaded or saved values. The
-        /// results are kept in _newValue until a save succeeds.
+        /// Builds the cashier config entries that differ from the last loaded or saved values,
+        /// afresh in _newValue on each call.
         /// </summary>
         public override List<POSV.Entity.Config> NewChanged()
         {
@@ -23,6 +23,7 @@ namespace POSV.Component
             {
                 return configLst;
             }
+            _newValue.Clear();
 
             // The checkbox checks run in a fixed order and the last checked one wins, so
             // checkBoxX6 overrides all the others. Its Tag text becomes the stored value, and "0"
