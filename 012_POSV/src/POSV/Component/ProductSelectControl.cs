@@ -249,6 +249,8 @@ namespace POSV.Component
                     item.TitleTextColor = ColorTranslator.FromHtml(TextColor);
                     item.TileStyle.BackColor = ColorTranslator.FromHtml(BackColor1);
                     item.TileStyle.BackColor2 = ColorTranslator.FromHtml(BackColor2);
+                    item.TileStyle.BorderColor = (ProductCornerType == CornerType.圆角) ? ColorTranslator.FromHtml(BackColor1) : Color.Transparent;
+                    item.TileStyle.BorderColor2 = (ProductCornerType == CornerType.圆角) ? ColorTranslator.FromHtml(BackColor1) : Color.Transparent;
                     break;
             }
         }
