@@ -111,6 +111,28 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void Deleting_the_voucher_row_gives_the_cash_change_of_the_whole_order()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag]) values ('50030','880001','30','团购券',1,1,1)");
+            _bill.RefreshUi("30", Order());
+            _bill.Show();
+            ((TextBox)Field(PayView("30"), "txtAmount")).Text = "20";
+            Finish();
+            var bill = (POSV.Bill.BillControl)Field(_bill, "billControl");
+            ((DevComponents.DotNetBar.SuperTabControl)Field(bill, "tabPayMode")).SelectedTab = (DevComponents.DotNetBar.SuperTabItem)((IDictionary)Field(bill, "_tabs"))["01"];
+            ((TextBox)Field(PayView("01"), "txtCash")).Text = "30";
+            bill.SimulateKeyboard();
+            var order = (OrderObject)Field(_bill, "_orderObject");
+            var voucher = order.Pays.Single(x => x.No == "30");
+            ((Delegate)Field(Field(PayView("01"), "billGrid1"), "PaymentRowDeleteClick")).DynamicInvoke(null, new POSV.Bill.PaymentRowDeleteClickEventArgs(voucher.Id));
+            Finish();
+            Assert.Same(order, Assert.Single(_notified));
+            Assert.Equal(4m, order.ChangeAmount);
+            Assert.Equal(26m, Assert.Single(order.Pays).Amount);
+        }
+
+        [Fact]
         public void WeChat_scan_pays_the_order_against_the_gateway_stand_in()
         {
             Environment.SetEnvironmentVariable("POSV_PAY_GATEWAY", _pos.Url);
