@@ -140,6 +140,26 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void AnItemBargainAboveTheListPriceIsRefused()
+        {
+            var order = Order();
+            using (var form = new Form())
+            {
+                var panel = new BargainPanelEx(ModuleKeyCode.单品议价, order.Maps[0], order, "");
+                var accepted = new List<object>();
+                panel.AcceptButtonClick += (o, e) => accepted.Add(e.Data);
+                form.Controls.Add(panel);
+                form.Show();
+                Func<string, Control> field = name => (Control)typeof(BargainPanelEx).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+                field("txtBargain").Text = (order.Maps[0].Price + 8).ToString();
+                var accept = field("tableLayoutPanel").Controls.OfType<POSV.Component.TouchButtonX>().Single(x => x.Text == "确定");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(accept, new object[] { EventArgs.Empty });
+                Assert.Empty(accepted);
+                Assert.StartsWith("议价不允许高于售价", field("lblInfo").Text);
+            }
+        }
+
+        [Fact]
         public void ASoldOutLimitRefusesTheItemOnceItsRemainingQuantityIsUsed()
         {
             var order = Order();
