@@ -276,7 +276,7 @@ namespace POSV.Member
                     endPicker.Value = DateTime.Parse(startDate.AddDays(-1).ToString("yyyy-MM-dd 23:59:59"));
                     break;
             }
-            int pageNum = pagerControl1.CurrentPage;
+            int pageNum = 1;
             int pageSize = pagerControl1.RowsPerPage;
             CardConsumeHistory(pageNum, pageSize);
         }
@@ -288,7 +288,7 @@ namespace POSV.Member
                 ShowMessage(lblInfo, "请先选中要查询的卡号", false);
                 return;
             }
-            int pageNum = pagerControl1.CurrentPage;
+            int pageNum = 1;
             int pageSize = pagerControl1.RowsPerPage;
             this.CardConsumeHistory(pageNum, pageSize);
         }
