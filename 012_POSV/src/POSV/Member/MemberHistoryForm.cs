@@ -303,7 +303,7 @@ namespace POSV.Member
                 property = string.Empty;
                 keyword = string.Empty;
             }
-            int pageIndex = pagerControl1.CurrentPage;
+            int pageIndex = 1;
             int rowsPerpage = pagerControl1.RowsPerPage;
             MemberHistoryRecord(pageIndex, rowsPerpage);
 
@@ -434,7 +434,7 @@ namespace POSV.Member
                 property = string.Empty;
                 keyword = string.Empty;
             }
-            int pageIndex = pagerControl1.CurrentPage;
+            int pageIndex = 1;
             int rowsPerpage = pagerControl1.RowsPerPage;
             MemberHistoryRecord(pageIndex, rowsPerpage);
         }
