@@ -39,12 +39,11 @@ namespace POSV.Member
         }
 
         /// <summary>
-        /// Queries the page the pager is already showing, so a new search keeps the current page
-        /// number rather than going back to page 1.
+        /// Queries from page 1, so a new search never asks for a page past its last one.
         /// </summary>
         public void DoQuery()
         {
-            int pageIndex = pagerControl1.CurrentPage;
+            int pageIndex = 1;
             int pageSzie = pagerControl1.RowsPerPage;
             CouponConsumeRecordList(pageIndex, pageSzie);
         }
@@ -123,7 +122,7 @@ namespace POSV.Member
             {
                 CouponType = "GIFT";
             }
-            int pageIndex = pagerControl1.CurrentPage;
+            int pageIndex = 1;
             int pageSzie = pagerControl1.RowsPerPage;
             CouponConsumeRecordList(pageIndex, pageSzie);
         }
