@@ -138,6 +138,10 @@ namespace POSV.Member
                     PosNo = Global.Instance.Authc.PosNo,
                     WorkerNo = Global.Instance.Worker.No
                 });
+                // Cleared before the card list is bound: binding activates its first row, which
+                // picks that card.
+                this.cardNo = null;
+                historyListTable.PrimaryGrid.DataSource = new List<CardAmountChangeResponse>();
                 if (result.Item1)
                 {
                     success = true;
@@ -210,8 +214,7 @@ namespace POSV.Member
                 // the designer breaks this lookup.
                 this.cardNo = row.Cells["cardNo"].Value.ToString();
             }
-            // Activating a row re-queries using the pager's current page, not page 1.
-            int page = this.pagerControl1.CurrentPage;
+            int page = 1;
             int rowsPerPage = this.pagerControl1.RowsPerPage;
             this.CardAmountChange(page, rowsPerPage);
         }
@@ -285,7 +288,7 @@ namespace POSV.Member
                 default:
                     break;
             }
-            int page = this.pagerControl1.CurrentPage;
+            int page = 1;
             int rowsPerPage = this.pagerControl1.RowsPerPage;
             this.CardAmountChange(page, rowsPerPage);
         }
@@ -296,7 +299,7 @@ namespace POSV.Member
                 ShowMessage(this.lblInfo, "请先选中要查询的卡号", false);
                 return;
             }
-            int page = this.pagerControl1.CurrentPage;
+            int page = 1;
             int rowsPerPage = this.pagerControl1.RowsPerPage;
             this.CardAmountChange(page, rowsPerPage);
 
