@@ -343,6 +343,7 @@ namespace POSV.Member
                     PosNo = Global.Instance.Authc.PosNo,
                     WorkerNo = Global.Instance.Worker.No
                 });
+                cardNo = null;
                 if (result.Item1)
                 {
                     flag = true;
