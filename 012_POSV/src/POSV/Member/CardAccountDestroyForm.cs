@@ -114,6 +114,7 @@ namespace POSV.Member {
                     PosNo = Global.Instance.Authc.PosNo,
                     WorkerNo = Global.Instance.Worker.No,
                 });
+                this.cardNo = null;
                 if (cardInfoResult.Item1) {
                     queryFlag = true;
                     this.ShowMessage(this.lblInfo, cardInfoResult.Item2, false);
