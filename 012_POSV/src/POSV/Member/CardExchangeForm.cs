@@ -180,6 +180,7 @@ namespace POSV.Member
                     PosNo = Global.Instance.Authc.PosNo,
                     WorkerNo = Global.Instance.Worker.No
                 });
+                this.oldcardNo = null;
 
                 if (responseTuple.Item1)
                 {
