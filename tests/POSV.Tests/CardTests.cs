@@ -3,12 +3,15 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
+using System.Windows.Forms;
 using POSV.Bean;
 using POSV.Bill;
 using POSV.Card;
 using POSV.Entity;
 using POSV.Helper;
+using POSV.Member;
 using POSV.Printer;
 using POSV.ShoppingCart;
 using POSV.Utils;
@@ -46,6 +49,24 @@ namespace POSV.Tests
                 TradeVoucherNo = voucher.Item3.TradeVoucherNo, TradeNo = tradeNo, TotalAmount = yuan * 100, RealAmount = yuan * 100, PayCardAmount = yuan * 100, PointFlag = 2,
                 PayInfo = new List<PayInfo> { new PayInfo { PrePayment = card.Item3.PrePayment, CardNo = cardNo, Amount = yuan * 100, IsNoPwd = password == null ? 1 : 0, Passwd = passwd } }
             });
+        }
+
+        private static Control Field(Form form, string name)
+        {
+            return (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>Shows the form, looks up Li's mobile (his card is picked), then a mobile no member has.</summary>
+        private static void PickLiThenLookUpNoOne(Form form)
+        {
+            TestPos.OnShift();
+            form.Show();
+            Application.DoEvents();
+            foreach (var mobile in new[] { "13800000001", "13800009999" })
+            {
+                Field(form, "txtInput").Text = mobile;
+                ((Button)Field(form, "buttonX1")).PerformClick();
+            }
         }
 
         // The card-pay resource, read the way Properties.Resources reads it.
@@ -125,6 +146,18 @@ namespace POSV.Tests
             Assert.Equal("密码错误", Pay(Li, 1, "654321").Item2);
             var unknown = CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "cardNo", Keyword = "8800010000009999" });
             Assert.Equal(new object[] { false, "会员卡不存在" }, new object[] { unknown.Item1, unknown.Item2 });
+        }
+
+        [Fact]
+        public void APasswordResetAfterAFailedLookupTouchesNoEarlierCard()
+        {
+            using (var form = new CardPwdResetForm())
+            {
+                PickLiThenLookUpNoOne(form);
+                Field(form, "numericTextBox2").Text = Field(form, "numericTextBox3").Text = "654321";
+                ((Button)Field(form, "buttonX2")).PerformClick();
+            }
+            Assert.True(CardUtils.CardValid(new CardValidRequest { CardNo = Li, Passwd = "123456" }).Item1);
         }
 
         [Fact]
