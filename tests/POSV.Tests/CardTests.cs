@@ -161,6 +161,19 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void AMemberUpdateAfterAFailedLookupTouchesNoEarlierCard()
+        {
+            using (var form = new CardUpdateFrom())
+            {
+                PickLiThenLookUpNoOne(form);
+                Field(form, "txtMemberName").Text = "孙八";
+                Field(form, "txtMobile").Text = "13900000008";
+                ((Button)Field(form, "buttonX2")).PerformClick();
+            }
+            Assert.Equal("李四", CardUtils.MemberInfoQuery(new MemberInfoQueryRequest { Property = "cardNo", Keyword = Li }).Item3.Name);
+        }
+
+        [Fact]
         public void OpenedCardIsFoundAndALostCardCannotPayUntilReleased()
         {
             var real = CardUtils.QueryRealCardNo("8800000003");
