@@ -125,7 +125,13 @@ namespace POSV.Shift
                 entity.Name = "非营业收入";
                 // The box accepts no negative sign and at most two decimals, so "12.5" becomes
                 // 12.5m. InputVerify only guarantees the text is not blank.
-                entity.Money = Convert.ToDecimal(money);
+                decimal amount;
+                if (!decimal.TryParse(money, out amount))
+                {
+                    this.ShowMessage(lblInfo, "请输入支出金额", true);
+                    return;
+                }
+                entity.Money = amount;
                 entity.Type = 2;
                 entity.Description = item;
                 entity.Memo = description;
