@@ -168,9 +168,15 @@ namespace POSV.Shift
                 entity.DeviceIp = DeviceUtils.Instance.IPAddress;
                 entity.DeviceMac = DeviceUtils.Instance.MacAddress;
                 entity.DeviceName = DeviceUtils.Instance.ComputerName;
-                // Errors are logged and swallowed inside, so the steps below run whether or not
-                // the row was written.
-                saveStoreCost(entity);
+                try
+                {
+                    saveStoreCost(entity);
+                }
+                catch (Exception)
+                {
+                    this.ShowMessage(this.lblInfo, "保存失败", true);
+                    return;
+                }
 
                 this.moneyTextBox.Text = "";
                 this.memoTextBox.Text = "";
@@ -230,6 +236,7 @@ namespace POSV.Shift
             catch (Exception ex)
             {
                 LOGGER.Error(ex);
+                throw;
             }
 
         }
