@@ -252,7 +252,7 @@ namespace POSV.Stock
                 this.GoodsType = 12;
             }
 
-            int pageNum = this.pagerControl1.CurrentPage;
+            int pageNum = 1;
             int pageSize = this.pagerControl1.RowsPerPage;
             ProductStockQuery(pageNum, pageSize);
         }
