@@ -583,6 +583,8 @@ namespace POSV.WaiMai
             this.tableLayoutPanel2.Controls.Clear();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 BaiDuOrderListRequest request = new BaiDuOrderListRequest();
                 String startOrderDate = this.dateInputPicker.Text;
                 request.StoreId = Global.Instance.BusinessPlanLog.StoreId;
@@ -635,7 +637,11 @@ namespace POSV.WaiMai
                         pagerControl2.RowsPerPage = paging.PageSize;
                     }));
                 }
-                this.generalQuerying = false;
+                }
+                finally
+                {
+                    this.generalQuerying = false;
+                }
             });
         }
 
