@@ -161,6 +161,8 @@ namespace POSV.WaiMai
             this.tableLayoutPanel2.Controls.Clear();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 EleMeOrderListRequest request = new EleMeOrderListRequest();
                 string dateValue = dateInputPicker.Text;
                 request.StoreId = Global.Instance.BusinessPlanLog.StoreId;
@@ -220,9 +222,13 @@ namespace POSV.WaiMai
                         this.pagerControl2.RowsPerPage = response.Item3.PageSize;
                     }));
                 }
-                // Cleared when the reply fails or after it has been shown, so later queries are
-                // not blocked.
-                generalQuerying = false;
+                }
+                finally
+                {
+                    // Cleared when the reply fails, after it has been shown or on an exception,
+                    // so later queries are not blocked.
+                    generalQuerying = false;
+                }
             });
         }
 
@@ -1238,6 +1244,8 @@ namespace POSV.WaiMai
             this.tableLayoutPanel1.Controls.Clear();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 EleMeOrderHandleRequest request = new EleMeOrderHandleRequest();
                 string dateValue = dateInputPicker.Text;
                 request.StoreId = Global.Instance.BusinessPlanLog.StoreId;
@@ -1276,7 +1284,11 @@ namespace POSV.WaiMai
                         sendNewView(response.Item3.List.Count);
                     }));
                 }
-                handleQuerying = false;
+                }
+                finally
+                {
+                    handleQuerying = false;
+                }
             });
         }
 
