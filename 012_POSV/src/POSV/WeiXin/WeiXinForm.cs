@@ -294,6 +294,8 @@ namespace POSV.WeiXin
                 this.generalQuerying = true;
                 this.tableLayoutPanel2.Controls.Clear();
                 Task.Factory.StartNew(() => {
+                    try
+                    {
                     WeiXinOrderListRequest request = new WeiXinOrderListRequest {
                         StoreId = Global.Instance.BusinessPlanLog.StoreId
                     };
@@ -346,7 +348,11 @@ namespace POSV.WeiXin
                             this.pagerControl2.RowsPerPage = response.Item3.PageSize;
                         }));
                     }
-                    this.generalQuerying = false;
+                    }
+                    finally
+                    {
+                        this.generalQuerying = false;
+                    }
                 });
             }
         }
@@ -950,6 +956,8 @@ namespace POSV.WeiXin
                 this.handleQuerying = true;
                 this.tableLayoutPanel1.Controls.Clear();
                 Task.Factory.StartNew(() => {
+                    try
+                    {
                     WeiXinOrderListRequest request = new WeiXinOrderListRequest {
                         StoreId = Global.Instance.BusinessPlanLog.StoreId
                     };
@@ -1004,7 +1012,11 @@ namespace POSV.WeiXin
                             }
                         }
                     }
-                    this.handleQuerying = false;
+                    }
+                    finally
+                    {
+                        this.handleQuerying = false;
+                    }
                 });
             }
         }
