@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar.SuperGrid;
 using POSV.Card;
 using POSV.Stock;
 using Xunit;
@@ -54,6 +55,22 @@ namespace POSV.Tests
 
                 Assert.True(form.Visible);
                 Assert.DoesNotContain(Tickets(), x => x.No == no);
+            }
+        }
+
+        [Fact]
+        public void DispatchReceiveFormSubtotalsAnUneditedLineAtItsDispatchedMoney()
+        {
+            TestPos.OnShift();
+            var ticket = new DispatchTicketResponse { Id = "D1", No = "PS01", AskGoodsNo = "Y01", Money = 125m };
+            var line = new DispatchTicketDetailResponse { ProductId = "P1", SpecId = "S1", ProductName = "牛肉", Price = "12.50", AskgoodsAmount = "10", DispatchAmount = "10", Money = "125.00" };
+            using (var form = new DispatchTicketReceiveForm(ticket, new List<DispatchTicketDetailResponse> { line }))
+            {
+                form.Show();
+                Application.DoEvents();
+                // The receipt sends each row's subtotal as it stands in the grid.
+                var row = (GridRow)((SuperGridControl)Field(form, "detailListTable")).PrimaryGrid.Rows[0];
+                Assert.Equal(125m, POSV.Utils.StringUtils.GetDecimal(row.Cells["subtotalPrice"].Value));
             }
         }
 
