@@ -235,6 +235,34 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void ADeliveryGoesToTheSavedAddressTypedNotTheNewestOne()
+        {
+            var id = IdWorkerUtils.Instance.NextId();
+            var tel = "139" + id.Substring(id.Length - 8);
+            var visitor = new Visitor { Id = id, TenantId = "880001", Name = "李女士", Tel = tel };
+            var office = new VisitorAddress { Id = IdWorkerUtils.Instance.NextId(), VisitorId = visitor.Id, Name = "李女士", Telephone = tel, Address = "科技园1栋", CreateDate = "2024-01-01 10:00:00" };
+            var home = new VisitorAddress { Id = IdWorkerUtils.Instance.NextId(), VisitorId = visitor.Id, Name = "李女士", Telephone = tel, Address = "幸福路2号", CreateDate = "2024-02-01 10:00:00" };
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Insert(visitor);
+                db.Insert(office);
+                db.Insert(home);
+            }
+            OrderDelivery delivery = null;
+            using (var form = new DeliveryForm(TestPos.Order(), tel))
+            {
+                form.AcceptButtonClick += (s, a) => delivery = a.Data as OrderDelivery;
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var address = (System.Windows.Forms.Control)typeof(DeliveryForm).GetField("txtAddress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal("幸福路2号", address.Text);
+                address.Text = "科技园1栋";
+                typeof(DeliveryForm).GetMethod("OnSubmitOrderClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(new[] { office.Id, "科技园1栋" }, new[] { delivery.AddressId, delivery.Address });
+        }
+
+        [Fact]
         public void CallerIdFrameGivesTheNumberUpToTheCarriageReturn()
         {
             var frame = new byte[] { 0xFF, 0x55, 0xAA, 0x00, 0x0E, 0xA0, 0x00, 0x00 }.Concat(Encoding.ASCII.GetBytes("13800138000\r")).ToArray();
