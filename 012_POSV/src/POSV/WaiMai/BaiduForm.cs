@@ -101,9 +101,9 @@ namespace POSV.WaiMai
                 {
                     Dictionary<string, string> obj = JsonUtils.Deserialize<Dictionary<string, string>>(message);
 
-                    if (obj.ContainsKey("baiduwaimai") && !"".Equals(obj["baiduwaimai"]))
+                    if (obj.ContainsKey("baiduwaimai") && !"".Equals(obj["baiduwaimai"]) && !this.IsDisposed && this.IsHandleCreated)
                     {
-                        this.DoHandQuery();
+                        this.BeginInvoke(new Action(this.DoHandQuery));
                     }
                 }
             }
