@@ -98,9 +98,9 @@ namespace POSV.WaiMai
                 if (e.Type == 0)
                 {
                     Dictionary<String, String> value = JsonUtils.Deserialize<Dictionary<String, String>>(receive);
-                    if (value.ContainsKey("eleme") && !"".Equals(value["eleme"]))
+                    if (value.ContainsKey("eleme") && !"".Equals(value["eleme"]) && !IsDisposed && IsHandleCreated)
                     {
-                        DoHandQuery();
+                        BeginInvoke(new Action(DoHandQuery));
                     }
                 }
             }
