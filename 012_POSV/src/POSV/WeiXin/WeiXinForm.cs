@@ -141,9 +141,9 @@ namespace POSV.WeiXin
                 if (e.Type == 1)
                 {
                     Dictionary<string, string> dictionary = JsonUtils.Deserialize<Dictionary<string, string>>(Str);
-                    if (dictionary.ContainsKey("weixin") && !"".Equals(dictionary["weixin"]))
+                    if (dictionary.ContainsKey("weixin") && !"".Equals(dictionary["weixin"]) && !base.IsDisposed && base.IsHandleCreated)
                     {
-                        this.DoHandQuery();
+                        base.BeginInvoke(new Action(this.DoHandQuery));
                     }
                 }
             }
