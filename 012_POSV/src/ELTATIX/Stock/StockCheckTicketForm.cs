@@ -256,6 +256,7 @@ namespace POSV.Stock
             }
             catch (Exception err)
             {
+                detailList = new List<StoreStockCheckTicketDetailResponse>();
                 ShowToastNotify(this, "盘点单明细查询异常");
                 LOGGER.Error(err, "盘点单明细查询异常");
             }
