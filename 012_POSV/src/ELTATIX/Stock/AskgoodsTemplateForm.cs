@@ -202,6 +202,7 @@ namespace POSV.Stock
             }
             catch (Exception ex)
             {
+                this.askgoodsDetailResponse = new List<AskgoodsTemplateDetailResponse>();
                 ShowToastNotify(this, "要货模板明细查询异常");
                 LOGGER.Error(ex, "要货模板明细查询异常");
             }
