@@ -110,11 +110,12 @@ namespace POSV.Shift
 		}
 		
 		/// <summary>
-		/// Rejects only blank or whitespace text.
+		/// Rejects text that is not a number, such as blank text or a lone decimal separator.
 		/// </summary>
 		private bool InputVerify()
 		{
-			if(string.IsNullOrEmpty(this.moneyTextBox.Text.Trim()))
+			decimal imprest;
+			if(!decimal.TryParse(this.moneyTextBox.Text.Trim(), out imprest))
 			{
 				ShowMessage(this.lblInfo, "请输入备用金额", true);
 				return false;
