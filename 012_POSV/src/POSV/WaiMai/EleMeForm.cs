@@ -1118,6 +1118,7 @@ namespace POSV.WaiMai
                     catch (Exception ex)
                     {
                         LOGGER.Error(ex, "饿了么接单异常");
+                        this.ShowToastNotify(this, "饿了么接单异常:" + ex.Message);
                     }
                     // SelectType picks which list to reload: 0 reloads pending orders, 1 reloads
                     // history from page 1.
