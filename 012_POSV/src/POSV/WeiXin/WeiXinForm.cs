@@ -379,8 +379,8 @@ namespace POSV.WeiXin
         /// Accepts the order remotely first. Only after that succeeds does it fetch the full order,
         /// convert it and save it locally in one transaction under Global.Instance.SyncLock.
         /// Printing starts only after the commit. If anything throws after the remote accept, the
-        /// error is only logged and the order stays accepted remotely. The current tab is refreshed
-        /// only when the remote accept succeeded.
+        /// error is logged and shown, and the order stays accepted remotely. The current tab is
+        /// refreshed only when the remote accept succeeded.
         /// </summary>
         public void OrderOnConfirm(string orderId)
         {
@@ -693,6 +693,7 @@ namespace POSV.WeiXin
                     catch (Exception exception)
                     {
                         base.LOGGER.Error(exception, "微信点餐接单异常");
+                        base.ShowToastNotify(this, "微信点餐接单异常:" + exception.Message);
                     }
                     switch (this.SelectType)
                     {
