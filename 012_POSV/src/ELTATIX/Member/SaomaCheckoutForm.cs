@@ -991,10 +991,9 @@ namespace POSV.Member
                             logger.Info("单号:[{0}]更改订单状态 payStatus==>{1},rechargeStatus==>{2}......开始", rechargeNo, payStatus,rechargeStatus);
                             string sql = "update pos_card_recharge set payStatus =@0 ,rechargeStatus =@1,planNo =@3,planName=@4,createDate =@5 where rechargeNo = @2";
                             // Placeholders are matched by number, not by position in the SQL, so
-                            // @2 (rechargeNo) is the third argument. Formatting and re-parsing the
-                            // time drops fractional seconds. ToString then passes a string in the
-                            // current culture's date format.
-                            db.Execute(sql, payStatus, rechargeStatus,rechargeNo, Global.Instance.BusinessPlanLog.No,Global.Instance.BusinessPlanLog.Name, DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).ToString());
+                            // @2 (rechargeNo) is the third argument. The time is passed to the
+                            // second as "yyyy-MM-dd HH:mm:ss".
+                            db.Execute(sql, payStatus, rechargeStatus,rechargeNo, Global.Instance.BusinessPlanLog.No,Global.Instance.BusinessPlanLog.Name, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                             tran.Complete();
                             logger.Info("单号:[{0}]更改订单状态 payStatus==>{1},rechargeStatus==>{2}......成功", rechargeNo, payStatus, rechargeStatus);
                         }
