@@ -51,6 +51,14 @@ namespace POSV.Shift
 
             //加载交班数据
             handOverTicket = loadData();
+            if (handOverTicket == null)
+            {
+                var error = new DialogForm("交班", "加载交班数据失败", MessageBoxIcon.Warning, MessageBoxButtons.OK);
+                error.TopLevel = true;
+                error.ShowDialog();
+                OnCloseTouchClick(this, e);
+                return;
+            }
             List<HandOverDetail> details = getHandOverDetail();
             foreach (HandOverDetail d in details)
             {
