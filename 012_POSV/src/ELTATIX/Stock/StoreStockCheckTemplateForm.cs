@@ -205,6 +205,7 @@ namespace POSV.Stock
             }
             catch (Exception ex)
             {
+                detailList = new List<StockCheckTemplateDetailResponse>();
                 this.ShowToastNotify(this, "盘点模板明细查询异常");
                 LOGGER.Error(ex, "盘点模板明细查询异常");
             }
