@@ -219,6 +219,8 @@ namespace POSV.WaiMai
 					this.tableLayoutPanel2.Controls.Clear();
 					Task.Factory.StartNew(delegate()
 					{
+						try
+						{
 						MeiTuanOrderListRequest meiTuanOrderListRequest = new MeiTuanOrderListRequest();
 						string text = this.dateInputPicker.Text;
 						meiTuanOrderListRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
@@ -286,7 +288,11 @@ namespace POSV.WaiMai
 								}
 							}));
 						}
-						this.generalQuerying = false;
+						}
+						finally
+						{
+							this.generalQuerying = false;
+						}
 					});
 				}
 			}
@@ -1294,6 +1300,8 @@ namespace POSV.WaiMai
 					this.tableLayoutPanel1.Controls.Clear();
 					Task.Factory.StartNew(delegate()
 					{
+						try
+						{
 						MeiTuanOrderHandleRequest meiTuanOrderHandleRequest = new MeiTuanOrderHandleRequest();
 						string text = this.dateInputPicker.Text;
 						meiTuanOrderHandleRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
@@ -1334,35 +1342,34 @@ namespace POSV.WaiMai
 										// The badge shows the full size of the pending list. The
 										// history query counts only certain statuses.
 										this.sendNewView(tuple.Item3.List.Count);
-										// Auto-accept is read from the global config each time,
-										// not from ConfirmType. This is why cb_change_click
-										// reloads the "device" config group after saving.
-										bool value = Global.Instance.GlobalConfigBoolValue("meituan_confirm_parameter", false);
-										if (value)
-										{
-											List<MeiTuanOrderHandleResponse> list2 = tuple.Item3.List;
-											bool flag6 = list2 != null && list2.Count > 0;
-											if (flag6)
-											{
-												// Every pending order in the response is accepted in
-												// turn, with a 2 second pause between them.
-												using (List<MeiTuanOrderHandleResponse>.Enumerator enumerator = tuple.Item3.List.GetEnumerator())
-												{
-													while (enumerator.MoveNext())
-													{
-														MeiTuanOrderHandleResponse meiTuanOrderHandleResponse2 = enumerator.Current;
-														this.LOGGER.Info("美团外卖自动接单");
-														this.OrderOnConfirm(meiTuanOrderHandleResponse2.OrderId);
-														Thread.Sleep(2000);
-													}
-												}
-											}
-										}
 									}
 								}
 							}));
+							// Auto-accept is read from the global config each time,
+							// not from ConfirmType. This is why cb_change_click
+							// reloads the "device" config group after saving.
+							bool value = Global.Instance.GlobalConfigBoolValue("meituan_confirm_parameter", false);
+							List<MeiTuanOrderHandleResponse> list2 = tuple.Item3.List;
+							if (value && list2 != null && list2.Count > 0)
+							{
+								// Every pending order in the response is accepted in
+								// turn on the UI thread, with a 2 second pause on this task between them.
+								foreach (MeiTuanOrderHandleResponse meiTuanOrderHandleResponse2 in list2)
+								{
+									this.LOGGER.Info("美团外卖自动接单");
+									base.Invoke(new Action(delegate()
+									{
+										this.OrderOnConfirm(meiTuanOrderHandleResponse2.OrderId);
+									}));
+									Thread.Sleep(2000);
+								}
+							}
 						}
-						this.handleQuerying = false;
+						}
+						finally
+						{
+							this.handleQuerying = false;
+						}
 					});
 				}
 			}
