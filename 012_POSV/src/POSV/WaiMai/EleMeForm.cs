@@ -551,9 +551,12 @@ namespace POSV.WaiMai
                             System.Threading.Thread.Sleep(100);
                         }
                         LOGGER.Info("饿了么存储本地订单");
-
+                        this.ShowToastNotify(this, "补单成功");
                     }
-                    this.ShowToastNotify(this, "补单成功");
+                    else
+                    {
+                        this.ShowToastNotify(this, (response != null) ? response.Item2 : "饿了么补单异常");
+                    }
                 }
                 catch (Exception ex)
                 {
