@@ -1,4 +1,4 @@
-using POSV1.Component;
+using POSV.Component;
 
 namespace POSV
 {
@@ -45,7 +45,7 @@ namespace POSV
             this.ButtonOK = new DevComponents.DotNetBar.ButtonX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
             this.line1 = new DevComponents.DotNetBar.Controls.Line();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX3 = new POSV.Component.TouchButtonX();
@@ -862,7 +862,7 @@ namespace POSV
         private DevComponents.DotNetBar.ButtonX ButtonOK;
         private DevComponents.DotNetBar.LabelX lblInfo;
         private DevComponents.DotNetBar.Controls.Line line1;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX1;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX3;

@@ -27,7 +27,7 @@ namespace POSV.Forms {
         private void InitializeComponent() {
             this.controlBoxExt = new POSV.Component.ControlBoxExt();
             this.leftPanel = new POSV.Component.DoubleBufferPanelX();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();
@@ -816,7 +816,7 @@ namespace POSV.Forms {
         private POSV.Component.NormalTextBox txtServicer;
         private DevComponents.DotNetBar.ButtonX ButtonOpenTable;
         private DevComponents.DotNetBar.ButtonX ButtonAccept;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private TouchButtonX touchButtonX1;
         private TouchButtonX touchButtonX2;
         private TouchButtonX touchButtonX7;

@@ -31,7 +31,7 @@ namespace POSV
             this.mainPanel = new POSV.Component.DoubleBufferPanelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
             this.txtPasswd = new POSV.Component.NumericTextBox();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();
             this.touchButtonX12 = new POSV.Component.TouchButtonX();
@@ -645,7 +645,7 @@ namespace POSV
         private POSV.Component.StylishAnalogClock stylishAnalogClock1;
         private DevComponents.DotNetBar.LabelX lblInfo;
         private POSV.Component.NumericTextBox txtPasswd;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX7;
         private POSV.Component.TouchButtonX touchButtonX12;

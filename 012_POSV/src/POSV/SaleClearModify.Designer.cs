@@ -41,7 +41,7 @@ namespace POSV
             this.labelX7 = new DevComponents.DotNetBar.LabelX();
             this.line3 = new DevComponents.DotNetBar.Controls.Line();
             this.chkStopFlag = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();
             this.touchButtonX12 = new POSV.Component.TouchButtonX();
@@ -1073,7 +1073,7 @@ namespace POSV
         private DevComponents.DotNetBar.LabelX labelX7;
         private DevComponents.DotNetBar.Controls.Line line3;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkStopFlag;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX7;
         private POSV.Component.TouchButtonX touchButtonX12;

@@ -15,10 +15,7 @@ namespace POSV.Component
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
         }
     }
-}
 
-namespace POSV1.Component
-{
     /// <summary>
     /// 双缓冲表格布局面板
     /// </summary>

@@ -17,7 +17,7 @@ namespace POSV.Component
 
         private void InitializeComponent()
         {
-            this.doubleBufferTableLayoutPanel1 = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.doubleBufferTableLayoutPanel1 = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX3 = new POSV.Component.TouchButtonX();
@@ -545,7 +545,7 @@ namespace POSV.Component
 
         #endregion
 
-        private POSV1.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
+        private POSV.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
         private TouchButtonX touchButtonX1;
         private TouchButtonX touchButtonX2;
         private TouchButtonX touchButtonX3;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using POSV1.Component;
 
 namespace POSV.Component
 {

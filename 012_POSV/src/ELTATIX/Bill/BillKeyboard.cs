@@ -1,5 +1,4 @@
 using POSV.Component;
-using POSV1.Component;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -29,7 +29,7 @@ namespace POSV.Business
         private NumericTextBox txtQuantity;
         private SuperTabControl tabControl;
         private SuperTabControlPanel superTabControlPanel1;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private SuperTabItem tabInput;
         private SuperTabControlPanel superTabControlPanel3;
         private TouchButtonX touchButtonX2;
@@ -297,7 +297,7 @@ namespace POSV.Business
             this.txtQuantity = new POSV.Component.NumericTextBox();
             this.tabControl = new DevComponents.DotNetBar.SuperTabControl();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX15 = new POSV.Component.TouchButtonX();
             this.touchButtonX14 = new POSV.Component.TouchButtonX();
             this.touchButtonX12 = new POSV.Component.TouchButtonX();

@@ -26,7 +26,7 @@ namespace POSV.Shift
             this.numericTextBox1 = new POSV.Component.NumericTextBox();
             this.bottomPanel = new POSV.Component.DoubleBufferPanelX();
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();
             this.touchButtonX12 = new POSV.Component.TouchButtonX();
@@ -800,7 +800,7 @@ namespace POSV.Shift
         private POSV.Component.NumericTextBox numericTextBox1;
         private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.LabelX lblInfo;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX7;
         private POSV.Component.TouchButtonX touchButtonX12;

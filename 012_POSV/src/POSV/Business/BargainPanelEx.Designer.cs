@@ -1,5 +1,4 @@
 using POSV.Component;
-using POSV1.Component;
 
 namespace POSV.Business
 {
@@ -63,7 +62,7 @@ namespace POSV.Business
             this.authPanel = new POSV.Component.AuthPanelEx();
             this.tabAuthc = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX13 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();

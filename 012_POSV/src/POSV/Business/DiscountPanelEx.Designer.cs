@@ -19,7 +19,7 @@ namespace POSV.Business
             this.txtDiscount = new POSV.Component.NumericTextBox();
             this.tabControl = new DevComponents.DotNetBar.SuperTabControl();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX13 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();
@@ -813,7 +813,7 @@ namespace POSV.Business
         private DevComponents.DotNetBar.SuperTabItem tabInput;
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel2;
         private DevComponents.DotNetBar.SuperTabItem tabAuthc;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX13;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX7;

@@ -267,7 +267,7 @@ namespace POSV.Business
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.SuperTabControl tabControl;
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel1;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX13;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX7;
@@ -303,7 +303,7 @@ namespace POSV.Business
         {
             this.tabControl = new DevComponents.DotNetBar.SuperTabControl();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX13 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX7 = new POSV.Component.TouchButtonX();

@@ -529,7 +529,7 @@ namespace POSV.Business
             this.lblInfo = new DevComponents.DotNetBar.LabelX();
             this.tabCardControl = new DevComponents.DotNetBar.SuperTabControl();
             this.superTabControlPanel1 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX15 = new POSV.Component.TouchButtonX();
             this.touchButtonX14 = new POSV.Component.TouchButtonX();
             this.touchButtonX12 = new POSV.Component.TouchButtonX();
@@ -547,7 +547,7 @@ namespace POSV.Business
             this.txtCardNo = new POSV.Component.NumericTextBox();
             this.tabCardRead = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabControlPanel2 = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.doubleBufferTableLayoutPanel3 = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.doubleBufferTableLayoutPanel3 = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
             this.labelX4 = new DevComponents.DotNetBar.LabelX();
@@ -1783,7 +1783,7 @@ namespace POSV.Business
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.SuperTabControl tabCardControl;
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel1;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX15;
         private POSV.Component.TouchButtonX touchButtonX14;
         private POSV.Component.TouchButtonX touchButtonX12;
@@ -1809,7 +1809,7 @@ namespace POSV.Business
         private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.ButtonX ButtonChangeMember;
         private DevComponents.DotNetBar.LabelX lblInfo;
-        private POSV1.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel3;
+        private POSV.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel3;
         private DevComponents.DotNetBar.LabelX labelX2;
         private DevComponents.DotNetBar.LabelX labelX3;
         private DevComponents.DotNetBar.LabelX labelX4;

@@ -24,7 +24,7 @@ namespace POSV.Business
         private POSV.Component.TouchButtonX touchButtonX8;
         private POSV.Component.TouchButtonX touchButtonX9;
         private POSV.Component.TouchButtonX touchButtonX7;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX13;
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace POSV.Business
         /// </summary>
         private void InitializeComponent()
         {
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX13 = new POSV.Component.TouchButtonX();
             this.touchButtonX15 = new POSV.Component.TouchButtonX();
             this.touchButtonX14 = new POSV.Component.TouchButtonX();

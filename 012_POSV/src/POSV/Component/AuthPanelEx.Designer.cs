@@ -15,7 +15,7 @@ namespace POSV.Component
 
         private void InitializeComponent()
         {
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX2 = new TouchButtonX();
             this.touchButtonX7 = new TouchButtonX();
             this.touchButtonX12 = new TouchButtonX();
@@ -28,7 +28,7 @@ namespace POSV.Component
             this.touchButtonX1 = new TouchButtonX();
             this.touchButtonX4 = new TouchButtonX();
             this.touchButtonX5 = new TouchButtonX();
-            this.loginTableLayout = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.loginTableLayout = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.txtPasswd = new NumericTextBox();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
@@ -810,12 +810,12 @@ namespace POSV.Component
         private DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.LabelX lblInfo;
         private DoubleBufferPanelX topPanel;
-        private POSV1.Component.DoubleBufferTableLayoutPanel loginTableLayout;
+        private POSV.Component.DoubleBufferTableLayoutPanel loginTableLayout;
         private NumericTextBox txtWorkerNo;
         private NumericTextBox txtPasswd;
         private DevComponents.DotNetBar.LabelX labelX5;
         private DevComponents.DotNetBar.LabelX labelX6;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private TouchButtonX touchButtonX2;
         private TouchButtonX touchButtonX7;
         private TouchButtonX touchButtonX12;

@@ -21,7 +21,7 @@ namespace POSV.Component
         private LabelX labelX2;
         private TouchButtonX touchButtonX1;
         private NumericTextBox txtCode;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private TouchButtonX touchButtonX15;
         private TouchButtonX touchButtonX14;
         private TouchButtonX touchButtonX12;
@@ -200,7 +200,7 @@ namespace POSV.Component
             this.labelX2 = new LabelX();
             this.touchButtonX1 = new TouchButtonX();
             this.txtCode = new NumericTextBox();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX15 = new TouchButtonX();
             this.touchButtonX14 = new TouchButtonX();
             this.touchButtonX12 = new TouchButtonX();

@@ -22,7 +22,7 @@ namespace POSV.Component
             this.txtWorkerNo = new POSV.Component.NumericTextBox();
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX3 = new POSV.Component.TouchButtonX();
@@ -724,7 +724,7 @@ namespace POSV.Component
 
         private POSV.Component.DoubleBufferPanelX bottomPanel;
         private DevComponents.DotNetBar.LabelX lblInfo;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX1;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX3;

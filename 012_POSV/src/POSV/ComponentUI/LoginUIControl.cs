@@ -323,7 +323,7 @@ namespace POSV.ComponentUI
             this.txtWorkerNo = new POSV.Component.NumericTextBox();
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX3 = new POSV.Component.TouchButtonX();
@@ -1237,7 +1237,7 @@ namespace POSV.ComponentUI
         }
         #endregion
         private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX1;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX3;

@@ -37,7 +37,7 @@ namespace POSV.ComponentUI
             this.touchButtonX1 = new POSV.Component.TouchButtonX();
             this.touchButtonX2 = new POSV.Component.TouchButtonX();
             this.touchButtonX3 = new POSV.Component.TouchButtonX();
-            this.tableLayoutPanel = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.tableLayoutPanel = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.touchButtonX4 = new POSV.Component.TouchButtonX();
             this.touchButtonX11 = new POSV.Component.TouchButtonX();
             this.doubleBufferPanelX2 = new POSV.Component.DoubleBufferPanelX();
@@ -879,7 +879,7 @@ namespace POSV.ComponentUI
         private POSV.Component.TouchButtonX touchButtonX1;
         private POSV.Component.TouchButtonX touchButtonX2;
         private POSV.Component.TouchButtonX touchButtonX3;
-        private POSV1.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
+        private POSV.Component.DoubleBufferTableLayoutPanel tableLayoutPanel;
         private POSV.Component.TouchButtonX touchButtonX4;
         private POSV.Component.TouchButtonX touchButtonX11;
         private POSV.Component.DoubleBufferPanelX doubleBufferPanelX2;

@@ -342,7 +342,7 @@ namespace POSV.Member {
         private DevComponents.DotNetBar.ButtonX buttonX4;
         private DevComponents.DotNetBar.ButtonX ButtonCancel;
         private DevComponents.DotNetBar.LabelX lblInfo;
-        private POSV1.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
+        private POSV.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
         private DevComponents.DotNetBar.LabelX labelX9;
         private DevComponents.DotNetBar.LabelX labelX15;
         private DevComponents.DotNetBar.LabelX labelX8;
@@ -397,7 +397,7 @@ namespace POSV.Member {
             this.gridColumn20 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn22 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn23 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.doubleBufferTableLayoutPanel1 = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.doubleBufferTableLayoutPanel1 = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.labelX9 = new DevComponents.DotNetBar.LabelX();
             this.labelX15 = new DevComponents.DotNetBar.LabelX();
             this.labelX8 = new DevComponents.DotNetBar.LabelX();

@@ -26,7 +26,7 @@ namespace POSV.Member
             this.gridColumn23 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.doubleBufferPanelX4 = new POSV.Component.DoubleBufferPanelX();
-            this.doubleBufferTableLayoutPanel1 = new POSV1.Component.DoubleBufferTableLayoutPanel();
+            this.doubleBufferTableLayoutPanel1 = new POSV.Component.DoubleBufferTableLayoutPanel();
             this.labelX9 = new DevComponents.DotNetBar.LabelX();
             this.labelX15 = new DevComponents.DotNetBar.LabelX();
             this.labelX8 = new DevComponents.DotNetBar.LabelX();
@@ -1130,7 +1130,7 @@ namespace POSV.Member
         private DevComponents.DotNetBar.LabelX labelX5;
         private POSV.Component.NumericTextBox txtMoney;
         private DevComponents.DotNetBar.ItemPanel itemPanelTag;
-        private POSV1.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
+        private POSV.Component.DoubleBufferTableLayoutPanel doubleBufferTableLayoutPanel1;
         private DevComponents.DotNetBar.LabelX labelX9;
         private DevComponents.DotNetBar.LabelX labelX15;
         private DevComponents.DotNetBar.LabelX labelX8;

@@ -19,7 +19,6 @@ using System.Text;
 using System.Windows.Forms;
 using POSV.Component;
 using DevComponents.DotNetBar.Validator;
-using POSV1.Component;
 using DevComponents.DotNetBar.Keyboard;
 
 namespace POSV.Member
