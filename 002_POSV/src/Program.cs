@@ -104,11 +104,11 @@ namespace POSV
 
                     Global.Instance.Cats = new List<System.IO.Ports.SerialPort>();
                     var loginForm = new LoginForm();
-                    // 3 is SW_MAXIMIZE. The login window is maximised and brought to the front
+                    // The login window is maximised and brought to the front
                     // before it is shown modally.
                     if (IsWindows)
                     {
-                        ShowWindowAsync(loginForm.Handle, 3);
+                        ShowWindowAsync(loginForm.Handle, SW_MAXIMIZE);
                         SetForegroundWindow(loginForm.Handle);
                     }
                     if (DialogResult.OK == loginForm.ShowDialog())
@@ -120,13 +120,13 @@ namespace POSV
                             var fastDownloading = new FastDownloading();
                             if (DialogResult.OK == fastDownloading.ShowDialog())
                             {
-                                var rightHelper = WSSE.Instance;
+                                _ = WSSE.Instance;
                                 StartTheme();
                             }
                         }
                         else
                         {
-                            var rightHelper = WSSE.Instance;
+                            _ = WSSE.Instance;
                             StartTheme();
                         }
                     }
@@ -193,7 +193,7 @@ namespace POSV
 
                 if (IsWindows && instance != null)
                 {
-                    ShowWindowAsync(instance.MainWindowHandle, 3);
+                    ShowWindowAsync(instance.MainWindowHandle, SW_MAXIMIZE);
                     SetForegroundWindow(instance.MainWindowHandle);
                 }
             }

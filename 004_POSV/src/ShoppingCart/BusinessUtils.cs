@@ -1369,8 +1369,8 @@ namespace POSV.ShoppingCart
                     if (result)
                     {
                         // A status of 0 on a phone-delivery order, or a completed order, counts as
-                        // already settled. The cast compares the raw enum value.
-                        if ((orderObject.OrderType == OrderType.电话外卖 && (int)orderObject.OrderStatus == 0) || orderObject.OrderStatus == OrderStatus.已完成)
+                        // already settled.
+                        if ((orderObject.OrderType == OrderType.电话外卖 && orderObject.OrderStatus == OrderStatus.等待付款) || orderObject.OrderStatus == OrderStatus.已完成)
                         {
                             result = false;
                             message = "不支持的操作,交易已结账";
@@ -1919,7 +1919,7 @@ namespace POSV.ShoppingCart
 
                     if (result)
                     {
-                        if ((orderObject.OrderType == OrderType.电话外卖 && (int)orderObject.OrderStatus == 0) || orderObject.OrderStatus == OrderStatus.已完成)
+                        if ((orderObject.OrderType == OrderType.电话外卖 && orderObject.OrderStatus == OrderStatus.等待付款) || orderObject.OrderStatus == OrderStatus.已完成)
                         {
                             result = false;
                             message = "不支持的操作,交易已结账";
