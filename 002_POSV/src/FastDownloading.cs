@@ -583,7 +583,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadProductUnit.CacheName, downloadProductUnit);
                 }
@@ -630,7 +630,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadProductImage.CacheName, downloadProductImage);
                 }
@@ -870,7 +870,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadProductRatio.CacheName, downloadProductRatio);
                 }
@@ -978,7 +978,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadProductSpec.CacheName, downloadProductSpec);
                 }
@@ -1128,7 +1128,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadMakeDetailPrivate.CacheName, downloadMakeDetailPrivate);
                 }
@@ -1176,7 +1176,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadProductSuit.CacheName, downloadProductSuit);
                 }
@@ -1224,7 +1224,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadProductSuitDetail.CacheName, downloadProductSuitDetail);
                 }
@@ -1270,7 +1270,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadStoreCoupon.CacheName, downloadStoreCoupon);
                 }
@@ -1435,7 +1435,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadStoreProductCoupon.CacheName, downloadStoreProductCoupon);
                 }
@@ -1568,7 +1568,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(pDownloadVisitor.CacheName, pDownloadVisitor);
                 }
@@ -1616,7 +1616,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(pDownloadVisitorTag.CacheName, pDownloadVisitorTag);
                 }
@@ -1664,7 +1664,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(pDownloadVisitorAddress.CacheName, pDownloadVisitorAddress);
                 }
@@ -1719,7 +1719,7 @@ namespace POSV
                     }
                 }
 
-                if (isFinished && (object)error == null)
+                if (isFinished && error == null)
                 {
                     this.AddDownloadSuccess(downloadStoreTask.CacheName, downloadStoreTask);
                 }

@@ -90,7 +90,7 @@ namespace POSV.Utils
                 IRouting<Urls> routing;
                 if (!_routings.TryGetValue(type, out routing))
                 {
-                    routing = api.Routing == 1 ? (IRouting<Urls>)new RoundRobinRouting<Urls>() : new RandomRouting<Urls>();
+                    routing = api.Routing == 1 ? new RoundRobinRouting<Urls>() : new RandomRouting<Urls>();
                     _routings[type] = routing;
                 }
                 url = routing.select(type, urls);

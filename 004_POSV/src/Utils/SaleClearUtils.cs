@@ -106,8 +106,7 @@ namespace POSV.Utils
 
         public void Remove(string productId)
         {
-            SaleClear removed;
-            _maps.TryRemove(productId, out removed);
+            _maps.TryRemove(productId, out _);
         }
 
         /// <summary>读取未停用且未结束的沽清记录</summary>
