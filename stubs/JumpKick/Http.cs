@@ -49,7 +49,7 @@ namespace JumpKick.HttpLib
                     using (var response = (HttpWebResponse)request.GetResponse())
                     using (var body = response.GetResponseStream())
                     {
-                        long? total = response.ContentLength >= 0 ? response.ContentLength : (long?)null;
+                        long? total = response.ContentLength >= 0 ? response.ContentLength : null;
                         long copied = 0;
                         var buffer = new byte[8192];
                         using (var file = File.Create(part))

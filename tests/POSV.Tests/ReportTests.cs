@@ -92,7 +92,7 @@ namespace POSV.Tests
                 Assert.Equal(new[] { 20m, 12.5m, 100m }, new[] { ticket.Inmoney, ticket.Outmoney, ticket.Imprest });
                 Assert.Equal(77.5m, ticket.ShiftAmount);
                 var cash = Assert.Single(form.getHandOverDetail());
-                Assert.Equal(new[] { 2m, 70m }, new[] { (decimal)cash.Count, cash.Money });
+                Assert.Equal(new[] { 2m, 70m }, new[] { cash.Count, cash.Money });
             }
         }
 
