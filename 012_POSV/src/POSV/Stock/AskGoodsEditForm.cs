@@ -372,7 +372,7 @@ namespace POSV.Stock
             // The same ids list instance is handed to the picker, so lines already on the order
             // can be recognised there.
             SelectProductForm productForm = new SelectProductForm(this.ids, ">=10");
-            productForm.OnProductClick += Form_OnMaterialDetailClick1;
+            productForm.OnProductClick += Form_OnMaterialDetailClick;
             TransparentForm tempForm = new TransparentForm(this, productForm);
             tempForm.Show(this);
         }
@@ -380,12 +380,12 @@ namespace POSV.Stock
         private void btn_selectTemplate(object sender, EventArgs e)
         {
             AskgoodsTemplateForm productForm = new AskgoodsTemplateForm(ids);
-            productForm.OnMaterialDetailClick += Form_OnMaterialDetailClick1;
+            productForm.OnMaterialDetailClick += Form_OnMaterialDetailClick;
             TransparentForm tempForm = new TransparentForm(this, productForm);
             tempForm.Show(this);
         }
 
-        private void Form_OnMaterialDetailClick1(object sender, MaterialDetailEventArgs e)
+        private void Form_OnMaterialDetailClick(object sender, MaterialDetailEventArgs e)
         {
             AddMaterialDetail(e.Detail);
         }
