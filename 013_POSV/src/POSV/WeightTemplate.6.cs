@@ -203,7 +203,7 @@ namespace POSV
 
                     case ModuleKeyCode.支付宝扫码:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 // If ProcessAutoDeskNo returns false, the bill form is not
                                 // refreshed or shown.
@@ -228,7 +228,7 @@ namespace POSV
                                 f.Show(this);
                             };
                              
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, distcountAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -237,7 +237,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.微信扫码:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 if (!ProcessAutoDeskNo())
                                 {
@@ -253,7 +253,7 @@ namespace POSV
                                 f.Show(this);
                             };
 
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, distcountAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -263,7 +263,7 @@ namespace POSV
                         
                     case ModuleKeyCode.会员卡:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> distcountAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 if (!ProcessAutoDeskNo())
                                 {
@@ -312,7 +312,7 @@ namespace POSV
                                 }
                             };
 
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, distcountAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -321,7 +321,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.其他支付:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 if (!ProcessAutoDeskNo())
                                 {
@@ -336,7 +336,7 @@ namespace POSV
                                 f.Visible = false;
                                 f.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTableAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -345,7 +345,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.扫码支付:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 if (!ProcessAutoDeskNo())
                                 {
@@ -360,7 +360,7 @@ namespace POSV
                                 f.Visible = false;
                                 f.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTableAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -369,7 +369,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.自定义支付:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> ref1Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 if (!ProcessAutoDeskNo())
                                 {
@@ -386,7 +386,7 @@ namespace POSV
                                 f.Visible = false;
                                 f.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, ref1Action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -504,7 +504,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.饿了么:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> eleArgsAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 // Application.OpenForms is searched by form Name. A match is
                                 // reused and brought forward, so at most one instance with that
@@ -518,7 +518,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, eleArgsAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -527,7 +527,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.美团外卖:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> meiTaunNAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["MeituanForm"];
                                 if (f == null)
@@ -538,7 +538,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, meiTaunNAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -547,7 +547,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.百度外卖:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> baiduBModeAction=delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct=delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f =System.Windows.Forms.Application.OpenForms["BaiduForm"];
                                 if (f == null)
@@ -558,7 +558,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();                            
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, baiduBModeAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -567,7 +567,7 @@ namespace POSV
                         break;                        
                     case ModuleKeyCode.微信订单:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> baiduBModeAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["WeiXinForm"];
                                 if (f == null)
@@ -578,7 +578,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();                             
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, baiduBModeAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -590,7 +590,7 @@ namespace POSV
                     #region 会员操作
                     case ModuleKeyCode.会员卡开户:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTable = delegate(Tuple<decimal, decimal, List<string>, Worker> arg)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> arg)
                             {
                                 CardOpenForm c = new CardOpenForm();
 
@@ -652,7 +652,7 @@ namespace POSV
                                 tf.Show(this);
                             };
 
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTable);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -662,7 +662,7 @@ namespace POSV
 
                     case ModuleKeyCode.会员卡充值:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v2Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 // If there is no KeyData, the recharge form opens with its default
                                 // constructor. Otherwise the KeyData string is passed to it.
@@ -677,7 +677,7 @@ namespace POSV
                                     tf.Show(this);
                                 }
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v2Action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -686,12 +686,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.礼品卡销售:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v3Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new GiftCardForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v3Action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -700,12 +700,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.礼品卡销售记录:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v16action = delegate (Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate (Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new GiftCardFormTicket());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v16action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -714,12 +714,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.会员查询:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v4Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new CardMessageForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v4Action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -728,12 +728,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.修改卡密码:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v5Action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new CardEditPwdForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v5Action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -742,12 +742,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.会员退卡:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v6action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new CardAccountDestroyForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v6action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -756,12 +756,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.积分兑换:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v7action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new PointExchangeForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v7action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -770,11 +770,11 @@ namespace POSV
                         break;
                     case ModuleKeyCode.积分合并:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v8action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Console.WriteLine("这里开始替换");
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v8action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -784,12 +784,12 @@ namespace POSV
 
                     case ModuleKeyCode.门店消费查询:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v9action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this,  new CardConsumeHistoryForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v9action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -799,12 +799,12 @@ namespace POSV
 
                     case ModuleKeyCode.金额变动历史:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v10action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this,  new CardAmountChangeForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v10action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -814,12 +814,12 @@ namespace POSV
 
                     case ModuleKeyCode.积分变动历史:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v11action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new CardPointChangeForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v11action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -828,12 +828,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.会员换卡:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v13action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this ,  new CardExchangeForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v13action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -843,12 +843,12 @@ namespace POSV
 
                     case ModuleKeyCode.门店会员查询:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v14action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this,  new MemberInfoListForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v14action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -857,12 +857,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.会员日志:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v15action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this,  new MemberHistoryForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v15action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -871,12 +871,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.密码重置:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v17action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new CardPwdResetForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v17action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -885,12 +885,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.卡券核销记录:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v18action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new CouponConsumeRecordForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v18action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -899,7 +899,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.代金券:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> v12action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 // Coupon clicks from the form are routed back to this screen's
                                 // OnMemberCouponClick, which applies them to the current order.
@@ -908,7 +908,7 @@ namespace POSV
                                 TransparentForm tf = new TransparentForm(this, f);
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, v12action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -975,12 +975,12 @@ namespace POSV
                     #region 采购配送
                     case ModuleKeyCode.要货单:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> openTableAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new AskGoodsListForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openTableAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -989,7 +989,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.入库单:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> openAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["StoreStorageInListForm"];
                                 if (f == null)
@@ -1000,7 +1000,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, openAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1009,12 +1009,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.配送验收:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s3action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new DispatchTicketListForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s3action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1023,12 +1023,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.库存盘点:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s4action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this,  new StoreStockCheckForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s4action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1037,12 +1037,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.库存查询:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s5action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this,  new ProductStockForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s5action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1051,12 +1051,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.商品耗料:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s12action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new ProductStockOutSummaryForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s12action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1065,7 +1065,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.报损单:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s6action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["StoreStorageLossListForm"];
                                 if (f == null)
@@ -1076,7 +1076,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s6action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1085,7 +1085,7 @@ namespace POSV
                         break;
                     case ModuleKeyCode.耗料单:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s7action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["StoreStorageConsumeListForm"];
                                 if (f == null)
@@ -1096,7 +1096,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s7action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1105,11 +1105,11 @@ namespace POSV
                         break;
                     case ModuleKeyCode.要货账户:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s8action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
                                     Console.WriteLine("这里开始替换");
                                 };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s8action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1118,11 +1118,11 @@ namespace POSV
                         break;
                     case ModuleKeyCode.要货充值:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s9action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
                                     Console.WriteLine("这里开始替换");
                                 };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s9action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1131,11 +1131,11 @@ namespace POSV
                         break;
                     case ModuleKeyCode.账单查询:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s10action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
                                     Console.WriteLine("这里开始替换");
                                 };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s10action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1144,11 +1144,11 @@ namespace POSV
                         break;
                     case ModuleKeyCode.发票申请:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> s11action = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
                                     Console.WriteLine("这里开始替换");
                                 };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, s11action);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1504,12 +1504,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.非营业支出:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> cashCollectAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                                 {
                                     TransparentForm tf = new TransparentForm(this,  new StoreCostForm());
                                     tf.Show(this);
                                 };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, cashCollectAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1518,12 +1518,12 @@ namespace POSV
                         break;
                     case ModuleKeyCode.非营业收入:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> storeReveneAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 TransparentForm tf = new TransparentForm(this, new StoreRevenueForm());
                                 tf.Show(this);
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, storeReveneAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1540,7 +1540,7 @@ namespace POSV
                     #region 报表查询操作
                     case ModuleKeyCode.销售流水:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> saleDatailAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["SaleDetail"];
                                 if (f == null)
@@ -1551,7 +1551,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, saleDatailAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1622,7 +1622,7 @@ namespace POSV
 
                     case ModuleKeyCode.营业日报:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> dayDaleReportAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["DaySaleReport"];
                                 if (f == null)
@@ -1633,7 +1633,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, dayDaleReportAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
@@ -1771,7 +1771,7 @@ namespace POSV
 
                     case ModuleKeyCode.微信商品管理:
                         {
-                            Action<Tuple<decimal, decimal, List<string>, Worker>> b2cOrderAction = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
+                            Action<Tuple<decimal, decimal, List<string>, Worker>> authorAct = delegate(Tuple<decimal, decimal, List<string>, Worker> args)
                             {
                                 Form f = System.Windows.Forms.Application.OpenForms["WeiXinProductForm"];
                                 if (f == null)
@@ -1782,7 +1782,7 @@ namespace POSV
                                 f.BringToFront();
                                 f.Show();
                             };
-                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, b2cOrderAction);
+                            Tuple<bool, string> checkResult = AuthzUtils.Instance.CheckAuthz(this, keyCode, e.PermissionCode, _orderObject, authorAct);
                             if (!checkResult.Item1)
                             {
                                 ShowToastNotify(this, checkResult.Item2);
