@@ -20,7 +20,7 @@ namespace POSV
         private void MenuAction(object sender, int index, string keyCode, object keyData, string permissionCode)
         {
             // Read once per click. A cashier without the right is refused unless the setting is on.
-            var cashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
+            var enable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
             ModuleKeyCode moduleKeyCode;
             // The return value is ignored. An unparsable or differently cased keyCode leaves
             // default(ModuleKeyCode), and the switch then acts on whichever member has the value
@@ -34,7 +34,7 @@ namespace POSV
                         // This check is the same in each case below. The action goes on only when
                         // CashierAutoLockDisable is true, so with the default false the cashier
                         // gets the no-permission toast and nothing else happens.
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -76,7 +76,7 @@ namespace POSV
                 case ModuleKeyCode.删除单品: // 删单
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -108,7 +108,7 @@ namespace POSV
                 case ModuleKeyCode.数量:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -145,7 +145,7 @@ namespace POSV
                 case ModuleKeyCode.数量加:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -177,7 +177,7 @@ namespace POSV
                 case ModuleKeyCode.数量减:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -209,7 +209,7 @@ namespace POSV
                 case ModuleKeyCode.要求:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -246,7 +246,7 @@ namespace POSV
                 case ModuleKeyCode.规格:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -280,7 +280,7 @@ namespace POSV
                 case ModuleKeyCode.换菜:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -336,7 +336,7 @@ namespace POSV
                 case ModuleKeyCode.会员:
                     {
                         var access = true;
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -378,7 +378,7 @@ namespace POSV
                         }
                         // The giving ban is checked first. Once access is false this test
                         // short-circuits, so only one toast appears.
-                        if (access && !cashierAutoLockDisable)
+                        if (access && !enable)
                         {
                             ShowToastNotify(this, "您目前没有操作该功能的权限!");
                             access = false;
@@ -411,7 +411,7 @@ namespace POSV
                     // Unlike the cases above, no AuthDialogForm is opened here. Lacking the
                     // permission only changes the AuthOperator passed, from 输入操作 to
                     // 授权操作.
-                    if (cashierAutoLockDisable)
+                    if (enable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
@@ -430,7 +430,7 @@ namespace POSV
                 case ModuleKeyCode.单品议价: // 特价
                     // Same rule as Discount: the lock setting gates the action, and the cashier's
                     // permission only selects 输入操作 or 授权操作.
-                    if (cashierAutoLockDisable)
+                    if (enable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
