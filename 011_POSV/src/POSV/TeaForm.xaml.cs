@@ -53,7 +53,7 @@ namespace POSV
                                 // is given the current order object.
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     // The action runs only when the dialog hands back this exact
                                     // tuple type. Any other Data, including null, leaves the order
@@ -63,7 +63,7 @@ namespace POSV
                                         CleanOrderObject();
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 // Show is not modal, so MenuAction returns before the supervisor
                                 // answers. The lambdas above run later, using the sender captured
                                 // at click time.
@@ -91,14 +91,14 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
                                         RemoveOrderItem();
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -125,7 +125,7 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
@@ -135,7 +135,7 @@ namespace POSV
                                         OrderItemQuantity(sender, permissionCode, AuthOperator.授权操作, null);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -160,14 +160,14 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
                                         OrderItemQuantityPlus(sender);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -192,14 +192,14 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
                                         OrderItemQuantityMinus(sender);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -226,7 +226,7 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
@@ -236,7 +236,7 @@ namespace POSV
                                         ProcessFlavor(sender, _orderItem, permissionCode, tuple);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -261,7 +261,7 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
@@ -270,7 +270,7 @@ namespace POSV
                                         ProcessSpec(sender, _orderItem, permissionCode, tuple);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -316,7 +316,7 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
@@ -326,7 +326,7 @@ namespace POSV
                                         ProcessSuit(sender, items.ToList(), permissionCode, tuple);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -351,14 +351,14 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
                                         OrderItemMember(sender);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
@@ -393,14 +393,14 @@ namespace POSV
                             {
                                 var form = new AuthDialogForm(moduleKeyCode.ToString(), permissionCode, _orderObject);
                                 form.ExpectValidate(permissionCode);
-                                ((BaseForm)form).AcceptButtonClick += (object o, TransparentEventArgs args) =>
+                                form.AcceptButtonClick += (object o, TransparentEventArgs args) =>
                                 {
                                     if (args.Data is Tuple<decimal, decimal, List<string>, Worker> tuple)
                                     {
                                         OrderItemGive(sender);
                                     }
                                 };
-                                ((BaseForm)form).CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
+                                form.CancelButtonClick += (object o, TransparentEventArgs args) => { return; };
                                 var main = new TransparentForm(this, form);
                                 main.Show(this);
                             }
