@@ -25,7 +25,7 @@ namespace POSV
             // Every editing case below runs only for a worker with the right, or when this setting
             // (approval on missing rights) is true. Otherwise each of them shows the no-permission
             // toast and stops, except give, zero and tare, which never read it.
-            var globalCashierAutoLockDisable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
+            var enable = Global.Instance.GlobalConfigBoolValue("CashierAutoLockDisable", false) || Global.Instance.HasPermission(permissionCode);
             ModuleKeyCode parseResult;
             // The return value is ignored. If keyCode does not parse, parseResult keeps the enum's
             // zero value, and the switch takes whichever case has that value, or the default
@@ -40,7 +40,7 @@ namespace POSV
                     // it first, so only the first failing reason is shown.
                     bool clearOrderResult = true;
                     //锁屏时不能操作当前功能
-                    if (clearOrderResult && !globalCashierAutoLockDisable)
+                    if (clearOrderResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         clearOrderResult = false;
@@ -87,7 +87,7 @@ namespace POSV
                 //移除行
                 case ModuleKeyCode.删除单品:
                     bool removeOrderItemResult = true;
-                    if (removeOrderItemResult && !globalCashierAutoLockDisable)
+                    if (removeOrderItemResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         removeOrderItemResult = false;
@@ -122,7 +122,7 @@ namespace POSV
                 //商品数量
                 case ModuleKeyCode.数量:
                     bool orderItemQuantityResult = true;
-                    if (orderItemQuantityResult && !globalCashierAutoLockDisable)
+                    if (orderItemQuantityResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemQuantityResult = false;
@@ -161,7 +161,7 @@ namespace POSV
                 //商品+1
                 case ModuleKeyCode.数量加:
                     bool orderItemQuantityPlusResult = true;
-                    if (orderItemQuantityPlusResult && !globalCashierAutoLockDisable)
+                    if (orderItemQuantityPlusResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemQuantityPlusResult = false;
@@ -198,7 +198,7 @@ namespace POSV
                 //商品-1
                 case ModuleKeyCode.数量减:
                     bool orderItemQuantityMinusResult = true;
-                    if (orderItemQuantityMinusResult && !globalCashierAutoLockDisable)
+                    if (orderItemQuantityMinusResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemQuantityMinusResult = false;
@@ -232,7 +232,7 @@ namespace POSV
                 //口味
                 case ModuleKeyCode.要求:
                     bool orderItemFlavorResult = true;
-                    if (orderItemFlavorResult && !globalCashierAutoLockDisable)
+                    if (orderItemFlavorResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemFlavorResult = false;
@@ -272,7 +272,7 @@ namespace POSV
                 //规格
                 case ModuleKeyCode.规格:
                     bool orderItemSpecResult = true;
-                    if (orderItemSpecResult && !globalCashierAutoLockDisable)
+                    if (orderItemSpecResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemSpecResult = false;
@@ -309,7 +309,7 @@ namespace POSV
                 //产品属性
                 case ModuleKeyCode.换菜:
                     bool orderItemSuitResult = true;
-                    if (orderItemSuitResult && !globalCashierAutoLockDisable)
+                    if (orderItemSuitResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemSuitResult = false;
@@ -367,7 +367,7 @@ namespace POSV
                 //会员
                 case ModuleKeyCode.会员:
                     bool orderItemMemberResult = true;
-                    if (orderItemMemberResult && !globalCashierAutoLockDisable)
+                    if (orderItemMemberResult && !enable)
                     {
                         this.ShowToastNotify(this, "您目前没有操作该功能的权限!");
                         orderItemMemberResult = false;
@@ -443,7 +443,7 @@ namespace POSV
                     // Discount opens no approval dialog here. It passes Manager or Assistant
                     // according to the operator's own permission, and OrderItemDiscount decides
                     // how to handle each.
-                    if (globalCashierAutoLockDisable)
+                    if (enable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
@@ -464,7 +464,7 @@ namespace POSV
                 case ModuleKeyCode.单品议价:
                     // Bargain follows the same rule as discount: no dialog here, and the operator
                     // role is passed on to OrderItemBargain.
-                    if (globalCashierAutoLockDisable)
+                    if (enable)
                     {
                         if (Global.Instance.HasPermission(permissionCode))
                         {
