@@ -503,7 +503,7 @@ namespace POSV
                             UpdateSuitSubQuantity(item);
                             OrderItem newItem = BusinessUtils.Instance.NewOrderItem(_orderObject, ObjectUtils.Copy<ProductExt>(item.ProductExt));
                             newItem.Quantity = quantityNew;
-                            newItem.ParentId = ((BaseEntity)item).Id;
+                            newItem.ParentId = item.Id;
                             BusinessUtils.Instance.ApplyPromotionEntity(_orderObject, newItem, fineProm);
                             // The new row's position comes from the original item, so it is
                             // inserted relative to it.
@@ -542,7 +542,7 @@ namespace POSV
                         {
                             break;
                         }
-                        if (ite.ParentId == ((BaseEntity)item).Id)
+                        if (ite.ParentId == item.Id)
                         {
                             if (ite.Quantity > quantityRemove)
                             {
@@ -598,7 +598,7 @@ namespace POSV
             decimal quantityNew = giveProduct.Quantity - quantityInProm;
             if (quantityNew > decimal.Zero)
             {
-                OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.SpecId == giveProduct.SpecId && x.ParentId == ((BaseEntity)item).Id && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价赠送 && x.Promotions[0].PlanNo == fineProm.PromotionId);
+                OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.SpecId == giveProduct.SpecId && x.ParentId == item.Id && x.Promotions.Count == 1 && x.Promotions[0].PromotionType == PromotionType.双数特价赠送 && x.Promotions[0].PlanNo == fineProm.PromotionId);
                 if (odrItem != null)
                 {
                     odrItem.Quantity += quantityNew;
@@ -608,7 +608,7 @@ namespace POSV
                 {
                     OrderItem newItem = BusinessUtils.Instance.NewOrderItem(_orderObject, ObjectUtils.Copy<ProductExt>(item.ProductExt));
                     newItem.Quantity = quantityNew;
-                    newItem.ParentId = ((BaseEntity)item).Id;
+                    newItem.ParentId = item.Id;
                     BusinessUtils.Instance.ApplyPromotionEntity(_orderObject, newItem, fineProm);
                     Int32 orderNo = BusinessUtils.Instance.AppendItemPosition(_orderObject, item);
                     Invoke(new Action(() =>
@@ -624,7 +624,7 @@ namespace POSV
                 {
                     // Only the first child row of this item that is not DOUBLE is reduced, and
                     // only when its quantity is larger than the excess.
-                    OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.ParentId == ((BaseEntity)item).Id && (x.RowState != OrderRowState.套餐明));
+                    OrderItem odrItem = _orderObject.Items.FirstOrDefault(x => x.ParentId == item.Id && (x.RowState != OrderRowState.套餐明));
                     if (odrItem != null && odrItem.Quantity > quantityRemove)
                     {
                         odrItem.Quantity -= quantityRemove;
