@@ -353,7 +353,7 @@ namespace POSV
         void RefreshUiEx()
         {
             GridPanel panel = gridControl.PrimaryGrid;
-            String footer = panel.Footer.Tag.ToString().ToString();
+            String footer = panel.Footer.Tag.ToString();
                 footer = footer.Replace("#数量#", this._orderObject.TotalQuantity.ToString());
             // With CashierOrderShowDiscountPrice set, the amount shown is after discount. For
             // example, 100 - 15 gives 85.

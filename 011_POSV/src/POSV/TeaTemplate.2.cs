@@ -280,7 +280,7 @@ namespace POSV
             // The template is read from Footer.Tag and the result goes to Footer.Text, so the
             // #数量#, #金额# and #优惠# placeholders survive for the next refresh. RefreshGrid must have
             // set the Tag first.
-            string tag = container.Footer.Tag.ToString().ToString();
+            string tag = container.Footer.Tag.ToString();
             tag = tag.Replace("#数量#", _orderObject.TotalQuantity.ToString());
             // CashierOrderShowDiscountPrice defaults to false. When true, the amount cell shows
             // Amount − DiscountAmount, e.g. 30 − 5 = 25.

@@ -349,7 +349,7 @@ namespace POSV
         {
             GridPanel gridPanel = gridControl.PrimaryGrid;
 
-            String footerTag = gridPanel.Footer.Tag.ToString().ToString();
+            String footerTag = gridPanel.Footer.Tag.ToString();
             footerTag = footerTag.Replace("#数量#", _orderObject.TotalQuantity.ToString());
             if (Global.Instance.GlobalConfigBoolValue("CashierOrderShowDiscountPrice", false))
             {
