@@ -369,7 +369,7 @@ namespace POSV
             panel.Footer.Text = footer;
 
             //抹零
-            var malingAmount = OrderUtils.MalingAmount(this._orderObject.ReceivableAmount, (PayType)null);
+            var malingAmount = OrderUtils.MalingAmount(this._orderObject.ReceivableAmount, null);
             //总金额
             lblReceivableAmount.Text = String.Format(lblReceivableAmount.Tag.ToString(), this._orderObject.ReceivableAmount.ToString());
 
