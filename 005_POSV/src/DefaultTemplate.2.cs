@@ -63,7 +63,7 @@ namespace POSV
             if (e.MouseEventArgs.Button == MouseButtons.Left)
             {
                 // The clicked row's item becomes the current item that CalPromotion works from.
-                OrderItem item = (e.GridCell.GridRow as GridRow).Tag as OrderItem;
+                OrderItem item = e.GridCell.GridRow.Tag as OrderItem;
                 this._orderItem = item;
             }
         }
