@@ -209,18 +209,18 @@
               }
               decimal discount = orderItem.TotalDiscountAmount;
               row["name"].Value = displayName;
-              row["quantity"].Value = (object)quantity;
-              row["price"].Value = (object)OrderUtils.ToRound(price);
+              row["quantity"].Value = quantity;
+              row["price"].Value = OrderUtils.ToRound(price);
               row["unit"].Value = unit;
-              row["amount"].Value = (object)OrderUtils.ToRound(amount);
-              row["discount"].Value = (object)discount;
+              row["amount"].Value = OrderUtils.ToRound(amount);
+              row["discount"].Value = discount;
               orderItem.Discount = discount;
   
               // Combo sub-items override the values above. Their price lives in the combo, so the
               // item's Discount is also reset to zero, not just hidden.
               if (orderItem.RowState == OrderRowState.套餐明)
               {
-                  row["quantity"].Value = (object)orderItem.Quantity;
+                  row["quantity"].Value = orderItem.Quantity;
                   row["price"].Value = "";
                   row["amount"].Value = (orderItem.SuitAmount > 0) ? "+" + orderItem.SuitAmount : "";
                   row["discount"].Value = "";
