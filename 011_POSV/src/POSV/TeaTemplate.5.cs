@@ -42,7 +42,7 @@ namespace POSV
             if (status == MemberCouponStatus.可用)
             {
                 //*************POSV-10290 电子券-核销接口****
-                Tuple<bool, string, CheckCouponConsumeResponse> consumeCoupon = CardUtils.CheckCouponConsume(eCoupon.Code,(int)(_orderObject.Amount * (decimal)100));
+                Tuple<bool, string, CheckCouponConsumeResponse> consumeCoupon = CardUtils.CheckCouponConsume(eCoupon.Code,(int)(_orderObject.Amount * 100));
                 // The check call above passes the order amount in cents, so 12.34 is sent as 1234.
                 // Nothing on the order is touched until the server accepts the coupon.
                 if (!consumeCoupon.Item1)
