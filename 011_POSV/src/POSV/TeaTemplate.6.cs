@@ -72,7 +72,7 @@ namespace POSV
 
                 // Frame layout: FF 55 AA 00 header, byte 4 content length, byte 5 frame type;
                 // fewer than 8 bytes is ignored.
-                if (bytes.Length >= 8 && bytes[0] == 0xFF && bytes[1] == 0x55 && bytes[2] == 0xAA && bytes[3] == (byte)0)
+                if (bytes.Length >= 8 && bytes[0] == 0xFF && bytes[1] == 0x55 && bytes[2] == 0xAA && bytes[3] == 0)
                 {
                     // The length byte is only logged; the number is read up to the first '\r' or
                     // the end of the buffer instead.

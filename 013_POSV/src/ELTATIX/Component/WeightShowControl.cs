@@ -232,7 +232,7 @@ namespace POSV.Component
                         {
                             // For PS1X the timer only sends this poll byte. The reply arrives
                             // through PS1XReceiveDataEvent.
-                            serialPort.Send(new byte[] { (byte)05 });
+                            serialPort.Send(new byte[] { 05 });
                         }
 
 
@@ -341,7 +341,7 @@ namespace POSV.Component
                 {
                     // A one-byte chunk of 0x06 or 0x15 empties the buffer. Any other single byte
                     // is appended, as multi-byte chunks are.
-                    if (receivedBytes[0] == (byte)0x06 || receivedBytes[0] == (byte)0x15)
+                    if (receivedBytes[0] == 0x06 || receivedBytes[0] == 0x15)
                     {
                         serialBytes = null;
                         serialBytes = new byte[] { };
@@ -480,7 +480,7 @@ namespace POSV.Component
                 // A chunk that begins with 0x0A 0x0D starts a new buffer. Other chunks are
                 // appended, and a frame is parsed only at exactly 25 bytes (CAS404) or 7 bytes
                 // (CAS216).
-                if (receivedBytes.Length > 1 && receivedBytes[0] == (byte)0x0A && receivedBytes[1] == (byte)0x0D)
+                if (receivedBytes.Length > 1 && receivedBytes[0] == 0x0A && receivedBytes[1] == 0x0D)
                 {
                     serialBytes = new byte[] { };
                     serialBytes = serialBytes.Concat(receivedBytes).ToArray();
