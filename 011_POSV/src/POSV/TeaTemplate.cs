@@ -338,7 +338,7 @@ namespace POSV
                     {
                         TelephoneNotifyObject tnObject = e.Data as TelephoneNotifyObject;
 
-                        NotifyAction nAction = (NotifyAction)e.Action;
+                        NotifyAction nAction = e.Action;
                         switch (nAction)
                         {
                             // Dine-in only changes the order type; delivery info is left as it
