@@ -411,11 +411,11 @@ namespace POSV.Report
         
         private void btn_exit_Click(object sender, EventArgs e)
         {
-            this.OnCloseTouchClick(sender, (EventArgs)e);
+            this.OnCloseTouchClick(sender, e);
         }
         
         private void OnControlBoxCloseClick(object sender, System.EventArgs e) {
-			this.OnCloseTouchClick(sender, (EventArgs)e);
+			this.OnCloseTouchClick(sender, e);
 		}
 		
 		private void OnCloseTouchClick(object sender, System.EventArgs e) {
