@@ -44,7 +44,7 @@ namespace POSV.Component
             labelSizeCom.SelectedIndexChanged += LabelSizeCom_SelectedIndexChanged;
             labelWidthCom.ValueChanged += OnLabelSizeValueChanged;
             labelHeightCom.ValueChanged += OnLabelSizeValueChanged;
-            labelSizeCom.DataSource = (object)labelSizeEnum;
+            labelSizeCom.DataSource = labelSizeEnum;
 
             this.labelTypeCom.SelectedIndex = 0;
             // The direct call loads the stored template whether or not setting the index raised
