@@ -77,10 +77,10 @@ namespace POSV
 						WorkerNo = Global.Instance.Worker.No,
 						PosNo = Global.Instance.Authc.PosNo
 					};
-					Tuple<bool, string, MemberInfoQueryResponse> tuple2 = CardUtils.MemberInfoQuery(request);
-					if (tuple2.Item1)
+					Tuple<bool, string, MemberInfoQueryResponse> queryResult = CardUtils.MemberInfoQuery(request);
+					if (queryResult.Item1)
 					{
-						this._orderObject.Member = tuple2.Item3;
+						this._orderObject.Member = queryResult.Item3;
 						if (this._orderObject.Member != null)
 						{
 							// The first card becomes the current card; the labels show the face
@@ -93,17 +93,17 @@ namespace POSV
 							// Member item and order promotions are recalculated only when no
 							// order-level promotion exists yet, so existing order discounts are
 							// not overwritten.
-							bool flag2 = true;
-							if (flag2 && this._orderObject.Promotions != null && this._orderObject.Promotions.Count > 0)
+							bool recalculate = true;
+							if (recalculate && this._orderObject.Promotions != null && this._orderObject.Promotions.Count > 0)
 							{
-								flag2 = false;
+								recalculate = false;
 							}
-							if (flag2)
+							if (recalculate)
 							{
-								foreach (OrderItem current2 in this._orderObject.Items)
+								foreach (OrderItem orderLine in this._orderObject.Items)
 								{
-									this.CalItemPromEngine(current2);
-									PromotionUtils.CalculateSuitShare(this._orderObject, current2);
+									this.CalItemPromEngine(orderLine);
+									PromotionUtils.CalculateSuitShare(this._orderObject, orderLine);
 								}
 								this.CalOrderPromEngine();
 								this.RefreshUiEx();
@@ -113,10 +113,10 @@ namespace POSV
 							// on the form thread.
 							Task.Factory.StartNew(delegate
 							{
-								Tuple<bool, string, List<ElectronCoupon>> tuple3 = CardUtils.QueryElecCoupon("mobile", this._orderObject.Member.Mobile, "0", 1);
-								if (tuple3.Item1)
+								Tuple<bool, string, List<ElectronCoupon>> couponResult = CardUtils.QueryElecCoupon("mobile", this._orderObject.Member.Mobile, "0", 1);
+								if (couponResult.Item1)
 								{
-									List<ElectronCoupon> item = tuple3.Item3;
+									List<ElectronCoupon> item = couponResult.Item3;
 									if (item != null && item.Count > 0)
 									{
 										base.Invoke(new Action(delegate
@@ -161,7 +161,7 @@ namespace POSV
 					{
 						if (cardType == MemberCouponType.GIFT)
 						{
-							bool flag3 = false;
+							bool hasTradeNo = false;
 							// && binds tighter than ||, so a cancelled order is reset whatever its
 							// type, while a new order is reset only when it is retail.
 							if (this._orderObject.OrderType == OrderType.电话外卖 && this._orderObject.OrderStatus == OrderStatus.等待付款 || this._orderObject.OrderStatus == OrderStatus.已完成)
@@ -172,23 +172,23 @@ namespace POSV
 							// number first; without one the coupon is not applied.
 							if (string.IsNullOrEmpty(this._orderObject.TradeNo))
 							{
-								Tuple<bool, string, string> tuple3 = OrderUtils.Instance.GenerateTicketNoEx(4);
-								if (tuple3.Item1)
+								Tuple<bool, string, string> ticketNoResult = OrderUtils.Instance.GenerateTicketNoEx(4);
+								if (ticketNoResult.Item1)
 								{
-									this._orderObject.TradeNo = tuple3.Item3;
+									this._orderObject.TradeNo = ticketNoResult.Item3;
 								}
 								if (string.IsNullOrEmpty(this._orderObject.TradeNo))
 								{
-									bool flag4 = Global.Instance.GlobalConfigBoolValue("CashierTicketNoNofity", true);
-									bool flag5 = Global.Instance.GlobalConfigBoolValue("CashierLocalTicketNo", false);
+									bool ticketNoNotify = Global.Instance.GlobalConfigBoolValue("CashierTicketNoNofity", true);
+									bool localTicketNo = Global.Instance.GlobalConfigBoolValue("CashierLocalTicketNo", false);
 									string text = "获取全局单号失败,收银参数禁止使用本机单号,请重新操作";
 									DialogForm dialogForm;
 									// With the prompt enabled the cashier decides only when local
 									// numbers are allowed; otherwise the dialog has only OK, never
 									// returns Yes, and the coupon is refused.
-									if (flag4)
+									if (ticketNoNotify)
 									{
-										if (flag5)
+										if (localTicketNo)
 										{
 											text = "获取全局单号失败,采用本机单号可能出现重复,是否继续?";
 											dialogForm = new DialogForm("提示信息", text, MessageBoxIcon.Exclamation, MessageBoxButtons.YesNo);
@@ -200,58 +200,58 @@ namespace POSV
 										if (DialogResult.Yes == dialogForm.ShowDialog())
 										{
 											this._orderObject.TradeNo = OrderUtils.Instance.GenerateTicketNo();
-											flag3 = true;
+											hasTradeNo = true;
 										}
 										else
 										{
-											flag3 = false;
+											hasTradeNo = false;
 										}
 									}
-									else if (flag5)
+									else if (localTicketNo)
 									{
 										this._orderObject.TradeNo = OrderUtils.Instance.GenerateTicketNo();
-										flag3 = true;
+										hasTradeNo = true;
 									}
 									else
 									{
-										flag3 = false;
+										hasTradeNo = false;
 										base.ShowToastNotify(this, "获取全局单号失败,设置禁止使用本机单号,请重试", 3000);
 									}
 								}
 								else
 								{
-									flag3 = true;
+									hasTradeNo = true;
 								}
 							}
 							else
 							{
-								flag3 = true;
+								hasTradeNo = true;
 							}
-							if (!flag3)
+							if (!hasTradeNo)
 							{
 								return;
 							}
 							promotionEntity.Type = PromotionType.电子兑换券;
-							List<CouponProductGift> list2 = JsonUtils.Deserialize<List<CouponProductGift>>(electronCoupon.Gift);
-							bool flag6 = false;
+							List<CouponProductGift> giftList = JsonUtils.Deserialize<List<CouponProductGift>>(electronCoupon.Gift);
+							bool productFound = false;
 							// Only the first gift whose spec matches a store product is used; the
 							// rest of the gift list is ignored.
-							using (List<CouponProductGift>.Enumerator enumerator3 = list2.GetEnumerator())
+							using (List<CouponProductGift>.Enumerator giftEnumerator = giftList.GetEnumerator())
 							{
-								while (enumerator3.MoveNext())
+								while (giftEnumerator.MoveNext())
 								{
-									CouponProductGift productGift = enumerator3.Current;
+									CouponProductGift productGift = giftEnumerator.Current;
 									try
 									{
 										List<ProductExt> productList = Global.Product._productList;
-										List<ProductExt> list3 = new List<ProductExt>();
+										List<ProductExt> matchingProducts = new List<ProductExt>();
 										// Contains matches substrings, so a gift spec id that is
 										// part of a longer spec id also matches, and the first hit
 										// in the product list wins.
-										list3 = productList.FindAll((ProductExt x) => !string.IsNullOrEmpty(x.SpecId) && x.SpecId.Contains(productGift.SpecId));
-										if (list3 != null && list3.Count > 0)
+										matchingProducts = productList.FindAll((ProductExt x) => !string.IsNullOrEmpty(x.SpecId) && x.SpecId.Contains(productGift.SpecId));
+										if (matchingProducts != null && matchingProducts.Count > 0)
 										{
-											product = list3[0];
+											product = matchingProducts[0];
 											orderItem = BusinessUtils.Instance.NewOrderItem(this._orderObject, product);
 											orderItem.Quantity = productGift.Num;
 											// The full price of the gifted quantity becomes the
@@ -259,7 +259,7 @@ namespace POSV
 											// fail the zero-discount check below.
 											decimal discountAmount = orderItem.Price * orderItem.Quantity;
 											promotionEntity.DiscountAmount = discountAmount;
-											flag6 = true;
+											productFound = true;
 											break;
 										}
 									}
@@ -269,7 +269,7 @@ namespace POSV
 									}
 								}
 							}
-							if (!flag6)
+							if (!productFound)
 							{
 								Form form = new DialogForm("优惠券不可用提示", "门店没有对应的单品,无法使用", MessageBoxIcon.Hand, MessageBoxButtons.OK);
 								form.TopLevel = true;
@@ -331,11 +331,11 @@ namespace POSV
 					// Discount is in tenths, e.g. 8.5 gives a rate of 0.15 and on 200.00 of
 					// eligible items a discount of 30.00; the clamp below only matters when
 					// Discount is negative.
-					decimal d2 = 1m - electronCoupon.Discount / 10m;
-					decimal num2 = validPromItemsAmount * d2;
-					if (num2 <= validPromItemsAmount)
+					decimal discountRate = 1m - electronCoupon.Discount / 10m;
+					decimal discountAmount = validPromItemsAmount * discountRate;
+					if (discountAmount <= validPromItemsAmount)
 					{
-						promotionEntity.DiscountAmount = num2;
+						promotionEntity.DiscountAmount = discountAmount;
 					}
 					else
 					{
@@ -391,23 +391,23 @@ namespace POSV
 			{
 				if (MemberCouponType.GIFT == electronCoupon.CardType)
 				{
-					OrderItem orderItem2 = null;
-					using (List<OrderItem>.Enumerator enumerator4 = this._orderObject.Items.GetEnumerator())
+					OrderItem giftItem = null;
+					using (List<OrderItem>.Enumerator itemEnumerator = this._orderObject.Items.GetEnumerator())
 					{
-						while (enumerator4.MoveNext())
+						while (itemEnumerator.MoveNext())
 						{
-							OrderItem current3 = enumerator4.Current;
-							List<PromotionItem> list4 = current3.Promotions == null ? null : current3.Promotions.FindAll((PromotionItem x) => x.PlanNo == electronCoupon.Code);
-							if (list4 != null && list4.Count > 0)
+							OrderItem orderItem = itemEnumerator.Current;
+							List<PromotionItem> couponPromotions = orderItem.Promotions == null ? null : orderItem.Promotions.FindAll((PromotionItem x) => x.PlanNo == electronCoupon.Code);
+							if (couponPromotions != null && couponPromotions.Count > 0)
 							{
-								orderItem2 = current3;
+								giftItem = orderItem;
 								break;
 							}
 						}
 					}
-					if (orderItem2 != null)
+					if (giftItem != null)
 					{
-						this.DoRemoveOrderItem(orderItem2);
+						this.DoRemoveOrderItem(giftItem);
 					}
 				}
 				else
@@ -419,8 +419,8 @@ namespace POSV
 				// With the card-pay skip setting at "1", a member who has no remaining coupon
 				// promotion and no balance is dropped from the order, and member promotions go
 				// with them.
-				string text2 = Global.Instance.GlobalConfigStringValue("CashierCardPaySkipNoMoney", "0");
-				if (!BusinessUtils.Instance.HavMemberPromotionCoup(this._orderObject) && this._orderObject.Member != null && this._orderObject.Member.CurrentCard.AvailableAmount <= 0m && "1".Equals(text2))
+				string cardPaySkipNoMoney = Global.Instance.GlobalConfigStringValue("CashierCardPaySkipNoMoney", "0");
+				if (!BusinessUtils.Instance.HavMemberPromotionCoup(this._orderObject) && this._orderObject.Member != null && this._orderObject.Member.CurrentCard.AvailableAmount <= 0m && "1".Equals(cardPaySkipNoMoney))
 				{
 					this._orderObject.Member = null;
 					this.lblMemberCardNo.Text = string.Format(this.lblMemberCardNo.Tag.ToString(), string.Empty);
@@ -464,9 +464,9 @@ namespace POSV
 				// earlier payments, e.g. 100 - (37.60 - 0.60 - 0) = 63.00.
 				decimal num = OrderUtils.MalingAmount(this._orderObject.ReceivableAmount, null);
 				decimal d = this._orderObject.ReceivableAmount - num - this._orderObject.ReceivedAmount;
-				decimal num2 = this.txtCash.DecimalValue - d;
-				this.lblOddChange.Text = string.Format(this.lblOddChange.Tag.ToString(), num2.ToString());
-				this._orderObject.ChangeAmount = num2;
+				decimal changeAmount = this.txtCash.DecimalValue - d;
+				this.lblOddChange.Text = string.Format(this.lblOddChange.Tag.ToString(), changeAmount.ToString());
+				this._orderObject.ChangeAmount = changeAmount;
 				decimal @decimal = StringUtils.GetDecimal(this.txtCash.Text);
 				// The customer display shows the tendered cash only when it differs from the
 				// receivable amount.
@@ -488,13 +488,13 @@ namespace POSV
 				{
 					OrderItem orderItem = args.Data as OrderItem;
 					this.UpdateGridRow(orderItem);
-					OrderItem orderItem2 = rows.ToList<OrderItem>().Find((OrderItem x) => x.RowState == OrderRowState.套餐主);
+					OrderItem suitMainItem = rows.ToList<OrderItem>().Find((OrderItem x) => x.RowState == OrderRowState.套餐主);
 					List<OrderItem> list = rows.ToList<OrderItem>().FindAll((OrderItem x) => x.RowState == OrderRowState.套餐明);
 					// The combo main line's price is its sale price plus the add-on prices of all
 					// appended lines, and its discount price resets to match.
-					orderItem2.Price = orderItem2.SalePrice + list.Sum((OrderItem x) => x.SuitAddPrice);
-					orderItem2.DiscountPrice = orderItem2.Price;
-					this.UpdateGridRow(orderItem2);
+					suitMainItem.Price = suitMainItem.SalePrice + list.Sum((OrderItem x) => x.SuitAddPrice);
+					suitMainItem.DiscountPrice = suitMainItem.Price;
+					this.UpdateGridRow(suitMainItem);
 					this.UpdateSuitMain(this._orderItem);
 					this.RefreshUiEx();
 					PromotionUtils.CalculateSuitShare(this._orderObject, rows.ToList<OrderItem>());
