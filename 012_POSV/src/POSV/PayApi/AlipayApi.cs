@@ -27,23 +27,23 @@ namespace POSV.PayApi
 				else
 				{
 					Dictionary<string, object> body = OrderUtils.GetPayMode("04").Body;
-					string text = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
-					string text2 = (body.ContainsKey("privatekey")) ? body["privatekey"].ToString() : "";
-					string text3 = (body.ContainsKey("appAuthToken")) ? body["appAuthToken"].ToString() : "";
-					string text4 = (body.ContainsKey("storeNo")) ? body["storeNo"].ToString() : "";
-					string text5 = (body.ContainsKey("signType")) ? body["signType"].ToString() : "RSA";
+					string appId = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
+					string privateKey = (body.ContainsKey("privatekey")) ? body["privatekey"].ToString() : "";
+					string appAuthToken = (body.ContainsKey("appAuthToken")) ? body["appAuthToken"].ToString() : "";
+					string storeNo = (body.ContainsKey("storeNo")) ? body["storeNo"].ToString() : "";
+					string signType = (body.ContainsKey("signType")) ? body["signType"].ToString() : "RSA";
 					DefaultAopClient DefaultAopClient = null;
-					if ("RSA2".Equals(text5))
+					if ("RSA2".Equals(signType))
 					{
-						DefaultAopClient = new DefaultAopClient(Global.Instance.AliPayServerUrl, text, text2, "json", "utf-8", "RSA2");
+						DefaultAopClient = new DefaultAopClient(Global.Instance.AliPayServerUrl, appId, privateKey, "json", "utf-8", "RSA2");
 					}
 					else
 					{
-						DefaultAopClient = new DefaultAopClient(Global.Instance.AliPayServerUrl, text, text2, false);
+						DefaultAopClient = new DefaultAopClient(Global.Instance.AliPayServerUrl, appId, privateKey, false);
 					}
 					AlipayApi.clientDic.Add(AccountTypeEnum.SELF, DefaultAopClient);
-					AlipayApi.appAuthTokenDic.Add(AccountTypeEnum.SELF, text3);
-					result = new Tuple<string, DefaultAopClient>(text3, DefaultAopClient);
+					AlipayApi.appAuthTokenDic.Add(AccountTypeEnum.SELF, appAuthToken);
+					result = new Tuple<string, DefaultAopClient>(appAuthToken, DefaultAopClient);
 				}
 			}
 			return result;
@@ -70,9 +70,9 @@ namespace POSV.PayApi
 					Tuple<string, DefaultAopClient> alipayInfo = AlipayApi.GetAlipayInfo(accountType);
 					if (alipayInfo != null)
 					{
-						string item = alipayInfo.Item1;
-						DefaultAopClient item2 = alipayInfo.Item2;
-						AlipayTradeRefundResponse alipayTradeRefundResponse = item2.Execute(alipayTradeRefundRequest, null, item);
+						string appAuthToken = alipayInfo.Item1;
+						DefaultAopClient client = alipayInfo.Item2;
+						AlipayTradeRefundResponse alipayTradeRefundResponse = client.Execute(alipayTradeRefundRequest, null, appAuthToken);
 						AlipayApi.logger.Info("订单[{0}]支付宝退款请求结果:{1}", tradeNo, JsonUtils.Serialize(alipayTradeRefundResponse));
 						result = new Tuple<bool, string, AlipayTradeRefundResponse>(true, null, alipayTradeRefundResponse);
 					}
@@ -109,9 +109,9 @@ namespace POSV.PayApi
 					Tuple<string, DefaultAopClient> alipayInfo = AlipayApi.GetAlipayInfo(accountType);
 					if (alipayInfo != null)
 					{
-						string item = alipayInfo.Item1;
-						DefaultAopClient item2 = alipayInfo.Item2;
-						AlipayTradeFastpayRefundQueryResponse alipayTradeFastpayRefundQueryResponse = item2.Execute(alipayTradeFastpayRefundQueryRequest, null, item);
+						string appAuthToken = alipayInfo.Item1;
+						DefaultAopClient client = alipayInfo.Item2;
+						AlipayTradeFastpayRefundQueryResponse alipayTradeFastpayRefundQueryResponse = client.Execute(alipayTradeFastpayRefundQueryRequest, null, appAuthToken);
 						AlipayApi.logger.Info("订单[{0}]支付宝退款查询结果:{1}", tradeNo, JsonUtils.Serialize(alipayTradeFastpayRefundQueryResponse));
 						result = new Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse>(true, null, alipayTradeFastpayRefundQueryResponse);
 					}
@@ -139,18 +139,18 @@ namespace POSV.PayApi
 				Tuple<bool, string, AlipayTradeRefundResponse> refund = AlipayApi.RefundByAlipay(accountType, tradeNo, refundAmount, reTradeNo, reason);
 				if (refund.Item1)
 				{
-					AlipayTradeRefundResponse item = refund.Item3;
-					if (item.Code == "10000" || item.Code == "10003")
+					AlipayTradeRefundResponse refundResponse = refund.Item3;
+					if (refundResponse.Code == "10000" || refundResponse.Code == "10003")
 					{
-						int num = 0;
-						int num2 = 3000;
+						int maxAttempts = 0;
+						int pollInterval = 3000;
 						if (timeout < 60)
 						{
 							timeout = 60;
 						}
-						num = 60000 / num2;
+						maxAttempts = 60000 / pollInterval;
 						int attempt = 0;
-						while (attempt < num)
+						while (attempt < maxAttempts)
 						{
 							Tuple<bool, string, AlipayTradeFastpayRefundQueryResponse> tuple =
 								QueryAlipayRefundResult(accountType, tradeNo, reTradeNo);
@@ -161,17 +161,17 @@ namespace POSV.PayApi
 							else
 							{
 								attempt++;
-								Thread.Sleep(num2);
+								Thread.Sleep(pollInterval);
 							}
 						}
-						if (attempt == num)
+						if (attempt == maxAttempts)
 						{
 							return new Tuple<bool, string>(false, "查询退款结果超时，退单失败！");
 						}
 					}
 					else
 					{
-						return new Tuple<bool, string>(false, item.Msg);
+						return new Tuple<bool, string>(false, refundResponse.Msg);
 					}
 				}
 				else

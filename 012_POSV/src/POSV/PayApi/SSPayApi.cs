@@ -24,17 +24,17 @@ namespace POSV.PayApi
 				if (payMode != null)
 				{
 					Dictionary<string, object> body = payMode.Body;
-					string text = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
-					string text2 = (body.ContainsKey("secretkey")) ? body["secretkey"].ToString() : "";
-					string text3 = (body.ContainsKey("gatewayUrl")) ? body["gatewayUrl"].ToString() : "";
-					if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3))
+					string appId = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
+					string secretKey = (body.ContainsKey("secretkey")) ? body["secretkey"].ToString() : "";
+					string gatewayUrl = (body.ContainsKey("gatewayUrl")) ? body["gatewayUrl"].ToString() : "";
+					if (string.IsNullOrEmpty(appId) || string.IsNullOrEmpty(secretKey) || string.IsNullOrEmpty(gatewayUrl))
 					{
 						return new Tuple<bool, string, Dictionary<string, string>>(false, "嗖嗖支付参数配置不完整", null);
 					}
 					Dictionary<string, string> dictionary = new Dictionary<string, string>();
-					dictionary.Add("appId", text);
-					dictionary.Add("appKey", text2);
-					dictionary.Add("url", text3);
+					dictionary.Add("appId", appId);
+					dictionary.Add("appKey", secretKey);
+					dictionary.Add("url", gatewayUrl);
 					return new Tuple<bool, string, Dictionary<string, string>>(true, "获取成功", dictionary);
 				}
 				return new Tuple<bool, string, Dictionary<string, string>>(false, "未启用扫码支付", null);
@@ -60,11 +60,11 @@ namespace POSV.PayApi
 				VerifyCodes = ""
 			});
 			string timeStamp = SSPayApi.GetTimeStamp();
-			string text2 = SSSign(timeStamp, appKey, content);
-			MemoryStream memoryStream = RequestUtils.Post(PayGateway.Of("http://www.sssyin.cn/openGateway/openService/preOrder?sign=" + text2 + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId), content.Trim(), 150000, Encoding.UTF8);
-			string text3 = Encoding.UTF8.GetString(memoryStream.ToArray());
-			logger.Info<string, string>("订单[{0}]嗖嗖支付结果：{1}", tradeNo, text3);
-			SSPayResponse data = JsonUtils.Deserialize<SSPayResponse>(text3);
+			string sign = SSSign(timeStamp, appKey, content);
+			MemoryStream memoryStream = RequestUtils.Post(PayGateway.Of("http://www.sssyin.cn/openGateway/openService/preOrder?sign=" + sign + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId), content.Trim(), 150000, Encoding.UTF8);
+			string responseText = Encoding.UTF8.GetString(memoryStream.ToArray());
+			logger.Info<string, string>("订单[{0}]嗖嗖支付结果：{1}", tradeNo, responseText);
+			SSPayResponse data = JsonUtils.Deserialize<SSPayResponse>(responseText);
 			return new Tuple<bool, string, SSPayResponse>(true, "请求成功！", data);
 		}
 
@@ -86,9 +86,9 @@ namespace POSV.PayApi
 				string timeStamp = SSPayApi.GetTimeStamp();
 				string sign = SSSign(timeStamp, appKey, content);
 				MemoryStream memoryStream = RequestUtils.Post(PayGateway.Of("http://www.sssyin.cn/openGateway/openService/refund?sign=" + sign + ":" + timeStamp + "&_type=json&encrypt=&busiCode=" + appId), content.Trim(), 150000, Encoding.UTF8);
-				string text = Encoding.UTF8.GetString(memoryStream.ToArray());
-				logger.Error<string, string>("订单[{0}]嗖嗖退款结果:{1}", tradeNo, text);
-				SSRefundResponse data = JsonUtils.Deserialize<SSRefundResponse>(text);
+				string responseText = Encoding.UTF8.GetString(memoryStream.ToArray());
+				logger.Error<string, string>("订单[{0}]嗖嗖退款结果:{1}", tradeNo, responseText);
+				SSRefundResponse data = JsonUtils.Deserialize<SSRefundResponse>(responseText);
 				result = new Tuple<bool, string, SSRefundResponse>(true, "请求成功！", data);
 			}
 			catch (Exception ex)

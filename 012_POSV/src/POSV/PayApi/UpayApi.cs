@@ -21,19 +21,19 @@ namespace POSV.PayApi
 				if (payMode != null)
 				{
 					Dictionary<string, object> body = payMode.Body;
-					string text = (body.ContainsKey("merchant_id")) ? body["merchant_id"].ToString() : "";
-					string text2 = (body.ContainsKey("terminal_id")) ? body["terminal_id"].ToString() : "";
-					string text3 = (body.ContainsKey("signKey")) ? body["signKey"].ToString() : "";
-					string text4 = (body.ContainsKey("gatewayUrl")) ? body["gatewayUrl"].ToString() : "";
-					if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3) || string.IsNullOrEmpty(text4))
+					string merchantId = (body.ContainsKey("merchant_id")) ? body["merchant_id"].ToString() : "";
+					string terminalId = (body.ContainsKey("terminal_id")) ? body["terminal_id"].ToString() : "";
+					string signKey = (body.ContainsKey("signKey")) ? body["signKey"].ToString() : "";
+					string gatewayUrl = (body.ContainsKey("gatewayUrl")) ? body["gatewayUrl"].ToString() : "";
+					if (string.IsNullOrEmpty(merchantId) || string.IsNullOrEmpty(terminalId) || string.IsNullOrEmpty(signKey) || string.IsNullOrEmpty(gatewayUrl))
 					{
 						return new Tuple<bool, string, Dictionary<string, string>>(false, "银联支付参数配置不完整", null);
 					}
 					Dictionary<string, string> dictionary = new Dictionary<string, string>();
-					dictionary.Add("merchant_id", text);
-					dictionary.Add("terminal_id", text2);
-					dictionary.Add("signKey", text3);
-					dictionary.Add("gatewayUrl", text4);
+					dictionary.Add("merchant_id", merchantId);
+					dictionary.Add("terminal_id", terminalId);
+					dictionary.Add("signKey", signKey);
+					dictionary.Add("gatewayUrl", gatewayUrl);
 					return new Tuple<bool, string, Dictionary<string, string>>(true, "获取成功", dictionary);
 				}
 				return new Tuple<bool, string, Dictionary<string, string>>(false, "未启用扫码支付", null);

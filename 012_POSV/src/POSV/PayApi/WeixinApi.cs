@@ -22,12 +22,12 @@ namespace POSV.PayApi
 				{
 					PayMode payMode = OrderUtils.GetPayMode("05");
 					Dictionary<string, object> body = payMode.Body;
-					string text = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
-					string text2 = (body.ContainsKey("mchid")) ? body["mchid"].ToString() : "";
-					string text3 = (body.ContainsKey("submchid")) ? body["submchid"].ToString() : "";
-					string text4 = (body.ContainsKey("appsecret")) ? body["appsecret"].ToString() : "";
+					string appId = (body.ContainsKey("appid")) ? body["appid"].ToString() : "";
+					string mchId = (body.ContainsKey("mchid")) ? body["mchid"].ToString() : "";
+					string subMchId = (body.ContainsKey("submchid")) ? body["submchid"].ToString() : "";
+					string appSecret = (body.ContainsKey("appsecret")) ? body["appsecret"].ToString() : "";
 					string certText = payMode.CertText;
-					WeixinApi.clientDic.Add(AccountTypeEnum.SELF, new Tuple<string, string, string, string, string>(text, text2, text3, text4, certText));
+					WeixinApi.clientDic.Add(AccountTypeEnum.SELF, new Tuple<string, string, string, string, string>(appId, mchId, subMchId, appSecret, certText));
 				}
 				result = WeixinApi.clientDic[AccountTypeEnum.SELF];
 			}
@@ -41,21 +41,21 @@ namespace POSV.PayApi
 				try
 				{
 					WeixinApi.logger.Info("订单[{0}]开始发起微信退款......", new object[]{tradeNo});
-					string text = "x86" + ObjectId.GenerateNewStringId();
-					string text2 = (Convert.ToInt32(totalAmount * 100m)).ToString();
-					string text3 = (Convert.ToInt32(refundAmount * 100m)).ToString();
+					string nonceStr = "x86" + ObjectId.GenerateNewStringId();
+					string totalFee = (Convert.ToInt32(totalAmount * 100m)).ToString();
+					string refundFee = (Convert.ToInt32(refundAmount * 100m)).ToString();
 					Tuple<string, string, string, string, string> weixinInfo = WeixinApi.GetWeixinInfo(accountType);
 					if (weixinInfo != null)
 					{
 						if (!string.IsNullOrEmpty(weixinInfo.Item5))
 						{
-							string item = weixinInfo.Item1;
-							string item2 = weixinInfo.Item2;
-							string item3 = weixinInfo.Item3;
-							string item4 = weixinInfo.Item4;
-							string item5 = weixinInfo.Item5;
-							WxPayV3OrderRefundRequestData inputObj = new WxPayV3OrderRefundRequestData(item, item2, item3, item4, text, null, tradeNo, refundNo, text2, text3, "CNY", reason, null);
-							X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(item5), item2);
+							string appId = weixinInfo.Item1;
+							string mchId = weixinInfo.Item2;
+							string subMchId = weixinInfo.Item3;
+							string appSecret = weixinInfo.Item4;
+							string certText = weixinInfo.Item5;
+							WxPayV3OrderRefundRequestData inputObj = new WxPayV3OrderRefundRequestData(appId, mchId, subMchId, appSecret, nonceStr, null, tradeNo, refundNo, totalFee, refundFee, "CNY", reason, null);
+							X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(certText), mchId);
 							OrderRefundResult orderRefundResult = WxPayV3.OrderRefund(inputObj, cert);
 							WeixinApi.logger.Info("订单[{0}]微信退款请求结果:{1}", tradeNo, JsonUtils.Serialize(orderRefundResult));
 							if ("SUCCESS".Equals(orderRefundResult.return_code))
@@ -108,11 +108,11 @@ namespace POSV.PayApi
 					Tuple<string, string, string, string, string> weixinInfo = WeixinApi.GetWeixinInfo(accountType);
 					if (weixinInfo != null)
 					{
-						string item = weixinInfo.Item1;
-						string item2 = weixinInfo.Item2;
-						string item3 = weixinInfo.Item3;
-						string item4 = weixinInfo.Item4;
-						RefundQueryResult refundQueryResult = WxPayV3.RefundQuery(new WxPayV3RefundQueryRequestData(item, item2, item3, item4, outTradeNo, null, tradeNo, refundNo, null, "MD5"));
+						string appId = weixinInfo.Item1;
+						string mchId = weixinInfo.Item2;
+						string subMchId = weixinInfo.Item3;
+						string appSecret = weixinInfo.Item4;
+						RefundQueryResult refundQueryResult = WxPayV3.RefundQuery(new WxPayV3RefundQueryRequestData(appId, mchId, subMchId, appSecret, outTradeNo, null, tradeNo, refundNo, null, "MD5"));
 						WeixinApi.logger.Info("订单[{0}]微信退款查询结果:{1}", tradeNo, JsonUtils.Serialize(refundQueryResult));
 						if ("SUCCESS".Equals(refundQueryResult.return_code))
 						{
