@@ -39,7 +39,7 @@ namespace POSV.Bill
         private const int TIMER_INTERVAL = 1000; //计时器间隔
         /// <summary>
         /// Poll counter, shown in PayStep3. Together with PayStep3.Maximum it bounds how long a
-        /// result is polled; see QueryPayChannel_0.
+        /// result is polled; see QueryPayChannel_Native.
         /// </summary>
         private int initValue = 10;
         /// <summary>
@@ -226,10 +226,10 @@ namespace POSV.Bill
                 switch (_payChannel)
                 {
                     case PayChannelEnum.原生支付:
-                        QueryPayChannel_0();
+                        QueryPayChannel_Native();
                         break;
                     case PayChannelEnum.POS通交易:
-                        QueryPayChannel_2();
+                        QueryPayChannel_ChinaUms();
                         break;
                     case PayChannelEnum.付呗支付:
                         QueryPayChannel_Fubei();
@@ -352,8 +352,8 @@ namespace POSV.Bill
                     SaveSaomaTicket(string.Format("{0}_{1}",_orderObject.StoreNo, _orderObject.TradeNo), txtPayCode.Text.Trim());
                     switch (_payChannel)
                     {
-                        case PayChannelEnum.原生支付: PayChannel_0();break;
-                        case PayChannelEnum.POS通交易: PayChannel_2(); break;
+                        case PayChannelEnum.原生支付: PayChannel_Native();break;
+                        case PayChannelEnum.POS通交易: PayChannel_ChinaUms(); break;
                         case PayChannelEnum.付呗支付: PayChannel_Fubei(); break;
                         case PayChannelEnum.嗖嗖支付: PayChannel_SS(); break;
                         case PayChannelEnum.建行支付: PayChannel_CCB(); break;
@@ -897,7 +897,7 @@ namespace POSV.Bill
         /// <summary>
         /// 微信支付,支付宝
         /// </summary>
-        private void QueryPayChannel_0()
+        private void QueryPayChannel_Native()
         {
             // The poll budget comes from PayStep3. Its designer Maximum is 70, and every entry
             // into polling sets initValue to 10. Tick n shows 9+n and leaves initValue at 10+n, so
@@ -958,7 +958,7 @@ namespace POSV.Bill
         /// clearly did not. The charge response alone never adds a PayItem; only a confirming query
         /// does.
         /// </summary>
-        private void PayChannel_0()
+        private void PayChannel_Native()
         {
             string payNo = CurrentPayMode.No;
             switch (payNo)
@@ -1514,7 +1514,7 @@ namespace POSV.Bill
         /// <summary>
         /// 执行银联商务POS通支付
         /// </summary>
-        private void PayChannel_2()
+        private void PayChannel_ChinaUms()
         {
             if(ChinaUmsPayResult())//第一次查询
             {
@@ -1596,9 +1596,9 @@ namespace POSV.Bill
         /// <summary>
         /// 执行银联商务POS通支付
         /// </summary>
-        private void QueryPayChannel_2()
+        private void QueryPayChannel_ChinaUms()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -1893,7 +1893,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_CCB()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -2126,7 +2126,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_Fubei()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -2341,7 +2341,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_SS()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -2594,7 +2594,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_DLB()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -2817,7 +2817,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_FUYOU()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -3050,7 +3050,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_UPAY()
         {
-            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_0.
+            // Same 60-tick budget, Retry and Cancel handling as QueryPayChannel_Native.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;
             if (initValue % limit == 0)
@@ -3292,7 +3292,7 @@ namespace POSV.Bill
         /// </summary>
         private void QueryPayChannel_SAOBEI()
         {
-            // Same budget, Retry and Cancel handling as QueryPayChannel_0, but reached only once
+            // Same budget, Retry and Cancel handling as QueryPayChannel_Native, but reached only once
             // per three ticks; see OnTimerTick.
             int limit = PayStep3.Maximum;
             PayStep3.Value = initValue++;

@@ -111,10 +111,10 @@ namespace POSV.Member
                 switch (_payChannel)
                 {
                     case PayChannelEnum.原生支付:   //支付宝\微信
-                        this.QueryPayChannel_0();
+                        this.QueryPayChannel_Native();
                         break;
                     case PayChannelEnum.POS通交易:
-                        this.QueryPayChannel_2();
+                        this.QueryPayChannel_ChinaUms();
                         break;
                     case PayChannelEnum.付呗支付:
                         this.QueryPayChannel_Fubei();
@@ -228,7 +228,7 @@ namespace POSV.Member
                                 break;
                             case WxPayTradeState.USERPAYING:
                                 // timeout only feeds this countdown text. When polling ends is
-                                // decided by initValue in QueryPayChannel_0, not by this number.
+                                // decided by initValue in QueryPayChannel_Native, not by this number.
                                 String message = string.Format("{0}:{1}秒", "请提示用户输入支付密码", --timeout);
                                 base.ShowMessage(this.lblInfo, message, true);
                                 break;
@@ -424,13 +424,13 @@ namespace POSV.Member
                     switch (this._payChannel)
                     {
                         case PayChannelEnum.原生支付:   //支付宝\微信支付
-                            this.PayChannel_0();
+                            this.PayChannel_Native();
                             break;
                         case PayChannelEnum.付呗支付:   //付呗
                             this.PayChannel_Fubei();
                             break;
                         case PayChannelEnum.POS通交易:
-                            this.PayChannel_2();
+                            this.PayChannel_ChinaUms();
                             break;
                         case PayChannelEnum.嗖嗖支付:   //嗖嗖
                             this.PayChannel_SS();
@@ -497,7 +497,7 @@ namespace POSV.Member
         /// <summary>
         /// 查询支付宝/微信支付结果
         /// </summary>
-        private void QueryPayChannel_0()
+        private void QueryPayChannel_Native()
         {
             // PayStep3.Value takes initValue before the increment, and the limit test uses the
             // incremented value. With initValue starting at 10 and PayStep3.Maximum at 40, the
@@ -563,7 +563,7 @@ namespace POSV.Member
         /// AddAliPayType and AddWxPayType report. Any other mode on this channel neither charges
         /// nor polls.
         /// </summary>
-        private void PayChannel_0()
+        private void PayChannel_Native()
         {
             switch (CurrentPayMode.No)
             {
@@ -856,7 +856,7 @@ namespace POSV.Member
             return result;
         }
 
-        private void PayChannel_2()
+        private void PayChannel_ChinaUms()
         {
             if (this.ChinaUmsPayResult())
             {
@@ -935,9 +935,9 @@ namespace POSV.Member
         /// <summary>
         /// 银联商务POS通付款结果查询
         /// </summary>
-        private void QueryPayChannel_2()
+        private void QueryPayChannel_ChinaUms()
         {
-            // Same 30-tick window as QueryPayChannel_0: the ticks show 10 to 39, and the 30th tick
+            // Same 30-tick window as QueryPayChannel_Native: the ticks show 10 to 39, and the 30th tick
             // opens the timeout dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)
@@ -1161,7 +1161,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_CCB()
         {
-            // Same 30-tick window as QueryPayChannel_0, with the 30th tick opening the timeout
+            // Same 30-tick window as QueryPayChannel_Native, with the 30th tick opening the timeout
             // dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)
@@ -1378,7 +1378,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_Fubei()
         {
-            // Same 30-tick window as QueryPayChannel_0, with the 30th tick opening the timeout
+            // Same 30-tick window as QueryPayChannel_Native, with the 30th tick opening the timeout
             // dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)
@@ -1579,7 +1579,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_SS()
         {
-            // Same 30-tick window as QueryPayChannel_0, with the 30th tick opening the timeout
+            // Same 30-tick window as QueryPayChannel_Native, with the 30th tick opening the timeout
             // dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)
@@ -1807,7 +1807,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_DLB()
         {
-            // Same 30-tick window as QueryPayChannel_0, with the 30th tick opening the timeout
+            // Same 30-tick window as QueryPayChannel_Native, with the 30th tick opening the timeout
             // dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)
@@ -2005,7 +2005,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_FUYOU()
         {
-            // Same 30-tick window as QueryPayChannel_0, with the 30th tick opening the timeout
+            // Same 30-tick window as QueryPayChannel_Native, with the 30th tick opening the timeout
             // dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)
@@ -2215,7 +2215,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_UPAY()
         {
-            // Same 30-tick window as QueryPayChannel_0, with the 30th tick opening the timeout
+            // Same 30-tick window as QueryPayChannel_Native, with the 30th tick opening the timeout
             // dialog.
             PayStep3.Value = this.initValue++;
             if (this.initValue % PayStep3.Maximum == 0)

@@ -32,7 +32,7 @@ namespace POSV.Member
     {
         /// <summary>
         /// Starting step-3 value for each polling window. It is reset to 10 on every start and
-        /// every retry; see QueryPayChannel_0 for the tick count.
+        /// every retry; see QueryPayChannel_Native for the tick count.
         /// </summary>
         private int initValue = 10;
         /// <summary>
@@ -122,10 +122,10 @@ namespace POSV.Member
                 switch (this._payChannel)
                 {
                     case PayChannelEnum.原生支付:
-                        this.QueryPayChannel_0();
+                        this.QueryPayChannel_Native();
                         break;
                     case PayChannelEnum.POS通交易:
-                        this.QueryPayChannel_2();
+                        this.QueryPayChannel_ChinaUms();
                         break;
                     case PayChannelEnum.付呗支付:
                         this.QueryPayChannel_Fubei();
@@ -440,7 +440,7 @@ namespace POSV.Member
                         switch (this._payChannel)
                         {
                             case PayChannelEnum.原生支付:
-                                this.PayChannel_0();
+                                this.PayChannel_Native();
                                 break;
 
                             case PayChannelEnum.付呗支付:
@@ -448,7 +448,7 @@ namespace POSV.Member
                                 break;
 
                             case PayChannelEnum.POS通交易:
-                                this.PayChannel_2();
+                                this.PayChannel_ChinaUms();
                                 break;
 
                             case PayChannelEnum.嗖嗖支付:
@@ -521,7 +521,7 @@ namespace POSV.Member
         /// <summary>
         /// .查询微信，支付宝扣款结果
         /// </summary>
-        private void QueryPayChannel_0()
+        private void QueryPayChannel_Native()
         {
             // Each tick shows initValue on step 3 and then advances it. With initValue starting at
             // 10 and PayStep3.Maximum at 40, ticks show 10 through 39. The 30th tick makes
@@ -584,7 +584,7 @@ namespace POSV.Member
         /// <summary>
         /// 支付闸门
         /// </summary>
-        private void PayChannel_0()
+        private void PayChannel_Native()
         {
             // Modes other than "04" and "05" do nothing here: no charge is sent and no polling
             // starts.
@@ -770,7 +770,7 @@ namespace POSV.Member
                 string spbill_create_ip = POSV.Utils.DeviceUtils.Instance.IPAddress;
                 string sign = "";
                 string auth_code = this.txtPayCode.Text.Trim();
-                // Input is disabled before the network call. PayChannel_0 re-enables it only when
+                // Input is disabled before the network call. PayChannel_Native re-enables it only when
                 // this returns false; while polling it stays disabled.
                 this.txtPayCode.Enabled = false;
                 this.ShowMessage(this.lblInfo, "发起微信扣款请求", true);
@@ -898,7 +898,7 @@ namespace POSV.Member
         /// <summary>
         /// 支付闸门
         /// </summary>
-        private void PayChannel_2()
+        private void PayChannel_ChinaUms()
         {
             if (this.ChinaUmsPayResult())
             {
@@ -966,7 +966,7 @@ namespace POSV.Member
                     ret = false;
                     this.ShowMessage(this.lblInfo, string.Format("{0}<{1}>", ret1.Item3.ErrInfo, ret1.Item3.ErrCode), true);
                 }
-                // Step 2 is filled whichever way the reply went. On failure PayChannel_2 then sets
+                // Step 2 is filled whichever way the reply went. On failure PayChannel_ChinaUms then sets
                 // it back to 0.
                 this.PayStep2.Value = this.PayStep2.Maximum;
             }
@@ -984,9 +984,9 @@ namespace POSV.Member
         /// <summary>
         /// 查询支付通道结果
         /// </summary>
-        private void QueryPayChannel_2()
+        private void QueryPayChannel_ChinaUms()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
@@ -1271,7 +1271,7 @@ namespace POSV.Member
         /// </summary>
         private void QueryPayChannel_CCB()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
@@ -1491,7 +1491,7 @@ namespace POSV.Member
 
         private void QueryPayChannel_Fubei()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
@@ -1696,7 +1696,7 @@ namespace POSV.Member
 
         private void QueryPayChannel_SS()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
@@ -1933,7 +1933,7 @@ namespace POSV.Member
 
         private void QueryPayChannel_DLB()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
@@ -2133,7 +2133,7 @@ namespace POSV.Member
 
         private void QueryPayChannel_FUYOU()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
@@ -2341,7 +2341,7 @@ namespace POSV.Member
 
         private void QueryPayChannel_UPAY()
         {
-            // Same polling window as QueryPayChannel_0: 29 queries, then the 30th tick raises the
+            // Same polling window as QueryPayChannel_Native: 29 queries, then the 30th tick raises the
             // retry prompt.
             this.PayStep3.Value = initValue++;
             if (this.initValue % this.PayStep3.Maximum == 0)
