@@ -143,9 +143,9 @@ namespace POSV.Card
                     desc = coupon.Discount + "折";
                     break;
                 case MemberCouponType.CASH:
-                    // The cast to decimal before dividing keeps the fractional yuan; whole-number
+                    // Dividing by the decimal 100.00M keeps the fractional yuan; whole-number
                     // division would drop the fen part.
-                    desc = ((decimal)coupon.ReduceCost / 100.00M).ToString();
+                    desc = (coupon.ReduceCost / 100.00M).ToString();
                     break;
                 case MemberCouponType.GIFT:
                     desc = "兑换券";
