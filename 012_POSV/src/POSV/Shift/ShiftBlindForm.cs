@@ -92,13 +92,13 @@ namespace POSV.Shift
             this.workerNameLable.Text = this.handOverTicket.WorkName;
             this.label_startTime.Text = this.handOverTicket.DatetimeBegin;
             this.label_endTime.Text = this.handOverTicket.DatetimeEnd;
-            this.label_people.Text = "" + StringUtils.GetInt((object)this.handOverTicket.PeopleCount);
-            this.label_ticketCount.Text = "" + StringUtils.GetInt((object)this.handOverTicket.TicketCount);
-            this.label_dealTicketCount.Text = "" + StringUtils.GetInt((object)this.handOverTicket.DealTicketCount);
-            this.label_backTicketCount.Text = "" + StringUtils.GetInt((object)this.handOverTicket.BackTicketCount);
-            this.label_cardCount.Text = "" + StringUtils.GetInt((object)this.handOverTicket.CardCount);
-            this.accountDestroyCountlabelX.Text = "" + StringUtils.GetInt((object)this.handOverTicket.CardRefundCount);
-            this.label_imprest.Text = "" + StringUtils.GetDecimal((object)this.handOverTicket.Imprest);
+            this.label_people.Text = "" + StringUtils.GetInt(this.handOverTicket.PeopleCount);
+            this.label_ticketCount.Text = "" + StringUtils.GetInt(this.handOverTicket.TicketCount);
+            this.label_dealTicketCount.Text = "" + StringUtils.GetInt(this.handOverTicket.DealTicketCount);
+            this.label_backTicketCount.Text = "" + StringUtils.GetInt(this.handOverTicket.BackTicketCount);
+            this.label_cardCount.Text = "" + StringUtils.GetInt(this.handOverTicket.CardCount);
+            this.accountDestroyCountlabelX.Text = "" + StringUtils.GetInt(this.handOverTicket.CardRefundCount);
+            this.label_imprest.Text = "" + StringUtils.GetDecimal(this.handOverTicket.Imprest);
             // The cash row "01" is left out of the grid, so the cashier enters cash without seeing
             // its expected total on screen. getHandOverDetail guarantees the row exists in the
             // ticket.
