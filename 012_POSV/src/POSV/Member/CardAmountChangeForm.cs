@@ -247,7 +247,7 @@ namespace POSV.Member
                     {
                         curWeekOffset = 6;
                     }
-                    this.startPicker.Value = DateTime.Now.AddDays((double)-curWeekOffset).Date;
+                    this.startPicker.Value = DateTime.Now.AddDays(-curWeekOffset).Date;
                     this.endPicker.Value = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
                     break;
                 case "lastWeek":
@@ -259,8 +259,8 @@ namespace POSV.Member
                     // The start is this week's Monday minus 7, which is last week's Monday. The
                     // end is the day before this week's Monday, which is last Sunday, at 23:59:59.
                     // On a Wednesday (offset 2) that is 9 days back to 3 days back.
-                    this.startPicker.Value = DateTime.Now.AddDays((double)(-lastWeekOffset - 7)).Date;
-                    this.endPicker.Value = DateTime.Parse(DateTime.Now.AddDays((double)((-lastWeekOffset - 1))).ToString("yyyy-MM-dd 23:59:59"));
+                    this.startPicker.Value = DateTime.Now.AddDays(-lastWeekOffset - 7).Date;
+                    this.endPicker.Value = DateTime.Parse(DateTime.Now.AddDays(-lastWeekOffset - 1).ToString("yyyy-MM-dd 23:59:59"));
                     break;
                 case "curMonth":
                     // Stepping back Day-1 days lands on the 1st of the month. On the 15th that is
@@ -275,8 +275,8 @@ namespace POSV.Member
                     // it is always the 1st of last month. The end is one day before this month's
                     // 1st, which is last month's final day. On 15 March the range runs from 1 Feb
                     // to the end of February, whether that is the 28th or 29th.
-                    this.startPicker.Value = DateTime.Now.AddDays((double)(0 - monthDay)).AddMonths(-1).Date;
-                    this.endPicker.Value = DateTime.Parse(DateTime.Now.AddDays((double)((0 - monthDay - 1))).ToString("yyyy-MM-dd 23:59:59"));
+                    this.startPicker.Value = DateTime.Now.AddDays(0 - monthDay).AddMonths(-1).Date;
+                    this.endPicker.Value = DateTime.Parse(DateTime.Now.AddDays(0 - monthDay - 1).ToString("yyyy-MM-dd 23:59:59"));
                     break;
                 case "lastDay":
                     // This steps back from the current start value, not from today, so each click
