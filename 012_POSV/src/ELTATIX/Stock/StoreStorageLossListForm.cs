@@ -82,14 +82,14 @@ namespace POSV.Stock
             }
             else
             {
-                foreach (GridObject obj2 in gridObject)
+                foreach (GridObject column in gridObject)
                 {
                     primaryGrid.Columns.Add(new GridColumn { 
-                        Name = obj2.Name,
-                        HeaderText = obj2.HeaderText,
-                        DataPropertyName = obj2.DataPropertyName,
-                        Visible = obj2.Display,
-                        Width = obj2.Width
+                        Name = column.Name,
+                        HeaderText = column.HeaderText,
+                        DataPropertyName = column.DataPropertyName,
+                        Visible = column.Display,
+                        Width = column.Width
                     });
                 }
             }
@@ -107,14 +107,14 @@ namespace POSV.Stock
             }
             else
             {
-                foreach (GridObject obj2 in gridObject)
+                foreach (GridObject column in gridObject)
                 {
                     primaryGrid.Columns.Add(new GridColumn { 
-                        Name = obj2.Name,
-                        HeaderText = obj2.HeaderText,
-                        DataPropertyName = obj2.DataPropertyName,
-                        Visible = obj2.Display,
-                        Width = obj2.Width
+                        Name = column.Name,
+                        HeaderText = column.HeaderText,
+                        DataPropertyName = column.DataPropertyName,
+                        Visible = column.Display,
+                        Width = column.Width
                     });
                 }
             }
@@ -350,12 +350,12 @@ namespace POSV.Stock
 
         private void QueryOrder(int pageNumber, int pageSize)
         {
-            string str = this.startPicker.Value.ToString("yyyy-MM-dd HH:mm:ss");
-            string str2 = this.endPicker.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            string startTime = this.startPicker.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            string endTime = this.endPicker.Value.ToString("yyyy-MM-dd HH:mm:ss");
             string no = this.txtNo.Text.Trim();
             // Status -1 is the "全部" (all) filter. Dates go as strings in the pickers' yyyy-MM-dd
             // HH:mm:ss format.
-            Tuple<bool, string, ListPagerResponse<StoreStorageInTicket>> tuple = StockUtils.QueryStoreStorageOutTicketList("1", "no", no, pageNumber, pageSize, this._orderStatus.ToString(), str, str2);
+            Tuple<bool, string, ListPagerResponse<StoreStorageInTicket>> tuple = StockUtils.QueryStoreStorageOutTicketList("1", "no", no, pageNumber, pageSize, this._orderStatus.ToString(), startTime, endTime);
             if (tuple.Item1)
             {
                 // The queued first query can run after the form has closed. The grid and pager are
