@@ -108,13 +108,13 @@ namespace POSV.Helper
             // format. The template receives them exactly as written here.
             foreach (HandOverProduct item in printSalesSummary.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.Name);
-                item2.Add("@数量@", string.Format("{0}", item.ItemCount));
-                item2.Add("@套餐数量@", string.Format("{0}", item.ItemSuitQuantity));
-                item2.Add("@应收金额@", string.Format("{0}", item.ItemAmount));
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.Name);
+                row.Add("@数量@", string.Format("{0}", item.ItemCount));
+                row.Add("@套餐数量@", string.Format("{0}", item.ItemSuitQuantity));
+                row.Add("@应收金额@", string.Format("{0}", item.ItemAmount));
                 
-                list.Add(item2);
+                list.Add(row);
             }
             tableValue.Value = JsonUtils.Serialize(list);
             args.Add(tableValue);
@@ -157,11 +157,11 @@ namespace POSV.Helper
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (BusinessSummary item in printBusinessSummary.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.Name);
-                item2.Add("@数量@", string.Format("{0}", item.Count));
-                item2.Add("@金额@", string.Format("{0}", item.ReceivableAmount));
-                list.Add(item2);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.Name);
+                row.Add("@数量@", string.Format("{0}", item.Count));
+                row.Add("@金额@", string.Format("{0}", item.ReceivableAmount));
+                list.Add(row);
             }
             tableValue.Value = JsonUtils.Serialize(list);
             args.Add(tableValue);
@@ -202,33 +202,33 @@ namespace POSV.Helper
             // keep their input order on the ticket.
             foreach (OrderOromotionSummary item in printSalesSummaryDiscount.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
+                Dictionary<string, string> row = new Dictionary<string, string>();
 
                 // A spec name is added in brackets only when it is neither null nor empty. For
                 // example, product "Tea" with spec "Large" prints as "Tea(Large)".
                 if (item.SpecName != null && !"".Equals(item.SpecName))
                 {
-                    item2.Add("@名称@", item.ProductName + "("+item.SpecName+")");
+                    row.Add("@名称@", item.ProductName + "("+item.SpecName+")");
                 }
                 else
                 {
-                    item2.Add("@名称@", item.ProductName);
+                    row.Add("@名称@", item.ProductName);
                 }
 
                 // Rows whose name starts with "★★" act as group headings. They print the name
                 // only, with blank count and amount. A null ProductName would throw here.
                 if (item.ProductName.StartsWith("★★"))
                 {
-                    item2.Add("@数量@", "");
-                    item2.Add("@金额@", "");
+                    row.Add("@数量@", "");
+                    row.Add("@金额@", "");
                 }
                 else
                 {
-                    item2.Add("@数量@", string.Format("{0}", item.Count));
-                    item2.Add("@金额@", string.Format("{0}", item.DiscountAmount));
+                    row.Add("@数量@", string.Format("{0}", item.Count));
+                    row.Add("@金额@", string.Format("{0}", item.DiscountAmount));
                 }
 
-                list.Add(item2);
+                list.Add(row);
 
                 // After each "小计" subtotal row a blank row is added to separate groups, but not
                 // after the final item. The test compares references, so a subtotal object equal
@@ -236,11 +236,11 @@ namespace POSV.Helper
                 // read only when the name matches, so an empty list never reaches the index.
                 if (item.ProductName == "小计" && item != printSalesSummaryDiscount.Items[printSalesSummaryDiscount.Items.Count - 1])
                 {
-                    Dictionary<string, string> item3 = new Dictionary<string, string>();
-                    item3.Add("@名称@", "");
-                    item3.Add("@数量@", "");
-                    item3.Add("@金额@", "");
-                    list.Add(item3);
+                    Dictionary<string, string> spacerRow = new Dictionary<string, string>();
+                    spacerRow.Add("@名称@", "");
+                    spacerRow.Add("@数量@", "");
+                    spacerRow.Add("@金额@", "");
+                    list.Add(spacerRow);
                 }
 
                 
@@ -281,43 +281,43 @@ namespace POSV.Helper
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (SalesSummaryDish item in printSalesSummaryDish.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
+                Dictionary<string, string> row = new Dictionary<string, string>();
                 // Same naming rule as the discount report: the spec goes in brackets only when it
                 // is non-empty.
                 if (item.SpecName != null && !"".Equals(item.SpecName))
                 {
-                    item2.Add("@名称@", item.ProductName + "(" + item.SpecName + ")");
+                    row.Add("@名称@", item.ProductName + "(" + item.SpecName + ")");
                 }
                 else
                 {
-                    item2.Add("@名称@", item.ProductName);
+                    row.Add("@名称@", item.ProductName);
                 }
                 // "★★" heading rows get blank count and amount. The share column below is still
                 // filled for them.
                 if (item.ProductName.StartsWith("★★"))
                 {
-                    item2.Add("@数量@", "");
-                    item2.Add("@金额@", "");
+                    row.Add("@数量@", "");
+                    row.Add("@金额@", "");
                 }
                 else
                 {
-                    item2.Add("@数量@", string.Format("{0}", item.SumCount));
-                    item2.Add("@金额@", string.Format("{0}", item.SumRealMoney));
+                    row.Add("@数量@", string.Format("{0}", item.SumCount));
+                    row.Add("@金额@", string.Format("{0}", item.SumRealMoney));
                 }
                 // The share value is passed through as formatted. No percent sign is added here.
-                item2.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
-                list.Add(item2);
+                row.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
+                list.Add(row);
 
                 // A blank spacer row follows each "小计" row except the last item. The spacer also
                 // blanks the share column so every row has the same four keys.
                 if (item.ProductName == "小计" && item != printSalesSummaryDish.Items[printSalesSummaryDish.Items.Count - 1])
                 {
-                    Dictionary<string, string> item3 = new Dictionary<string, string>();
-                    item3.Add("@名称@", "");
-                    item3.Add("@数量@", "");
-                    item3.Add("@金额@", "");
-                    item3.Add("@占比@", "");
-                    list.Add(item3);
+                    Dictionary<string, string> spacerRow = new Dictionary<string, string>();
+                    spacerRow.Add("@名称@", "");
+                    spacerRow.Add("@数量@", "");
+                    spacerRow.Add("@金额@", "");
+                    spacerRow.Add("@占比@", "");
+                    list.Add(spacerRow);
                 }
             }
             tableValue.Value = JsonUtils.Serialize(list);
@@ -358,14 +358,14 @@ namespace POSV.Helper
             // Category rows have no headings or subtotals. Each item becomes one row as given.
             foreach (SalesSummaryCategory item in printSalesSummaryCategory.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.TypeName);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.TypeName);
                 
-                item2.Add("@数量@", string.Format("{0}", item.SumCount));
-                item2.Add("@金额@", string.Format("{0}", item.SumRealMoney));
+                row.Add("@数量@", string.Format("{0}", item.SumCount));
+                row.Add("@金额@", string.Format("{0}", item.SumRealMoney));
                 
-                item2.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
-                list.Add(item2);
+                row.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
+                list.Add(row);
               
             }
             tableValue.Value = JsonUtils.Serialize(list);
@@ -406,12 +406,12 @@ namespace POSV.Helper
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (SalesSummarySpec item in printSalesSummarySpec.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.SpecName);
-                item2.Add("@数量@", string.Format("{0}", item.SumCount));
-                item2.Add("@金额@", string.Format("{0}", item.SumRealMoney));
-                item2.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
-                list.Add(item2);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.SpecName);
+                row.Add("@数量@", string.Format("{0}", item.SumCount));
+                row.Add("@金额@", string.Format("{0}", item.SumRealMoney));
+                row.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
+                list.Add(row);
 
             }
             tableValue.Value = JsonUtils.Serialize(list);
@@ -452,12 +452,12 @@ namespace POSV.Helper
             List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
             foreach (SalesSummaryMake item in printSalesSummaryMake.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.MakeName);
-                item2.Add("@数量@", string.Format("{0}", item.SumCount));
-                item2.Add("@金额@", string.Format("{0}", item.SumRealMoney));
-                item2.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
-                list.Add(item2);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.MakeName);
+                row.Add("@数量@", string.Format("{0}", item.SumCount));
+                row.Add("@金额@", string.Format("{0}", item.SumRealMoney));
+                row.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
+                list.Add(row);
 
             }
             tableValue.Value = JsonUtils.Serialize(list);
@@ -498,12 +498,12 @@ namespace POSV.Helper
             // Payment rows use PayCount as the count and Amount as the money column.
             foreach (SalesPaySummary item in printSalesPaySummary.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.PayTypeName);
-                item2.Add("@数量@", string.Format("{0}", item.PayCount));
-                item2.Add("@金额@", string.Format("{0}", item.Amount));
-                item2.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
-                list.Add(item2);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.PayTypeName);
+                row.Add("@数量@", string.Format("{0}", item.PayCount));
+                row.Add("@金额@", string.Format("{0}", item.Amount));
+                row.Add("@占比@", string.Format("{0}", item.SumRealMoneyScale));
+                list.Add(row);
 
             }
             tableValue.Value = JsonUtils.Serialize(list);
@@ -561,17 +561,17 @@ namespace POSV.Helper
                 }
                 // These row keys repeat the header placeholder names. The template tells them
                 // apart by the data source: header versus "汇总列表".
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.SignName);
-                item2.Add("@总单数@", string.Format("{0}", item.Total));
-                item2.Add("@完成数@", string.Format("{0}", item.Success));
-                item2.Add("@退单数@", string.Format("{0}", item.Failed));
-                item2.Add("@其他数@", string.Format("{0}", item.Other));
-                item2.Add("@订单总额@", string.Format("{0}", item.OriginalAmount));
-                item2.Add("@配送费用@", string.Format("{0}", item.ShippingFee));
-                item2.Add("@原价总额@", string.Format("{0}", item.TotalAmount));
-                item2.Add("@门店实得@", string.Format("{0}", item.ReceiveAmount));
-                list.Add(item2);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.SignName);
+                row.Add("@总单数@", string.Format("{0}", item.Total));
+                row.Add("@完成数@", string.Format("{0}", item.Success));
+                row.Add("@退单数@", string.Format("{0}", item.Failed));
+                row.Add("@其他数@", string.Format("{0}", item.Other));
+                row.Add("@订单总额@", string.Format("{0}", item.OriginalAmount));
+                row.Add("@配送费用@", string.Format("{0}", item.ShippingFee));
+                row.Add("@原价总额@", string.Format("{0}", item.TotalAmount));
+                row.Add("@门店实得@", string.Format("{0}", item.ReceiveAmount));
+                list.Add(row);
 
             }
             tableValue.Value = JsonUtils.Serialize(list);
@@ -613,11 +613,11 @@ namespace POSV.Helper
             // Each row's name is its DateHour value, shown as given.
             foreach (TimeSummaryTicket item in printTimeSummaryTicket.Items)
             {
-                Dictionary<string, string> item2 = new Dictionary<string, string>();
-                item2.Add("@名称@", item.DateHour);
-                item2.Add("@数量@", string.Format("{0}", item.SumCount));
-                item2.Add("@金额@", string.Format("{0}", item.SumAmount));
-                list.Add(item2);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                row.Add("@名称@", item.DateHour);
+                row.Add("@数量@", string.Format("{0}", item.SumCount));
+                row.Add("@金额@", string.Format("{0}", item.SumAmount));
+                list.Add(row);
             }
             tableValue.Value = JsonUtils.Serialize(list);
             args.Add(tableValue);
