@@ -41,10 +41,9 @@ namespace POSV.WaiMai
 			// InitializeComponent has already wired CheckedChanged on both radio boxes, so
 			// checking one here also runs cb_change_click. That writes the same value back to the
 			// config.
-			bool flag = Global.Instance.GlobalConfigBoolValue("meituan_confirm_parameter", false);
 			unchecked
 			{
-				if (flag)
+				if (Global.Instance.GlobalConfigBoolValue("meituan_confirm_parameter", false))
 				{
 					this.ConfirmType = 1;
 					this.radioButtonOpen.Checked = true;
@@ -82,14 +81,12 @@ namespace POSV.WaiMai
 			try
 			{
 				string message = e.Message;
-				bool flag = e.Type == 0;
 				unchecked
 				{
-					if (flag)
+					if (e.Type == 0)
 					{
 						Dictionary<string, string> dictionary = JsonUtils.Deserialize<Dictionary<string, string>>(message);
-						bool flag2 = dictionary.ContainsKey("meituan") && !"".Equals(dictionary["meituan"]);
-						if (flag2 && !base.IsDisposed && base.IsHandleCreated)
+						if (dictionary.ContainsKey("meituan") && !"".Equals(dictionary["meituan"]) && !base.IsDisposed && base.IsHandleCreated)
 						{
 							base.BeginInvoke(new Action(this.DoHandQuery));
 						}
@@ -122,8 +119,7 @@ namespace POSV.WaiMai
 		/// </summary>
 		private void OnCloseTouchClick(object sender, EventArgs e)
 		{
-			bool flag = base.Owner != null;
-			if (flag)
+			if (base.Owner != null)
 			{
 				base.Owner.Close();
 			}
@@ -151,17 +147,14 @@ namespace POSV.WaiMai
 				MeiTuanPoiInfoRequest meiTuanPoiInfoRequest = new MeiTuanPoiInfoRequest();
 				meiTuanPoiInfoRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
 				Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanPoiInfoResponse>> tuple = OtherWaiMaiUtils.MeiTuanPoiInfo(meiTuanPoiInfoRequest);
-				bool flag = tuple != null && tuple.Item1;
-				if (flag)
+				if (tuple != null && tuple.Item1)
 				{
-					bool flag2 = base.IsDisposed || !base.IsHandleCreated;
-					if (!flag2)
+					if (!base.IsDisposed && base.IsHandleCreated)
 					{
 						base.Invoke(new Action(delegate()
 						{
 							OtherWaiMaiEntityResponse<MeiTuanPoiInfoResponse> item = tuple.Item3;
-							bool flag3 = item != null && item.Data != null;
-							if (flag3)
+							if (item != null && item.Data != null)
 							{
 								MeiTuanPoiInfoResponse data = item.Data;
 								this.StoreNameLabelX.Text = data.Name;
@@ -206,10 +199,9 @@ namespace POSV.WaiMai
 		/// </summary>
 		private void DoQuery(int pageNum, int pageSize)
 		{
-			bool flag = this.generalQuerying;
 			unchecked
 			{
-				if (flag)
+				if (this.generalQuerying)
 				{
 					this.ShowToastNotify(this, "查询中.....");
 				}
@@ -229,13 +221,11 @@ namespace POSV.WaiMai
 						meiTuanOrderListRequest.OrderDate = text;
 						meiTuanOrderListRequest.Type = this.orderType;
 						Tuple<bool, string, OtherWaiMaiPagerResponse<MeiTuanOrderListResponse>> tuple = OtherWaiMaiUtils.QueryMeiTuanOrder(meiTuanOrderListRequest);
-						bool flag2 = tuple != null && tuple.Item1;
-						if (flag2)
+						if (tuple != null && tuple.Item1)
 						{
 							// The form may have closed while the request was in flight. Invoke
 							// needs a live handle, so the result is dropped instead.
-							bool flag3 = base.IsDisposed || !base.IsHandleCreated;
-							if (flag3)
+							if (base.IsDisposed || !base.IsHandleCreated)
 							{
 								return;
 							}
@@ -250,10 +240,9 @@ namespace POSV.WaiMai
 										MeiTuanOrderListResponse meiTuanOrderListResponse = enumerator.Current;
 										// Only orders with status 1, 2 or 3 count toward the menu
 										// badge, but every order gets a row.
-										bool flag4 = meiTuanOrderListResponse.Status == 1 || meiTuanOrderListResponse.Status == 2 || meiTuanOrderListResponse.Status == 3;
 										unchecked
 										{
-											if (flag4)
+											if (meiTuanOrderListResponse.Status == 1 || meiTuanOrderListResponse.Status == 2 || meiTuanOrderListResponse.Status == 3)
 											{
 												num++;
 											}
@@ -268,12 +257,10 @@ namespace POSV.WaiMai
 										}
 									}
 								}
-								bool flag5 = base.IsDisposed || !base.IsHandleCreated;
-								if (!flag5)
+								if (!base.IsDisposed && base.IsHandleCreated)
 								{
 									this.sendNewView(num);
-									bool flag6 = list.Count > 0;
-									if (flag6)
+									if (list.Count > 0)
 									{
 										this.tableLayoutPanel2.Controls.AddRange(list.ToArray());
 										this.tableLayoutPanel2.AutoScrollPosition = new Point(0, 0);
@@ -312,8 +299,7 @@ namespace POSV.WaiMai
 				meiTuanOrderRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
 				meiTuanOrderRequest.OrderId = orderId;
 				Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderResponse>> tuple = OtherWaiMaiUtils.MeiTuanOrder(meiTuanOrderRequest);
-				bool flag = tuple != null && tuple.Item1;
-				if (flag)
+				if (tuple != null && tuple.Item1)
 				{
 					this.ShowToastNotify(this, "开始打印");
 					List<VariableValue> variableValues = WaiMaiHelper.BuilderMeiTuanVariable(tuple.Item3.Data.PoiName, tuple.Item3.Data, true);
@@ -354,10 +340,9 @@ namespace POSV.WaiMai
 			meiTuanOrderRefundDisagreeRequest.OrderId = orderId;
 			meiTuanOrderRefundDisagreeRequest.Reason = "您订购的饭菜已出餐,不能退款";
 			Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderRefundDisagreeResponse>> tuple = OtherWaiMaiUtils.MeiTuanOrderRefundReject(meiTuanOrderRefundDisagreeRequest);
-			bool flag = tuple != null;
 			unchecked
 			{
-				if (flag)
+				if (tuple != null)
 				{
 					this.LOGGER.Info("美团外卖订单拒绝退单:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
@@ -391,10 +376,9 @@ namespace POSV.WaiMai
 			meiTuanOrderRefundAgreeRequest.OrderId = orderId;
 			meiTuanOrderRefundAgreeRequest.Reason = "已同意退款请求,谢谢您的光临";
 			Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderRefundAgreeResponse>> tuple = OtherWaiMaiUtils.MeiTuanOrderRefundAgree(meiTuanOrderRefundAgreeRequest);
-			bool flag = tuple != null;
 			unchecked
 			{
-				if (flag)
+				if (tuple != null)
 				{
 					this.LOGGER.Info("美团外卖订单同意退单:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
@@ -435,13 +419,11 @@ namespace POSV.WaiMai
 			try
 			{
 				OrderObject orderObject = OrderUtils.getOrderObjectByTranNo(tradeNo);
-				bool flag2 = orderObject != null;
 				unchecked
 				{
-					if (flag2)
+					if (orderObject != null)
 					{
-						bool flag3 = orderObject.OrgTradeNo != null && !"".Equals(orderObject.OrgTradeNo);
-						if (flag3)
+						if (orderObject.OrgTradeNo != null && !"".Equals(orderObject.OrgTradeNo))
 						{
 							result = new Tuple<bool, string>(false, "订单已完全退单");
 						}
@@ -564,8 +546,7 @@ namespace POSV.WaiMai
 								payItem.ShiftName = orderObject2.ShiftName;
 								payItem.ShiftNo = orderObject2.ShiftNo;
 							}
-							bool flag4 = !OrderUtils.Instance.SaveOrderObject(orderObject2);
-							if (flag4)
+							if (!OrderUtils.Instance.SaveOrderObject(orderObject2))
 							{
 								orderObject.OrgTradeNo = orderObject2.TradeNo;
 								using (Database database = Global.Instance.OpenDataBase)
@@ -611,10 +592,9 @@ namespace POSV.WaiMai
 			meiTuanOrderCancelRequest.ReasonCode = "2007";
 			meiTuanOrderCancelRequest.Reason = "对不起暂时无法提供服务";
 			Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderCancelResponse>> tuple = OtherWaiMaiUtils.MeiTuanOrderCancel(meiTuanOrderCancelRequest);
-			bool flag = tuple != null;
 			unchecked
 			{
-				if (flag)
+				if (tuple != null)
 				{
 					this.LOGGER.Info("美团外卖订单取消:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
@@ -652,12 +632,11 @@ namespace POSV.WaiMai
 		/// </summary>
 		private void Item_OnBuDan(object sender, MeiTuanOrderEventArgs e)
 		{
-			bool flag = this.isBudanFlag;
 			unchecked
 			{
 				// isBudanFlag blocks a second tap while a back-fill is still running. It is
 				// cleared at the end whether or not the back-fill succeeded.
-				if (!flag)
+				if (!this.isBudanFlag)
 				{
 					this.isBudanFlag = true;
 					string orderId = e.OrderId;
@@ -665,8 +644,7 @@ namespace POSV.WaiMai
 					// "4". An existing local order means it was already stored, so nothing is
 					// inserted twice.
 					OrderObject orderObjectByTranNo = OrderUtils.getOrderObjectByTranNo("4" + orderId);
-					bool flag2 = orderObjectByTranNo == null;
-					if (flag2)
+					if (orderObjectByTranNo == null)
 					{
 						try
 						{
@@ -675,8 +653,7 @@ namespace POSV.WaiMai
 							meiTuanOrderRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
 							meiTuanOrderRequest.OrderId = orderId;
 							Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderResponse>> tuple = OtherWaiMaiUtils.MeiTuanOrder(meiTuanOrderRequest);
-							bool flag3 = tuple != null && tuple.Item1;
-							if (flag3)
+							if (tuple != null && tuple.Item1)
 							{
 								this.LOGGER.Info("美团外卖订单组装本地数据");
 								OrderObject orderObject = OtherWaiMaiApi.getOrderLocalMeiTuan(tuple.Item3.Data);
@@ -697,8 +674,7 @@ namespace POSV.WaiMai
 												// Cost price comes from the cached spec list. A spec
 												// that is not in the cache is stored at cost 0.
 												ProductSpec productSpec = Global.ProductSpec._productSpecList.Find((ProductSpec x) => x.Id.Equals(orderItem.SpecId));
-												bool flag4 = productSpec != null;
-												if (flag4)
+												if (productSpec != null)
 												{
 													orderItem.CostPrice = productSpec.CostPrice;
 												}
@@ -709,13 +685,11 @@ namespace POSV.WaiMai
 											}
 											database.Insert<OrderObject>(orderObject);
 											database.InsertBatch<OrderItem>(orderObject.Items, null);
-											bool flag5 = orderObject.Items != null;
-											if (flag5)
+											if (orderObject.Items != null)
 											{
 												foreach (OrderItem orderItem2 in orderObject.Items)
 												{
-													bool flag6 = orderItem2.Promotions != null && orderItem2.Promotions.Count > 0;
-													if (flag6)
+													if (orderItem2.Promotions != null && orderItem2.Promotions.Count > 0)
 													{
 														database.InsertBatch<PromotionItem>(orderItem2.Promotions, null);
 													}
@@ -724,11 +698,10 @@ namespace POSV.WaiMai
 											foreach (PayItem payItem in orderObject.Pays)
 											{
 												PayMode payMode = OrderUtils.GetPayMode(payItem.No);
-												bool flag7 = payMode == null;
 												// A pay code with no local pay mode is stored with
 												// IncomeFlag 1 and no extra rate. Otherwise it
 												// copies the mode's income and rate settings.
-												if (flag7)
+												if (payMode == null)
 												{
 													payItem.IncomeFlag = 1;
 													payItem.OtherRateType = 0;
@@ -744,8 +717,7 @@ namespace POSV.WaiMai
 											database.InsertBatch<PayItem>(orderObject.Pays, null);
 											foreach (OrderItem orderItem3 in orderObject.Items)
 											{
-												bool flag8 = orderItem3.Flavors.Count > 0;
-												if (flag8)
+												if (orderItem3.Flavors.Count > 0)
 												{
 													database.InsertBatch<FlavorItem>(orderItem3.Flavors, null);
 												}
@@ -760,8 +732,7 @@ namespace POSV.WaiMai
 												// its own spec as well, at the item's net quantity.
 												// This is in addition to any recipe rows from
 												// pos_product_burden.
-												bool flag9 = list2.Count > 0 && (list2 != null && list2[0].StockFlag == 1);
-												if (flag9)
+												if (list2.Count > 0 && (list2 != null && list2[0].StockFlag == 1))
 												{
 													OrderProductBurden orderProductBurden = new OrderProductBurden();
 													orderProductBurden.OrderId = orderObject.Id;
@@ -777,8 +748,7 @@ namespace POSV.WaiMai
 												stringBuilder.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_product_burden where productId=@0 and specId=@1");
 												string sql = stringBuilder.ToString();
 												List<ProductBurden> addList = database.Query<ProductBurden>(sql, new object[] { orderItem4.ProductId, orderItem4.SpecId }).ToList<ProductBurden>();
-												bool flag10 = addList != null && addList.Count > 0;
-												if (flag10)
+												if (addList != null && addList.Count > 0)
 												{
 													foreach (ProductBurden productBurden in addList)
 													{
@@ -802,8 +772,7 @@ namespace POSV.WaiMai
 													stringBuilder2.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_make_burden where makeId=@0");
 													string sql2 = stringBuilder2.ToString();
 													List<MakeBurden> list3 = database.Query<MakeBurden>(sql2, new object[] { flavorItem.MakeId }).ToList<MakeBurden>();
-													bool flag11 = list3 != null && list3.Count > 0;
-													if (flag11)
+													if (list3 != null && list3.Count > 0)
 													{
 														foreach (MakeBurden makeBurden in list3)
 														{
@@ -822,8 +791,7 @@ namespace POSV.WaiMai
 													}
 												}
 											}
-											bool flag12 = list != null && list.Count > 0;
-											if (flag12)
+											if (list != null && list.Count > 0)
 											{
 												// The burden rows are sorted by BurdenSpecId so that
 												// rows for the same spec sit next to each other. The
@@ -850,11 +818,9 @@ namespace POSV.WaiMai
 													// that is open when the list ends is flushed by the
 													// num == count check below. Both flushes are needed,
 													// or the first or last group would be lost.
-													bool flag13 = !text2.Equals(burdenSpecId);
-													if (flag13)
+													if (!text2.Equals(burdenSpecId))
 													{
-														bool flag14 = num > 0;
-														if (flag14)
+														if (num > 0)
 														{
 															row.Add("orderId", orderProductBurden4.OrderId);
 															row.Add("tenantId", orderProductBurden4.TenantId);
@@ -873,8 +839,7 @@ namespace POSV.WaiMai
 													}
 													num2 += orderProductBurden4.SalesAmount;
 													num++;
-													bool flag15 = num == count;
-													if (flag15)
+													if (num == count)
 													{
 														row.Add("orderId", orderProductBurden4.OrderId);
 														row.Add("tenantId", orderProductBurden4.TenantId);
@@ -948,10 +913,9 @@ namespace POSV.WaiMai
 			meiTuanOrderConfirmRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
 			meiTuanOrderConfirmRequest.OrderId = orderId;
 			Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderConfirmResponse>> tuple = OtherWaiMaiUtils.MeiTuanOrderConfirm(meiTuanOrderConfirmRequest);
-			bool flag = tuple != null;
 			unchecked
 			{
-				if (flag)
+				if (tuple != null)
 				{
 					this.LOGGER.Info("美团外卖订单接单:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
@@ -965,8 +929,7 @@ namespace POSV.WaiMai
 							meiTuanOrderRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
 							meiTuanOrderRequest.OrderId = orderId;
 							Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanOrderResponse>> tuple2 = OtherWaiMaiUtils.MeiTuanOrder(meiTuanOrderRequest);
-							bool flag2 = tuple2 != null && tuple2.Item1;
-							if (flag2)
+							if (tuple2 != null && tuple2.Item1)
 							{
 								this.LOGGER.Info("美团外卖订单组装本地数据");
 								OrderObject orderObject = OtherWaiMaiApi.getOrderLocalMeiTuan(tuple2.Item3.Data);
@@ -980,8 +943,7 @@ namespace POSV.WaiMai
 											foreach (OrderItem orderItem in orderObject.Items)
 											{
 												ProductSpec productSpec = Global.ProductSpec._productSpecList.Find((ProductSpec x) => x.Id.Equals(orderItem.SpecId));
-												bool flag3 = productSpec != null;
-												if (flag3)
+												if (productSpec != null)
 												{
 													orderItem.CostPrice = productSpec.CostPrice;
 												}
@@ -992,13 +954,11 @@ namespace POSV.WaiMai
 											}
 											database.Insert<OrderObject>(orderObject);
 											database.InsertBatch<OrderItem>(orderObject.Items, null);
-											bool flag4 = orderObject.Items != null;
-											if (flag4)
+											if (orderObject.Items != null)
 											{
 												foreach (OrderItem orderItem2 in orderObject.Items)
 												{
-													bool flag5 = orderItem2.Promotions != null && orderItem2.Promotions.Count > 0;
-													if (flag5)
+													if (orderItem2.Promotions != null && orderItem2.Promotions.Count > 0)
 													{
 														database.InsertBatch<PromotionItem>(orderItem2.Promotions, null);
 													}
@@ -1007,8 +967,7 @@ namespace POSV.WaiMai
 											foreach (PayItem payItem in orderObject.Pays)
 											{
 												PayMode payMode = OrderUtils.GetPayMode(payItem.No);
-												bool flag6 = payMode == null;
-												if (flag6)
+												if (payMode == null)
 												{
 													payItem.IncomeFlag = 1;
 													payItem.OtherRateType = 0;
@@ -1024,8 +983,7 @@ namespace POSV.WaiMai
 											database.InsertBatch<PayItem>(orderObject.Pays, null);
 											foreach (OrderItem orderItem3 in orderObject.Items)
 											{
-												bool flag7 = orderItem3.Flavors.Count > 0;
-												if (flag7)
+												if (orderItem3.Flavors.Count > 0)
 												{
 													database.InsertBatch<FlavorItem>(orderItem3.Flavors, null);
 												}
@@ -1036,8 +994,7 @@ namespace POSV.WaiMai
 												List<ProductExt> productList = Global.Product._productList;
 												List<ProductExt> list2 = new List<ProductExt>();
 												list2 = productList.FindAll((ProductExt x) => x.Id.Equals(orderItem4.ProductId));
-												bool flag8 = list2.Count > 0 && (list2 != null && list2[0].StockFlag == 1);
-												if (flag8)
+												if (list2.Count > 0 && (list2 != null && list2[0].StockFlag == 1))
 												{
 													OrderProductBurden orderProductBurden = new OrderProductBurden();
 													orderProductBurden.OrderId = orderObject.Id;
@@ -1053,8 +1010,7 @@ namespace POSV.WaiMai
 												stringBuilder.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_product_burden where productId=@0 and specId=@1");
 												string sql = stringBuilder.ToString();
 												List<ProductBurden> addList = database.Query<ProductBurden>(sql, new object[] { orderItem4.ProductId, orderItem4.SpecId }).ToList<ProductBurden>();
-												bool flag9 = addList != null && addList.Count > 0;
-												if (flag9)
+												if (addList != null && addList.Count > 0)
 												{
 													foreach (ProductBurden productBurden in addList)
 													{
@@ -1075,8 +1031,7 @@ namespace POSV.WaiMai
 													stringBuilder2.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_make_burden where makeId=@0");
 													string sql2 = stringBuilder2.ToString();
 													List<MakeBurden> list3 = database.Query<MakeBurden>(sql2, new object[] { flavorItem.MakeId }).ToList<MakeBurden>();
-													bool flag10 = list3 != null && list3.Count > 0;
-													if (flag10)
+													if (list3 != null && list3.Count > 0)
 													{
 														foreach (MakeBurden makeBurden in list3)
 														{
@@ -1093,8 +1048,7 @@ namespace POSV.WaiMai
 													}
 												}
 											}
-											bool flag11 = list != null && list.Count > 0;
-											if (flag11)
+											if (list != null && list.Count > 0)
 											{
 												List<OrderProductBurden> ls = list.OrderBy((OrderProductBurden x) => x.BurdenSpecId).ToList<OrderProductBurden>();
 												Dictionary<string, object> row = new Dictionary<string, object>();
@@ -1108,11 +1062,9 @@ namespace POSV.WaiMai
 												foreach (OrderProductBurden orderProductBurden4 in ls)
 												{
 													string burdenSpecId = orderProductBurden4.BurdenSpecId;
-													bool flag12 = !text2.Equals(burdenSpecId);
-													if (flag12)
+													if (!text2.Equals(burdenSpecId))
 													{
-														bool flag13 = num > 0;
-														if (flag13)
+														if (num > 0)
 														{
 															row.Add("orderId", orderProductBurden4.OrderId);
 															row.Add("tenantId", orderProductBurden4.TenantId);
@@ -1131,8 +1083,7 @@ namespace POSV.WaiMai
 													}
 													num2 += orderProductBurden4.SalesAmount;
 													num++;
-													bool flag14 = num == count;
-													if (flag14)
+													if (num == count)
 													{
 														row.Add("orderId", orderProductBurden4.OrderId);
 														row.Add("tenantId", orderProductBurden4.TenantId);
@@ -1242,8 +1193,7 @@ namespace POSV.WaiMai
 			{
 				StoreId = Global.Instance.BusinessPlanLog.StoreId
 			});
-			bool flag = tuple != null;
-			if (flag)
+			if (tuple != null)
 			{
 				bool item = tuple.Item1;
 				if (item)
@@ -1263,8 +1213,7 @@ namespace POSV.WaiMai
 			{
 				StoreId = Global.Instance.BusinessPlanLog.StoreId
 			});
-			bool flag = tuple != null;
-			if (flag)
+			if (tuple != null)
 			{
 				bool item = tuple.Item1;
 				if (item)
@@ -1287,10 +1236,9 @@ namespace POSV.WaiMai
 		/// </summary>
 		private void DoHandQuery()
 		{
-			bool flag = this.handleQuerying;
 			unchecked
 			{
-				if (flag)
+				if (this.handleQuerying)
 				{
 					this.ShowToastNotify(this, "查询中.....");
 				}
@@ -1306,11 +1254,9 @@ namespace POSV.WaiMai
 						string text = this.dateInputPicker.Text;
 						meiTuanOrderHandleRequest.StoreId = Global.Instance.BusinessPlanLog.StoreId;
 						Tuple<bool, string, OtherWaiMaiListResponse<MeiTuanOrderHandleResponse>> tuple = OtherWaiMaiUtils.QueryMeiTuanOrderHandle(meiTuanOrderHandleRequest);
-						bool flag2 = tuple != null && tuple.Item1;
-						if (flag2)
+						if (tuple != null && tuple.Item1)
 						{
-							bool flag3 = base.IsDisposed || !base.IsHandleCreated;
-							if (flag3)
+							if (base.IsDisposed || !base.IsHandleCreated)
 							{
 								return;
 							}
@@ -1328,13 +1274,11 @@ namespace POSV.WaiMai
 									meiTuanItem.OnOrderBuDan += this.Item_OnBuDan;
 									list.Add(meiTuanItem);
 								}
-								bool flag4 = base.IsDisposed || !base.IsHandleCreated;
-								if (!flag4)
+								if (!base.IsDisposed && base.IsHandleCreated)
 								{
-									bool flag5 = list.Count > 0;
 									unchecked
 									{
-										if (flag5)
+										if (list.Count > 0)
 										{
 											this.tableLayoutPanel1.Controls.AddRange(list.ToArray());
 											this.tableLayoutPanel1.AutoScrollPosition = new Point(0, 0);
@@ -1382,18 +1326,16 @@ namespace POSV.WaiMai
 		private void tab_onclick(object sender, EventArgs e)
 		{
 			string text = (sender as SuperTabItem).Tag as string;
-			bool flag = text == "superTabItem1";
 			unchecked
 			{
 				int selectType;
-				if (flag)
+				if (text == "superTabItem1")
 				{
 					selectType = 0;
 				}
 				else
 				{
-					bool flag2 = text == "superTabItem2";
-					if (!flag2)
+					if (text != "superTabItem2")
 					{
 						return;
 					}
@@ -1411,10 +1353,9 @@ namespace POSV.WaiMai
 		{
 			int currentPage = this.pagerControl2.CurrentPage;
 			int rowsPerPage = this.pagerControl2.RowsPerPage;
-			bool flag = obj is PagerControl;
 			unchecked
 			{
-				if (flag)
+				if (obj is PagerControl)
 				{
 					this.DoQuery(currentPage, rowsPerPage);
 				}
@@ -1430,15 +1371,13 @@ namespace POSV.WaiMai
 		{
 			CheckBoxX checkBoxX = sender as CheckBoxX;
 			string text = checkBoxX.Tag as string;
-			bool flag = "开启".Equals(text) && checkBoxX.Checked;
 			unchecked
 			{
-				if (flag)
+				if ("开启".Equals(text) && checkBoxX.Checked)
 				{
 					this.ConfirmType = 1;
 				}
-				bool flag2 = "关闭".Equals(text) && checkBoxX.Checked;
-				if (flag2)
+				if ("关闭".Equals(text) && checkBoxX.Checked)
 				{
 					this.ConfirmType = 0;
 				}
@@ -1461,8 +1400,7 @@ namespace POSV.WaiMai
 					// The reload lets GlobalConfigBoolValue in DoHandQuery see the new auto-accept
 					// value.
 					Global.Instance.ReloadConfig("device");
-					bool flag3 = this.ConfirmType == 1;
-					if (flag3)
+					if (this.ConfirmType == 1)
 					{
 						this.ShowToastNotify(this, "开启自动接单");
 					}
@@ -1502,17 +1440,15 @@ namespace POSV.WaiMai
 		{
 			ButtonX buttonX = sender as ButtonX;
 			string tag = buttonX.Tag as string;
-			bool flag = tag == "today";
 			unchecked
 			{
-				if (flag)
+				if (tag == "today")
 				{
 					this.dateInputPicker.Value = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd"));
 				}
 				else
 				{
-					bool flag2 = tag == "yesterday";
-					if (flag2)
+					if (tag == "yesterday")
 					{
 						this.dateInputPicker.Value = DateTime.Parse(DateTime.Now.AddDays(-1.0).ToString("yyyy-MM-dd"));
 					}
@@ -1529,20 +1465,17 @@ namespace POSV.WaiMai
 		{
 			CheckBoxX checkBoxX = sender as CheckBoxX;
 			string text = checkBoxX.Tag as string;
-			bool flag = "全部".Equals(text);
 			unchecked
 			{
-				if (flag)
+				if ("全部".Equals(text))
 				{
 					this.orderType = 0;
 				}
-				bool flag2 = "已取消".Equals(text);
-				if (flag2)
+				if ("已取消".Equals(text))
 				{
 					this.orderType = 1;
 				}
-				bool flag3 = "已退单".Equals(text);
-				if (flag3)
+				if ("已退单".Equals(text))
 				{
 					this.orderType = 2;
 				}
