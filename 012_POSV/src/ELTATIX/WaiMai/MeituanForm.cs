@@ -159,15 +159,13 @@ namespace POSV.WaiMai
 								MeiTuanPoiInfoResponse data = item.Data;
 								this.StoreNameLabelX.Text = data.Name;
 								int isOpen = data.IsOpen;
-								int num = isOpen;
-								int num2 = num;
 								// IsOpen values 0, 1 and 3 each have their own label. Any other
 								// value falls back to the last label.
-								if (num2 != 0)
+								if (isOpen != 0)
 								{
-									if (num2 != 1)
+									if (isOpen != 1)
 									{
-										if (num2 != 3)
+										if (isOpen != 3)
 										{
 											this.isOpenLabelX.Text = "未营业";
 										}
@@ -346,15 +344,12 @@ namespace POSV.WaiMai
 				{
 					this.LOGGER.Info("美团外卖订单拒绝退单:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
-					bool item = tuple.Item1;
-					if (item)
+					if (tuple.Item1)
 					{
 						int selectType = this.SelectType;
-						int num = selectType;
-						int num2 = num;
-						if (num2 != 0)
+						if (selectType != 0)
 						{
-							if (num2 == 1)
+							if (selectType == 1)
 							{
 								this.DoQuery(1, this.pagerControl2.RowsPerPage);
 							}
@@ -382,18 +377,15 @@ namespace POSV.WaiMai
 				{
 					this.LOGGER.Info("美团外卖订单同意退单:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
-					bool item = tuple.Item1;
-					if (item)
+					if (tuple.Item1)
 					{
 						// After the platform accepts the refund, the local sale for "4" + orderId
 						// is reversed. Its result is not checked before the list is refreshed.
 						this.DoRefund("4" + orderId);
 						int selectType = this.SelectType;
-						int num = selectType;
-						int num2 = num;
-						if (num2 != 0)
+						if (selectType != 0)
 						{
-							if (num2 == 1)
+							if (selectType == 1)
 							{
 								this.DoQuery(1, this.pagerControl2.RowsPerPage);
 							}
@@ -598,15 +590,12 @@ namespace POSV.WaiMai
 				{
 					this.LOGGER.Info("美团外卖订单取消:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
-					bool item = tuple.Item1;
-					if (item)
+					if (tuple.Item1)
 					{
 						int selectType = this.SelectType;
-						int num = selectType;
-						int num2 = num;
-						if (num2 != 0)
+						if (selectType != 0)
 						{
-							if (num2 == 1)
+							if (selectType == 1)
 							{
 								this.DoQuery(1, this.pagerControl2.RowsPerPage);
 							}
@@ -919,8 +908,7 @@ namespace POSV.WaiMai
 				{
 					this.LOGGER.Info("美团外卖订单接单:" + tuple.Item2);
 					this.ShowToastNotify(this, tuple.Item2);
-					bool item = tuple.Item1;
-					if (item)
+					if (tuple.Item1)
 					{
 						try
 						{
@@ -1166,11 +1154,9 @@ namespace POSV.WaiMai
 							this.ShowToastNotify(this, "美团接单异常");
 						}
 						int selectType = this.SelectType;
-						int num3 = selectType;
-						int num4 = num3;
-						if (num4 != 0)
+						if (selectType != 0)
 						{
-							if (num4 == 1)
+							if (selectType == 1)
 							{
 								this.DoQuery(1, this.pagerControl2.RowsPerPage);
 							}
@@ -1195,8 +1181,7 @@ namespace POSV.WaiMai
 			});
 			if (tuple != null)
 			{
-				bool item = tuple.Item1;
-				if (item)
+				if (tuple.Item1)
 				{
 					this.ShowToastNotify(this, tuple.Item2);
 					this.QueryMeiTuanPoiInfo();
@@ -1215,8 +1200,7 @@ namespace POSV.WaiMai
 			});
 			if (tuple != null)
 			{
-				bool item = tuple.Item1;
-				if (item)
+				if (tuple.Item1)
 				{
 					this.ShowToastNotify(this, tuple.Item2);
 					this.QueryMeiTuanPoiInfo();
@@ -1500,16 +1484,14 @@ namespace POSV.WaiMai
 				{
 					StoreId = Global.Instance.BusinessPlanLog.StoreId
 				});
-				bool item = tuple.Item1;
-				if (item)
+				if (tuple.Item1)
 				{
 					Tuple<bool, string, OtherWaiMaiEntityResponse<MeiTuanStoreMapUrlResponse>> tuple2 = OtherWaiMaiUtils.MeiTuanStoreMapUrl(new MeiTuanStoreMapUrlRequest
 					{
 						StoreId = Global.Instance.BusinessPlanLog.StoreId,
 						BusinessId = "2"
 					});
-					bool item2 = tuple2.Item1;
-					if (item2)
+					if (tuple2.Item1)
 					{
 						this.ShowToastNotify(this, tuple2.Item2);
 						WaiMaiBindForm waiMaiBindForm = new WaiMaiBindForm(tuple2.Item3.Data.Url);
@@ -1545,8 +1527,7 @@ namespace POSV.WaiMai
 					StoreId = Global.Instance.BusinessPlanLog.StoreId,
 					BusinessId = "2"
 				});
-				bool item = tuple.Item1;
-				if (item)
+				if (tuple.Item1)
 				{
 					this.ShowToastNotify(this, tuple.Item2);
 					WaiMaiBindForm waiMaiBindForm = new WaiMaiBindForm(tuple.Item3.Data.Url);
