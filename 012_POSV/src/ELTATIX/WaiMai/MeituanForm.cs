@@ -676,11 +676,11 @@ namespace POSV.WaiMai
 											database.InsertBatch<OrderItem>(orderObject.Items, null);
 											if (orderObject.Items != null)
 											{
-												foreach (OrderItem orderItem2 in orderObject.Items)
+												foreach (OrderItem orderItem in orderObject.Items)
 												{
-													if (orderItem2.Promotions != null && orderItem2.Promotions.Count > 0)
+													if (orderItem.Promotions != null && orderItem.Promotions.Count > 0)
 													{
-														database.InsertBatch<PromotionItem>(orderItem2.Promotions, null);
+														database.InsertBatch<PromotionItem>(orderItem.Promotions, null);
 													}
 												}
 											}
@@ -704,78 +704,78 @@ namespace POSV.WaiMai
 												}
 											}
 											database.InsertBatch<PayItem>(orderObject.Pays, null);
-											foreach (OrderItem orderItem3 in orderObject.Items)
+											foreach (OrderItem orderItem in orderObject.Items)
 											{
-												if (orderItem3.Flavors.Count > 0)
+												if (orderItem.Flavors.Count > 0)
 												{
-													database.InsertBatch<FlavorItem>(orderItem3.Flavors, null);
+													database.InsertBatch<FlavorItem>(orderItem.Flavors, null);
 												}
 											}
 											List<OrderProductBurden> list = new List<OrderProductBurden>();
-											foreach (OrderItem orderItem4 in orderObject.Items)
+											foreach (OrderItem orderItem in orderObject.Items)
 											{
 												List<ProductExt> productList = Global.Product._productList;
-												List<ProductExt> list2 = new List<ProductExt>();
-												list2 = productList.FindAll((ProductExt x) => x.Id.Equals(orderItem4.ProductId));
+												List<ProductExt> products = new List<ProductExt>();
+												products = productList.FindAll((ProductExt x) => x.Id.Equals(orderItem.ProductId));
 												// A stock-tracked product (StockFlag == 1) consumes
 												// its own spec as well, at the item's net quantity.
 												// This is in addition to any recipe rows from
 												// pos_product_burden.
-												if (list2.Count > 0 && (list2 != null && list2[0].StockFlag == 1))
+												if (products.Count > 0 && (products != null && products[0].StockFlag == 1))
 												{
 													OrderProductBurden orderProductBurden = new OrderProductBurden();
 													orderProductBurden.OrderId = orderObject.Id;
 													orderProductBurden.TenantId = orderObject.TenantId;
 													orderProductBurden.TradeNo = orderObject.TradeNo;
-													orderProductBurden.BurdenProductId = orderItem4.ProductId;
-													orderProductBurden.BurdenSpecId = orderItem4.SpecId;
-													orderProductBurden.SalesUnitId = orderItem4.ProductUnitId;
-													orderProductBurden.SalesAmount = orderItem4.Quantity - orderItem4.RefundQuantity;
+													orderProductBurden.BurdenProductId = orderItem.ProductId;
+													orderProductBurden.BurdenSpecId = orderItem.SpecId;
+													orderProductBurden.SalesUnitId = orderItem.ProductUnitId;
+													orderProductBurden.SalesAmount = orderItem.Quantity - orderItem.RefundQuantity;
 													list.Add(orderProductBurden);
 												}
 												StringBuilder stringBuilder = new StringBuilder();
 												stringBuilder.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_product_burden where productId=@0 and specId=@1");
 												string sql = stringBuilder.ToString();
-												List<ProductBurden> addList = database.Query<ProductBurden>(sql, new object[] { orderItem4.ProductId, orderItem4.SpecId }).ToList<ProductBurden>();
+												List<ProductBurden> addList = database.Query<ProductBurden>(sql, new object[] { orderItem.ProductId, orderItem.SpecId }).ToList<ProductBurden>();
 												if (addList != null && addList.Count > 0)
 												{
 													foreach (ProductBurden productBurden in addList)
 													{
-														OrderProductBurden orderProductBurden2 = new OrderProductBurden();
-														orderProductBurden2.OrderId = orderObject.Id;
-														orderProductBurden2.TenantId = orderObject.TenantId;
-														orderProductBurden2.TradeNo = orderObject.TradeNo;
-														orderProductBurden2.BurdenProductId = productBurden.BurdenProductId;
-														orderProductBurden2.BurdenSpecId = productBurden.BurdenSpecId;
-														orderProductBurden2.SalesUnitId = productBurden.SalesUnitId;
+														OrderProductBurden orderProductBurden = new OrderProductBurden();
+														orderProductBurden.OrderId = orderObject.Id;
+														orderProductBurden.TenantId = orderObject.TenantId;
+														orderProductBurden.TradeNo = orderObject.TradeNo;
+														orderProductBurden.BurdenProductId = productBurden.BurdenProductId;
+														orderProductBurden.BurdenSpecId = productBurden.BurdenSpecId;
+														orderProductBurden.SalesUnitId = productBurden.SalesUnitId;
 														// Recipe usage per sold unit times the net quantity.
 														// With 0.2 per unit, Quantity 3 and RefundQuantity
 														// 1, this comes to 0.2 × (3 − 1) = 0.4.
-														orderProductBurden2.SalesAmount = productBurden.SalesAmount * (orderItem4.Quantity - orderItem4.RefundQuantity);
-														list.Add(orderProductBurden2);
+														orderProductBurden.SalesAmount = productBurden.SalesAmount * (orderItem.Quantity - orderItem.RefundQuantity);
+														list.Add(orderProductBurden);
 													}
 												}
-												foreach (FlavorItem flavorItem in orderItem4.Flavors)
+												foreach (FlavorItem flavorItem in orderItem.Flavors)
 												{
 													StringBuilder stringBuilder2 = new StringBuilder();
 													stringBuilder2.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_make_burden where makeId=@0");
 													string sql2 = stringBuilder2.ToString();
-													List<MakeBurden> list3 = database.Query<MakeBurden>(sql2, new object[] { flavorItem.MakeId }).ToList<MakeBurden>();
-													if (list3 != null && list3.Count > 0)
+													List<MakeBurden> makeBurdens = database.Query<MakeBurden>(sql2, new object[] { flavorItem.MakeId }).ToList<MakeBurden>();
+													if (makeBurdens != null && makeBurdens.Count > 0)
 													{
-														foreach (MakeBurden makeBurden in list3)
+														foreach (MakeBurden makeBurden in makeBurdens)
 														{
-															OrderProductBurden orderProductBurden3 = new OrderProductBurden();
-															orderProductBurden3.OrderId = orderObject.Id;
-															orderProductBurden3.TenantId = orderObject.TenantId;
-															orderProductBurden3.TradeNo = orderObject.TradeNo;
-															orderProductBurden3.BurdenProductId = makeBurden.BurdenProductId;
-															orderProductBurden3.BurdenSpecId = makeBurden.BurdenSpecId;
-															orderProductBurden3.SalesUnitId = makeBurden.SalesUnitId;
+															OrderProductBurden orderProductBurden = new OrderProductBurden();
+															orderProductBurden.OrderId = orderObject.Id;
+															orderProductBurden.TenantId = orderObject.TenantId;
+															orderProductBurden.TradeNo = orderObject.TradeNo;
+															orderProductBurden.BurdenProductId = makeBurden.BurdenProductId;
+															orderProductBurden.BurdenSpecId = makeBurden.BurdenSpecId;
+															orderProductBurden.SalesUnitId = makeBurden.SalesUnitId;
 															// Make (flavor) usage scales by the flavor's own net
 															// quantity, not by the item's quantity.
-															orderProductBurden3.SalesAmount = makeBurden.SalesAmount * (flavorItem.Quantity - flavorItem.RefundQuantity);
-															list.Add(orderProductBurden3);
+															orderProductBurden.SalesAmount = makeBurden.SalesAmount * (flavorItem.Quantity - flavorItem.RefundQuantity);
+															list.Add(orderProductBurden);
 														}
 													}
 												}
@@ -792,71 +792,71 @@ namespace POSV.WaiMai
 												// from the first row of its run.
 												List<OrderProductBurden> ls = list.OrderBy((OrderProductBurden x) => x.BurdenSpecId).ToList<OrderProductBurden>();
 												Dictionary<string, object> row = new Dictionary<string, object>();
-												string value = "";
-												string text2 = "";
-												string text3 = "";
-												int num = 0;
-												List<Dictionary<string, object>> list4 = new List<Dictionary<string, object>>();
-												decimal num2 = 0.0m;
+												string runProductId = "";
+												string runSpecId = "";
+												string runUnitId = "";
+												int rowsRead = 0;
+												List<Dictionary<string, object>> mergedRows = new List<Dictionary<string, object>>();
+												decimal runAmount = 0.0m;
 												int count = ls.Count;
-												foreach (OrderProductBurden orderProductBurden4 in ls)
+												foreach (OrderProductBurden burden in ls)
 												{
-													string burdenSpecId = orderProductBurden4.BurdenSpecId;
+													string burdenSpecId = burden.BurdenSpecId;
 													// A change of spec flushes the previous run, but
 													// only after at least one row has been read. The run
 													// that is open when the list ends is flushed by the
-													// num == count check below. Both flushes are needed,
+													// rowsRead == count check below. Both flushes are needed,
 													// or the first or last group would be lost.
-													if (!text2.Equals(burdenSpecId))
+													if (!runSpecId.Equals(burdenSpecId))
 													{
-														if (num > 0)
+														if (rowsRead > 0)
 														{
-															row.Add("orderId", orderProductBurden4.OrderId);
-															row.Add("tenantId", orderProductBurden4.TenantId);
-															row.Add("tradeNo", orderProductBurden4.TradeNo);
-															row.Add("burdenProductId", value);
-															row.Add("burdenSpecId", text2);
-															row.Add("salesUnitId", text3);
-															row.Add("salesAmount", num2);
-															list4.Add(row);
+															row.Add("orderId", burden.OrderId);
+															row.Add("tenantId", burden.TenantId);
+															row.Add("tradeNo", burden.TradeNo);
+															row.Add("burdenProductId", runProductId);
+															row.Add("burdenSpecId", runSpecId);
+															row.Add("salesUnitId", runUnitId);
+															row.Add("salesAmount", runAmount);
+															mergedRows.Add(row);
 															row = new Dictionary<string, object>();
 														}
-														num2 = 0.0m;
-														value = orderProductBurden4.BurdenProductId;
-														text2 = orderProductBurden4.BurdenSpecId;
-														text3 = orderProductBurden4.SalesUnitId;
+														runAmount = 0.0m;
+														runProductId = burden.BurdenProductId;
+														runSpecId = burden.BurdenSpecId;
+														runUnitId = burden.SalesUnitId;
 													}
-													num2 += orderProductBurden4.SalesAmount;
-													num++;
-													if (num == count)
+													runAmount += burden.SalesAmount;
+													rowsRead++;
+													if (rowsRead == count)
 													{
-														row.Add("orderId", orderProductBurden4.OrderId);
-														row.Add("tenantId", orderProductBurden4.TenantId);
-														row.Add("tradeNo", orderProductBurden4.TradeNo);
-														row.Add("burdenProductId", value);
-														row.Add("burdenSpecId", text2);
-														row.Add("salesUnitId", text3);
-														row.Add("salesAmount", num2);
-														list4.Add(row);
+														row.Add("orderId", burden.OrderId);
+														row.Add("tenantId", burden.TenantId);
+														row.Add("tradeNo", burden.TradeNo);
+														row.Add("burdenProductId", runProductId);
+														row.Add("burdenSpecId", runSpecId);
+														row.Add("salesUnitId", runUnitId);
+														row.Add("salesAmount", runAmount);
+														mergedRows.Add(row);
 														row = new Dictionary<string, object>();
 													}
 												}
-												List<OrderProductBurden> list5 = new List<OrderProductBurden>();
-												foreach (Dictionary<string, object> dictionary in list4)
+												List<OrderProductBurden> mergedBurdens = new List<OrderProductBurden>();
+												foreach (Dictionary<string, object> dictionary in mergedRows)
 												{
-													OrderProductBurden orderProductBurden5 = new OrderProductBurden();
-													orderProductBurden5.Id = IdWorkerUtils.Instance.NextId();
-													orderProductBurden5.StoreId = orderObject.StoreId;
-													orderProductBurden5.OrderId = StringUtils.GetString(dictionary["orderId"]);
-													orderProductBurden5.TenantId = StringUtils.GetString(dictionary["tenantId"]);
-													orderProductBurden5.TradeNo = StringUtils.GetString(dictionary["tradeNo"]);
-													orderProductBurden5.BurdenProductId = StringUtils.GetString(dictionary["burdenProductId"]);
-													orderProductBurden5.BurdenSpecId = StringUtils.GetString(dictionary["burdenSpecId"]);
-													orderProductBurden5.SalesUnitId = StringUtils.GetString(dictionary["salesUnitId"]);
-													orderProductBurden5.SalesAmount = StringUtils.GetDecimal(dictionary["salesAmount"]);
-													list5.Add(orderProductBurden5);
+													OrderProductBurden mergedBurden = new OrderProductBurden();
+													mergedBurden.Id = IdWorkerUtils.Instance.NextId();
+													mergedBurden.StoreId = orderObject.StoreId;
+													mergedBurden.OrderId = StringUtils.GetString(dictionary["orderId"]);
+													mergedBurden.TenantId = StringUtils.GetString(dictionary["tenantId"]);
+													mergedBurden.TradeNo = StringUtils.GetString(dictionary["tradeNo"]);
+													mergedBurden.BurdenProductId = StringUtils.GetString(dictionary["burdenProductId"]);
+													mergedBurden.BurdenSpecId = StringUtils.GetString(dictionary["burdenSpecId"]);
+													mergedBurden.SalesUnitId = StringUtils.GetString(dictionary["salesUnitId"]);
+													mergedBurden.SalesAmount = StringUtils.GetDecimal(dictionary["salesAmount"]);
+													mergedBurdens.Add(mergedBurden);
 												}
-												database.InsertBatch<OrderProductBurden>(list5, null);
+												database.InsertBatch<OrderProductBurden>(mergedBurdens, null);
 											}
 											this.LOGGER.Info("有需要上传的营业数据,isHaveUpLoadTicket = true");
 											Global.isHaveUpLoadTicket = true;
@@ -944,11 +944,11 @@ namespace POSV.WaiMai
 											database.InsertBatch<OrderItem>(orderObject.Items, null);
 											if (orderObject.Items != null)
 											{
-												foreach (OrderItem orderItem2 in orderObject.Items)
+												foreach (OrderItem orderItem in orderObject.Items)
 												{
-													if (orderItem2.Promotions != null && orderItem2.Promotions.Count > 0)
+													if (orderItem.Promotions != null && orderItem.Promotions.Count > 0)
 													{
-														database.InsertBatch<PromotionItem>(orderItem2.Promotions, null);
+														database.InsertBatch<PromotionItem>(orderItem.Promotions, null);
 													}
 												}
 											}
@@ -969,69 +969,69 @@ namespace POSV.WaiMai
 												}
 											}
 											database.InsertBatch<PayItem>(orderObject.Pays, null);
-											foreach (OrderItem orderItem3 in orderObject.Items)
+											foreach (OrderItem orderItem in orderObject.Items)
 											{
-												if (orderItem3.Flavors.Count > 0)
+												if (orderItem.Flavors.Count > 0)
 												{
-													database.InsertBatch<FlavorItem>(orderItem3.Flavors, null);
+													database.InsertBatch<FlavorItem>(orderItem.Flavors, null);
 												}
 											}
 											List<OrderProductBurden> list = new List<OrderProductBurden>();
-											foreach (OrderItem orderItem4 in orderObject.Items)
+											foreach (OrderItem orderItem in orderObject.Items)
 											{
 												List<ProductExt> productList = Global.Product._productList;
-												List<ProductExt> list2 = new List<ProductExt>();
-												list2 = productList.FindAll((ProductExt x) => x.Id.Equals(orderItem4.ProductId));
-												if (list2.Count > 0 && (list2 != null && list2[0].StockFlag == 1))
+												List<ProductExt> products = new List<ProductExt>();
+												products = productList.FindAll((ProductExt x) => x.Id.Equals(orderItem.ProductId));
+												if (products.Count > 0 && (products != null && products[0].StockFlag == 1))
 												{
 													OrderProductBurden orderProductBurden = new OrderProductBurden();
 													orderProductBurden.OrderId = orderObject.Id;
 													orderProductBurden.TenantId = orderObject.TenantId;
 													orderProductBurden.TradeNo = orderObject.TradeNo;
-													orderProductBurden.BurdenProductId = orderItem4.ProductId;
-													orderProductBurden.BurdenSpecId = orderItem4.SpecId;
-													orderProductBurden.SalesUnitId = orderItem4.ProductUnitId;
-													orderProductBurden.SalesAmount = orderItem4.Quantity - orderItem4.RefundQuantity;
+													orderProductBurden.BurdenProductId = orderItem.ProductId;
+													orderProductBurden.BurdenSpecId = orderItem.SpecId;
+													orderProductBurden.SalesUnitId = orderItem.ProductUnitId;
+													orderProductBurden.SalesAmount = orderItem.Quantity - orderItem.RefundQuantity;
 													list.Add(orderProductBurden);
 												}
 												StringBuilder stringBuilder = new StringBuilder();
 												stringBuilder.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_product_burden where productId=@0 and specId=@1");
 												string sql = stringBuilder.ToString();
-												List<ProductBurden> addList = database.Query<ProductBurden>(sql, new object[] { orderItem4.ProductId, orderItem4.SpecId }).ToList<ProductBurden>();
+												List<ProductBurden> addList = database.Query<ProductBurden>(sql, new object[] { orderItem.ProductId, orderItem.SpecId }).ToList<ProductBurden>();
 												if (addList != null && addList.Count > 0)
 												{
 													foreach (ProductBurden productBurden in addList)
 													{
-														OrderProductBurden orderProductBurden2 = new OrderProductBurden();
-														orderProductBurden2.OrderId = orderObject.Id;
-														orderProductBurden2.TenantId = orderObject.TenantId;
-														orderProductBurden2.TradeNo = orderObject.TradeNo;
-														orderProductBurden2.BurdenProductId = productBurden.BurdenProductId;
-														orderProductBurden2.BurdenSpecId = productBurden.BurdenSpecId;
-														orderProductBurden2.SalesUnitId = productBurden.SalesUnitId;
-														orderProductBurden2.SalesAmount = productBurden.SalesAmount * (orderItem4.Quantity - orderItem4.RefundQuantity);
-														list.Add(orderProductBurden2);
+														OrderProductBurden orderProductBurden = new OrderProductBurden();
+														orderProductBurden.OrderId = orderObject.Id;
+														orderProductBurden.TenantId = orderObject.TenantId;
+														orderProductBurden.TradeNo = orderObject.TradeNo;
+														orderProductBurden.BurdenProductId = productBurden.BurdenProductId;
+														orderProductBurden.BurdenSpecId = productBurden.BurdenSpecId;
+														orderProductBurden.SalesUnitId = productBurden.SalesUnitId;
+														orderProductBurden.SalesAmount = productBurden.SalesAmount * (orderItem.Quantity - orderItem.RefundQuantity);
+														list.Add(orderProductBurden);
 													}
 												}
-												foreach (FlavorItem flavorItem in orderItem4.Flavors)
+												foreach (FlavorItem flavorItem in orderItem.Flavors)
 												{
 													StringBuilder stringBuilder2 = new StringBuilder();
 													stringBuilder2.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_make_burden where makeId=@0");
 													string sql2 = stringBuilder2.ToString();
-													List<MakeBurden> list3 = database.Query<MakeBurden>(sql2, new object[] { flavorItem.MakeId }).ToList<MakeBurden>();
-													if (list3 != null && list3.Count > 0)
+													List<MakeBurden> makeBurdens = database.Query<MakeBurden>(sql2, new object[] { flavorItem.MakeId }).ToList<MakeBurden>();
+													if (makeBurdens != null && makeBurdens.Count > 0)
 													{
-														foreach (MakeBurden makeBurden in list3)
+														foreach (MakeBurden makeBurden in makeBurdens)
 														{
-															OrderProductBurden orderProductBurden3 = new OrderProductBurden();
-															orderProductBurden3.OrderId = orderObject.Id;
-															orderProductBurden3.TenantId = orderObject.TenantId;
-															orderProductBurden3.TradeNo = orderObject.TradeNo;
-															orderProductBurden3.BurdenProductId = makeBurden.BurdenProductId;
-															orderProductBurden3.BurdenSpecId = makeBurden.BurdenSpecId;
-															orderProductBurden3.SalesUnitId = makeBurden.SalesUnitId;
-															orderProductBurden3.SalesAmount = makeBurden.SalesAmount * (flavorItem.Quantity - flavorItem.RefundQuantity);
-															list.Add(orderProductBurden3);
+															OrderProductBurden orderProductBurden = new OrderProductBurden();
+															orderProductBurden.OrderId = orderObject.Id;
+															orderProductBurden.TenantId = orderObject.TenantId;
+															orderProductBurden.TradeNo = orderObject.TradeNo;
+															orderProductBurden.BurdenProductId = makeBurden.BurdenProductId;
+															orderProductBurden.BurdenSpecId = makeBurden.BurdenSpecId;
+															orderProductBurden.SalesUnitId = makeBurden.SalesUnitId;
+															orderProductBurden.SalesAmount = makeBurden.SalesAmount * (flavorItem.Quantity - flavorItem.RefundQuantity);
+															list.Add(orderProductBurden);
 														}
 													}
 												}
@@ -1040,66 +1040,66 @@ namespace POSV.WaiMai
 											{
 												List<OrderProductBurden> ls = list.OrderBy((OrderProductBurden x) => x.BurdenSpecId).ToList<OrderProductBurden>();
 												Dictionary<string, object> row = new Dictionary<string, object>();
-												string value = "";
-												string text2 = "";
-												string text3 = "";
-												int num = 0;
-												List<Dictionary<string, object>> list4 = new List<Dictionary<string, object>>();
-												decimal num2 = 0.0m;
+												string runProductId = "";
+												string runSpecId = "";
+												string runUnitId = "";
+												int rowsRead = 0;
+												List<Dictionary<string, object>> mergedRows = new List<Dictionary<string, object>>();
+												decimal runAmount = 0.0m;
 												int count = ls.Count;
-												foreach (OrderProductBurden orderProductBurden4 in ls)
+												foreach (OrderProductBurden burden in ls)
 												{
-													string burdenSpecId = orderProductBurden4.BurdenSpecId;
-													if (!text2.Equals(burdenSpecId))
+													string burdenSpecId = burden.BurdenSpecId;
+													if (!runSpecId.Equals(burdenSpecId))
 													{
-														if (num > 0)
+														if (rowsRead > 0)
 														{
-															row.Add("orderId", orderProductBurden4.OrderId);
-															row.Add("tenantId", orderProductBurden4.TenantId);
-															row.Add("tradeNo", orderProductBurden4.TradeNo);
-															row.Add("burdenProductId", value);
-															row.Add("burdenSpecId", text2);
-															row.Add("salesUnitId", text3);
-															row.Add("salesAmount", num2);
-															list4.Add(row);
+															row.Add("orderId", burden.OrderId);
+															row.Add("tenantId", burden.TenantId);
+															row.Add("tradeNo", burden.TradeNo);
+															row.Add("burdenProductId", runProductId);
+															row.Add("burdenSpecId", runSpecId);
+															row.Add("salesUnitId", runUnitId);
+															row.Add("salesAmount", runAmount);
+															mergedRows.Add(row);
 															row = new Dictionary<string, object>();
 														}
-														num2 = 0.0m;
-														value = orderProductBurden4.BurdenProductId;
-														text2 = orderProductBurden4.BurdenSpecId;
-														text3 = orderProductBurden4.SalesUnitId;
+														runAmount = 0.0m;
+														runProductId = burden.BurdenProductId;
+														runSpecId = burden.BurdenSpecId;
+														runUnitId = burden.SalesUnitId;
 													}
-													num2 += orderProductBurden4.SalesAmount;
-													num++;
-													if (num == count)
+													runAmount += burden.SalesAmount;
+													rowsRead++;
+													if (rowsRead == count)
 													{
-														row.Add("orderId", orderProductBurden4.OrderId);
-														row.Add("tenantId", orderProductBurden4.TenantId);
-														row.Add("tradeNo", orderProductBurden4.TradeNo);
-														row.Add("burdenProductId", value);
-														row.Add("burdenSpecId", text2);
-														row.Add("salesUnitId", text3);
-														row.Add("salesAmount", num2);
-														list4.Add(row);
+														row.Add("orderId", burden.OrderId);
+														row.Add("tenantId", burden.TenantId);
+														row.Add("tradeNo", burden.TradeNo);
+														row.Add("burdenProductId", runProductId);
+														row.Add("burdenSpecId", runSpecId);
+														row.Add("salesUnitId", runUnitId);
+														row.Add("salesAmount", runAmount);
+														mergedRows.Add(row);
 														row = new Dictionary<string, object>();
 													}
 												}
-												List<OrderProductBurden> list5 = new List<OrderProductBurden>();
-												foreach (Dictionary<string, object> dictionary in list4)
+												List<OrderProductBurden> mergedBurdens = new List<OrderProductBurden>();
+												foreach (Dictionary<string, object> dictionary in mergedRows)
 												{
-													OrderProductBurden orderProductBurden5 = new OrderProductBurden();
-													orderProductBurden5.Id = IdWorkerUtils.Instance.NextId();
-													orderProductBurden5.StoreId = orderObject.StoreId;
-													orderProductBurden5.OrderId = StringUtils.GetString(dictionary["orderId"]);
-													orderProductBurden5.TenantId = StringUtils.GetString(dictionary["tenantId"]);
-													orderProductBurden5.TradeNo = StringUtils.GetString(dictionary["tradeNo"]);
-													orderProductBurden5.BurdenProductId = StringUtils.GetString(dictionary["burdenProductId"]);
-													orderProductBurden5.BurdenSpecId = StringUtils.GetString(dictionary["burdenSpecId"]);
-													orderProductBurden5.SalesUnitId = StringUtils.GetString(dictionary["salesUnitId"]);
-													orderProductBurden5.SalesAmount = StringUtils.GetDecimal(dictionary["salesAmount"]);
-													list5.Add(orderProductBurden5);
+													OrderProductBurden mergedBurden = new OrderProductBurden();
+													mergedBurden.Id = IdWorkerUtils.Instance.NextId();
+													mergedBurden.StoreId = orderObject.StoreId;
+													mergedBurden.OrderId = StringUtils.GetString(dictionary["orderId"]);
+													mergedBurden.TenantId = StringUtils.GetString(dictionary["tenantId"]);
+													mergedBurden.TradeNo = StringUtils.GetString(dictionary["tradeNo"]);
+													mergedBurden.BurdenProductId = StringUtils.GetString(dictionary["burdenProductId"]);
+													mergedBurden.BurdenSpecId = StringUtils.GetString(dictionary["burdenSpecId"]);
+													mergedBurden.SalesUnitId = StringUtils.GetString(dictionary["salesUnitId"]);
+													mergedBurden.SalesAmount = StringUtils.GetDecimal(dictionary["salesAmount"]);
+													mergedBurdens.Add(mergedBurden);
 												}
-												database.InsertBatch<OrderProductBurden>(list5, null);
+												database.InsertBatch<OrderProductBurden>(mergedBurdens, null);
 											}
 											this.LOGGER.Info("有需要上传的营业数据,isHaveUpLoadTicket = true");
 											Global.isHaveUpLoadTicket = true;
@@ -1277,12 +1277,12 @@ namespace POSV.WaiMai
 							// not from ConfirmType. This is why cb_change_click
 							// reloads the "device" config group after saving.
 							bool value = Global.Instance.GlobalConfigBoolValue("meituan_confirm_parameter", false);
-							List<MeiTuanOrderHandleResponse> list2 = tuple.Item3.List;
-							if (value && list2 != null && list2.Count > 0)
+							List<MeiTuanOrderHandleResponse> pendingOrders = tuple.Item3.List;
+							if (value && pendingOrders != null && pendingOrders.Count > 0)
 							{
 								// Every pending order in the response is accepted in
 								// turn on the UI thread, with a 2 second pause on this task between them.
-								foreach (MeiTuanOrderHandleResponse meiTuanOrderHandleResponse2 in list2)
+								foreach (MeiTuanOrderHandleResponse meiTuanOrderHandleResponse2 in pendingOrders)
 								{
 									this.LOGGER.Info("美团外卖自动接单");
 									base.Invoke(new Action(delegate()
