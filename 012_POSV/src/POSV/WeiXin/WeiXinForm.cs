@@ -325,13 +325,13 @@ namespace POSV.WeiXin
                                 {
                                     orderCount++;
                                 }
-                                WeiXinOrderItem item2 = new WeiXinOrderItem(order);
-                                item2.OnConfirm += new WeiXinOrderItem.EventHandler(this.Item_OnConfirm);
-                                item2.OnCancel += new WeiXinOrderItem.EventHandler(this.Item_OnCancel);
-                                item2.OnRefundAgree += new WeiXinOrderItem.EventHandler(this.Item_OnRefundAgree);
-                                item2.OnRefundReject += new WeiXinOrderItem.EventHandler(this.Item_OnRefundReject);
-                                item2.OnOrderPrint += new WeiXinOrderItem.EventHandler(this.Item_OnPrint);
-                                list.Add(item2);
+                                WeiXinOrderItem weiXinOrderItem = new WeiXinOrderItem(order);
+                                weiXinOrderItem.OnConfirm += new WeiXinOrderItem.EventHandler(this.Item_OnConfirm);
+                                weiXinOrderItem.OnCancel += new WeiXinOrderItem.EventHandler(this.Item_OnCancel);
+                                weiXinOrderItem.OnRefundAgree += new WeiXinOrderItem.EventHandler(this.Item_OnRefundAgree);
+                                weiXinOrderItem.OnRefundReject += new WeiXinOrderItem.EventHandler(this.Item_OnRefundReject);
+                                weiXinOrderItem.OnOrderPrint += new WeiXinOrderItem.EventHandler(this.Item_OnPrint);
+                                list.Add(weiXinOrderItem);
                             }
                             this.sendNewView(orderCount);
                             this.tableLayoutPanel2.Controls.Clear();
@@ -433,37 +433,37 @@ namespace POSV.WeiXin
                                             }
                                         }
                                         database.InsertBatch<OrderItem>(objObj.Items);
-                                        foreach (PayItem item2 in objObj.Pays)
+                                        foreach (PayItem payItem in objObj.Pays)
                                         {
-                                            PayMode model = POSV.ShoppingCart.OrderUtils.GetPayMode(item2.No);
+                                            PayMode model = POSV.ShoppingCart.OrderUtils.GetPayMode(payItem.No);
                                             // A pay code with no local pay mode is saved with
                                             // IncomeFlag 1 and a rate of type 0, value 0.00.
                                             if (model == null)
                                             {
-                                                item2.IncomeFlag = 1;
-                                                item2.OtherRateType = 0;
-                                                item2.OtherRateValue = new decimal(0, 0, 0, false, 2);
+                                                payItem.IncomeFlag = 1;
+                                                payItem.OtherRateType = 0;
+                                                payItem.OtherRateValue = new decimal(0, 0, 0, false, 2);
                                             }
                                             else
                                             {
-                                                item2.IncomeFlag = model.IncomeFlag;
-                                                item2.OtherRateType = model.OtherRateType;
-                                                item2.OtherRateValue = model.OtherRateValue;
+                                                payItem.IncomeFlag = model.IncomeFlag;
+                                                payItem.OtherRateType = model.OtherRateType;
+                                                payItem.OtherRateValue = model.OtherRateValue;
                                             }
                                         }
                                         database.InsertBatch<PayItem>(objObj.Pays);
-                                        foreach (OrderItem item3 in objObj.Items)
+                                        foreach (OrderItem orderItem in objObj.Items)
                                         {
-                                            if (item3.Flavors.Count > 0)
+                                            if (orderItem.Flavors.Count > 0)
                                             {
-                                                database.InsertBatch<FlavorItem>(item3.Flavors);
+                                                database.InsertBatch<FlavorItem>(orderItem.Flavors);
                                             }
                                         }
-                                        foreach (OrderItem item4 in objObj.Items)
+                                        foreach (OrderItem orderItem in objObj.Items)
                                         {
-                                            if (item4.Promotions.Count > 0)
+                                            if (orderItem.Promotions.Count > 0)
                                             {
-                                                database.InsertBatch<PromotionItem>(item4.Promotions);
+                                                database.InsertBatch<PromotionItem>(orderItem.Promotions);
                                             }
                                         }
                                         // A delivery record is written only for takeaway orders
@@ -503,19 +503,19 @@ namespace POSV.WeiXin
                                         // Example: 3 ordered, 1 refunded, recipe 0.2 per unit
                                         // gives 0.4.
                                         List<OrderProductBurden> list = new List<OrderProductBurden>();
-                                        foreach (OrderItem item5 in objObj.Items)
+                                        foreach (OrderItem orderItem in objObj.Items)
                                         {
                                             bool flag;
-                                            List<ProductExt> list2 = Global.Product._productList.FindAll(delegate (ProductExt x) {
-                                                return x.Id.Equals(item5.ProductId);
+                                            List<ProductExt> products = Global.Product._productList.FindAll(delegate (ProductExt x) {
+                                                return x.Id.Equals(orderItem.ProductId);
                                             });
-                                            if (list2 == null)
+                                            if (products == null)
                                             {
                                                 flag = false;
                                             }
-                                            else if (list2.Count > 0)
+                                            else if (products.Count > 0)
                                             {
-                                                flag = list2[0].StockFlag == 1;
+                                                flag = products[0].StockFlag == 1;
                                             }
                                             else
                                             {
@@ -523,137 +523,137 @@ namespace POSV.WeiXin
                                             }
                                             if (flag)
                                             {
-                                                OrderProductBurden item6 = new OrderProductBurden {
+                                                OrderProductBurden orderProductBurden = new OrderProductBurden {
                                                     OrderId = objObj.Id,
                                                     TenantId = objObj.TenantId,
                                                     TradeNo = objObj.TradeNo,
-                                                    BurdenProductId = item5.ProductId,
-                                                    BurdenSpecId = item5.SpecId,
-                                                    SalesUnitId = item5.ProductUnitId,
-                                                    SalesAmount = item5.Quantity - item5.RefundQuantity
+                                                    BurdenProductId = orderItem.ProductId,
+                                                    BurdenSpecId = orderItem.SpecId,
+                                                    SalesUnitId = orderItem.ProductUnitId,
+                                                    SalesAmount = orderItem.Quantity - orderItem.RefundQuantity
                                                 };
-                                                list.Add(item6);
+                                                list.Add(orderProductBurden);
                                             }
                                             StringBuilder builder = new StringBuilder();
                                             builder.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_product_burden where productId=@0 and specId=@1");
                                             string sql = builder.ToString();
-                                            List<ProductBurden> list4 = database.Query<ProductBurden>(sql, new object[] { item5.ProductId, item5.SpecId }).ToList<ProductBurden>();
-                                            if ((list4 != null) && (list4.Count > 0))
+                                            List<ProductBurden> productBurdens = database.Query<ProductBurden>(sql, new object[] { orderItem.ProductId, orderItem.SpecId }).ToList<ProductBurden>();
+                                            if ((productBurdens != null) && (productBurdens.Count > 0))
                                             {
-                                                foreach (ProductBurden burden in list4)
+                                                foreach (ProductBurden productBurden in productBurdens)
                                                 {
-                                                    OrderProductBurden item7 = new OrderProductBurden {
+                                                    OrderProductBurden orderProductBurden = new OrderProductBurden {
                                                         OrderId = objObj.Id,
                                                         TenantId = objObj.TenantId,
                                                         TradeNo = objObj.TradeNo,
-                                                        BurdenProductId = burden.BurdenProductId,
-                                                        BurdenSpecId = burden.BurdenSpecId,
-                                                        SalesUnitId = burden.SalesUnitId,
-                                                        SalesAmount = burden.SalesAmount * (item5.Quantity - item5.RefundQuantity)
+                                                        BurdenProductId = productBurden.BurdenProductId,
+                                                        BurdenSpecId = productBurden.BurdenSpecId,
+                                                        SalesUnitId = productBurden.SalesUnitId,
+                                                        SalesAmount = productBurden.SalesAmount * (orderItem.Quantity - orderItem.RefundQuantity)
                                                     };
-                                                    list.Add(item7);
+                                                    list.Add(orderProductBurden);
                                                 }
                                             }
-                                            foreach (FlavorItem item13 in item5.Flavors)
+                                            foreach (FlavorItem flavor in orderItem.Flavors)
                                             {
                                                 StringBuilder builder2 = new StringBuilder();
                                                 builder2.Append("select burdenProductId,burdenSpecId,salesUnitId,salesAmount from  pos_make_burden where makeId=@0");
-                                                string item12 = builder2.ToString();
-                                                List<MakeBurden> list5 = database.Query<MakeBurden>(item12, new object[] { item13.MakeId }).ToList<MakeBurden>();
-                                                if ((list5 != null) && (list5.Count > 0))
+                                                string makeBurdenSql = builder2.ToString();
+                                                List<MakeBurden> makeBurdens = database.Query<MakeBurden>(makeBurdenSql, new object[] { flavor.MakeId }).ToList<MakeBurden>();
+                                                if ((makeBurdens != null) && (makeBurdens.Count > 0))
                                                 {
-                                                    foreach (MakeBurden burden2 in list5)
+                                                    foreach (MakeBurden makeBurden in makeBurdens)
                                                     {
-                                                        OrderProductBurden item14 = new OrderProductBurden {
+                                                        OrderProductBurden orderProductBurden = new OrderProductBurden {
                                                             OrderId = objObj.Id,
                                                             TenantId = objObj.TenantId,
                                                             TradeNo = objObj.TradeNo,
-                                                            BurdenProductId = burden2.BurdenProductId,
-                                                            BurdenSpecId = burden2.BurdenSpecId,
-                                                            SalesUnitId = burden2.SalesUnitId,
-                                                            SalesAmount = burden2.SalesAmount * (item13.Quantity - item13.RefundQuantity)
+                                                            BurdenProductId = makeBurden.BurdenProductId,
+                                                            BurdenSpecId = makeBurden.BurdenSpecId,
+                                                            SalesUnitId = makeBurden.SalesUnitId,
+                                                            SalesAmount = makeBurden.SalesAmount * (flavor.Quantity - flavor.RefundQuantity)
                                                         };
-                                                        list.Add(item14);
+                                                        list.Add(orderProductBurden);
                                                     }
                                                 }
                                             }
                                         }
                                         // Collapses the raw usage rows into one row per
                                         // BurdenSpecId. The list is sorted by spec id, then
-                                        // consecutive rows with the same spec are summed. num
+                                        // consecutive rows with the same spec are summed. rowsRead
                                         // counts the rows seen. A group is flushed when the spec
-                                        // changes (num != 0 skips the flush before the first
-                                        // group), and the last group is flushed when num reaches
+                                        // changes (rowsRead != 0 skips the flush before the first
+                                        // group), and the last group is flushed when rowsRead reaches
                                         // count. Product id and unit come from the first row of
                                         // each group. Example: rows A 0.4, B 1, A 0.2 sort to A,
                                         // A, B and give A 0.6 and B 1.
                                         if ((list != null) && (list.Count > 0))
                                         {
-                                            List<OrderProductBurden> list6 = list.OrderBy<OrderProductBurden, string>(delegate (OrderProductBurden x) {
+                                            List<OrderProductBurden> sortedBurdens = list.OrderBy<OrderProductBurden, string>(delegate (OrderProductBurden x) {
                                                 return x.BurdenSpecId;
                                             }).ToList<OrderProductBurden>();
-                                            Dictionary<string, object> dictionary2 = new Dictionary<string, object>();
-                                            string str = "";
-                                            string str2 = "";
-                                            string str3 = "";
-                                            int num = 0;
-                                            List<Dictionary<string, object>> list7 = new List<Dictionary<string, object>>();
-                                            decimal num2 = new decimal(0, 0, 0, false, 2);
-                                            int count = list6.Count;
-                                            foreach (OrderProductBurden burden3 in list6)
+                                            Dictionary<string, object> row = new Dictionary<string, object>();
+                                            string runProductId = "";
+                                            string runSpecId = "";
+                                            string runUnitId = "";
+                                            int rowsRead = 0;
+                                            List<Dictionary<string, object>> mergedRows = new List<Dictionary<string, object>>();
+                                            decimal runAmount = new decimal(0, 0, 0, false, 2);
+                                            int count = sortedBurdens.Count;
+                                            foreach (OrderProductBurden burden in sortedBurdens)
                                             {
-                                                string burdenSpecId = burden3.BurdenSpecId;
-                                                if (!str2.Equals(burdenSpecId))
+                                                string burdenSpecId = burden.BurdenSpecId;
+                                                if (!runSpecId.Equals(burdenSpecId))
                                                 {
-                                                    if (num != 0)
+                                                    if (rowsRead != 0)
                                                     {
-                                                        dictionary2.Add("orderId", burden3.OrderId);
-                                                        dictionary2.Add("tenantId", burden3.TenantId);
-                                                        dictionary2.Add("tradeNo", burden3.TradeNo);
-                                                        dictionary2.Add("burdenProductId", str);
-                                                        dictionary2.Add("burdenSpecId", str2);
-                                                        dictionary2.Add("salesUnitId", str3);
-                                                        dictionary2.Add("salesAmount", num2);
-                                                        list7.Add(dictionary2);
-                                                        dictionary2 = new Dictionary<string, object>();
+                                                        row.Add("orderId", burden.OrderId);
+                                                        row.Add("tenantId", burden.TenantId);
+                                                        row.Add("tradeNo", burden.TradeNo);
+                                                        row.Add("burdenProductId", runProductId);
+                                                        row.Add("burdenSpecId", runSpecId);
+                                                        row.Add("salesUnitId", runUnitId);
+                                                        row.Add("salesAmount", runAmount);
+                                                        mergedRows.Add(row);
+                                                        row = new Dictionary<string, object>();
                                                     }
-                                                    num2 = new decimal(0, 0, 0, false, 2);
-                                                    str = burden3.BurdenProductId;
-                                                    str2 = burden3.BurdenSpecId;
-                                                    str3 = burden3.SalesUnitId;
+                                                    runAmount = new decimal(0, 0, 0, false, 2);
+                                                    runProductId = burden.BurdenProductId;
+                                                    runSpecId = burden.BurdenSpecId;
+                                                    runUnitId = burden.SalesUnitId;
                                                 }
-                                                num2 += burden3.SalesAmount;
-                                                num++;
-                                                if (num == count)
+                                                runAmount += burden.SalesAmount;
+                                                rowsRead++;
+                                                if (rowsRead == count)
                                                 {
-                                                    dictionary2.Add("orderId", burden3.OrderId);
-                                                    dictionary2.Add("tenantId", burden3.TenantId);
-                                                    dictionary2.Add("tradeNo", burden3.TradeNo);
-                                                    dictionary2.Add("burdenProductId", str);
-                                                    dictionary2.Add("burdenSpecId", str2);
-                                                    dictionary2.Add("salesUnitId", str3);
-                                                    dictionary2.Add("salesAmount", num2);
-                                                    list7.Add(dictionary2);
-                                                    dictionary2 = new Dictionary<string, object>();
+                                                    row.Add("orderId", burden.OrderId);
+                                                    row.Add("tenantId", burden.TenantId);
+                                                    row.Add("tradeNo", burden.TradeNo);
+                                                    row.Add("burdenProductId", runProductId);
+                                                    row.Add("burdenSpecId", runSpecId);
+                                                    row.Add("salesUnitId", runUnitId);
+                                                    row.Add("salesAmount", runAmount);
+                                                    mergedRows.Add(row);
+                                                    row = new Dictionary<string, object>();
                                                 }
                                             }
                                             List<OrderProductBurden> items = new List<OrderProductBurden>();
-                                            foreach (Dictionary<string, object> dictionary3 in list7)
+                                            foreach (Dictionary<string, object> mergedRow in mergedRows)
                                             {
                                                 // Each aggregated row gets a fresh id and the
                                                 // order's store id before the batch insert.
-                                                OrderProductBurden item16 = new OrderProductBurden {
+                                                OrderProductBurden mergedBurden = new OrderProductBurden {
                                                     Id = IdWorkerUtils.Instance.NextId(),
                                                     StoreId = objObj.StoreId,
-                                                    OrderId = StringUtils.GetString(dictionary3["orderId"]),
-                                                    TenantId = StringUtils.GetString(dictionary3["tenantId"]),
-                                                    TradeNo = StringUtils.GetString(dictionary3["tradeNo"]),
-                                                    BurdenProductId = StringUtils.GetString(dictionary3["burdenProductId"]),
-                                                    BurdenSpecId = StringUtils.GetString(dictionary3["burdenSpecId"]),
-                                                    SalesUnitId = StringUtils.GetString(dictionary3["salesUnitId"]),
-                                                    SalesAmount = StringUtils.GetDecimal(dictionary3["salesAmount"])
+                                                    OrderId = StringUtils.GetString(mergedRow["orderId"]),
+                                                    TenantId = StringUtils.GetString(mergedRow["tenantId"]),
+                                                    TradeNo = StringUtils.GetString(mergedRow["tradeNo"]),
+                                                    BurdenProductId = StringUtils.GetString(mergedRow["burdenProductId"]),
+                                                    BurdenSpecId = StringUtils.GetString(mergedRow["burdenSpecId"]),
+                                                    SalesUnitId = StringUtils.GetString(mergedRow["salesUnitId"]),
+                                                    SalesAmount = StringUtils.GetDecimal(mergedRow["salesAmount"])
                                                 };
-                                                items.Add(item16);
+                                                items.Add(mergedBurden);
                                             }
                                             database.InsertBatch<OrderProductBurden>(items);
                                         }
@@ -981,13 +981,13 @@ namespace POSV.WeiXin
                             List<WeiXinOrderItem> list = new List<WeiXinOrderItem>();
                             foreach (WeiXinOrderListResponse order in response.Item3.List)
                             {
-                                WeiXinOrderItem item2 = new WeiXinOrderItem(order);
-                                item2.OnConfirm += new WeiXinOrderItem.EventHandler(this.Item_OnConfirm);
-                                item2.OnCancel += new WeiXinOrderItem.EventHandler(this.Item_OnCancel);
-                                item2.OnRefundAgree += new WeiXinOrderItem.EventHandler(this.Item_OnRefundAgree);
-                                item2.OnRefundReject += new WeiXinOrderItem.EventHandler(this.Item_OnRefundReject);
-                                item2.OnOrderPrint += new WeiXinOrderItem.EventHandler(this.Item_OnPrint);
-                                list.Add(item2);
+                                WeiXinOrderItem weiXinOrderItem = new WeiXinOrderItem(order);
+                                weiXinOrderItem.OnConfirm += new WeiXinOrderItem.EventHandler(this.Item_OnConfirm);
+                                weiXinOrderItem.OnCancel += new WeiXinOrderItem.EventHandler(this.Item_OnCancel);
+                                weiXinOrderItem.OnRefundAgree += new WeiXinOrderItem.EventHandler(this.Item_OnRefundAgree);
+                                weiXinOrderItem.OnRefundReject += new WeiXinOrderItem.EventHandler(this.Item_OnRefundReject);
+                                weiXinOrderItem.OnOrderPrint += new WeiXinOrderItem.EventHandler(this.Item_OnPrint);
+                                list.Add(weiXinOrderItem);
                             }
                             this.tableLayoutPanel1.Controls.Clear();
                             if (list.Count > 0)
@@ -1061,8 +1061,8 @@ namespace POSV.WeiXin
                 string[] strArray = new string[] { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
                 // DayOfWeek formatted with "d" is its number, 0 for Sunday through 6 for Saturday,
                 // which indexes strArray.
-                string str2 = strArray[Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d"))].ToString();
-                target.Weeker = str2;
+                string weekday = strArray[Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d"))].ToString();
+                target.Weeker = weekday;
                 target.Weather = string.Empty;
                 target.ObjectId = ObjectId.GenerateNewStringId();
                 target.TradeNo = POSV.ShoppingCart.OrderUtils.Instance.GenerateTicketNo();
@@ -1098,29 +1098,29 @@ namespace POSV.WeiXin
                     item.Id = IdWorkerUtils.Instance.NextId();
                     item.OrderId = target.Id;
                     item.TradeNo = target.TradeNo;
-                    foreach (PromotionItem item2 in item.Promotions)
+                    foreach (PromotionItem promotionItem in item.Promotions)
                     {
-                        item2.Id = IdWorkerUtils.Instance.NextId();
-                        item2.OrderId = target.Id;
-                        item2.ItemId = item.Id;
-                        item2.TradeNo = target.TradeNo;
-                        item2.Amount = decimal.Zero - item2.Amount;
-                        item2.DiscountAmount = decimal.Zero - item2.DiscountAmount;
-                        item2.ReceivableAmount = decimal.Zero - item2.ReceivableAmount;
-                        item2.FinishDate = str;
+                        promotionItem.Id = IdWorkerUtils.Instance.NextId();
+                        promotionItem.OrderId = target.Id;
+                        promotionItem.ItemId = item.Id;
+                        promotionItem.TradeNo = target.TradeNo;
+                        promotionItem.Amount = decimal.Zero - promotionItem.Amount;
+                        promotionItem.DiscountAmount = decimal.Zero - promotionItem.DiscountAmount;
+                        promotionItem.ReceivableAmount = decimal.Zero - promotionItem.ReceivableAmount;
+                        promotionItem.FinishDate = str;
                     }
-                    foreach (FlavorItem item3 in item.Flavors)
+                    foreach (FlavorItem flavorItem in item.Flavors)
                     {
-                        item3.Id = IdWorkerUtils.Instance.NextId();
-                        item3.OrderId = target.Id;
-                        item3.ItemId = item.Id;
-                        item3.TradeNo = target.TradeNo;
-                        item3.RefundQuantity = item3.Quantity;
-                        item3.Amount = decimal.Zero - item3.Amount;
-                        item3.Quantity = decimal.Zero;
-                        item3.DiscountAmount = decimal.Zero - item3.DiscountAmount;
-                        item3.FinishDate = str;
-                        item3.isBackTicket = true;
+                        flavorItem.Id = IdWorkerUtils.Instance.NextId();
+                        flavorItem.OrderId = target.Id;
+                        flavorItem.ItemId = item.Id;
+                        flavorItem.TradeNo = target.TradeNo;
+                        flavorItem.RefundQuantity = flavorItem.Quantity;
+                        flavorItem.Amount = decimal.Zero - flavorItem.Amount;
+                        flavorItem.Quantity = decimal.Zero;
+                        flavorItem.DiscountAmount = decimal.Zero - flavorItem.DiscountAmount;
+                        flavorItem.FinishDate = str;
+                        flavorItem.isBackTicket = true;
                     }
                     // The item's quantity moves into RefundQuantity and Quantity becomes zero, so
                     // the refund's net quantity (Quantity minus RefundQuantity) is the negative of
@@ -1142,20 +1142,20 @@ namespace POSV.WeiXin
                     item.KdsChupinQty = decimal.Zero;
                     item.FinishDate = str;
                 }
-                foreach (PayItem item4 in target.Pays)
+                foreach (PayItem payItem in target.Pays)
                 {
-                    item4.Id = IdWorkerUtils.Instance.NextId();
-                    item4.TradeNo = target.TradeNo;
-                    item4.PayNo = POSV.ShoppingCart.OrderUtils.Instance.GeneratePayNo();
-                    item4.OrderId = target.Id;
-                    item4.Amount = decimal.Zero - item4.Amount;
-                    item4.PaidAmount = decimal.Zero - item4.PaidAmount;
-                    item4.ChangeAmount = decimal.Zero - item4.ChangeAmount;
-                    item4.PayTime = str;
-                    item4.FinishDate = str;
-                    item4.OverAmount = decimal.Zero - item4.OverAmount;
-                    item4.ShiftName = target.ShiftName;
-                    item4.ShiftNo = target.ShiftNo;
+                    payItem.Id = IdWorkerUtils.Instance.NextId();
+                    payItem.TradeNo = target.TradeNo;
+                    payItem.PayNo = POSV.ShoppingCart.OrderUtils.Instance.GeneratePayNo();
+                    payItem.OrderId = target.Id;
+                    payItem.Amount = decimal.Zero - payItem.Amount;
+                    payItem.PaidAmount = decimal.Zero - payItem.PaidAmount;
+                    payItem.ChangeAmount = decimal.Zero - payItem.ChangeAmount;
+                    payItem.PayTime = str;
+                    payItem.FinishDate = str;
+                    payItem.OverAmount = decimal.Zero - payItem.OverAmount;
+                    payItem.ShiftName = target.ShiftName;
+                    payItem.ShiftNo = target.ShiftNo;
                 }
                 if (!POSV.ShoppingCart.OrderUtils.Instance.SaveOrderObject(target))
                 {
