@@ -73,7 +73,7 @@ namespace POSV.OtherWaiMai
                         {
                             foreach (EleMeDishItem item in group.Items)
                             {
-                                eleMeProductPrice += (decimal)item.Total;
+                                eleMeProductPrice += item.Total;
                                 eleMeProductItems.Add(item);
                                 // This counts dish lines, not units, and is compared with
                                 // orderIndex to detect the last dish line. Extra-group items are
@@ -86,7 +86,7 @@ namespace POSV.OtherWaiMai
                         {
                             foreach (EleMeDishItem item in group.Items)
                             {
-                                eleMePackPrice += (decimal)item.Total;
+                                eleMePackPrice += item.Total;
                                 eleMePackageItems.Add(item);
                             }
                         }

@@ -254,7 +254,7 @@ namespace POSV.OtherWaiMai
                             // 已经计算服务费的价格 - 计算了(美团活动价扣去的钱) / 菜单数量
                             var everyone = DecimalUtils.ToRound((tenPercent - hadGetTenPersent) / StringUtils.GetDecimal(detail.Quantity), 2);
                             // 扣去的费用
-                            orderItem.DiscountPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3) - everyone;
+                            orderItem.DiscountPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3) - everyone;
                         }
                         else
                         {
@@ -267,7 +267,7 @@ namespace POSV.OtherWaiMai
                             // every rounding difference.
                             hadGetTenPersent = hadGetTenPersent + everyone * StringUtils.GetDecimal(detail.Quantity);
                             // 扣去的费用
-                            orderItem.DiscountPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3) - everyone;
+                            orderItem.DiscountPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3) - everyone;
                         }
 
                         // Amount is dish value only. Box fees go into TotalAmonut and the unit
@@ -488,15 +488,15 @@ namespace POSV.OtherWaiMai
 
 
                         //销售价格	DispatchPrice
-                        orderItem.DispatchPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.DispatchPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //会员价格	MemberPrice
-                        orderItem.MemberPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.MemberPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //其他价格	OtherPrice
-                        orderItem.OtherPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.OtherPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //菜品价格	Price
-                        orderItem.Price = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.Price = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //	SalePrice
-                        orderItem.SalePrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.SalePrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //单品活动扣费	Promotions
                         var _promotion = new List<PromotionItem>();
                         PromotionItem item = new PromotionItem();
@@ -1125,17 +1125,17 @@ namespace POSV.OtherWaiMai
                             orderItem.OtherWaimaiPrintName = detail.Food_name;
                         }
                         //销售价格	DispatchPrice
-                        orderItem.DispatchPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.DispatchPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //优惠价格	DiscountPrice
-                        orderItem.DiscountPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.DiscountPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //会员价格	MemberPrice
-                        orderItem.MemberPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.MemberPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //其他价格	OtherPrice
-                        orderItem.OtherPrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.OtherPrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //菜品价格	Price
-                        orderItem.Price = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.Price = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
                         //	SalePrice
-                        orderItem.SalePrice = detail.Price + DecimalUtils.ToRound((decimal)detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
+                        orderItem.SalePrice = detail.Price + DecimalUtils.ToRound(detail.Box_num * detail.Box_price / StringUtils.GetDecimal(detail.Quantity), 3);
 
 
 
