@@ -30,24 +30,24 @@ namespace POSV.OtherWaiMai
             String id = IdWorkerUtils.Instance.NextId();//设置订单号
             orderObject.Id = id;
             //
-            orderObject.AddPoint = new decimal(0.00);
+            orderObject.AddPoint = 0m;
             // Example: Total_fee 3500 and Send_fee 500 give 35.00 and 5.00, so the order amount is
             // 30.00.
-            decimal Total_fee = Convert.ToDecimal(response.OrderBody.OrderData.OrderInfo.Total_fee) / Convert.ToDecimal(100);  //总价
-            decimal Send_Fee=Convert.ToDecimal(response.OrderBody.OrderData.OrderInfo.Send_fee)/Convert.ToDecimal(100);    //配送费
+            decimal Total_fee = Convert.ToDecimal(response.OrderBody.OrderData.OrderInfo.Total_fee) / 100m;  //总价
+            decimal Send_Fee=Convert.ToDecimal(response.OrderBody.OrderData.OrderInfo.Send_fee)/100m;    //配送费
             //
             orderObject.Amount = Total_fee-Send_Fee; //全单合计金额，是明细销售金额小计的合计 外卖单总价；减取配送费
             orderObject.CardPayResult = null;
-            orderObject.ChangeAmount = new decimal(0);
+            orderObject.ChangeAmount = 0m;
             orderObject.CreateDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
             orderObject.CreateUser = "baidu";
             orderObject.DeviceName = DeviceUtils.Instance.ComputerName;
-            orderObject.DiscountAmount = new decimal(0.00);
+            orderObject.DiscountAmount = 0m;
             orderObject.FinishDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
             // Paid in full at creation. ChangeAmount is zero and the single pay item below carries
             // the same figure.
             orderObject.PaidAmount = Total_fee - Send_Fee;
-            orderObject.InvoicedAmount = new decimal(0.00);
+            orderObject.InvoicedAmount = 0m;
             orderObject.IpAddress = DeviceUtils.Instance.IPAddress;
 
             //1.获取百度明细
@@ -62,8 +62,8 @@ namespace POSV.OtherWaiMai
                 // converted prices and spec strings afterwards.
                 foreach (BaiduOrderProduct product in childList)
                 {
-                    product.ProductPrice = Convert.ToDecimal(product.Product_price) / Convert.ToDecimal(100);//单价，分转元
-                    product.ProductFee = Convert.ToDecimal(product.Product_fee) / Convert.ToDecimal(100);  //商品总价，分转元
+                    product.ProductPrice = Convert.ToDecimal(product.Product_price) / 100m;//单价，分转元
+                    product.ProductFee = Convert.ToDecimal(product.Product_fee) / 100m;  //商品总价，分转元
                     //1.1菜品属性
                     string Spec = "";
                     string SpecId = "";
@@ -167,7 +167,7 @@ namespace POSV.OtherWaiMai
                         productItem.KdsChupinTime = 0;
                         productItem.LabelPrintFlag = 1;
                         productItem.MebDiscountFlag = 0;
-                        productItem.MinPrice = new decimal(0.00);
+                        productItem.MinPrice = 0m;
                         productItem.Name = deliveryItem.Product_name;
                         productItem.Id = productId;
                         productItem.No = productId;
@@ -187,7 +187,7 @@ namespace POSV.OtherWaiMai
 
                 }
                 // Sale subtotal is the product fee in yuan, without packaging.
-                orderItem.Amount = Convert.ToDecimal(deliveryItem.Product_fee) / Convert.ToDecimal(100) ;//明细销售金额小计
+                orderItem.Amount = Convert.ToDecimal(deliveryItem.Product_fee) / 100m ;//明细销售金额小计
                 orderItem.Chuda = productItem.Chuda;
                 orderItem.ChudaFlag = productItem.ChudaFlag; 
                 orderItem.ChudaQty = decimal.Zero;
@@ -204,21 +204,21 @@ namespace POSV.OtherWaiMai
                 orderItem.CreateDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
                 orderItem.CreateUser = "baidu";
                 orderItem.CurrentFlag = productItem.CurrentFlag;
-                orderItem.Discount = new decimal(0.00); 
+                orderItem.Discount = 0m; 
                 orderItem.DiscountFlag = productItem.DiscountFlag;
-                orderItem.DiscountPrice = Convert.ToDecimal(deliveryItem.Product_price) / Convert.ToDecimal(100);
-                orderItem.DispatchPrice = Convert.ToDecimal(deliveryItem.Product_price) / Convert.ToDecimal(100);
+                orderItem.DiscountPrice = Convert.ToDecimal(deliveryItem.Product_price) / 100m;
+                orderItem.DispatchPrice = Convert.ToDecimal(deliveryItem.Product_price) / 100m;
                 orderItem.DisplayName = deliveryItem.Product_name + deliveryItem.Spec;  
                 // The packaging fee is carried as a single flavor (add-on) line. This keeps it in
                 // FlavorAmount rather than in Amount, so TotalAmonut below equals Amount plus
                 // FlavorAmount.
                 orderItem.Flavor = 1;    //加料
-                orderItem.FlavorAmount = Convert.ToDecimal(deliveryItem.Package_fee) / Convert.ToDecimal(100);//加料金额
+                orderItem.FlavorAmount = Convert.ToDecimal(deliveryItem.Package_fee) / 100m;//加料金额
                 orderItem.FlavorCount = 1;  //加料种数
-                orderItem.FlavorDiscountAmount = new decimal(0.00);//加料让价金额
+                orderItem.FlavorDiscountAmount = 0m;//加料让价金额
                 // Receivable equals FlavorAmount because no discount is applied to the packaging
                 // line.
-                orderItem.FlavorReceivableAmount = Convert.ToDecimal(deliveryItem.Package_fee) / Convert.ToDecimal(100);//加料应收金额
+                orderItem.FlavorReceivableAmount = Convert.ToDecimal(deliveryItem.Package_fee) / 100m;//加料应收金额
                 //添加餐盒费
                 List<FlavorItem> flavors = new List<FlavorItem>();
                 //加料项
@@ -230,10 +230,10 @@ namespace POSV.OtherWaiMai
                 flavorItem.CreateDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
                 flavorItem.CreateUser = "meituan";
                 flavorItem.Description = "餐盒费";//风味名
-                flavorItem.DiscountAmount = new decimal(0.00);//让价金额
+                flavorItem.DiscountAmount = 0m;//让价金额
                 // Package_price is the per-unit box fee. With Package_price 1000 and
                 // Package_amount 1, Price is 10.00 and Package_fee is also 10.00.
-                flavorItem.DiscountPrice = Convert.ToDecimal(deliveryItem.Package_price) / Convert.ToDecimal(100);
+                flavorItem.DiscountPrice = Convert.ToDecimal(deliveryItem.Package_price) / 100m;
                 flavorItem.Group = "";
                 flavorItem.Hand = 0;
                 flavorItem.IsRadio = 0;
@@ -244,10 +244,10 @@ namespace POSV.OtherWaiMai
                 flavorItem.MakeId = "";
                 flavorItem.Name = "餐盒费";
                 flavorItem.OrderId = orderObject.Id;
-                flavorItem.OrderItemQuantity = StringUtils.GetDecimal(deliveryItem.Product_amount) * Convert.ToDecimal(1.00);
-                flavorItem.Price = Convert.ToDecimal(deliveryItem.Package_price) / Convert.ToDecimal(100);
+                flavorItem.OrderItemQuantity = StringUtils.GetDecimal(deliveryItem.Product_amount) * 1m;
+                flavorItem.Price = Convert.ToDecimal(deliveryItem.Package_price) / 100m;
                 flavorItem.QtyFlag = 1;
-                flavorItem.RefundQuantity = new decimal(0.00);
+                flavorItem.RefundQuantity = 0m;
                 flavorItem.TenantId = Global.Instance.Authc.TenantId;
                 // Every trade number in this order is the platform Order_id with "6" in front.
                 // Flavors, items, payment and order all use the same value so they can be matched.
@@ -265,26 +265,26 @@ namespace POSV.OtherWaiMai
                 orderItem.KdsChupinTime = productItem.KdsChupinTime;
                 orderItem.LabelPrintFlag = productItem.LabelPrintFlag;
                 orderItem.MebDiscountFlag = productItem.MebDiscountFlag;
-                orderItem.MemberPrice = Convert.ToDecimal(deliveryItem.Product_price) / Convert.ToDecimal(100);
+                orderItem.MemberPrice = Convert.ToDecimal(deliveryItem.Product_price) / 100m;
                 orderItem.MinPrice = productItem.MinPrice;
                 orderItem.Name = productItem.Name;
                 orderItem.OrderId = orderObject.Id;     //默认值
                 // 1-based position in the flattened list. The final value is reused as OrderCount.
                 orderItem.OrderNo = mapIndex;
-                orderItem.OtherPrice = Convert.ToDecimal(deliveryItem.Product_price) / Convert.ToDecimal(100);
-                orderItem.Price = Convert.ToDecimal(deliveryItem.Product_price) / Convert.ToDecimal(100);
+                orderItem.OtherPrice = Convert.ToDecimal(deliveryItem.Product_price) / 100m;
+                orderItem.Price = Convert.ToDecimal(deliveryItem.Product_price) / 100m;
                 orderItem.ProductExt = productItem;
                 orderItem.ProductId = productItem.Id;
                 orderItem.ProductNo = productItem.No;
                 orderItem.ProductUnitId = productItem.UnitId;
                 orderItem.ProductUnitName = productItem.UnitName;
                 orderItem.PromotionFlag = productItem.PromotionFlag;
-                orderItem.Quantity = StringUtils.GetDecimal(deliveryItem.Product_amount) * Convert.ToDecimal(1.00);
-                orderItem.RefundQuantity = new decimal(0.00);
+                orderItem.Quantity = StringUtils.GetDecimal(deliveryItem.Product_amount) * 1m;
+                orderItem.RefundQuantity = 0m;
                 orderItem.Remark = "百度外卖单品";
                 orderItem.RowState = OrderRowState.普通;
                 orderItem.SaleDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
-                orderItem.SalePrice = Convert.ToDecimal(deliveryItem.Product_price) / Convert.ToDecimal(100);
+                orderItem.SalePrice = Convert.ToDecimal(deliveryItem.Product_price) / 100m;
                 orderItem.ShortName = productItem.ShortName;
                 orderItem.SpecId = productItem.SpecId;
                 orderItem.SpecName = productItem.SpecName;
@@ -292,7 +292,7 @@ namespace POSV.OtherWaiMai
                 orderItem.TapleFlag = productItem.TapleFlag;
                 orderItem.TenantId = Global.Instance.Authc.TenantId;
                 // Example: Product_fee 2300 plus Package_fee 1000 gives 33.00.
-                orderItem.TotalAmonut = Convert.ToDecimal(deliveryItem.Product_fee) / Convert.ToDecimal(100) + Convert.ToDecimal(deliveryItem.Package_fee) / Convert.ToDecimal(100);//该菜品总价  
+                orderItem.TotalAmonut = Convert.ToDecimal(deliveryItem.Product_fee) / 100m + Convert.ToDecimal(deliveryItem.Package_fee) / 100m;//该菜品总价  
                 orderItem.TradeNo = "6" + response.OrderBody.OrderData.OrderInfo.Order_id;
                 orderItem.TypeId = productItem.TypeId;
                 orderItem.TypeName = productItem.TypeName;
@@ -314,7 +314,7 @@ namespace POSV.OtherWaiMai
             }
             orderObject.Items = items;//订单ITem
             orderObject.MacAddress = DeviceUtils.Instance.MacAddress;//MAC地址
-            orderObject.MalingAmount = new decimal(0.00);
+            orderObject.MalingAmount = 0m;
             //
             ObservableCollection<POSV.ShoppingCart.OrderItem> itemList=new ObservableCollection<POSV.ShoppingCart.OrderItem>();
             foreach (POSV.ShoppingCart.OrderItem item1 in items)
@@ -336,7 +336,7 @@ namespace POSV.OtherWaiMai
             List<PayItem> payList = new List<PayItem>();
             PayItem payItem = new PayItem();
             payItem.Amount = Total_fee - Send_Fee;
-            payItem.ChangeAmount = new decimal(0.00);
+            payItem.ChangeAmount = 0m;
             payItem.CreateDate = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
             payItem.CreateUser = "baidu";
             payItem.Memo = "百度外卖转换";
@@ -348,7 +348,7 @@ namespace POSV.OtherWaiMai
             payItem.Order = 1;
             payItem.OrderId = orderObject.Id; //
             payItem.OutTradeNo = "";
-            payItem.OverAmount = new decimal(0.00);
+            payItem.OverAmount = 0m;
             payItem.PaidAmount = Total_fee - Send_Fee;
             payItem.PayNo ="6"+response.OrderBody.OrderData.OrderInfo.Order_id ; //外卖单ID前+6
             payItem.PayTime = DateTimeUtils.GetFormatDateTime4Sec(response.OrderBody.OrderData.OrderInfo.Create_time);
