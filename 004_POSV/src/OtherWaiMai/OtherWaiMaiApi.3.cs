@@ -83,12 +83,12 @@ namespace POSV.OtherWaiMai
                     //计算餐盒费用
                     decimal total_box_wait = 0.00m;
                     //数量
-                    var size1 = 0;
+                    var dishCount = 0;
 
                   
 
                     // This first pass only collects totals. total_wait is the dish value without
-                    // box fees and is the base for each dish's share. size1 is the dish count,
+                    // box fees and is the base for each dish's share. dishCount counts the dishes,
                     // used later to spot the last dish.
                     foreach (var detail in response.Detail)
                     {
@@ -97,11 +97,11 @@ namespace POSV.OtherWaiMai
 
                         //总餐盒费
                         total_box_wait = total_box_wait + detail.Box_num * detail.Box_price;
-                        size1 = size1 + 1;
+                        dishCount = dishCount + 1;
                     }
 
                     // orderNo numbers every row, including set-meal child rows. size counts only
-                    // platform dishes and is compared with size1.
+                    // platform dishes and is compared with dishCount.
                     int orderNo = 0;
                     var size = 0;
                     foreach (var detail in response.Detail)
@@ -249,7 +249,7 @@ namespace POSV.OtherWaiMai
 
                         }
                         //最后一个菜品
-                        if (size1 == size)
+                        if (dishCount == size)
                         {
                             // 已经计算服务费的价格 - 计算了(美团活动价扣去的钱) / 菜单数量
                             var everyone = DecimalUtils.ToRound((tenPercent - hadGetTenPersent) / StringUtils.GetDecimal(detail.Quantity), 2);
@@ -502,7 +502,7 @@ namespace POSV.OtherWaiMai
                         PromotionItem item = new PromotionItem();
                         //总价
                         item.Amount = orderItem.Amount;
-                        if (size1 == size)
+                        if (dishCount == size)
                         {
                             // The last dish records the remaining pool directly rather than
                             // rebuilding it from per-unit prices, so the promotion amounts add up
@@ -591,10 +591,10 @@ namespace POSV.OtherWaiMai
                             }
                             // Only default components are expanded. Non-default options are
                             // reached only by replacing a default through a name match.
-                            List<SuitExt> list2 = list.FindAll(x => x.DefaultFlag == 1).ToList<SuitExt>();
+                            List<SuitExt> defaultComponents = list.FindAll(x => x.DefaultFlag == 1).ToList<SuitExt>();
 
-                            var size2 = 0;
-                            foreach (var item3 in list2)
+                            var expandedCount = 0;
+                            foreach (var component in defaultComponents)
                             {
                                 // A null Food_property gives no parts, so the default component
                                 // is kept.
@@ -619,7 +619,7 @@ namespace POSV.OtherWaiMai
                                     left join pos_product_suit t on d.suitId = t.id
                                     left join pos_kit_product k on p.id = k.productId 
                                     left join pos_kds_product kds on p.id = kds.productId
-                                    where t.productId = @0 and d.suitId = @1 and p.name like '%' || @2 || '%'  order by t.no asc;", productExt.Id ?? "", item3.SuitId ?? "", ss ?? "");
+                                    where t.productId = @0 and d.suitId = @1 and p.name like '%' || @2 || '%'  order by t.no asc;", productExt.Id ?? "", component.SuitId ?? "", ss ?? "");
                                     }
 
                                     if (listSuit != null && listSuit.Count > 0)
@@ -641,7 +641,7 @@ namespace POSV.OtherWaiMai
                                 }
                                 else {
 
-                                    strJSON = JsonUtils.Serialize(item3);
+                                    strJSON = JsonUtils.Serialize(component);
 
                                 }
 
@@ -649,31 +649,31 @@ namespace POSV.OtherWaiMai
                                 // matching property names, so NewOrderItem receives the
                                 // component's product and routing fields.
                                 ProductExt ProductExt = JsonUtils.Deserialize<ProductExt>(strJSON);
-                                OrderItem orderItem2 = BusinessUtils.Instance.NewOrderItem(orderObject, ProductExt);
-                                orderItem2.RowState = OrderRowState.套餐明;
-                                orderItem2.SuitId = item3.SuitId;
+                                OrderItem childItem = BusinessUtils.Instance.NewOrderItem(orderObject, ProductExt);
+                                childItem.RowState = OrderRowState.套餐明;
+                                childItem.SuitId = component.SuitId;
                                 // The child row's quantity is its per-set quantity times the
                                 // number of sets. Example: 2 sets with 1 drink each gives 2
                                 // drinks. Its add-on amount is the add price times the number of
                                 // sets.
-                                orderItem2.SuitQuantity = item3.Quantity;
-                                orderItem2.SuitAddPrice = item3.AddPrice;
-                                orderItem2.SuitAmount = orderItem.Quantity * item3.AddPrice;
-                                orderItem2.Discount = decimal.Zero;
+                                childItem.SuitQuantity = component.Quantity;
+                                childItem.SuitAddPrice = component.AddPrice;
+                                childItem.SuitAmount = orderItem.Quantity * component.AddPrice;
+                                childItem.Discount = decimal.Zero;
                                 // Underline is 1 only on the last default component, marking where
                                 // the set ends.
-                                orderItem2.Underline = (++size2 == list2.Count ? 1 : 0);
-                                orderItem2.Flavor = 0;
-                                orderItem2.ParentId = orderItem.Id;
-                                orderItem2.Group = orderItem.Group;
-                                orderItem2.Scheme = "";
-                                orderItem2.Quantity = orderItem.Quantity * orderItem2.SuitQuantity;
-                                orderItem2.TradeNo = "4" + response.OrderId;
+                                childItem.Underline = (++expandedCount == defaultComponents.Count ? 1 : 0);
+                                childItem.Flavor = 0;
+                                childItem.ParentId = orderItem.Id;
+                                childItem.Group = orderItem.Group;
+                                childItem.Scheme = "";
+                                childItem.Quantity = orderItem.Quantity * childItem.SuitQuantity;
+                                childItem.TradeNo = "4" + response.OrderId;
                                 // Child rows keep taking order numbers after their parent, so
                                 // OrderCount below counts child rows as well as dishes.
                                 orderNo = orderNo + 1;
-                                orderItem2.OrderNo = orderNo;
-                                orderItems.Add(orderItem2);
+                                childItem.OrderNo = orderNo;
+                                orderItems.Add(childItem);
                             }
                             // Runs after each set meal over every row collected so far, including
                             // rows from earlier dishes.
@@ -687,10 +687,10 @@ namespace POSV.OtherWaiMai
                     // Maps gets a separate ObservableCollection that holds the same item objects
                     // as Items.
                     var listItems2 = new ObservableCollection<OrderItem>();
-                    foreach (var item5 in orderItems)
+                    foreach (var orderItem in orderItems)
                     {
 
-                        listItems2.Add(item5);
+                        listItems2.Add(orderItem);
                     }
 
                     orderObject.Maps = listItems2;
@@ -1166,10 +1166,10 @@ namespace POSV.OtherWaiMai
 
                                 }
                             }
-                            List<SuitExt> list2 = list.FindAll(x => x.DefaultFlag == 1).ToList<SuitExt>();
+                            List<SuitExt> defaultComponents = list.FindAll(x => x.DefaultFlag == 1).ToList<SuitExt>();
 
-                            var size2 = 0;
-                            foreach (var item3 in list2)
+                            var expandedCount = 0;
+                            foreach (var component in defaultComponents)
                             {
                                 // A null Food_property on a set meal gives no parts, and the
                                 // default component is kept.
@@ -1190,7 +1190,7 @@ namespace POSV.OtherWaiMai
                                     left join pos_product_suit t on d.suitId = t.id
                                     left join pos_kit_product k on p.id = k.productId 
                                     left join pos_kds_product kds on p.id = kds.productId
-                                    where t.productId = @0 and d.suitId = @1 and p.name like '%' || @2 || '%'  order by t.no asc;", productExt.Id ?? "", item3.SuitId ?? "", ss ?? "");
+                                    where t.productId = @0 and d.suitId = @1 and p.name like '%' || @2 || '%'  order by t.no asc;", productExt.Id ?? "", component.SuitId ?? "", ss ?? "");
                                     }
 
                                     if (listSuit != null && listSuit.Count > 0)
@@ -1213,28 +1213,28 @@ namespace POSV.OtherWaiMai
                                 else
                                 {
 
-                                    strJSON = JsonUtils.Serialize(item3);
+                                    strJSON = JsonUtils.Serialize(component);
 
                                 }
 
                                 ProductExt ProductExt = JsonUtils.Deserialize<ProductExt>(strJSON);
-                                OrderItem orderItem2 = BusinessUtils.Instance.NewOrderItem(orderObject, ProductExt);
-                                orderItem2.RowState = OrderRowState.套餐明;
-                                orderItem2.SuitId = item3.SuitId;
-                                orderItem2.SuitQuantity = item3.Quantity;
-                                orderItem2.SuitAddPrice = item3.AddPrice;
-                                orderItem2.SuitAmount = orderItem.Quantity * item3.AddPrice;
-                                orderItem2.Discount = decimal.Zero;
-                                orderItem2.Underline = (++size2 == list2.Count ? 1 : 0);
-                                orderItem2.Flavor = 0;
-                                orderItem2.ParentId = orderItem.Id;
-                                orderItem2.Group = orderItem.Group;
-                                orderItem2.Scheme = "";
-                                orderItem2.Quantity = orderItem.Quantity * orderItem2.SuitQuantity;
-                                orderItem2.TradeNo = "4" + response.OrderId;
+                                OrderItem childItem = BusinessUtils.Instance.NewOrderItem(orderObject, ProductExt);
+                                childItem.RowState = OrderRowState.套餐明;
+                                childItem.SuitId = component.SuitId;
+                                childItem.SuitQuantity = component.Quantity;
+                                childItem.SuitAddPrice = component.AddPrice;
+                                childItem.SuitAmount = orderItem.Quantity * component.AddPrice;
+                                childItem.Discount = decimal.Zero;
+                                childItem.Underline = (++expandedCount == defaultComponents.Count ? 1 : 0);
+                                childItem.Flavor = 0;
+                                childItem.ParentId = orderItem.Id;
+                                childItem.Group = orderItem.Group;
+                                childItem.Scheme = "";
+                                childItem.Quantity = orderItem.Quantity * childItem.SuitQuantity;
+                                childItem.TradeNo = "4" + response.OrderId;
                                 orderNo = orderNo + 1;
-                                orderItem2.OrderNo = orderNo;
-                                orderItems.Add(orderItem2);
+                                childItem.OrderNo = orderNo;
+                                orderItems.Add(childItem);
                             }
                             PromotionUtils.CalculateSuitShare(orderObject, orderItems);
                         }
@@ -1244,10 +1244,10 @@ namespace POSV.OtherWaiMai
                     orderObject.MalingAmount = 0.00m;
 
                     var listItems2 = new ObservableCollection<OrderItem>();
-                    foreach (var item5 in orderItems)
+                    foreach (var orderItem in orderItems)
                     {
 
-                        listItems2.Add(item5);
+                        listItems2.Add(orderItem);
                     }
 
                     orderObject.Maps = listItems2;
