@@ -237,7 +237,7 @@ namespace POSV.Helper
                 item.Add("@金额@", string.Format("{0}", (StringUtils.GetDecimal(dish.Quantity) * dish.Price)));
                 DetailsObject.Add(item);
 
-                boxFee += ((decimal)dish.Box_num) * dish.Box_price;
+                boxFee += dish.Box_num * dish.Box_price;
             }
             // A closing divider row with empty quantity and amount marks the end of the dish list
             // on the receipt.
@@ -416,9 +416,9 @@ namespace POSV.Helper
             // Amounts from this platform are integers in cents and are divided by 100 for
             // printing; for example, Total_fee 2350 prints as 23.5. The original price and the
             // total both use Total_fee.
-            property.Add("@订单原价@", StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Total_fee / Convert.ToDecimal(100)));
-            property.Add("@订单总额@", StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Total_fee / Convert.ToDecimal(100)));
-            property.Add("@配送费用@", StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Send_fee / Convert.ToDecimal(100)));
+            property.Add("@订单原价@", StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Total_fee / 100m));
+            property.Add("@订单总额@", StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Total_fee / 100m));
+            property.Add("@配送费用@", StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Send_fee / 100m));
 
             pvalue.Value = JsonUtils.Serialize(property);
             args.Add(pvalue);
@@ -436,8 +436,8 @@ namespace POSV.Helper
                     // This converts the per-item price and fee from cents to currency units,
                     // writing the results back onto the product object. Product_fee 1800 becomes
                     // ProductFee 18.
-                    bd.ProductPrice = (decimal)bd.Product_price / Convert.ToDecimal(100);
-                    bd.ProductFee = (decimal)bd.Product_fee / Convert.ToDecimal(100);
+                    bd.ProductPrice = bd.Product_price / 100m;
+                    bd.ProductFee = bd.Product_fee / 100m;
 
                     string spec = "";
                     string SpecId = "";

@@ -136,8 +136,8 @@ namespace POSV.Component
                 {
                     // Amounts arrive in hundredths, so 1250 shows as 12.5. The result is written
                     // back onto the response's own item objects.
-                    item.ProductPrice = (decimal)item.Product_price / Convert.ToDecimal(100);
-                    item.ProductFee = (decimal)item.Product_fee / Convert.ToDecimal(100);
+                    item.ProductPrice = item.Product_price / 100m;
+                    item.ProductFee = item.Product_fee / 100m;
 
                     string spec = "";
                     string specId = "";
@@ -184,10 +184,10 @@ namespace POSV.Component
             OrderDiscountTable.PrimaryGrid.DataSource = orderDiscounts;
 
             // Order totals are in hundredths as well; Discount_fee 300 displays as 3.
-            discount_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Discount_fee / Convert.ToDecimal(100));
-            total_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Total_fee / Convert.ToDecimal(100));
-            send_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Send_fee / Convert.ToDecimal(100));
-            package_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Package_fee / Convert.ToDecimal(100));
+            discount_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Discount_fee / 100m);
+            total_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Total_fee / 100m);
+            send_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Send_fee / 100m);
+            package_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Package_fee / 100m);
         }
 
         /// <summary>
@@ -246,8 +246,8 @@ namespace POSV.Component
             {
                 foreach (var item in itemGroup)
                 {
-                    item.ProductPrice = (decimal)item.Product_price / Convert.ToDecimal(100);
-                    item.ProductFee = (decimal)item.Product_fee / Convert.ToDecimal(100);
+                    item.ProductPrice = item.Product_price / 100m;
+                    item.ProductFee = item.Product_fee / 100m;
                     orderBodyProduct.Add(item);
                 }
             }
@@ -258,10 +258,10 @@ namespace POSV.Component
 
             OrderDiscountTable.PrimaryGrid.DataSource = orderDiscounts;
 
-            discount_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Discount_fee / Convert.ToDecimal(100));
-            total_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Total_fee / Convert.ToDecimal(100));
-            send_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Send_fee / Convert.ToDecimal(100));
-            package_fee.Text = StringUtils.GetString((decimal)response.OrderBody.OrderData.OrderInfo.Package_fee / Convert.ToDecimal(100));
+            discount_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Discount_fee / 100m);
+            total_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Total_fee / 100m);
+            send_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Send_fee / 100m);
+            package_fee.Text = StringUtils.GetString(response.OrderBody.OrderData.OrderInfo.Package_fee / 100m);
            
         }
 
