@@ -860,10 +860,10 @@ namespace POSV.WaiMai
                         request.OrderId = orderId;
                         // The order detail is fetched again after accepting, and it is the source
                         // for both the stored order and the printed ticket.
-                        var response1 = OtherWaiMaiUtils.EleMeOrder(request);
-                        if (response1 != null && response1.Item1)
+                        var orderResponse = OtherWaiMaiUtils.EleMeOrder(request);
+                        if (orderResponse != null && orderResponse.Item1)
                         {
-                            var localorder = OtherWaiMaiApi.getOrderLocalEleme(response1.Item3.Data);
+                            var localorder = OtherWaiMaiApi.getOrderLocalEleme(orderResponse.Item3.Data);
                             // 入库
                             LOGGER.Info("饿了么组装本地订单");
                             lock (Global.Instance.SyncLock)
@@ -1088,7 +1088,7 @@ namespace POSV.WaiMai
                                 LOGGER.Info("饿了么接单打印");
                                 // false here and true in Item_OnPrint. The flag is passed through
                                 // unchanged.
-                                List<VariableValue> keys = WaiMaiHelper.BuilderEleMeVariable(response1.Item3.Data.ShopName, response1.Item3.Data, false);
+                                List<VariableValue> keys = WaiMaiHelper.BuilderEleMeVariable(orderResponse.Item3.Data.ShopName, orderResponse.Item3.Data, false);
                                 Tuple<bool, String> result = WaiMaiHelper.PrinterTicket("饿了么", keys);
                                 ShowToastNotify(this, string.Format("{0}", result.Item2));
 
@@ -1428,18 +1428,18 @@ namespace POSV.WaiMai
                 var response = OtherWaiMaiUtils.EleMeStoreSave(new EleMeStoreSaveRequest { StoreId = Global.Instance.BusinessPlanLog.StoreId});
                 if (response.Item1)
                 {
-                    var response2 = OtherWaiMaiUtils.EleMeAuthorizeUrl(new EleMeAuthorizeUrlRequest { AppSign = "cy2", No = response.Item3.Data.No });
-                    if (response2.Item1)
+                    var authorizeUrlResponse = OtherWaiMaiUtils.EleMeAuthorizeUrl(new EleMeAuthorizeUrlRequest { AppSign = "cy2", No = response.Item3.Data.No });
+                    if (authorizeUrlResponse.Item1)
                     {
-                        this.ShowToastNotify(this, response2.Item2);
-                        WaiMaiBindForm form2 = new WaiMaiBindForm(response2.Item3.Data.Url);
-                        form2.ShowDialog();
+                        this.ShowToastNotify(this, authorizeUrlResponse.Item2);
+                        WaiMaiBindForm bindForm = new WaiMaiBindForm(authorizeUrlResponse.Item3.Data.Url);
+                        bindForm.ShowDialog();
 
 
                     }
                     else
                     {
-                        this.ShowToastNotify(this, response2.Item2);
+                        this.ShowToastNotify(this, authorizeUrlResponse.Item2);
                     }
 
 
