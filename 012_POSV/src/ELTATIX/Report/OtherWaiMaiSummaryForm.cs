@@ -62,14 +62,14 @@ namespace POSV.Report
             printOtherWaiMaiSummary.PrintTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             printOtherWaiMaiSummary.StartTime = this.startPicker.Value.ToString("yyyy-MM-dd HH:mm:ss");
             printOtherWaiMaiSummary.EndTime = this.endPicker.Value.ToString("yyyy-MM-dd HH:mm:ss");
-            int num = 0;
-            int num1 = 0;
-            int num2 = 0;
-            int num3 = 0;
-            decimal num4 = 0.00M;
-            decimal num5 = 0.00M;
-            decimal num6 = 0.00M;
-            decimal num7 = 0.00M;
+            int total = 0;
+            int success = 0;
+            int failed = 0;
+            int other = 0;
+            decimal originalAmount = 0.00M;
+            decimal shippingFee = 0.00M;
+            decimal receiveAmount = 0.00M;
+            decimal totalAmount = 0.00M;
             foreach (OtherWaiMai.WaimaiOrderStatisticsResponse statisticsResponse in this.statisticsResponse)
             {
                 // The total row built by QueryTicket is always appended last, so stopping here
@@ -80,23 +80,23 @@ namespace POSV.Report
                 {
                     break;
                 }
-                num += statisticsResponse.Total;
-                num1 += statisticsResponse.Success;
-                num2 += statisticsResponse.Failed;
-                num3 += statisticsResponse.Other;
-                num4 += statisticsResponse.OriginalAmount;
-                num5 += statisticsResponse.ShippingFee;
-                num6 += statisticsResponse.ReceiveAmount;
-                num7 += statisticsResponse.TotalAmount;
+                total += statisticsResponse.Total;
+                success += statisticsResponse.Success;
+                failed += statisticsResponse.Failed;
+                other += statisticsResponse.Other;
+                originalAmount += statisticsResponse.OriginalAmount;
+                shippingFee += statisticsResponse.ShippingFee;
+                receiveAmount += statisticsResponse.ReceiveAmount;
+                totalAmount += statisticsResponse.TotalAmount;
             }
-            printOtherWaiMaiSummary.Total = string.Format("{0}", num);
-            printOtherWaiMaiSummary.Success = string.Format("{0}", num1);
-            printOtherWaiMaiSummary.Failed = string.Format("{0}", num2);
-            printOtherWaiMaiSummary.Other = string.Format("{0}", num3);
-            printOtherWaiMaiSummary.OriginalAmount = string.Format("{0}", num4);
-            printOtherWaiMaiSummary.ShippingFee = string.Format("{0}", num5);
-            printOtherWaiMaiSummary.ReceiveAmount = string.Format("{0}", num6);
-            printOtherWaiMaiSummary.TotalAmount = string.Format("{0}", num7);
+            printOtherWaiMaiSummary.Total = string.Format("{0}", total);
+            printOtherWaiMaiSummary.Success = string.Format("{0}", success);
+            printOtherWaiMaiSummary.Failed = string.Format("{0}", failed);
+            printOtherWaiMaiSummary.Other = string.Format("{0}", other);
+            printOtherWaiMaiSummary.OriginalAmount = string.Format("{0}", originalAmount);
+            printOtherWaiMaiSummary.ShippingFee = string.Format("{0}", shippingFee);
+            printOtherWaiMaiSummary.ReceiveAmount = string.Format("{0}", receiveAmount);
+            printOtherWaiMaiSummary.TotalAmount = string.Format("{0}", totalAmount);
             base.ShowToastNotify(this, "开始打印");
             // The template receives the full list, total row included, along with the summed
             // header fields.
