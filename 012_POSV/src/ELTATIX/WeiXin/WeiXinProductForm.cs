@@ -84,7 +84,7 @@ namespace POSV.WeiXin
         private void RefreshMain()
         {
             ItemContainer container = new ItemContainer();
-            MetroTileItem item = null;
+            MetroTileItem firstTile = null;
             if ((this.seriesList != null) && (this.seriesList.Count > 0))
             {
                 this.mainCategoryPage.TotalCount = this.seriesList.Count;
@@ -97,42 +97,42 @@ namespace POSV.WeiXin
                 container.ResizeItemsToFit = false;
                 foreach (WxdcGoodsCategoryEntity entity in list)
                 {                    
-                    MetroTileItem item2 = new MetroTileItem();
+                    MetroTileItem tile = new MetroTileItem();
                     // Exclusive checking in the "MainMenu" group unchecks the previous tile. That
                     // tile's CheckedChanged then runs with Checked false and turns it back to
                     // teal.
-                    item2.CheckBehavior = eMetroTileCheckBehavior.Exclusive;
-                    item2.Checked = false;                    
-                    item2.OptionGroup = "MainMenu";
-                    item2.TileStyle.TextAlignment = eStyleTextAlignment.Center;
-                    item2.Text = entity.Name;                   
-                    item2.TileSize = this.DefaultMainMenuSize;                    
-                    item2.TileStyle.TextColor = Color.White;
-                    item2.TileStyle.BackColor = ColorTranslator.FromHtml("#333333");
-                    item2.TileStyle.BackColor2 = ColorTranslator.FromHtml("#333333");
-                    item2.TileStyle.BorderColor = Color.Transparent;
-                    item2.TileStyle.BorderColor2 = Color.Transparent;
-                    item2.TileStyle.PaddingLeft = this.DefaultPaddingLeftRight;
-                    item2.TileStyle.PaddingRight = this.DefaultPaddingLeftRight;
-                    item2.Tag = entity;
+                    tile.CheckBehavior = eMetroTileCheckBehavior.Exclusive;
+                    tile.Checked = false;                    
+                    tile.OptionGroup = "MainMenu";
+                    tile.TileStyle.TextAlignment = eStyleTextAlignment.Center;
+                    tile.Text = entity.Name;                   
+                    tile.TileSize = this.DefaultMainMenuSize;                    
+                    tile.TileStyle.TextColor = Color.White;
+                    tile.TileStyle.BackColor = ColorTranslator.FromHtml("#333333");
+                    tile.TileStyle.BackColor2 = ColorTranslator.FromHtml("#333333");
+                    tile.TileStyle.BorderColor = Color.Transparent;
+                    tile.TileStyle.BorderColor2 = Color.Transparent;
+                    tile.TileStyle.PaddingLeft = this.DefaultPaddingLeftRight;
+                    tile.TileStyle.PaddingRight = this.DefaultPaddingLeftRight;
+                    tile.Tag = entity;
                     // The first tile of the page is kept so it can be checked once the page is
                     // shown.
-                    if (item == null)
+                    if (firstTile == null)
                     {
-                        item = item2;
+                        firstTile = tile;
                     }
-                    item2.MouseDown += new MouseEventHandler(this.OnMainMenuMouseDown);
-                    item2.CheckedChanged += new EventHandler(this.OnSubMenuCheckedChanged);
-                    container.SubItems.Add(item2);
+                    tile.MouseDown += new MouseEventHandler(this.OnMainMenuMouseDown);
+                    tile.CheckedChanged += new EventHandler(this.OnSubMenuCheckedChanged);
+                    container.SubItems.Add(tile);
                 }
             }
             this.mainCategoryPage.RefreshUI(container);
             // Checking the tile only after RefreshUI fires OnSubMenuCheckedChanged for a tile
             // already on screen. That loads its products, so every page change or reload opens the
             // page's first category.
-            if (item != null)
+            if (firstTile != null)
             {
-                item.Checked = true;
+                firstTile.Checked = true;
             }
         }
 
@@ -220,10 +220,10 @@ namespace POSV.WeiXin
                     // Categories are requested only after the shop info succeeds, because the
                     // request needs poiInfo.Id. If either call fails, the labels keep their
                     // "查询中...." text.
-                    Tuple<bool, string, OtherWaiMaiListResponse<WxdcGoodsCategoryEntity>> tuple4 = WeiXinOrderUtils.WxdcGoodsCategory(new WxdcGoodsCategoryListRequest { StoreId = poiInfo.Id });
-                    if ((tuple4 != null) && tuple4.Item1)
+                    Tuple<bool, string, OtherWaiMaiListResponse<WxdcGoodsCategoryEntity>> categoryResponse = WeiXinOrderUtils.WxdcGoodsCategory(new WxdcGoodsCategoryListRequest { StoreId = poiInfo.Id });
+                    if ((categoryResponse != null) && categoryResponse.Item1)
                     {                        
-                        this.seriesList = tuple4.Item3.List;                   
+                        this.seriesList = categoryResponse.Item3.List;                   
                         this.RefreshMain();
                     }
                 }                
