@@ -1,74 +1,51 @@
 using System;
-using System.Windows.Forms;
-using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace POSV.Component
 {
     /// <summary>
-    /// Carries the form of a popup that has closed.
+    /// Shows a borderless form at a screen point, owned by a form; it closes when it loses focus.
     /// </summary>
-    public class PopupClosedEventArgs : EventArgs
+    public class PopupWindowHelper
     {
-        private Form popup;
-
-        public Form Popup
+        public void ShowPopup(Form owner, Form popup, Point location)
         {
-            get
-            {
-                return popup;
-            }
-        }
-
-        public PopupClosedEventArgs(Form popup)
-        {
-            this.popup = popup;
+            popup.FormBorderStyle = FormBorderStyle.None;
+            popup.ShowInTaskbar = false;
+            popup.StartPosition = FormStartPosition.Manual;
+            popup.Location = location;
+            popup.Deactivate += (o, e) => popup.Close();
+            popup.Show(owner);
         }
     }
 
     /// <summary>
-    /// Carries a popup and a cursor point; Cancel starts false and handlers may set it to true.
+    /// The calendar the DatePicker pops up: a picked date goes to the picker and closes it.
     /// </summary>
-    public class PopupCancelEventArgs : EventArgs
+    public class DateTimePickerEx2 : Form
     {
-        private bool cancel = false;
-        private Point location;
-        private Form popup;
+        public DatePicker cmb_Cal;
+        private MonthCalendar calendar = new MonthCalendar();
 
-
-        public PopupCancelEventArgs(Form popup, Point location)
+        public DateTimePickerEx2(Color headerColor)
         {
-            this.popup = popup;
-            this.location = location;
-            this.cancel = false;
+            calendar.MaxSelectionCount = 1;
+            if (!headerColor.IsEmpty) calendar.TitleBackColor = headerColor;
+            calendar.DateSelected += (o, e) =>
+            {
+                if (cmb_Cal != null) cmb_Cal.Value = e.Start;
+                Close();
+            };
+            Controls.Add(calendar);
+            calendar.Font = new Font("宋体", 10.5F);
+            ClientSize = calendar.Size;
         }
 
-        public Form Popup
+        public DateTime CurrentDate
         {
-            get
-            {
-                return popup;
-            }
-        }
-
-        public Point CursorLocation
-        {
-            get
-            {
-                return location;
-            }
-        }
-
-        public bool Cancel
-        {
-            get
-            {
-                return cancel;
-            }
-            set
-            {
-                cancel = value;
-            }
+            get { return calendar.SelectionStart; }
+            set { calendar.SetDate(value); }
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace POSV.HttpApi
 {
     /// <summary>
-    /// The downloads FastDownloading runs, each through Download and CacheRows (FastDownloadApi.2.cs); the queue itself is in FastDownloadApi.Cache.cs.
+    /// The downloads FastDownloading runs, each through Download and CacheRows (FastDownloadApi.Generic.cs); the queue itself is in FastDownloadApi.Cache.cs.
     /// </summary>
     public partial class FastDownloadApi
     {

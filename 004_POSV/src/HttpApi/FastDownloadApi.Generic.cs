@@ -11,7 +11,7 @@ using System.Reflection;
 namespace POSV.HttpApi
 {
     /// <summary>
-    /// The shared download and cache steps of the Download*/Cache* methods in FastDownloadApi.3.cs.
+    /// The shared download and cache steps of the Download*/Cache* methods in FastDownloadApi.Tables.cs.
     /// </summary>
     public partial class FastDownloadApi
     {
