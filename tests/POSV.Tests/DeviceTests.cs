@@ -80,7 +80,7 @@ namespace POSV.Tests
             label.Port = "串口";
             label.Data["port"] = "COM5";
             Config("peripheral", "PeripheralLabelPrinter", JsonConvert.SerializeObject(label));
-            Config("peripheral", "PeripheralLabelTemplate", "[" + File.ReadAllText(Source("002_POSV/template/label/普通标签_40x30.tem")) + "]");
+            Config("peripheral", "PeripheralLabelTemplate", "[" + File.ReadAllText(Source("POSV/template/label/普通标签_40x30.tem")) + "]");
             Config("peripheral", "LabelPrintOnSale", "1");
             Config("peripheral", "LabelPrintDelay", "0");
             var tea = new ProductExt { Id = "40003", SpecId = "s40003", No = "0201", Name = "柠檬茶", ShortName = "柠檬茶", TypeId = "30002", Price = 8, LabelPrintFlag = 1 };
