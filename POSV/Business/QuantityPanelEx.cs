@@ -136,11 +136,10 @@ namespace POSV.Business
                                 ShowMessage(lblInfo, "沽清售完了", true);
                             }
 
-                            // The full new quantity, not the increase, is compared with what
-                            // remains, and entering exactly the remaining amount is also refused.
-                            // The allowSave check keeps a second message from replacing the
-                            // sold-out one.
-                            if (allowSave && saleClear.Quantity <= txtQuantity.DecimalValue)
+                            // The line's current quantity is already counted as sold, so only the
+                            // increase is compared with what remains. The allowSave check keeps a
+                            // second message from replacing the sold-out one.
+                            if (allowSave && saleClear.Quantity < txtQuantity.DecimalValue - _orderItem.Quantity)
                             {
                                 allowSave = false;
 
@@ -153,6 +152,7 @@ namespace POSV.Business
                             if (hasSaleClear)
                             {
                                 saleClear.SaleQuantity = saleClear.SaleQuantity + txtQuantity.DecimalValue - _orderItem.Quantity;
+                                saleClear.Quantity = saleClear.Quantity - txtQuantity.DecimalValue + _orderItem.Quantity;
 
                                 SaleClearUtils.Instance.Maps[_orderItem.ProductId] = saleClear;
                             }

@@ -1,11 +1,13 @@
 using Newtonsoft.Json;
 using POSV.Bean;
+using POSV.Business;
 using POSV.Card;
 using POSV.Component;
 using POSV.Entity;
 using POSV.Entity.Pormotion;
 using POSV.Helper;
 using POSV.ShoppingCart;
+using POSV.Utils;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -171,6 +173,37 @@ namespace POSV.Tests
             // Applied as the sale screen applies it, the whole 10 goes to the line it may discount.
             BusinessUtils.Instance.ApplyOrderPromotionDZDJQ(reaches, new PromotionEntity { Type = PromotionType.电子代金券, DiscountAmount = 10m, PromotionId = "900000000001", CouponId = "64001" });
             Assert.Equal(new[] { 38m, 15m }, reaches.Items.Select(x => x.ReceivableAmount));
+        }
+
+        [Fact]
+        public void TheQuantityPanelTakesARaiseUpToWhatTheSoldOutLimitHasLeft()
+        {
+            var order = TestPos.Order(Tuple.Create(_tea, 1m));
+            var tea = order.Items[0];
+            SaleClearUtils.Instance.Maps[tea.ProductId] = new SaleClear { ProductId = tea.ProductId, TotalQuantity = 3, Quantity = 2, SaleQuantity = 1, StartTime = DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), EndTime = DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var panel = new QuantityPanelEx(tea, "");
+                    var accepted = new List<object>();
+                    panel.AcceptButtonClick += (o, e) => accepted.Add(e.Data);
+                    form.Controls.Add(panel);
+                    form.Show();
+                    ((System.Windows.Forms.Control)typeof(QuantityPanelEx).GetField("txtQuantity", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel)).Text = "3";
+                    typeof(QuantityPanelEx).GetMethod("OnTouchClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(panel, new object[] { null, new TouchEventArgs("accept") });
+
+                    Assert.Single(accepted);
+                    Assert.Equal(3m, tea.Quantity);
+                    Assert.Equal(0m, SaleClearUtils.Instance.Maps[tea.ProductId].Quantity);
+                    Assert.Equal(3m, SaleClearUtils.Instance.Maps[tea.ProductId].SaleQuantity);
+                }
+            }
+            finally
+            {
+                SaleClearUtils.Instance.Maps.Remove(tea.ProductId);
+                using (var db = Global.Instance.OpenDataBase) db.Execute("delete from pos_sale_clear");
+            }
         }
     }
 }
