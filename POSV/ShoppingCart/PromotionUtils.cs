@@ -315,9 +315,9 @@ namespace POSV.ShoppingCart
                             {
                                 count += amount;
                             }
-                            // The rate here is receivable over Amount. It divides by the row
-                            // Amount with no zero guard, unlike the branches below.
-                            newPromItem.DiscountRate = OrderUtils.ToRound(amount / orderItem.Amount);
+                            // The rate here is receivable over Amount; a zero-amount row gets
+                            // rate 0, as in the branches below.
+                            newPromItem.DiscountRate = orderItem.Amount == 0 ? 0 : OrderUtils.ToRound(amount / orderItem.Amount);
                             newPromItem.Amount = orderItem.Amount;
                             newPromItem.DiscountAmount = orderItem.Amount - amount;
                             newPromItem.ReceivableAmount = amount;
@@ -373,7 +373,7 @@ namespace POSV.ShoppingCart
                             newPromItem.Amount = orderItem.Amount;
                             newPromItem.DiscountAmount = amount;
                             newPromItem.ReceivableAmount = orderItem.Amount - amount;
-                            newPromItem.DiscountRate = OrderUtils.ToRound(newPromItem.ReceivableAmount / orderItem.Amount);
+                            newPromItem.DiscountRate = orderItem.Amount == 0 ? 0 : OrderUtils.ToRound(newPromItem.ReceivableAmount / orderItem.Amount);
                             newPromItem.Enabled = true;
 
                             orderItem.DiscountPrice = OrderUtils.ToDiscountPrice(newPromItem.ReceivableAmount / orderItem.Quantity); // 重新计算单价

@@ -205,5 +205,17 @@ namespace POSV.Tests
                 using (var db = Global.Instance.OpenDataBase) db.Execute("delete from pos_sale_clear");
             }
         }
+
+        [Fact]
+        public void AWholeOrderBargainOrCutSpreadsOverAFreeLine()
+        {
+            var gift = new ProductExt { Id = "40009", SpecId = "s40009", No = "0109", Name = "小菜", TypeId = "30001", Price = 0, DiscountFlag = 1, PromotionFlag = 1 };
+            foreach (var type in new[] { PromotionType.整单议价, PromotionType.整单立减 })
+            {
+                var order = TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(gift, 1m));
+                PromotionUtils.Calculate(order, new PromotionOrder { Id = "o1", PromotionType = type, Amount = 18m, DiscountAmount = 3m, ReceivableAmount = 15m });
+                Assert.Equal(15m, order.ReceivableAmount);
+            }
+        }
     }
 }
