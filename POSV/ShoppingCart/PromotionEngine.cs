@@ -1050,9 +1050,9 @@ namespace POSV.ShoppingCart
                         }
                         else
                         {
-                            // In contrast to the coupon check above, the day is not padded here. A
-                            // DayDate containing 15 therefore also accepts day 1 and day 5.
-                            if(!cardPro.DayDate.Contains(now.Day.ToString()))
+                            // As in the coupon check above, the day is zero-padded to two digits,
+                            // so a DayDate of 15 does not accept day 1 or day 5.
+                            if(!cardPro.DayDate.Contains(now.Day.ToString("00")))
                             {
                                 isCaled = false;
                                 logger.Info($"存在卡友日优惠，不在卡友日要求的{cardPro.DayDate}日");

@@ -217,5 +217,26 @@ namespace POSV.Tests
                 Assert.Equal(15m, order.ReceivableAmount);
             }
         }
+
+        [Fact]
+        public void ACardDayOnTheFifteenthIsGivenOnlyOnTheFifteenth()
+        {
+            var day = new CardProDay { Id = "cd1", StartDate = "2000-01-01", EndDate = "2099-12-31", StartTime = "00:00", EndTime = "23:59", TimeType = 2, DayDate = "15", ReferType = 1, DiscountType = 1, DiscountValue = 5 };
+            var card = new CardPromotion { Type = PromotionType.卡友日.ToString(), Content = JsonConvert.SerializeObject(day) };
+            PromotionEngine.Instance.Promotions.Insert(0, card);
+            try
+            {
+                var order = TestPos.Order(Tuple.Create(_noodles, 1m));
+                order.Member = new MemberInfoQueryResponse();
+                Func<string, PromotionEntity> on = date => { order.SaleDate = date + " 12:00:00"; return PromotionEngine.Instance.CalCardProDay(order, null); };
+                Assert.Null(on("2024-03-01"));
+                Assert.Null(on("2024-03-05"));
+                Assert.Equal(5m, on("2024-03-15").DiscountAmount);
+            }
+            finally
+            {
+                PromotionEngine.Instance.Promotions.Remove(card);
+            }
+        }
     }
 }
