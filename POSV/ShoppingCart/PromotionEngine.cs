@@ -1038,7 +1038,7 @@ namespace POSV.ShoppingCart
                     if(isCaled)
                     {
                         //如果卡友日按星期
-                        if(cardPro.TimeType == 0)
+                        if(cardPro.TimeType == 1)
                         {
                             int week = Convert.ToInt32(now.DayOfWeek.ToString("d"));
                             if (week == 0) week = 7;
@@ -1048,7 +1048,7 @@ namespace POSV.ShoppingCart
                                 logger.Info($"存在卡友日优惠，不在卡友日要求的星期{cardPro.WeekDays}");
                             }
                         }
-                        else
+                        else if(cardPro.TimeType == 2)
                         {
                             // As in the coupon check above, the day is zero-padded to two digits,
                             // so a DayDate of 15 does not accept day 1 or day 5.

@@ -219,7 +219,7 @@ namespace POSV.Tests
         }
 
         [Fact]
-        public void ACardDayOnTheFifteenthIsGivenOnlyOnTheFifteenth()
+        public void ACardDayIsGivenOnlyOnTheDaysOfItsTimeType()
         {
             var day = new CardProDay { Id = "cd1", StartDate = "2000-01-01", EndDate = "2099-12-31", StartTime = "00:00", EndTime = "23:59", TimeType = 2, DayDate = "15", ReferType = 1, DiscountType = 1, DiscountValue = 5 };
             var card = new CardPromotion { Type = PromotionType.卡友日.ToString(), Content = JsonConvert.SerializeObject(day) };
@@ -232,6 +232,12 @@ namespace POSV.Tests
                 Assert.Null(on("2024-03-01"));
                 Assert.Null(on("2024-03-05"));
                 Assert.Equal(5m, on("2024-03-15").DiscountAmount);
+                // Type 1 is by weekday (2024-03-01 is a Friday), type 0 every day.
+                day.TimeType = 1; day.WeekDays = "5"; card.Content = JsonConvert.SerializeObject(day);
+                Assert.Equal(5m, on("2024-03-01").DiscountAmount);
+                Assert.Null(on("2024-03-05"));
+                day.TimeType = 0; card.Content = JsonConvert.SerializeObject(day);
+                Assert.Equal(5m, on("2024-03-05").DiscountAmount);
             }
             finally
             {
