@@ -55,12 +55,15 @@ namespace POSV.Component
 				itemContainer.SubItems.Add(mtile);
 				flag = false;
 			}
-			// One setting adds two tiles, Chuda and ChudaLabel, in that order.
 			if (Global.Instance.GlobalConfigBoolValue("KitchenAllowChuda", false))
 			{
 				mtile = this.GetItemTemplate();
 				mtile.Text = PrintTypeEnum.厨打.ToString();
 				itemContainer.SubItems.Add(mtile);
+				flag = false;
+			}
+			if (Global.Instance.GlobalConfigBoolValue("KitchenAllowChupin", false))
+			{
 				mtile = this.GetItemTemplate();
 				mtile.Text = PrintTypeEnum.出品.ToString();
 				itemContainer.SubItems.Add(mtile);
@@ -75,7 +78,7 @@ namespace POSV.Component
 			}
 			this.itemPanel1.Items.Add(itemContainer);
 			this.itemPanel1.Invalidate();
-			// flag stays true only when all three settings are off, so the receipt tile is the
+			// flag stays true only when all four settings are off, so the receipt tile is the
 			// only one and mtile still holds it. It is then submitted and the dialog closes during
 			// load, before the cashier sees it.
 			if (flag)
