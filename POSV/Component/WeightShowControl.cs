@@ -607,12 +607,18 @@ namespace POSV.Component
                 if (steelyardParam != null)
                 {
                     // The timer and port are released before WeightApi.ClearZero is called, and
-                    // are started again afterwards with a fresh port and timer. The result is
-                    // false when parameters are missing or the call throws.
+                    // are started again afterwards with a fresh port and timer, even when the call
+                    // throws. The result is false when parameters are missing or the call throws.
                     CloseEngine();
                     Thread.Sleep(500);
-                    result= WeightApi.ClearZero(steelyardParam);
-                    StartEngine();
+                    try
+                    {
+                        result= WeightApi.ClearZero(steelyardParam);
+                    }
+                    finally
+                    {
+                        StartEngine();
+                    }
                 }
                 else
                 {
