@@ -650,14 +650,26 @@ namespace POSV.Component
                     {
                         case SteelyardBrandEnum.顶尖PS1X:
                             CloseEngine();
-                            result = WeightApi.PeelSkin(steelyardParam);
-                            StartEngine();
+                            try
+                            {
+                                result = WeightApi.PeelSkin(steelyardParam);
+                            }
+                            finally
+                            {
+                                StartEngine();
+                            }
                             break;
                         default:
                             CloseEngine();
                             Thread.Sleep(500);
-                            result = WeightApi.PeelSkin(steelyardParam);
-                            StartEngine();
+                            try
+                            {
+                                result = WeightApi.PeelSkin(steelyardParam);
+                            }
+                            finally
+                            {
+                                StartEngine();
+                            }
                             break;
                     }
                 }
