@@ -723,8 +723,14 @@ namespace POSV.Component
                         case SteelyardBrandEnum.顶尖PS1X:
 
                             CloseEngine();
-                            weightString = WeightApi.GetAllValue(steelyardParam);
-                            StartEngine();
+                            try
+                            {
+                                weightString = WeightApi.GetAllValue(steelyardParam);
+                            }
+                            finally
+                            {
+                                StartEngine();
+                            }
                             break;
                         default:
                             weightString = WeightApi.GetAllValue(steelyardParam);
