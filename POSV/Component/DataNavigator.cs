@@ -543,10 +543,10 @@ namespace POSV.Component
 		private void CreateNumUpDown(System.Windows.Forms.NumericUpDown numUpDown,int maxValue)
 		{
 			numUpDown.Minimum = 1;
-			// NumericUpDown throws if Value falls outside Minimum..Maximum. So currentPage must be
-			// within 1..pagesCount whenever the jump box is shown.
+			// NumericUpDown throws if Value falls outside Minimum..Maximum, so a currentPage past
+			// pagesCount (after RowsCount drops) is shown as the last page.
 			numUpDown.Maximum = maxValue;
-			numUpDown.Value = currentPage; 
+			numUpDown.Value = Math.Min(currentPage, maxValue); 
 			numUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Center; 
 			numUpDown.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; 
 			numUpDown.ForeColor = System.Drawing.Color.Blue; 
