@@ -77,12 +77,9 @@ namespace POSV.Component
                     // the filter) branch on it.
                     Global.Instance.ReloadConfig("category");
                     RefreshUi(item);
-                    if (item.ShowAllProduct)
-                    {
-                        // The new template is applied to the already loaded list, so the
-                        // categories are not read from the database again.
-                        ShowAllProduct(item, _dataSource);
-                    }
+                    // The new template is applied to the already loaded list, so the
+                    // categories are not read from the database again.
+                    ShowAllProduct(item, _dataSource);
                     BindDataSource(_dataSource);
                 }
             }));
