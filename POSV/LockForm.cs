@@ -96,8 +96,9 @@ namespace POSV
             base.OnFormClosing(e);
 
             // Closing is refused unless DialogResult is OK, and only Verify sets OK, on a hash
-            // match, so the form can only be closed by a correct password.
-            e.Cancel = (this.DialogResult != DialogResult.OK);
+            // match, so the form can only be closed by a correct password or along with its
+            // owner (the close button closes the owner).
+            e.Cancel = (this.DialogResult != DialogResult.OK && e.CloseReason != CloseReason.FormOwnerClosing);
         }
 
         private void OnInputValueChanged(object sender, EnterEventArg e)
