@@ -1,4 +1,7 @@
+using DevComponents.DotNetBar;
+using POSV.Bean;
 using POSV.Component;
+using POSV.MessageEvent;
 using POSV.Entity;
 using System;
 using System.Collections.Generic;
@@ -84,5 +87,37 @@ namespace POSV.Tests
                 form.TimerStop();
             }
         }
+
+        private static string[] ReprintTiles(params string[] on)
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                foreach (var key in new[] { "LabelPrintOnSale", "KitchenAllowChuda", "KitchenAllowChupin", "KitchenAllowChudaLabel" })
+                    db.Execute("insert or replace into [pos_config] ([id],[group],[keys],[values]) values (@0,@1,@0,@2)", key, "peripheral", on.Contains(key) ? "1" : "0");
+            }
+            Global.Instance.ReloadConfig();
+            using (var form = new RePrintSelectForm())
+            {
+                form.Show();
+                var panel = (ItemPanel)typeof(RePrintSelectForm).GetField("itemPanel1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                return ((ItemContainer)panel.Items[0]).SubItems.Cast<BaseItem>().Select(x => x.Text).ToArray();
+            }
+        }
+
+        [Fact]
+        public void RePrintSelectForm_offers_each_reprint_by_the_setting_that_lets_it_print()
+        {
+            try
+            {
+                Assert.Equal(new[] { "小票", "厨打" }, ReprintTiles("KitchenAllowChuda"));
+                Assert.Equal(new[] { "小票", "出品" }, ReprintTiles("KitchenAllowChupin"));
+                Assert.Equal(new[] { "小票", "厨打标签" }, ReprintTiles("KitchenAllowChudaLabel"));
+            }
+            finally
+            {
+                ReprintTiles("LabelPrintOnSale");
+            }
+        }
+
     }
 }
