@@ -119,5 +119,17 @@ namespace POSV.Tests
             }
         }
 
+        [Fact]
+        public void DataNavigator_jump_box_follows_the_page_count_when_rows_shrink()
+        {
+            using (var navigator = new DataNavigator { IsDisplayJumpPage = true })
+            {
+                navigator.RowsCount = 100;
+                navigator.CurrentPage = 4;
+                navigator.RowsCount = 30;
+                Assert.Equal(1, navigator.Controls[0].Controls.OfType<NumericUpDown>().Single().Value);
+            }
+        }
+
     }
 }
