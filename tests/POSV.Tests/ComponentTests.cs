@@ -131,5 +131,20 @@ namespace POSV.Tests
             }
         }
 
+        [Fact]
+        public void CategoryControl_drops_the_all_entry_when_the_option_is_switched_off()
+        {
+            using (var form = new Form())
+            {
+                var control = new CategoryControl();
+                form.Controls.Add(control);
+                form.Show();
+                var cached = typeof(CategoryControl).GetField("_dataSource", BindingFlags.Instance | BindingFlags.NonPublic);
+                MsgEvent.Send("category:changed", new CategoryItem { ShowType = CategoryShowType.仅显示全部大类, ShowAllProduct = true });
+                Assert.Contains(((List<ProductType>)cached.GetValue(control)), x => x.No == "__APT__");
+                MsgEvent.Send("category:changed", new CategoryItem { ShowType = CategoryShowType.仅显示全部大类, ShowAllProduct = false });
+                Assert.DoesNotContain(((List<ProductType>)cached.GetValue(control)), x => x.No == "__APT__");
+            }
+        }
     }
 }
