@@ -88,6 +88,24 @@ namespace POSV.Tests
             }
         }
 
+        // The close button closes the owner; on .NET the owner's close asks its owned lock screen with FormOwnerClosing.
+        [Fact]
+        public void LockForm_closes_with_its_owner_but_not_on_its_own()
+        {
+            Cashier();
+            using (var form = new LockForm())
+            {
+                var closing = typeof(LockForm).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic);
+                var byOwner = new FormClosingEventArgs(CloseReason.FormOwnerClosing, false);
+                var byUser = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                closing.Invoke(form, new object[] { byOwner });
+                closing.Invoke(form, new object[] { byUser });
+                form.TimerStop();
+                Assert.False(byOwner.Cancel);
+                Assert.True(byUser.Cancel);
+            }
+        }
+
         private static string[] ReprintTiles(params string[] on)
         {
             using (var db = Global.Instance.OpenDataBase)
