@@ -132,5 +132,34 @@ namespace POSV.Tests
                 Assert.Equal(WeightStatusEnum.待称重, control.Status);
             }
         }
+
+        // /dev/full takes no write, so the 龙飞 library's zero or tare call throws.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void LongfeiReadingGoesOnAfterAZeroOrTareCallThatThrows(bool zero)
+        {
+            StartScale(SteelyardBrandEnum.龙飞C3, "1.250");
+            try
+            {
+                Environment.SetEnvironmentVariable("LF_ACS_PORT", Pos);
+                using (var form = new Form())
+                {
+                    var control = Show(form);
+                    Pump(() => control.Weight == 1.250m);
+                    Environment.SetEnvironmentVariable("LF_ACS_PORT", "/dev/full");
+                    Assert.False(zero ? control.ClearZero() : control.PeelSkin());
+                    Environment.SetEnvironmentVariable("LF_ACS_PORT", Pos);
+                    File.WriteAllText(WeightFile, "2.000");
+                    Pump(() => control.Weight == 2.000m);
+                    control.CloseEngine();
+                    Assert.Equal(2.000m, control.Weight);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LF_ACS_PORT", null);
+            }
+        }
     }
 }
