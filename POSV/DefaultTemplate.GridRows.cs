@@ -682,13 +682,14 @@ namespace POSV
                             {
                                 curRow = delItem.GridRow.PrevVisibleRow;
                             }
+                            int rowIndex = delItem.GridRow.RowIndex;
                             panel.Rows.Remove(delItem.GridRow);
                             _orderObject.Maps.Remove(delItem);
 
                             #region 副屏展示
                             if (Global.Instance.EnableVice)
                             {
-                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, delItem.GridRow.RowIndex));
+                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, rowIndex));
                             }
                             #endregion
                         }

@@ -445,6 +445,7 @@
                               {
                                   activeRow = row.GridRow.PrevVisibleRow;
                               }
+                              int rowIndex = row.GridRow.RowIndex;
                               panel.Rows.Remove(row.GridRow);
                               // Removing from Maps together with the grid keeps the two lists
                               // matching.
@@ -452,7 +453,7 @@
                               //副屏
                               if (Global.Instance.EnableVice)
                               {
-                                  MessageEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, row.GridRow.RowIndex));
+                                  MessageEvent.MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, rowIndex));
                               }
                           }
                           Thread.Sleep(5);

@@ -691,13 +691,14 @@ namespace POSV
                             {
                                 defaultPanelRow = oi.GridRow.PrevVisibleRow;
                             }
+                            int rowIndex = oi.GridRow.RowIndex;
                             panel.Rows.Remove(oi.GridRow);
                             // The entry is removed from Maps along with its grid row, which keeps
                             // the two lists matched.
                             _orderObject.Maps.Remove(oi);
                             if (Global.Instance.EnableVice)
                             {
-                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, oi.GridRow.RowIndex));
+                                MsgEvent.Send("vice:order", new Tuple<ViceNotifyType, object>(ViceNotifyType.DELETESINGLEITEM, rowIndex));
                             }
                         }
                         System.Threading.Thread.Sleep(5);

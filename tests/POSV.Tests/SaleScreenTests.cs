@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using POSV.Business;
 using POSV.Entity;
+using POSV.MessageEvent;
 using POSV.ShoppingCart;
 using POSV.Template;
 using POSV.Utils;
@@ -9,6 +10,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -207,6 +209,56 @@ namespace POSV.Tests
                 Assert.Equal(new[] { true, true }, db.Fetch<string>("select [finishDate] from [pos_order] where [id] = @0 union all select [finishDate] from [pos_order_item] where [orderId] = @0", order.Id).Select(x => string.CompareOrdinal(x, paidFrom) >= 0));
             for (var i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             template.Dispose();
+        }
+    }
+
+    // The layouts' own carts: what the customer display, the lines and the sold-out count are given as lines come and go.
+    [Collection("pos")]
+    public class SaleScreenCartTests
+    {
+        private static readonly ProductExt Noodles = new ProductExt { Id = "40001", SpecId = "s40001", Name = "牛肉面", Price = 18, DiscountFlag = 1 };
+        private static readonly ProductExt Tea = new ProductExt { Id = "40003", SpecId = "s40003", Name = "柠檬茶", Price = 8, DiscountFlag = 1 };
+
+        private static T Open<T>() where T : Form, ISaleScreen, new()
+        {
+            TestPos.OnShiftWithCashAndCartGrid();
+            var template = new T();
+            _ = template.Handle;
+            Call(template, "NewOrderObject");
+            return template;
+        }
+
+        private static void Call(object template, string method, params object[] args) => template.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(template, args);
+
+        // The layout's promotion passes run on worker threads and call back into the form: they finish before it goes.
+        private static void Close(Form template)
+        {
+            for (var i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            template.Dispose();
+        }
+
+        [Fact]
+        public void RemovingALineTellsTheCustomerDisplayTheRowItHad()
+        {
+            var template = Open<DefaultTemplate>();
+            template.AddGridRow(Noodles);
+            template.AddGridRow(Tea);
+            var removed = new List<object>();
+            EventHandler<MsgEventArgs> vice = (o, e) => { var m = (Tuple<ViceNotifyType, object>)e.Data; if (m.Item1 == ViceNotifyType.DELETESINGLEITEM) removed.Add(m.Item2); };
+            var enableVice = Global.Instance.EnableVice;
+            MsgEvent.Receive("vice:order", vice);
+            Global.Instance.EnableVice = true;
+            try
+            {
+                Call(template, "RemoveOrderItem");
+                Assert.Equal(new object[] { 1 }, removed);
+            }
+            finally
+            {
+                Global.Instance.EnableVice = enableVice;
+                MsgEvent.RemoveListener("vice:order", vice);
+                Close(template);
+            }
         }
     }
 }
