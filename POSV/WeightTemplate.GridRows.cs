@@ -446,10 +446,7 @@ namespace POSV
             selectRow["unit"].Value = unit;
             selectRow["amount"].Value = OrderUtils.ToRound(amount);
             selectRow["discount"].Value = discount;
-            // The grid row for orderItem is the one changed, but the discount is written to
-            // _orderItem, the current item. The two can differ, as when UpdateSuitMain refreshes
-            // the main line.
-            _orderItem.Discount = discount;
+            orderItem.Discount = discount;
             switch (orderItem.RowState)
             {
                 //退货时的变化
@@ -458,7 +455,7 @@ namespace POSV
                     selectRow["price"].Value = "";
                     selectRow["amount"].Value = orderItem.SuitAmount > 0 ? "+" + orderItem.SuitAmount : "";
                     selectRow["discount"].Value = "";
-                    _orderItem.Discount = 0;
+                    orderItem.Discount = 0;
                     break;
             }
 

@@ -260,5 +260,17 @@ namespace POSV.Tests
                 Close(template);
             }
         }
+
+        [Fact]
+        public void EveryLineOfTheWeighingLayoutKeepsItsOwnDiscount()
+        {
+            var template = Open<WeightTemplate>();
+            var screen = (ISaleScreen)template;
+            template.AddGridRow(Noodles);
+            template.AddGridRow(Tea);
+            SaleScreenLogic.DoQuickDiscount(screen, new ModuleMenu { KeyCode = ModuleKeyCode.整单定率折扣.ToString() }, 0.5m);
+            Assert.Equal(new[] { 9m, 4m }, screen.Order.Items.Select(x => x.Discount));
+            Close(template);
+        }
     }
 }
