@@ -134,13 +134,13 @@ namespace POSV
             {
                 if (!bError)
                 {
-                    // The sold count of a sale-clear product goes up by exactly 1 per call,
-                    // whatever the item quantity. For example, 3 becomes 4.
+                    // The sold count of a sale-clear product goes up by the item quantity. For
+                    // example, 3 becomes 5 for a line of 2.
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
                         // 段数量增加
-                        saleClear.SaleQuantity += 1.0M;
-                        saleClear.Quantity -= 1.0M;
+                        saleClear.SaleQuantity += master.Quantity;
+                        saleClear.Quantity -= master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -267,8 +267,8 @@ namespace POSV
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
                         // 段数量增加
-                        saleClear.SaleQuantity += 1.0M;
-                        saleClear.Quantity -= 1.0M;
+                        saleClear.SaleQuantity += master.Quantity;
+                        saleClear.Quantity -= master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 

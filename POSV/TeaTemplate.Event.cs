@@ -773,8 +773,8 @@ namespace POSV
                 {
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
-                        // The sale count goes up by 1 per add, whatever the line quantity.
-                        saleClear.SaleQuantity += 1;
+                        // The sale count goes up by the line quantity.
+                        saleClear.SaleQuantity += master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 

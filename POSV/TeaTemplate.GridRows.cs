@@ -103,13 +103,13 @@
               }
               finally
               {
-                  // This runs only when the product really went into the cart. Each call adds one
-                  // to the sold-out count, whatever the quantity.
+                  // This runs only when the product really went into the cart. Each call adds the
+                  // line quantity to the sold-out count.
                   if(!checkError)
                   {
                       if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                       {
-                          saleClear.SaleQuantity+=1;
+                          saleClear.SaleQuantity+=master.Quantity;
                           SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                       }
                  

@@ -169,15 +169,14 @@ namespace POSV
             }
             finally
             {
-                // Only a fully successful add counts toward the sale limit. Each call adds one,
-                // whatever the line quantity is, and the updated entry is stored again under the
-                // product id.
+                // Only a fully successful add counts toward the sale limit. Each call adds the
+                // line quantity, and the updated entry is stored again under the product id.
                 if (!markError)
                 {
                     //增加销量统计
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
-                        saleClear.SaleQuantity += 1;
+                        saleClear.SaleQuantity += master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -303,7 +302,7 @@ namespace POSV
                     //增加销量统计
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
-                        saleClear.SaleQuantity += 1;
+                        saleClear.SaleQuantity += master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 

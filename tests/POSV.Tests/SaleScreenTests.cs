@@ -272,5 +272,27 @@ namespace POSV.Tests
             Assert.Equal(new[] { 9m, 4m }, screen.Order.Items.Select(x => x.Discount));
             Close(template);
         }
+
+        [Fact]
+        public void AWeighedLineRemovedFromTheWeighingLayoutGivesBackTheSoldCountItTook()
+        {
+            var template = Open<WeightTemplate>();
+            var screen = (ISaleScreen)template;
+            var saleClear = new SaleClear { ProductId = Tea.Id, TotalQuantity = 5, Quantity = 5, StartTime = DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), EndTime = DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            SaleClearUtils.Instance.Maps[Tea.Id] = saleClear;
+            try
+            {
+                Call(template, "OnWeightOKClick", null, new NotifyEventArgs(NotifyAction.None, Tuple.Create(Tea, BusinessUtils.Instance.NewOrderItem(screen.Order, Tea), 0.5m)), saleClear);
+                Assert.Equal(0.5m, saleClear.SaleQuantity);
+                Call(template, "RemoveOrderItem");
+                Assert.Equal(0m, saleClear.SaleQuantity);
+            }
+            finally
+            {
+                SaleClearUtils.Instance.Maps.Remove(Tea.Id);
+                using (var db = Global.Instance.OpenDataBase) db.Execute("delete from pos_sale_clear");
+                Close(template);
+            }
+        }
     }
 }
