@@ -773,8 +773,10 @@ namespace POSV
                 {
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
-                        // The sale count goes up by the line quantity.
+                        // The sale count goes up by the line quantity, and what is left goes down
+                        // by it.
                         saleClear.SaleQuantity += master.Quantity;
+                        saleClear.Quantity -= master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 

@@ -110,6 +110,7 @@
                       if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                       {
                           saleClear.SaleQuantity+=master.Quantity;
+                          saleClear.Quantity-=master.Quantity;
                           SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                       }
                  
@@ -504,6 +505,7 @@
                           if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                           {
                               saleClear.SaleQuantity -= recordItem.Quantity;
+                              saleClear.Quantity += recordItem.Quantity;
                               SaleClearUtils.Instance.Maps[recordItem.ProductId] = saleClear;
                           }
                       }
@@ -542,6 +544,7 @@
                               if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                               {
                                   saleClear.SaleQuantity -= item.Quantity;
+                                  saleClear.Quantity += item.Quantity;
                                   SaleClearUtils.Instance.Maps[item.ProductId] = saleClear;
                               }
                           }

@@ -177,6 +177,7 @@ namespace POSV
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
                         saleClear.SaleQuantity += master.Quantity;
+                        saleClear.Quantity -= master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -303,6 +304,7 @@ namespace POSV
                     if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                     {
                         saleClear.SaleQuantity += master.Quantity;
+                        saleClear.Quantity -= master.Quantity;
                         SaleClearUtils.Instance.Maps[product.Id] = saleClear;
                     }
 
@@ -747,6 +749,7 @@ namespace POSV
                     {
                         // The line quantity is given back to the product's sale count.
                         saleClear.SaleQuantity -= item.Quantity;
+                        saleClear.Quantity += item.Quantity;
                         SaleClearUtils.Instance.Maps[item.ProductId] = saleClear;
                     }
                 }
@@ -790,6 +793,7 @@ namespace POSV
                             if (SaleClearUtils.Instance.CheckSaleClear(saleClear))
                             {
                                 saleClear.SaleQuantity -= item.Quantity;
+                                saleClear.Quantity += item.Quantity;
                                 SaleClearUtils.Instance.Maps[item.ProductId] = saleClear;
                             }
                         }

@@ -2,6 +2,7 @@ using POSV.Entity;
 using POSV.ShoppingCart;
 using POSV.Template;
 using POSV.Utils;
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -56,6 +57,31 @@ namespace POSV.Tests
             // The layout's promotion passes run on worker threads and call back into the form: they finish before it goes.
             for (var i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             tea.Dispose();
+        }
+
+        [Fact]
+        public void TheTeaLayoutSellsASoldOutLimitedItemOnlyAsOftenAsIsLeft()
+        {
+            TestPos.OnShiftWithCashAndCartGrid();
+            var tea = new TeaTemplate();
+            var screen = (ISaleScreen)tea;
+            _ = tea.Handle;
+            screen.ShowOrder(null);
+            var lemon = new ProductExt { Id = "40003", SpecId = "s40003", Name = "柠檬茶", Price = 8, DiscountFlag = 1 };
+            SaleClearUtils.Instance.Maps[lemon.Id] = new SaleClear { ProductId = lemon.Id, TotalQuantity = 1, Quantity = 1, StartTime = DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), EndTime = DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            try
+            {
+                tea.AddGridRow(lemon);
+                tea.AddGridRow(lemon);
+                Assert.Single(screen.Order.Items);
+            }
+            finally
+            {
+                SaleClearUtils.Instance.Maps.Remove(lemon.Id);
+                using (var db = Global.Instance.OpenDataBase) db.Execute("delete from pos_sale_clear");
+                for (var i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                tea.Dispose();
+            }
         }
     }
 }
