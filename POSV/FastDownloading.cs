@@ -1800,14 +1800,18 @@ namespace POSV
             catch (Exception e)
             {
                 success = true;
+                // A failed save is recorded as an error and shown in the error panel like a failed
+                // download, so the tick keeps the form open for retry or skip.
+                this.AddDownloadError("EndDownload", new DownloadNotify { Message = "数据下载更新发生异常" });
+                this.EndDownload();
                 this.ShowMessage(this.lblStatus, "数据下载更新发生异常", true);
                 this.LOGGER.Error(e, "数据下载更新发生异常");
             }
             finally
             {
                 // isFinished is set in finally so the waiting tick stops the timer even when
-                // saving throws. The save path only runs with downloadError empty, so after such
-                // an exception the tick closes the form with OK.
+                // saving throws. Such an exception has added to downloadError, so the tick leaves
+                // the form open on the error panel.
                 this.isFinished = true;
             }
 

@@ -100,6 +100,28 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void ASaveThatFailsLeavesTheSyncDialogOnItsErrorPanelNotClosedWithOk()
+        {
+            WithDatabaseKept(() =>
+            {
+                // The batch's delete of a missing table fails the one save transaction.
+                using (var db = Global.Instance.OpenDataBase) db.Execute("drop table [pos_store_info]");
+                using (var form = new FastDownloading())
+                {
+                    var panel = (Control)form.GetType().GetField("errorPanel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    var shown = false;
+                    var start = DateTime.Now;
+                    var watch = new Timer { Interval = 200 };
+                    watch.Tick += (s, e) => { shown |= panel.Visible; if (shown || DateTime.Now - start > TimeSpan.FromSeconds(60)) form.Close(); };
+                    watch.Start();
+                    Assert.NotEqual(DialogResult.OK, form.ShowDialog());
+                    watch.Dispose();
+                    Assert.True(shown);
+                }
+            });
+        }
+
+        [Fact]
         public void AnOrderSavedLocallyIsUploadedMarkedSentAndCountedInTheCloudSummary()
         {
             using (var db = Global.Instance.OpenDataBase)
