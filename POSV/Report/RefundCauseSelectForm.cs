@@ -82,7 +82,7 @@ namespace POSV.Report
             MetroTileItem item = sender as MetroTileItem;
             // A tap on a tile reports that tile's text and closes at once, without waiting for the
             // accept button.
-            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "printType", item.Text));
+            OnAcceptButtonClick(new TransparentEventArgs(TransparentAction.Accept, "退款原因", item.Text));
             OnCloseTouchClick(this, null);
         }
 

@@ -8,8 +8,12 @@ using POSV.Shift;
 using POSV.ShoppingCart;
 using POSV.Utils;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Xunit;
 
 namespace POSV.Tests
@@ -115,6 +119,25 @@ namespace POSV.Tests
                 Assert.Contains(lines, x => x.Contains("牛肉面") && x.Contains("54"));
                 Assert.Contains(lines, x => x.Contains("总金额") && x.TrimEnd().EndsWith("70"));
             }
+        }
+
+        [Fact]
+        public void ARefundCauseTileTappedComesUnderTheKeyTheAcceptButtonGives()
+        {
+            var causes = new List<string>();
+            foreach (var tap in new[] { false, true })
+            {
+                using (var form = new RefundCauseSelectForm())
+                {
+                    form.AcceptButtonClick += (o, args) => causes.Add(args.KeyCode + ":" + args.Data);
+                    form.Show();
+                    Application.DoEvents();
+                    var tiles = ((ItemPanel)form.Controls.Find("itemPanel1", true).Single()).Items[0].SubItems;
+                    if (tap) typeof(BaseItem).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tiles[1], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    else typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Controls.Find("touchButtonX2", true).Single(), new object[] { EventArgs.Empty });
+                }
+            }
+            Assert.Equal(new[] { "退款原因:有异物", "退款原因:出品慢" }, causes);
         }
     }
 }
