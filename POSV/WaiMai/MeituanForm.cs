@@ -1158,12 +1158,12 @@ namespace POSV.WaiMai
 						{
 							if (selectType == 1)
 							{
-								this.DoQuery(1, this.pagerControl2.RowsPerPage);
+								base.Invoke(new Action(delegate() { this.DoQuery(1, this.pagerControl2.RowsPerPage); }));
 							}
 						}
 						else
 						{
-							this.DoHandQuery();
+							base.Invoke(new Action(this.DoHandQuery));
 						}
 					}
 				}
@@ -1281,14 +1281,11 @@ namespace POSV.WaiMai
 							if (value && pendingOrders != null && pendingOrders.Count > 0)
 							{
 								// Every pending order in the response is accepted in
-								// turn on the UI thread, with a 2 second pause on this task between them.
+								// turn on this task, with a 2 second pause between them.
 								foreach (MeiTuanOrderHandleResponse meiTuanOrderHandleResponse2 in pendingOrders)
 								{
 									this.LOGGER.Info("美团外卖自动接单");
-									base.Invoke(new Action(delegate()
-									{
-										this.OrderOnConfirm(meiTuanOrderHandleResponse2.OrderId);
-									}));
+									this.OrderOnConfirm(meiTuanOrderHandleResponse2.OrderId);
 									Thread.Sleep(2000);
 								}
 							}

@@ -142,6 +142,35 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void MeituanAutoAcceptTakesThePendingOrdersWithoutHoldingTheScreen()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("insert or replace into [pos_config] ([id],[group],[keys],[values]) values (@0,@1,@0,@2)", "meituan_confirm_parameter", "device", "1");
+            }
+            Global.Instance.ReloadConfig();
+            var trades = new[] { _cloud.Place("meituan"), _cloud.Place("meituan") }.Select(x => "4" + (string)x["data"]["orderId"]).ToList();
+            var longest = TimeSpan.Zero;
+            using (var form = new MeituanForm())
+            {
+                form.Show();
+                // Another writer holds the database lock for a while as the orders are taken.
+                var writer = new System.Threading.Thread(() => { lock (Global.Instance.SyncLock) System.Threading.Thread.Sleep(3000); });
+                writer.Start();
+                var busy = typeof(MeituanForm).GetField("handleQuerying", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                for (var start = DateTime.Now; (bool)busy.GetValue(form) && DateTime.Now - start < TimeSpan.FromSeconds(60); System.Threading.Thread.Sleep(20))
+                {
+                    var pump = DateTime.Now;
+                    System.Windows.Forms.Application.DoEvents();
+                    if (DateTime.Now - pump > longest) longest = DateTime.Now - pump;
+                }
+                writer.Join();
+            }
+            Assert.All(trades, x => Assert.NotNull(OrderUtils.getOrderObjectByTranNo(x)));
+            Assert.True(longest < TimeSpan.FromSeconds(1), "the screen was held " + longest);
+        }
+
+        [Fact]
         public void ElemeOrderKeepsItsBoxFeeLinesUnderTheElemePrefix()
         {
             var orderId = (string)_cloud.Place("eleme")["data"]["id"];
