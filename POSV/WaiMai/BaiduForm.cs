@@ -324,7 +324,7 @@ namespace POSV.WaiMai
                             // own refresh finds handleQuerying still set and only shows the
                             // querying toast.
                             string orderId = data.OrderBody.OrderData.OrderInfo.Order_id;
-                            this.Invoke(new Action(() => OrderOnConfirm(orderId)));
+                            OrderOnConfirm(orderId);
 
                             System.Threading.Thread.Sleep(2000);
                         }
@@ -521,10 +521,10 @@ namespace POSV.WaiMai
                     switch (this.SelectType)
                     {
                         case 0:
-                            this.DoHandQuery();
+                            this.Invoke(new Action(this.DoHandQuery));
                             return;
                         case 1:
-                            this.DoQuery(1, this.pagerControl2.RowsPerPage);
+                            this.Invoke(new Action(() => this.DoQuery(1, this.pagerControl2.RowsPerPage)));
                             return;
                     }
                 }
