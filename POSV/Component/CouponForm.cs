@@ -452,6 +452,7 @@ namespace POSV.Component
                         // A scanned coupon goes through the same checks as the listed ones before
                         // it can be used.
                         var rlt = CheckCouponValid(vc);
+                        vc.ErrorType = (int)rlt.Item2;
                         if (rlt.Item1)
                         {//有效，传递出去
                             // A valid scanned coupon is handed on just like a list click, so a

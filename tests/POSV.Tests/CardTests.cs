@@ -6,10 +6,13 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using POSV.Bean;
 using POSV.Bill;
 using POSV.Card;
+using POSV.Component;
 using POSV.Entity;
+using POSV.Entity.Pormotion;
 using POSV.Helper;
 using POSV.Member;
 using POSV.Printer;
@@ -24,6 +27,13 @@ namespace POSV.Tests
     public class CardTests
     {
         private const string Li = "8800010000000001", Wang = "8800010000000002";
+
+        private readonly TestPos _pos;
+
+        public CardTests(TestPos pos)
+        {
+            _pos = pos;
+        }
 
         private static MemberCard Query(string cardNo)
         {
@@ -236,6 +246,46 @@ namespace POSV.Tests
             var lines = JSON.Deserialize<DesignerSurface>(File.ReadAllText(file)).Parse(args).Parse(printer, args).Select(x => x.Content.ToString()).ToList();
             Assert.Contains(lines, x => x.Contains("充值后余额") && x.TrimEnd().EndsWith("160"));
             Assert.Contains(lines, x => x.Contains("水杯"));
+        }
+
+        [Fact]
+        public void AScannedProductCouponAlreadyOnTheOrderAsksToCancelAndIsHandedOnAsInUse()
+        {
+            TestPos.OnShift();
+            const string code = "900000000002";
+            var file = Path.Combine(_pos.Data, "coupons.json");
+            var coupons = JArray.Parse(File.ReadAllText(file));
+            coupons.Add(new JObject
+            {
+                ["tenantId"] = "880001", ["couponId"] = "64002", ["cardType"] = "GIFT", ["giftType"] = 2, ["title"] = "牛肉面兑换券", ["code"] = code, ["status"] = 1,
+                ["beginTimestamp"] = "2024-01-01 00:00:00", ["endTimestamp"] = "2099-12-31 23:59:59", ["limitType"] = 0, ["leastCost"] = 0, ["memberId"] = "62001", ["cardNo"] = Li,
+                ["gift"] = "[{\"productId\":\"40001\",\"specId\":\"s40001\",\"productNo\":\"0101\",\"productName\":\"牛肉面\",\"num\":1}]"
+            });
+            File.WriteAllText(file, coupons.ToString());
+            _pos.Restart();
+            var order = TestPos.Order(Tuple.Create(new ProductExt { Id = "40001", SpecId = "s40001", No = "0101", Name = "牛肉面", TypeId = "30001", Price = 18 }, 1M));
+            order.Items[0].Promotions.Add(new PromotionItem { PlanNo = code });
+            string asked = null;
+            var handed = -1;
+            using (var answer = new Timer { Interval = 100 })
+            using (var form = new CouponForm(order))
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.OfType<DialogForm>().ToList())
+                    {
+                        asked = Field(dialog, "lblContent").Text;
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                };
+                form.CouponClick += (s, e) => handed = ((ElectronCoupon)e.Data).ErrorType;
+                form.Show();
+                Field(form, "txtCouponCode").Text = code;
+                answer.Start();
+                form.GetType().GetMethod("OnQueryClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            }
+            Assert.Equal("取消核销<牛肉面兑换券>？", asked);
+            Assert.Equal((int)MemberCouponStatus.使用中, handed);
         }
     }
 }
