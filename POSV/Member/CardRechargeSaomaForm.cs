@@ -416,7 +416,7 @@ namespace POSV.Member
                         break;
                     }
                     /// 将订单锁定为支付中的状态
-                    updateCardRecharge(this.OutTradeNo, 3, 1, this.txtPayCode.Text.Trim());
+                    updateCardRecharge(this.OutTradeNo, 1, 1, this.txtPayCode.Text.Trim());
                     // The recharge row and the scan ticket are written before the provider is
                     // called. A record carrying the auth code therefore exists even if the charge
                     // hangs, throws, or the form is closed. updateCardRecharge swallows its own
@@ -2439,7 +2439,7 @@ namespace POSV.Member
         /// 更新会员卡充值内容
         /// </summary>
         /// <param name="rechargeNo">注意NO为会员卡充值单号点击充值时候生成</param>
-        /// <param name="payStatus">1未支付 2成功 3 失败4撤单 5退款</param>
+        /// <param name="payStatus">1支付中 2成功 3 失败4撤单 5退款</param>
         /// <param name="rechargeStatus">1未充值 2充值成功 3充值失败 4退回中 5已退回</param>
         /// <param name="authCode">扫码后订单</param>
         public void updateCardRecharge(String rechargeNo, int payStatus, int rechargeStatus, String authCode)

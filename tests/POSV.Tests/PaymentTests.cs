@@ -310,5 +310,39 @@ namespace POSV.Tests
                 Global.Instance.AliPayServerUrl = url;
             }
         }
+
+        [Fact]
+        public void A_card_recharge_scan_charge_keeps_the_recharge_in_payment_while_its_result_is_awaited()
+        {
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("delete from [pos_paymode] where [no] = '04'");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pointFlag],[frontFlag],[incomeFlag],[pbody]) values ('50004','880001','04','支付宝',1,1,1,@0)",
+                    "{\"channel\":\"alipay\",\"appid\":\"2016001\",\"signType\":\"RSA2\",\"privatekey\":\"" + Key + "\"}");
+            }
+            TestPos.OnShift();
+            // As CardRechargeForm saves a recharge before it opens the scan form.
+            var rechargeNo = "0001_01" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            using (var db = Global.Instance.OpenDataBase)
+                db.Execute("insert into [pos_card_recharge] ([id],[cardNo],[rechargeNo],[money],[payStatus],[rechargeStatus]) values (@0,'8800010000000002',@1,15,1,1)", Guid.NewGuid().ToString("N"), rechargeNo);
+            var url = Global.Instance.AliPayServerUrl;
+            Global.Instance.AliPayServerUrl = _pos.Url + "/gateway.do";
+            var form = new POSV.Member.CardRechargeSaomaForm("8800010000000002", 15m, rechargeNo);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            try
+            {
+                form.Show();
+                ((Control)form.GetType().GetField("txtPayCode", flags).GetValue(form)).Text = "281234567890123456";
+                form.GetType().GetMethod("OnPayCodeEnterClick", flags).Invoke(form, new object[] { null, null });
+                using (var db = Global.Instance.OpenDataBase)
+                    Assert.Equal(1, db.ExecuteScalar<int>("select [payStatus] from [pos_card_recharge] where [rechargeNo] = @0", rechargeNo));
+            }
+            finally
+            {
+                form.GetType().GetMethod("OnCloseTouchClick", flags).Invoke(form, new object[] { null, null });
+                form.Dispose();
+                Global.Instance.AliPayServerUrl = url;
+            }
+        }
     }
 }
