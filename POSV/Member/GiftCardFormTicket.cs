@@ -541,7 +541,7 @@ namespace POSV.Member
                             //银联商务
                             case PayChannelEnum.银联商务:
                                 {
-                                    var fuyou = PayApi.FuYouApi.GetDLBParameter(AccountTypeEnum.STORE);
+                                    var fuyou = PayApi.UpayApi.GetUPAYParameter(AccountTypeEnum.SELF);
                                     if (fuyou.Item1)
                                     {
                                         var dic = fuyou.Item3;

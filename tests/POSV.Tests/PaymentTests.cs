@@ -344,5 +344,35 @@ namespace POSV.Tests
                 Global.Instance.AliPayServerUrl = url;
             }
         }
+
+        [Fact]
+        public void A_gift_card_sale_paid_by_alipay_through_upay_is_refunded_through_upay()
+        {
+            TestPos.OnShift();
+            var gateway = _pos.Url + "/umszj/gateway";
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("delete from [pos_paymode] where [no] = '04'");
+                db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pbody]) values ('50004','880001','04','支付宝',@0)",
+                    new JObject { { "channel", "upay" }, { "merchant_id", "M1" }, { "terminal_id", "T1" }, { "signKey", "KEY" }, { "gatewayUrl", gateway } }.ToString());
+            }
+            // As GiftCardForm records a gift card sold for an Alipay code scanned through UMS-ZJ.
+            var busNo = "01" + DateTime.Now.ToString("yyyyMMddHHmmss");
+            var voucher = Global.Instance.Authc.StoreNo + "_" + busNo;
+            var sale = POSV.Card.CardUtils.SaleGiftCardRecord(new POSV.Card.SaleGiftCardRecordRequest { CardNo = "8800019000000001", SaleAmount = 100, PayTypeNo = "04", PayType = "支付宝", PayVoucherNo = voucher, ShopNo = Global.Instance.Authc.StoreNo });
+            Assert.True(sale.Item1, sale.Item2);
+            Assert.True(UpayUtils.UmszjTradePay("M1", "T1", "KEY", gateway, "umszj.channel.alipay", new UmszjTradePayRequest { Ext_no = voucher.Replace("_", ""), Auth_code = "281234567890123456", Total_amount = "100.00" }).Item1);
+            var ticketId = Guid.NewGuid().ToString("N");
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("insert into [pos_card_sale] ([id],[cardNo],[busNo],[payStatus],[money]) values (@0,'8800019000000001',@1,1,100)", ticketId, busNo);
+                db.Execute("insert into [pos_card_sale_pay] ([id],[ticketId],[payNo],[payName],[payChannel],[amount],[voucherNo]) values (@0,@1,'04','支付宝',@2,100,@3)", Guid.NewGuid().ToString("N"), ticketId, (int)PayChannelEnum.银联商务, voucher);
+            }
+            using (var form = new POSV.Member.GiftCardFormTicket())
+            {
+                var refund = (Tuple<bool, string, string>)form.GetType().GetMethod("DoRefund", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { busNo, ticketId });
+                Assert.True(refund.Item1, refund.Item2);
+            }
+        }
     }
 }
