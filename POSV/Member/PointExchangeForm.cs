@@ -211,6 +211,7 @@ namespace POSV.Member
                     lblBirthday.Text = "";
                     lblDescription.Text = "";
                     this.memberId = null;
+                    this.cardNo = null;
                     List<POSV.Card.MemberCard> list = new List<POSV.Card.MemberCard>();
                     this.cardListTable.PrimaryGrid.DataSource = list;
                     ShowMessage(lblInfo, tempResult.Item2, true);

@@ -184,6 +184,26 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void APointExchangeAfterAFailedLookupTakesNoPointsOffAnEarlierCard()
+        {
+            var before = Query(Li).TotalPoint;
+            using (var form = new PointExchangeForm())
+            {
+                TestPos.OnShift();
+                form.Show();
+                Application.DoEvents();
+                foreach (var mobile in new[] { "13800000001", "13800009999" })
+                {
+                    Field(form, "txtInput").Text = mobile;
+                    ((Button)Field(form, "buttonX3")).PerformClick();
+                }
+                Field(form, "numericTextBox1").Text = "123456";
+                ((Button)Field(form, "buttonX1")).PerformClick();
+            }
+            Assert.Equal(before, Query(Li).TotalPoint);
+        }
+
+        [Fact]
         public void OpenedCardIsFoundAndALostCardCannotPayUntilReleased()
         {
             var real = CardUtils.QueryRealCardNo("8800000003");
