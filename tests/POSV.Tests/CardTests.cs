@@ -278,7 +278,7 @@ namespace POSV.Tests
             coupons.Add(new JObject
             {
                 ["tenantId"] = "880001", ["couponId"] = "64002", ["cardType"] = "GIFT", ["giftType"] = 2, ["title"] = "牛肉面兑换券", ["code"] = code, ["status"] = 1,
-                ["beginTimestamp"] = "2024-01-01 00:00:00", ["endTimestamp"] = "2099-12-31 23:59:59", ["limitType"] = 0, ["leastCost"] = 0, ["memberId"] = "62001", ["cardNo"] = Li,
+                ["beginTimestamp"] = "2024-01-01 00:00:00", ["endTimestamp"] = "2099-12-31 23:59:59", ["limitType"] = 0, ["leastCost"] = 0,
                 ["gift"] = "[{\"productId\":\"40001\",\"specId\":\"s40001\",\"productNo\":\"0101\",\"productName\":\"牛肉面\",\"num\":1}]"
             });
             File.WriteAllText(file, coupons.ToString());
