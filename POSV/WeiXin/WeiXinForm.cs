@@ -378,9 +378,10 @@ namespace POSV.WeiXin
         /// <summary>
         /// Accepts the order remotely first. Only after that succeeds does it fetch the full order,
         /// convert it and save it locally in one transaction under Global.Instance.SyncLock.
-        /// Printing starts only after the commit. If anything throws after the remote accept, the
-        /// error is logged and shown, and the order stays accepted remotely. The current tab is
-        /// refreshed only when the remote accept succeeded.
+        /// Printing starts only after the commit. If the fetch fails or anything throws after the
+        /// remote accept, the failure is logged and shown, and the order stays accepted remotely
+        /// but is not saved or printed. The current tab is refreshed only when the remote accept
+        /// succeeded.
         /// </summary>
         public void OrderOnConfirm(string orderId)
         {
@@ -688,6 +689,12 @@ namespace POSV.WeiXin
                                 ChuDaHelper.MadePrinter(objObj, true);
                                 UploadSCNewOrder.UploadNewOrder2SC4KDS(objObj);
                             });
+                        }
+                        else
+                        {
+                            string message = "微信点餐已接单,获取订单失败,未入库:" + ((tuple2 != null) ? tuple2.Item2 : "无应答");
+                            base.LOGGER.Error(message);
+                            base.ShowToastNotify(this, message);
                         }
                     }
                     catch (Exception exception)

@@ -213,6 +213,41 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void AWeChatOrderAcceptedWhoseFetchFailsTellsTheUserItWasNotSaved()
+        {
+            var ticketId = (string)_cloud.Place("weixin")["data"]["ticketId"];
+            // A second cloud address taken in turn is down: the accept reaches the stand-in, the fetch after it does not.
+            var down = new TcpListener(IPAddress.Loopback, 0);
+            down.Start();
+            var port = ((IPEndPoint)down.LocalEndpoint).Port;
+            down.Stop();
+            using (var db = Global.Instance.OpenDataBase)
+            {
+                db.Execute("update [pos_apis] set [routing] = 1 where [apiType] = 'Business'");
+                db.Execute("insert into [pos_urls] ([id],[apiType],[protocol],[url],[contextPath],[enable]) values ('down','Business','http',@0,'/openApi/rest',1)", "127.0.0.1:" + port);
+            }
+            OpenApiUtils.Instance.Refresh();
+            try
+            {
+                using (var form = new POSV.WeiXin.WeiXinForm())
+                {
+                    form.OrderOnConfirm(ticketId);
+                    Assert.Contains(form.Controls.OfType<System.Windows.Forms.Label>(), l => l.Text.StartsWith("微信点餐已接单,获取订单失败"));
+                }
+            }
+            finally
+            {
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    db.Execute("delete from [pos_urls] where [id] = 'down'");
+                    db.Execute("update [pos_apis] set [routing] = 0 where [apiType] = 'Business'");
+                }
+                OpenApiUtils.Instance.Refresh();
+            }
+            Assert.False(WeiXinOrderUtils.WeiXinOrderConfirm(new WeiXinOrderConfirmRequest { StoreId = StoreId, TicketId = ticketId }).Item1);
+        }
+
+        [Fact]
         public void ARefusedOrderCannotBeConfirmedAndAnAgreedRefundCannotBeRefused()
         {
             var refused = (string)_cloud.Place("meituan")["data"]["orderId"];
