@@ -660,7 +660,7 @@ namespace POSV.Member
                             //建行
                             case PayChannelEnum.建行支付:
                                 {
-                                    var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
+                                    var ccb = PayApi.CCBApi.GetCCBParameter(AccountTypeEnum.STORE, "05");
                                     if (ccb.Item1)
                                     {
                                         var dicCCB = ccb.Item3;

@@ -19,13 +19,14 @@ namespace POSV.PayApi
         #region 支付参数
 
         //获取支付参数
-        public static Tuple<bool, string, Dictionary<string, string>> GetCCBParameter(AccountTypeEnum accountType)
+        public static Tuple<bool, string, Dictionary<string, string>> GetCCBParameter(AccountTypeEnum accountType, string payModeNo = "04")
         {
             if (accountType == AccountTypeEnum.STORE)
             {
-                // Pay mode "04" takes precedence; "05" is read only when "04" yields null, and its
+                // The pay mode payModeNo ("04" unless the caller names another, e.g. "05" for a
+                // WeChat payment) takes precedence; "05" is read only when it yields null, and its
                 // body is then read with the same keys.
-                var payMode = OrderUtils.GetPayMode("04") ?? OrderUtils.GetPayMode("05");
+                var payMode = OrderUtils.GetPayMode(payModeNo) ?? OrderUtils.GetPayMode("05");
 
                 if (payMode != null)
                 {

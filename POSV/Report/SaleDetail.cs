@@ -1172,7 +1172,7 @@ namespace POSV.Report
                                         }
                                         break;
                                     case PayChannelEnum.建行支付:
-                                        Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.STORE);
+                                        Tuple<bool, string, Dictionary<string, string>> ccbTuple = CCBApi.GetCCBParameter(AccountTypeEnum.STORE, "05");
                                         String gateway;
                                         String secretKey;
                                         String merchantId;

@@ -374,5 +374,51 @@ namespace POSV.Tests
                 Assert.True(refund.Item1, refund.Item2);
             }
         }
+
+        [Fact]
+        public void A_gift_card_sale_paid_by_wechat_through_ccb_is_refunded_with_the_wechat_pay_mode_while_alipay_is_on_upay()
+        {
+            TestPos.OnShift();
+            var modes = Path.Combine(_pos.Data, "payModes.json");
+            var seeded = File.ReadAllText(modes);
+            var ccb = new JObject { { "channel", "ccb" }, { "merchantId", "105000000000002" }, { "secretKey", "0123456789abcdef0123456789abcdef0123456789" } };
+            File.WriteAllText(modes, new JArray(JArray.Parse(seeded).Concat(new[] { new JObject { { "id", "50097" }, { "tenantId", "880001" }, { "no", "97" }, { "name", "建行" }, { "pbody", ccb } } })).ToString());
+            _pos.Restart();
+            try
+            {
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    db.Execute("delete from [pos_paymode] where [no] in ('04','05')");
+                    db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pbody]) values ('50004','880001','04','支付宝',@0)",
+                        new JObject { { "channel", "upay" }, { "merchant_id", "M1" }, { "terminal_id", "T1" }, { "signKey", "KEY" }, { "gatewayUrl", _pos.Url + "/umszj/gateway" } }.ToString());
+                    db.Execute("insert into [pos_paymode] ([id],[tenantId],[no],[name],[pbody]) values ('50005','880001','05','微信',@0)",
+                        new JObject(ccb) { { "gateway", _pos.Url }, { "posId", "P1" }, { "branchId", "B1" } }.ToString());
+                }
+                // As GiftCardForm records a gift card sold for a WeChat code scanned through CCB.
+                var busNo = "01" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                var voucher = Global.Instance.Authc.StoreNo + "_" + busNo;
+                var sale = POSV.Card.CardUtils.SaleGiftCardRecord(new POSV.Card.SaleGiftCardRecordRequest { CardNo = "8800019000000001", SaleAmount = 100, PayTypeNo = "05", PayType = "微信", PayVoucherNo = voucher, ShopNo = Global.Instance.Authc.StoreNo });
+                Assert.True(sale.Item1, sale.Item2);
+                Assert.Equal("Y", CCBUtils.Instance.PostPay(_pos.Url, (string)ccb["secretKey"], new PAY100Request { MerchantId = "105000000000002", PosId = "P1", BranchId = "B1", OrderId = voucher, QRCode = "134567890123456789", Amount = 100m }).Item3.Result);
+                var ticketId = Guid.NewGuid().ToString("N");
+                using (var db = Global.Instance.OpenDataBase)
+                {
+                    db.Execute("insert into [pos_card_sale] ([id],[cardNo],[busNo],[payStatus],[money]) values (@0,'8800019000000001',@1,1,100)", ticketId, busNo);
+                    db.Execute("insert into [pos_card_sale_pay] ([id],[ticketId],[payNo],[payName],[payChannel],[amount],[voucherNo]) values (@0,@1,'05','微信',@2,100,@3)", Guid.NewGuid().ToString("N"), ticketId, (int)PayChannelEnum.建行支付, voucher);
+                }
+                using (var form = new POSV.Member.GiftCardFormTicket())
+                {
+                    var refund = (Tuple<bool, string, string>)form.GetType().GetMethod("DoRefund", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { busNo, ticketId });
+                    Assert.True(refund.Item1, refund.Item2);
+                }
+            }
+            finally
+            {
+                using (var db = Global.Instance.OpenDataBase)
+                    db.Execute("delete from [pos_paymode] where [no] in ('04','05')");
+                File.WriteAllText(modes, seeded);
+                _pos.Restart();
+            }
+        }
     }
 }
