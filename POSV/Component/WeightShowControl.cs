@@ -531,6 +531,13 @@ namespace POSV.Component
                 // is shown as 1.25.
                 weight = Decimal.Round(weight / decimal.Parse("1000"), 3);
 
+                // Invoke needs a live window handle, so readings that arrive before the handle
+                // exists or after disposal are dropped.
+                if (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    return;
+                }
+
                 this.Invoke(new Action(() =>
                 {
 
@@ -575,6 +582,13 @@ namespace POSV.Component
 
 
                 decimal weight = weightStr.GetDecimal();
+
+                // Invoke needs a live window handle, so readings that arrive before the handle
+                // exists or after disposal are dropped.
+                if (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    return;
+                }
 
                 this.Invoke(new Action(() =>
                 {

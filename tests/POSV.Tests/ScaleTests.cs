@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -130,6 +131,27 @@ namespace POSV.Tests
                 control.CloseEngine();
                 Assert.Equal(0m, control.Weight);
                 Assert.Equal(WeightStatusEnum.待称重, control.Status);
+            }
+        }
+
+        // A CAS frame that reaches a control whose window handle was never created is dropped, not invoked.
+        [Fact]
+        public void CasFrameBeforeTheHandleExistsIsDropped()
+        {
+            var frames = new[]
+            {
+                Tuple.Create(SteelyardBrandEnum.凯士PRPLUS216, new byte[] { 0x0A, 0x0D, 0x30, 0x31, 0x32, 0x35, 0x30 }),
+                Tuple.Create(SteelyardBrandEnum.凯士PRPLUS404, new byte[] { 0x0A, 0x0D, 0x30, 0x2E, 0x37, 0x33, 0x35, 0x30 }.Concat(Enumerable.Repeat((byte)0x20, 17)).ToArray()),
+            };
+            foreach (var frame in frames)
+            {
+                using (var control = new WeightShowControl())
+                {
+                    typeof(WeightShowControl).GetField("steelyardParam", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new SteelyardParam { Name = frame.Item1 });
+                    typeof(WeightShowControl).GetMethod("CasReceiveDataEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, new SerialPortEventArgs(frame.Item2) });
+                    Assert.False(control.IsHandleCreated);
+                    Assert.Equal(0m, control.Weight);
+                }
             }
         }
 
