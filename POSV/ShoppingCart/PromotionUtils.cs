@@ -262,9 +262,9 @@ namespace POSV.ShoppingCart
                             PromotionUtils.CalculateSuitShare(orderObject, orderItem);
                         }
                     }
-                    // The order-level record is recomputed from the whole order Amount, including
-                    // rows that were skipped as not discountable.
-                    promotionItem.Amount = orderObject.Amount;
+                    // The order-level record is recomputed over the discounted rows only, summed
+                    // as OrderObject.Amount does, leaving out rows skipped as not discountable.
+                    promotionItem.Amount = OrderUtils.ToRound(orderObject.Items.FindAll(x => x.RowState != OrderRowState.套餐明 && x.DiscountFlag != 0).Sum(m => m.TotalAmonut));
                     promotionItem.DiscountAmount = OrderUtils.ToRound(promotionItem.Amount * (1 - promotionItem.DiscountRate));
                     promotionItem.ReceivableAmount = promotionItem.Amount - promotionItem.DiscountAmount;
 
@@ -280,6 +280,11 @@ namespace POSV.ShoppingCart
                     // Rows are walked in OrderNo order so that the same row always takes the
                     // rounding remainder.
                     List<OrderItem> rows = orderObject.Items.OrderBy(x => x.OrderNo).ToList();
+                    // The rows that take the bargain share what is left of the negotiated total
+                    // after the rows (and flavours) that keep their price.
+                    var bargainRows = rows.FindAll(x => x.DiscountFlag != 0 && x.RowState != OrderRowState.套餐明);
+                    decimal bargainAmount = bargainRows.Sum(x => x.Amount);
+                    decimal bargainTotal = promotionItem.ReceivableAmount - (orderObject.Amount - bargainAmount);
                     for (int i = 0; i < rows.Count; i++)
                     {
                         var orderItem = rows[i];
@@ -298,18 +303,17 @@ namespace POSV.ShoppingCart
                             newPromItem.TradeNo = orderItem.TradeNo;
                             newPromItem.ItemId = orderItem.Id;
                             newPromItem.RelationId = promotionItem.Id;
-                            // Each row gets its share of the negotiated total in proportion to its
-                            // Amount over the whole order Amount. For example, rows of 60 and 40
+                            // Each row gets its share of the bargain part in proportion to its
+                            // Amount over the bargain rows' Amount. For example, rows of 60 and 40
                             // with a total of 90 get 54.00 and then 36.
-                            decimal amount = OrderUtils.ToRound(orderItem.Amount / orderObject.Amount * promotionItem.ReceivableAmount);
-                            // The remainder rule is keyed to the full item count, not to the
-                            // sorted rows list. A row only takes the remainder when its index is
-                            // the last one of orderObject.Items.
-                            if (i + 1 == orderObject.Items.Count)
+                            decimal amount = bargainAmount == 0 ? 0 : OrderUtils.ToRound(orderItem.Amount / bargainAmount * bargainTotal);
+                            // The remainder rule is keyed to the last of the bargain rows, so a
+                            // skipped row or component last by OrderNo does not lose it.
+                            if (orderItem == bargainRows.Last())
                             {
                                 // The row that takes the remainder absorbs every rounding
                                 // difference, so the rows add up to the negotiated total.
-                                amount = promotionItem.ReceivableAmount - count;
+                                amount = bargainTotal - count;
                             }
                             else
                             {
@@ -339,6 +343,9 @@ namespace POSV.ShoppingCart
                 case PromotionType.整单立减:
                     decimal countCut = 0;
                     List<OrderItem> rowsCut = orderObject.Items.OrderBy(x => x.OrderNo).ToList();
+                    // The cut is shared by the rows that take it, over their own Amount.
+                    var cutRows = rowsCut.FindAll(x => x.DiscountFlag != 0 && x.RowState != OrderRowState.套餐明);
+                    decimal cutAmount = cutRows.Sum(x => x.Amount);
                     for (int i = 0; i < rowsCut.Count; i++)
                     {
                         var orderItem = rowsCut[i];
@@ -361,8 +368,8 @@ namespace POSV.ShoppingCart
                             // A fixed cut is split the same way as a negotiated total, but on
                             // DiscountAmount. For example, rows of 60 and 40 with a 10 cut get
                             // 6.00 and then 4.
-                            decimal amount = OrderUtils.ToRound(orderItem.Amount / orderObject.Amount * promotionItem.DiscountAmount);
-                            if (i + 1 == orderObject.Items.Count)
+                            decimal amount = cutAmount == 0 ? 0 : OrderUtils.ToRound(orderItem.Amount / cutAmount * promotionItem.DiscountAmount);
+                            if (orderItem == cutRows.Last())
                             {
                                 amount = promotionItem.DiscountAmount - countCut;
                             }

@@ -219,6 +219,26 @@ namespace POSV.Tests
         }
 
         [Fact]
+        public void AWholeOrderBargainCutOrDiscountLeavesANotDiscountableLineAtItsPrice()
+        {
+            var fixedTea = new ProductExt { Id = "40010", SpecId = "s40010", No = "0202", Name = "奶茶", TypeId = "30002", Price = 8, DiscountFlag = 0, PromotionFlag = 1 };
+            // 18 + 8 + 8 = 34 down to 30: the two discountable lines share 22 (15.23 and the remainder 6.77), or a cut of 4.
+            foreach (var last in new[] { false, true })
+                foreach (var type in new[] { PromotionType.整单议价, PromotionType.整单立减 })
+                {
+                    var order = last ? TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 1m), Tuple.Create(fixedTea, 1m)) : TestPos.Order(Tuple.Create(fixedTea, 1m), Tuple.Create(_noodles, 1m), Tuple.Create(_tea, 1m));
+                    PromotionUtils.Calculate(order, new PromotionOrder { Id = "o1", PromotionType = type, Amount = 34m, DiscountAmount = 4m, ReceivableAmount = 30m });
+                    Assert.Equal(30m, order.ReceivableAmount);
+                    Assert.Equal(8m, order.Items.Find(x => x.DiscountFlag == 0).ReceivableAmount);
+                }
+            // A whole-order discount records only what the discounted lines give.
+            var discounted = TestPos.Order(Tuple.Create(_noodles, 1m), Tuple.Create(fixedTea, 1m));
+            var discount = new PromotionOrder { Id = "o2", PromotionType = PromotionType.整单折扣, DiscountRate = 0.8m };
+            PromotionUtils.Calculate(discounted, discount);
+            Assert.Equal(discounted.DiscountAmount, discount.DiscountAmount);
+        }
+
+        [Fact]
         public void ACardDayIsGivenOnlyOnTheDaysOfItsTimeType()
         {
             var day = new CardProDay { Id = "cd1", StartDate = "2000-01-01", EndDate = "2099-12-31", StartTime = "00:00", EndTime = "23:59", TimeType = 2, DayDate = "15", ReferType = 1, DiscountType = 1, DiscountValue = 5 };
