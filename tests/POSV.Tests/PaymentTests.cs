@@ -362,11 +362,17 @@ namespace POSV.Tests
             var sale = POSV.Card.CardUtils.SaleGiftCardRecord(new POSV.Card.SaleGiftCardRecordRequest { CardNo = "8800019000000001", SaleAmount = 100, PayTypeNo = "04", PayType = "支付宝", PayVoucherNo = voucher, ShopNo = Global.Instance.Authc.StoreNo });
             Assert.True(sale.Item1, sale.Item2);
             Assert.True(UpayUtils.UmszjTradePay("M1", "T1", "KEY", gateway, "umszj.channel.alipay", new UmszjTradePayRequest { Ext_no = voucher.Replace("_", ""), Auth_code = "281234567890123456", Total_amount = "100.00" }).Item1);
+            AssertRefunds(busNo, voucher, "04", "支付宝", PayChannelEnum.银联商务);
+        }
+
+        /// <summary>Records the gift card sale as GiftCardForm does after its payment, then refunds it through GiftCardFormTicket.</summary>
+        private static void AssertRefunds(string busNo, string voucher, string payNo, string payName, PayChannelEnum channel)
+        {
             var ticketId = Guid.NewGuid().ToString("N");
             using (var db = Global.Instance.OpenDataBase)
             {
                 db.Execute("insert into [pos_card_sale] ([id],[cardNo],[busNo],[payStatus],[money]) values (@0,'8800019000000001',@1,1,100)", ticketId, busNo);
-                db.Execute("insert into [pos_card_sale_pay] ([id],[ticketId],[payNo],[payName],[payChannel],[amount],[voucherNo]) values (@0,@1,'04','支付宝',@2,100,@3)", Guid.NewGuid().ToString("N"), ticketId, (int)PayChannelEnum.银联商务, voucher);
+                db.Execute("insert into [pos_card_sale_pay] ([id],[ticketId],[payNo],[payName],[payChannel],[amount],[voucherNo]) values (@0,@1,@2,@3,@4,100,@5)", Guid.NewGuid().ToString("N"), ticketId, payNo, payName, (int)channel, voucher);
             }
             using (var form = new POSV.Member.GiftCardFormTicket())
             {
@@ -400,17 +406,7 @@ namespace POSV.Tests
                 var sale = POSV.Card.CardUtils.SaleGiftCardRecord(new POSV.Card.SaleGiftCardRecordRequest { CardNo = "8800019000000001", SaleAmount = 100, PayTypeNo = "05", PayType = "微信", PayVoucherNo = voucher, ShopNo = Global.Instance.Authc.StoreNo });
                 Assert.True(sale.Item1, sale.Item2);
                 Assert.Equal("Y", CCBUtils.Instance.PostPay(_pos.Url, (string)ccb["secretKey"], new PAY100Request { MerchantId = "105000000000002", PosId = "P1", BranchId = "B1", OrderId = voucher, QRCode = "134567890123456789", Amount = 100m }).Item3.Result);
-                var ticketId = Guid.NewGuid().ToString("N");
-                using (var db = Global.Instance.OpenDataBase)
-                {
-                    db.Execute("insert into [pos_card_sale] ([id],[cardNo],[busNo],[payStatus],[money]) values (@0,'8800019000000001',@1,1,100)", ticketId, busNo);
-                    db.Execute("insert into [pos_card_sale_pay] ([id],[ticketId],[payNo],[payName],[payChannel],[amount],[voucherNo]) values (@0,@1,'05','微信',@2,100,@3)", Guid.NewGuid().ToString("N"), ticketId, (int)PayChannelEnum.建行支付, voucher);
-                }
-                using (var form = new POSV.Member.GiftCardFormTicket())
-                {
-                    var refund = (Tuple<bool, string, string>)form.GetType().GetMethod("DoRefund", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { busNo, ticketId });
-                    Assert.True(refund.Item1, refund.Item2);
-                }
+                AssertRefunds(busNo, voucher, "05", "微信", PayChannelEnum.建行支付);
             }
             finally
             {
